@@ -1,0 +1,66 @@
+using Belsavel.UI;
+using UnityEngine;
+
+[RequireComponent(typeof(AnimatorStateMachineAdapter))]
+[DisallowMultipleComponent]
+public class AnimatorShowHideDelegate : MonoBehaviour, IViewShowHideDelegate
+{
+    [SerializeField]
+    private AnimatorStateMachineAdapter _adapter = null;
+
+    public string ShowStateName = "Show";
+    public string HideStateName = "Hide";
+    public string ShowParameter = "ViewShouldShow";
+    public string HideParameter = "ViewShouldHide";
+
+    public AnimatorStateMachineAdapter Adapter
+    {
+        get
+        {
+            if (_adapter == null)
+            {
+                _adapter = GetComponent<AnimatorStateMachineAdapter>();
+            }
+            return _adapter;
+        }
+    }
+
+    public StateEventCallback OnViewDelegateShowComplete 
+    { 
+        get
+        {
+            // Completion is reported when the named state is exited, so the state names must match
+            // the animator.
+            return Adapter.GetAnimatorStateCallback(ShowStateName, AnimatorStateEventBitmask.StateExit);
+        }
+        set
+        {
+            Adapter.AddAnimatorStateCallback(ShowStateName, AnimatorStateEventBitmask.StateExit, value);
+        }
+    }
+
+    public StateEventCallback OnViewDelegateHideComplete
+    {
+        get
+        {
+            return Adapter.GetAnimatorStateCallback(HideStateName, AnimatorStateEventBitmask.StateExit);
+        }
+        set
+        {
+            Adapter.AddAnimatorStateCallback(HideStateName, AnimatorStateEventBitmask.StateExit, value);
+        }
+    }
+
+    public void BeginViewDelegateShow()
+    {
+        Adapter.SetTrigger(ShowParameter);
+    }
+
+    public void BeginViewDelegateHide()
+    {
+        // Clearing a pending show trigger stops a show requested just before the hide from
+        // replaying after it.
+        Adapter.ResetTrigger(ShowParameter);
+        Adapter.SetTrigger(HideParameter);
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using ProtoBuf;
+using Belsavel.Core.Protobuf;
+
+namespace Belsavel.BundlePacks
+{
+    [ProtoContract]
+    [Serializable]
+    public class BundlePackMessage : ProtobufMessage
+    {
+        /// <summary>
+        /// Tags 1 to 14 must stay stable. New fields take new numbers.
+        /// </summary>
+        [ProtoMember(1)]
+        public string type;
+
+        [ProtoMember(2)]
+        public int bundleId;
+
+        [ProtoMember(3)]
+        public string productId;
+
+        [ProtoMember(4)]
+        public long startTime;
+
+        [ProtoMember(5)]
+        public long endTime;
+        
+        [ProtoMember(6)]
+        public BundlePackDisplayInfoMessage displayInfo;
+
+        [ProtoMember(7)]
+        public long duration;
+
+        /// <summary>
+        /// Initialised so that an absent repeated field yields an empty list rather than null.
+        /// </summary>
+        [ProtoMember(8)]
+        public List<BundlePackContentMessage> content = new List<BundlePackContentMessage>();
+
+        [ProtoMember(9)]
+        public int minLevel;
+
+        [ProtoMember(10)]
+        public int maxLevel;
+
+        [ProtoMember(11)]
+        public long cooldown;
+
+        [ProtoMember(12)]
+        public BundlePackCriteriaMessage criteria;
+
+        [ProtoMember(13)]
+        public int flags;
+
+        [ProtoMember(14)]
+        public int triggerFlags;
+    }
+}

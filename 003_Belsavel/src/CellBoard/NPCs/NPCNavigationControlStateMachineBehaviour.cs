@@ -1,0 +1,61 @@
+using UnityEngine;
+
+namespace Belsavel.CellBoard.NPCs
+{
+	public class NPCNavigationControlStateMachineBehaviour : NPCStateMachineBehaviour {
+		
+		public ActionTiming timing;
+		public NavigationInterruptMode selectedFunction;
+
+		public override void OnStateMachineEnter (Animator animator, int stateMachinePathHash)
+		{
+			ModifyNavigationIfNecessary(ActionTiming.OnStateMachineEnter);
+		}
+
+		public override void OnStateEnter (Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
+		{
+			ModifyNavigationIfNecessary(ActionTiming.OnStateEnter);
+		}
+
+		public override void OnStateExit (Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
+		{
+			ModifyNavigationIfNecessary(ActionTiming.OnStateExit);
+		}
+
+		public override void OnStateMachineExit (Animator animator, int stateMachinePathHash)
+		{
+			ModifyNavigationIfNecessary(ActionTiming.OnStateMachineExit);
+		}
+
+		/// <summary>
+		/// Every callback funnels here, so the configured action runs only at the one moment chosen
+		/// in timing. The parameter shadows the field, so the check must compare against
+		/// this.timing.
+		/// </summary>
+		void ModifyNavigationIfNecessary(ActionTiming timing) {
+			if (this.timing != timing) {
+				return;
+			}
+
+			// A mode with no matching case does nothing.
+			switch (selectedFunction) {
+				case NavigationInterruptMode.Pause:
+					NPC.PauseNavigation();
+					break;
+				
+				case NavigationInterruptMode.Resume:
+					NPC.ResumeNavigation();
+					break;
+				
+				case NavigationInterruptMode.Restart:
+					NPC.RestartNavigation();
+					break;
+				
+				case NavigationInterruptMode.Stop:
+					NPC.StopNavigation();
+					break;
+			}
+
+		}
+	}
+}

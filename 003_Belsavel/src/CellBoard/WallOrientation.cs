@@ -1,0 +1,12 @@
+namespace Belsavel.CellBoard 
+{
+/// <summary>
+/// The axis a wall runs along; NONE means no wall.
+/// </summary>
+public enum WallOrientation
+{
+	NONE,
+	X,
+	Z
+}
+}

@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using Belsavel.Core;
+
+namespace Belsavel.Events
+{
+    /// <summary>
+    /// Tile destruction event, matched through key-value pairs on quest criterion fields.
+    /// </summary>
+    class DestroyTilesEvent : IMatchable, IKeyValueMatchableHolder, IEvent
+    {
+		public DestroyTilesEvent() { }
+
+		/// <summary>
+		/// Adds the level id as name, the tile type as category, and the amount as exact. The keys
+		/// must match the quest criterion field names.
+		/// </summary>
+		public DestroyTilesEvent (string levelId, int tileType, int amount) {
+			_matchables.Add(new KeyValueMatchable("QuestCriterionMessage.name", levelId));
+			_matchables.Add(new KeyValueMatchable("QuestCriterionMessage.category", tileType));
+			_matchables.Add(new KeyValueMatchable("QuestCriterionMessage.exact", amount));
+		}
+
+        /// <summary>
+        /// The list is built per instance. The parameterless and shared instances start with it
+        /// empty.
+        /// </summary>
+        private List<KeyValueMatchable> _matchables = new List<KeyValueMatchable>();
+        List<KeyValueMatchable> IKeyValueMatchableHolder.Matchables { get { return _matchables; } }
+	
+		/// <summary>
+		/// One shared instance is reused. Any matchables added to it persist.
+		/// </summary>
+		private static DestroyTilesEvent _sharedEvent;
+		private static object _lock = new object();
+		public static DestroyTilesEvent GetSharedEvent()
+		{
+			// Double-checked locking ensures at most one instance is created across threads.
+			if (_sharedEvent == null)
+			{
+            	lock (_lock)
+                {
+                    if (_sharedEvent == null)
+                    {
+                        _sharedEvent = new DestroyTilesEvent();
+                    }
+                }
+			}
+			return _sharedEvent;
+		}
+
+		public string GetEventIdentifier()
+		{
+			// Listeners match on this identifier string.
+			return "DestroyTiles";
+		}
+    }
+}

@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using Belsavel.Core;
+using Belsavel.Core.Protobuf;
+using Belsavel.Core.ChangeEvents;
+using ProtoBuf;
+
+namespace Belsavel.Game.ChangeEvents
+{
+/// <summary>
+/// Reports accepted requests to the server. The empty constructor is used for deserialization and
+/// leaves ChangeEventMessage unset.
+/// </summary>
+[ProtoContract]
+public class ThirdPartyAcceptRequestChangeEventMessage : ProtobufMessage, IChangeEvent 
+{
+    [ProtoMember(1, Name="changeEventMessage", IsRequired = true)]
+    public ChangeEventMessage ChangeEventMessage { get; private set; }
+    [ProtoMember(2)] public List<string> requestIds; 
+
+    public ThirdPartyAcceptRequestChangeEventMessage() 
+    {
+    }
+    
+    public ThirdPartyAcceptRequestChangeEventMessage(List<string> requestIds) : this()
+    {
+        ChangeEventMessage = new ChangeEventMessage();
+        // Keeps the caller's list itself, so later edits to it show up in this message.
+        this.requestIds = requestIds;
+    }
+}
+
+}

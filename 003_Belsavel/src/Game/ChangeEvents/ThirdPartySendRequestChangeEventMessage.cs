@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using Belsavel.Core;
+using Belsavel.Core.Protobuf;
+using Belsavel.Core.ChangeEvents;
+using ProtoBuf;
+
+namespace Belsavel.Game.ChangeEvents
+{
+/// <summary>
+/// Reports one request item id sent to the listed friends. It mirrors the send-gift message, with
+/// requestItemId in field 3.
+/// </summary>
+[ProtoContract]
+public class ThirdPartySendRequestChangeEventMessage : ProtobufMessage, IChangeEvent 
+{
+    [ProtoMember(1, Name="changeEventMessage", IsRequired = true)]
+    public ChangeEventMessage ChangeEventMessage { get; private set; }
+    [ProtoMember(2)] public List<string> fbuids; 
+	[ProtoMember(3)] public int requestItemId;
+
+    public ThirdPartySendRequestChangeEventMessage() 
+    {
+    }
+    
+    public ThirdPartySendRequestChangeEventMessage(List<string> fbuids, int requestItemId) : this()
+    {
+        // Member 1 is required, so it is created here, while the empty constructor leaves it for
+        // deserialization.
+        ChangeEventMessage = new ChangeEventMessage();
+
+        this.fbuids = fbuids;
+		this.requestItemId = requestItemId;
+    }
+}
+
+}

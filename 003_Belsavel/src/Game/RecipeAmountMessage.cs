@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+
+namespace Belsavel.Game
+{
+    using ProtoBuf;
+    using Belsavel.Core;
+    using Belsavel.Core.Protobuf;
+    using E_Recipe = Belsavel.Game.Recipe;
+
+    /// <summary>
+    /// Serialized form of one recipe in a goal wave. State fields are stored as plain ints holding
+    /// flag bits.
+    /// </summary>
+    [ProtoContract, Serializable]
+    public class RecipeAmountMessage : ProtobufMessage
+	{
+		[ProtoMember(1)] 
+		public E_Recipe.RecipeType recipeType;
+		
+		[ProtoMember(2)] 
+		public int index;
+		
+		[ProtoMember(3)] 
+		public int recipeStateSet;
+		
+		[ProtoMember(4)] 
+		public int recipeState;
+        
+        [ProtoMember(5)] 
+		public int babyId;
+        
+        [ProtoMember(6)] 
+		public int amount;
+        
+        [ProtoMember(7)] 
+        public int waveId;
+        
+        [ProtoMember(8)]
+		public E_Recipe.RecipeType backupRecipeType;
+        
+        [ProtoMember(9)]        
+        public int backupAmount;
+		
+		public RecipeAmountMessage() {}
+		
+		/// <summary>
+		/// Copies only recipeType; every other field is left at its default.
+		/// </summary>
+		public RecipeAmountMessage(RecipeAmountMessage otherRecipe){
+			this.recipeType = otherRecipe.recipeType;
+		}
+		
+	    
+	    /// <summary>
+	    /// Equality uses index alone. GetHashCode mixes every field, so two equal messages can hash
+	    /// differently in a dictionary. A non-message argument throws instead of returning false.
+	    /// </summary>
+	    public override bool Equals(object obj)
+		{
+			if (ReferenceEquals(null, obj)) return false;
+			RecipeAmountMessage other = obj as RecipeAmountMessage;
+			return other.index == this.index;
+		}
+		
+		public override int GetHashCode()
+		{
+		    // Each step multiplies by 397 and XORs in the next field; overflow wraps, since the
+		    // code is unchecked by default.
+		    int hash = 0;
+		    hash = hash * 397 ^ Convert.ToInt32(recipeType);
+		    hash = hash * 397 ^ Convert.ToInt32(index);
+		    hash = hash * 397 ^ Convert.ToInt32(recipeStateSet);
+		    hash = hash * 397 ^ Convert.ToInt32(recipeState);
+		    hash = hash * 397 ^ Convert.ToInt32(babyId);
+		    hash = hash * 397 ^ Convert.ToInt32(amount);
+		    hash = hash * 397 ^ Convert.ToInt32(waveId);
+		    hash = hash * 397 ^ Convert.ToInt32(backupRecipeType);
+		    hash = hash * 397 ^ Convert.ToInt32(backupAmount);
+		    return hash;
+		}
+	 
+		public string IngredientImage()
+		{
+			return null;
+		}
+		
+		public string IngredientImageUI()
+		{
+			return null;
+		}
+		
+		public string LandingParticleName()
+		{
+			return "COLLECT_SPLASH_0";
+		}
+		
+		public bool HasStateSet(E_Recipe.RecipeStateSet state)
+		{		
+			E_Recipe.RecipeStateSet recipeStateSet_ = (E_Recipe.RecipeStateSet)recipeStateSet;
+			
+			if ((recipeStateSet_ == E_Recipe.RecipeStateSet.RecipeStateSetNone) && 
+				(state == E_Recipe.RecipeStateSet.RecipeStateSetNone))
+			{
+				return true;
+			}
+			
+			return ((recipeStateSet_ & state) != 0);
+		}
+		
+		/// <summary>
+		/// Unlike HasStateSet, None has no special case here: HasState(None) is always false.
+		/// </summary>
+		public bool HasState(E_Recipe.RecipeState state_)
+		{		
+			E_Recipe.RecipeState recipeState_ = (E_Recipe.RecipeState)recipeState;
+						
+			return ((recipeState_ & state_) != 0);
+		}
+    } // RecipeAmountMessage
+    
+    [ProtoContractTemplate]
+    public class RecipeAmountToIntDictionaryMessage : ProtobufDictionary< RecipeAmountMessage, int > {
+        public RecipeAmountToIntDictionaryMessage() {}
+        
+        public RecipeAmountToIntDictionaryMessage(RecipeAmountToIntDictionaryMessage other)
+        {
+            this.data = new Dictionary<RecipeAmountMessage, int>(other.data);
+        }
+        
+        /// <summary>
+        /// Rebuilds data from the parallel key/value arrays, using up to the shorter length.
+        /// Entries with count zero or below are dropped, and the arrays are rewritten to match.
+        /// </summary>
+        protected void AfterProtobufDeserialize()
+        {
+            this.data.Clear();
+
+            if (this.keys == null || this.values == null)
+            {
+                 return;
+            }
+
+            int count = Math.Min(keys.Length, values.Length);
+            
+            for (int i=0; i<count; i++)
+            {
+                if (values[i] <= 0){
+                    continue;
+                }
+                data.Update(keys[i], values[i]);
+            }
+            
+             data.CopyTo(out keys, out values);
+        }
+        
+        /// <summary>
+        /// Drops entries with counts of zero or below before flattening, so finished recipes are
+        /// never written out. The removals are collected first, because the dictionary cannot
+        /// change during iteration.
+        /// </summary>
+        protected void BeforeProtbufSerialize()
+        {
+            List<RecipeAmountMessage> toRemove = new List<RecipeAmountMessage>();
+            
+            foreach (KeyValuePair<RecipeAmountMessage, int> amount in this.data)
+            {
+                if (amount.Value>0){
+                    continue;
+                }
+                
+                toRemove.Add(amount.Key);
+            }
+            
+            foreach(var message in toRemove){
+                this.data.Remove(message);
+            }
+                                     
+            this.data.CopyTo(out this.keys, out this.values);
+        }
+    }
+}

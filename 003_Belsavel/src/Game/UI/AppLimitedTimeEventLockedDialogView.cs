@@ -1,0 +1,39 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Belsavel.Core;
+using Belsavel.UI;
+using Belsavel.Game.LimitedTimeEvents;
+
+namespace Belsavel.Game.UI
+{
+    /// <summary>
+    /// Locked notice. Texts and image are written only when an event resolves, including the
+    /// property's fallback; otherwise the prefab content stays.
+    /// </summary>
+    public class AppLimitedTimeEventLockedDialogView : MonoBehaviour, IConfigurable<AppLimitedTimeEventLockedDialogViewController>
+    {
+        private AppLimitedTimeEventLockedDialogViewController _controller;
+
+        [SerializeField] private Image _eventLockedImage;
+        [SerializeField] private FontController _eventLockedHeader;
+        [SerializeField] private FontController _dialogText;
+
+        public void Configure(AppLimitedTimeEventLockedDialogViewController inputController)
+        {
+            _controller = inputController;
+
+            if (_controller.LimitedTimeEvent != null)
+            {
+                _eventLockedHeader.text = _controller.LimitedTimeEvent.EventLockedHeaderString;
+                _dialogText.text = _controller.LimitedTimeEvent.EventLockedDescriptionString;
+
+                _eventLockedImage.AsyncLoadSprite(_controller.LimitedTimeEvent.EventLockedImageFilenameString);
+            }
+        }
+
+        public void OnMainButtonPressed()
+        {
+            _controller.PressedMainButton();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Belsavel.Core;
+using Belsavel.Game.Data;
+using Belsavel.Game.Model;
+using UnityEngine;
+using UnityEngine.Assertions;
+using UnityEngine.UI;
+
+namespace Belsavel.Game.UI
+{
+/// <summary>
+/// Filled by the container view from its own config.
+/// </summary>
+public class CollectionBookViewConfig
+{
+    public CollectionBookController controller;
+    public int worldId;
+}
+} // namespace

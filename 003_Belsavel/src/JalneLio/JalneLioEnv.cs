@@ -1,0 +1,11 @@
+namespace Belsavel.JalneLio
+{
+	enum JalneLioEnv {
+		/// <summary>
+		/// Unset is 0, so a field that was never assigned reads as JalneLioEnvUnset.
+		/// </summary>
+		JalneLioEnvUnset = 0,
+		JalneLioEnvQA,
+		JalneLioEnvProd
+	}
+}

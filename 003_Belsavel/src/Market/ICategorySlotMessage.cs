@@ -1,0 +1,7 @@
+namespace Belsavel.Market
+{
+	public interface ICategorySlotMessage
+	{
+		CategorySlotMessage BaseCategorySlot { get; }
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Belsavel.OrderBoard
+{
+	public interface IOrderMessage
+	{
+		OrderMessage BaseOrder { get; }
+	}
+}

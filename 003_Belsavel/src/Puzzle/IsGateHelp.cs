@@ -1,0 +1,9 @@
+using Belsavel.Core;
+
+namespace Belsavel.Puzzle
+{
+    /// <summary>
+    /// Returns true when the received request counts as gate help.
+    /// </summary>
+    public delegate bool IsGateHelp(GameContext.ReceivedRequestMessage message);
+}

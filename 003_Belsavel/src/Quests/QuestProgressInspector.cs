@@ -1,0 +1,12 @@
+using UnityEngine;
+using Belsavel.Core;
+using Belsavel.Core.GameContext;
+
+
+
+namespace Belsavel.Quests
+{
+	public class QuestProgressInspector : MonoBehaviour
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+namespace TMPro
+{
+	#region Helper Classes
+	
+	
+	
+	/// <summary>
+	/// Values are implicit, so Processing is 0 and Completed is 1.
+	/// </summary>
+	public enum Compute_DistanceTransform_EventTypes { Processing, Completed };
+	#endregion
+}

@@ -1,0 +1,9 @@
+using Belsavel.Core.API;
+
+namespace Belsavel.UI
+{
+    public struct CustomerServiceInfoViewConfig
+    {   
+        public CustomerServiceInfoViewController controller;
+    }
+}

@@ -1,0 +1,11 @@
+namespace Belsavel.UI
+{
+	public enum GradientMode
+	{
+		/// <summary>
+		/// Values are implicit, so Global is 0 and is the default.
+		/// </summary>
+		Global,
+		Local
+	}
+}

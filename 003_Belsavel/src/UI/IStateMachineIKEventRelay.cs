@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Belsavel.UI
+{
+    public interface IStateMachineIKEventRelay
+    {
+        void OnStateIK(Animator animator, AnimatorStateInfo stateInfo, int layerIndex);
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Belsavel.UI
+{
+    public interface IStateMachineUpdateEventRelay
+    {
+        void OnStateUpdate(Animator animator, AnimatorStateInfo stateInfo, int layerIndex);
+    }
+}
