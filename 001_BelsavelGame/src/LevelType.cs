@@ -9,6 +9,7 @@ namespace Belsavel.Game
 		Wave = 1,
 		Sleepy = 2,
 		Mining = 3,
-		Orangutan = 4
+		Orangutan = 4,
+		FlyingGopher = Orangutan
 	}
 }

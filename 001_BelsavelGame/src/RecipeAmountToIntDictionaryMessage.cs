@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Belsavel.Core;
 using Belsavel.Core.Protobuf;
 //Map between Recipe to how much you have of that recipe
 //is sent from server

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Belsavel.Core;
 using Belsavel.Core.Protobuf;
 
 namespace Belsavel.Game

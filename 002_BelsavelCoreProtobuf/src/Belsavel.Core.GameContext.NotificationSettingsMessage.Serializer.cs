@@ -11,7 +11,7 @@ private static void Write(Belsavel.Core.GameContext.NotificationSettingsMessage 
     if ((object)obj.GetType() != (object)typeof (Belsavel.Core.GameContext.NotificationSettingsMessage))
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (Belsavel.Core.GameContext.NotificationSettingsMessage), obj.GetType());
 	bool val_0 = obj.isAllLocalNotificationEnabled;
-	ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 	ProtoWriter.WriteBoolean(val_0, writer);
 }
 

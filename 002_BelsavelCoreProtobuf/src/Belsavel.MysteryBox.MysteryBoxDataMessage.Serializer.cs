@@ -17,21 +17,21 @@ private static void Write(Belsavel.MysteryBox.MysteryBoxDataMessage obj, ProtoWr
     if ((object)obj.GetType() != (object)typeof (Belsavel.MysteryBox.MysteryBoxDataMessage))
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (Belsavel.MysteryBox.MysteryBoxDataMessage), obj.GetType());
 	int val_0 = obj.mysteryBoxId;
-	ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 	ProtoWriter.WriteInt32(val_0, writer);
 	int val_1 = obj.minLevel;
-	ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 	ProtoWriter.WriteInt32(val_1, writer);
 	// timeInterval goes out as a 64-bit varint. Read uses ReadInt64 for field 3, and the two must
 	// stay in step.
 	long val_2 = obj.timeInterval;
-	ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 	ProtoWriter.WriteInt64(val_2, writer);
 	int val_3 = obj.numFreeTrials;
-	ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 	ProtoWriter.WriteInt32(val_3, writer);
 	bool val_4 = obj.supportsPeriodicFreePlay;
-	ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 	ProtoWriter.WriteBoolean(val_4, writer);
 	Belsavel.Currency.GameCurrencyAmountGroupMessage val_5 = obj.costGroupMessage;
 	if (val_5 != null)
@@ -84,7 +84,7 @@ private static void Write(Belsavel.MysteryBox.MysteryBoxDataMessage obj, ProtoWr
 	
 	// The three dictionaries differ only by field number (9, 10, 11). Swapping a number here
 	// without changing Read moves data between them.
-	Belsavel.MysteryBox.IntToIntDictionaryMessage val_14 = obj.freeScriptedOutcome;
+	Belsavel.Core.Protobuf.IntToIntDictionaryMessage val_14 = obj.freeScriptedOutcome;
 	if (val_14 != null)
 	{
 		ProtoWriter.WriteFieldHeader(9, WireType.String, writer);
@@ -92,7 +92,7 @@ private static void Write(Belsavel.MysteryBox.MysteryBoxDataMessage obj, ProtoWr
 		Write(val_14, writer);
 		ProtoWriter.EndSubItem(token_14, writer);
 	}
-	Belsavel.MysteryBox.IntToIntDictionaryMessage val_15 = obj.paidScriptedOutcome;
+	Belsavel.Core.Protobuf.IntToIntDictionaryMessage val_15 = obj.paidScriptedOutcome;
 	if (val_15 != null)
 	{
 		ProtoWriter.WriteFieldHeader(10, WireType.String, writer);
@@ -100,7 +100,7 @@ private static void Write(Belsavel.MysteryBox.MysteryBoxDataMessage obj, ProtoWr
 		Write(val_15, writer);
 		ProtoWriter.EndSubItem(token_15, writer);
 	}
-	Belsavel.MysteryBox.IntToIntDictionaryMessage val_16 = obj.overallScriptedOutcome;
+	Belsavel.Core.Protobuf.IntToIntDictionaryMessage val_16 = obj.overallScriptedOutcome;
 	if (val_16 != null)
 	{
 		ProtoWriter.WriteFieldHeader(11, WireType.String, writer);
@@ -197,7 +197,7 @@ private static Belsavel.MysteryBox.MysteryBoxDataMessage Read(Belsavel.MysteryBo
 			break;
 		case 9: 
 			if (obj == null) { object tmp; ProtoReader.NoteObject(tmp = new Belsavel.MysteryBox.MysteryBoxDataMessage(), reader); obj = (Belsavel.MysteryBox.MysteryBoxDataMessage)tmp; }
-			Belsavel.MysteryBox.IntToIntDictionaryMessage subVal_1;
+			Belsavel.Core.Protobuf.IntToIntDictionaryMessage subVal_1;
 			SubItemToken subToken_1 = ProtoReader.StartSubItem(reader);
 			subVal_1 = Read(obj.freeScriptedOutcome, reader);
 			ProtoReader.EndSubItem(subToken_1, reader);
@@ -206,7 +206,7 @@ private static Belsavel.MysteryBox.MysteryBoxDataMessage Read(Belsavel.MysteryBo
 			break;
 		case 10: 
 			if (obj == null) { object tmp; ProtoReader.NoteObject(tmp = new Belsavel.MysteryBox.MysteryBoxDataMessage(), reader); obj = (Belsavel.MysteryBox.MysteryBoxDataMessage)tmp; }
-			Belsavel.MysteryBox.IntToIntDictionaryMessage subVal_2;
+			Belsavel.Core.Protobuf.IntToIntDictionaryMessage subVal_2;
 			SubItemToken subToken_2 = ProtoReader.StartSubItem(reader);
 			subVal_2 = Read(obj.paidScriptedOutcome, reader);
 			ProtoReader.EndSubItem(subToken_2, reader);
@@ -215,7 +215,7 @@ private static Belsavel.MysteryBox.MysteryBoxDataMessage Read(Belsavel.MysteryBo
 			break;
 		case 11: 
 			if (obj == null) { object tmp; ProtoReader.NoteObject(tmp = new Belsavel.MysteryBox.MysteryBoxDataMessage(), reader); obj = (Belsavel.MysteryBox.MysteryBoxDataMessage)tmp; }
-			Belsavel.MysteryBox.IntToIntDictionaryMessage subVal_3;
+			Belsavel.Core.Protobuf.IntToIntDictionaryMessage subVal_3;
 			SubItemToken subToken_3 = ProtoReader.StartSubItem(reader);
 			subVal_3 = Read(obj.overallScriptedOutcome, reader);
 			ProtoReader.EndSubItem(subToken_3, reader);

@@ -13,13 +13,13 @@ private static void Write(Belsavel.MysteryBox.MysteryBoxUserDataMessage obj, Pro
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (Belsavel.MysteryBox.MysteryBoxUserDataMessage), obj.GetType());
 	// lastFreePlay is 64-bit on both sides. Read uses ReadInt64 for field 1 to match.
 	long val_0 = obj.lastFreePlay;
-	ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 	ProtoWriter.WriteInt64(val_0, writer);
 	int val_1 = obj.numFreeTimesPlayed;
-	ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 	ProtoWriter.WriteInt32(val_1, writer);
 	int val_2 = obj.numPaidTimesPlayed;
-	ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+	ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 	ProtoWriter.WriteInt32(val_2, writer);
 }
 

@@ -82,7 +82,7 @@ namespace Belsavel.Core.Protobuf
                     // element.
                     if (array != null)
                     {
-                        ((global::ProtobufList<global::Belsavel.LimitedTimeEvents.LimitedTimeEventMessage>)message).values = array;
+                        ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.LimitedTimeEvents.LimitedTimeEventMessage>)message).values = array;
                     }
                 }
             }
@@ -111,7 +111,7 @@ namespace Belsavel.Core.Protobuf
             }
             // The cast to ProtobufList<T> reaches the values array the list message stores its
             // entries in.
-            global::Belsavel.LimitedTimeEvents.LimitedTimeEventProgressMessage[] values = ((global::ProtobufList<global::Belsavel.LimitedTimeEvents.LimitedTimeEventProgressMessage>)message).values;
+            global::Belsavel.LimitedTimeEvents.LimitedTimeEventProgressMessage[] values = ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.LimitedTimeEvents.LimitedTimeEventProgressMessage>)message).values;
             if (values != null)
             {
                 global::Belsavel.LimitedTimeEvents.LimitedTimeEventProgressMessage[] array = values;
@@ -184,7 +184,7 @@ namespace Belsavel.Core.Protobuf
                     // discarded.
                     if (array != null)
                     {
-                        ((global::ProtobufList<global::Belsavel.LimitedTimeEvents.LimitedTimeEventProgressMessage>)message).values = array;
+                        ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.LimitedTimeEvents.LimitedTimeEventProgressMessage>)message).values = array;
                     }
                 }
             }
@@ -210,7 +210,7 @@ namespace Belsavel.Core.Protobuf
             {
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.LimitedTimeSpaces.LimitedTimeSpaceListMessage), ((object)message).GetType());
             }
-            global::Belsavel.LimitedTimeSpaces.LimitedTimeSpaceMessage[] values = ((global::ProtobufList<global::Belsavel.LimitedTimeSpaces.LimitedTimeSpaceMessage>)message).values;
+            global::Belsavel.LimitedTimeSpaces.LimitedTimeSpaceMessage[] values = ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.LimitedTimeSpaces.LimitedTimeSpaceMessage>)message).values;
             if (values != null)
             {
                 global::Belsavel.LimitedTimeSpaces.LimitedTimeSpaceMessage[] array = values;
@@ -276,7 +276,7 @@ namespace Belsavel.Core.Protobuf
                     list.CopyTo(array, 0);
                     if (array != null)
                     {
-                        ((global::ProtobufList<global::Belsavel.LimitedTimeSpaces.LimitedTimeSpaceMessage>)message).values = array;
+                        ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.LimitedTimeSpaces.LimitedTimeSpaceMessage>)message).values = array;
                     }
                 }
             }
@@ -301,7 +301,7 @@ namespace Belsavel.Core.Protobuf
             {
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Loot.LootDropListMessage), ((object)message).GetType());
             }
-            global::Belsavel.Loot.BaseLootDropMessage[] values = ((global::ProtobufList<global::Belsavel.Loot.BaseLootDropMessage>)message).values;
+            global::Belsavel.Loot.BaseLootDropMessage[] values = ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.Loot.BaseLootDropMessage>)message).values;
             if (values != null)
             {
                 global::Belsavel.Loot.BaseLootDropMessage[] array = values;
@@ -367,7 +367,7 @@ namespace Belsavel.Core.Protobuf
                     // Only the final run of field 1 survives as values.
                     if (array != null)
                     {
-                        ((global::ProtobufList<global::Belsavel.Loot.BaseLootDropMessage>)message).values = array;
+                        ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.Loot.BaseLootDropMessage>)message).values = array;
                     }
                 }
             }
@@ -390,7 +390,7 @@ namespace Belsavel.Core.Protobuf
             {
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Loot.LootEntryListMessage), ((object)message).GetType());
             }
-            global::Belsavel.Loot.LootEntryMessage[] values = ((global::ProtobufList<global::Belsavel.Loot.LootEntryMessage>)message).values;
+            global::Belsavel.Loot.LootEntryMessage[] values = ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.Loot.LootEntryMessage>)message).values;
             if (values != null)
             {
                 global::Belsavel.Loot.LootEntryMessage[] array = values;
@@ -455,7 +455,7 @@ namespace Belsavel.Core.Protobuf
                     list.CopyTo(array, 0);
                     if (array != null)
                     {
-                        ((global::ProtobufList<global::Belsavel.Loot.LootEntryMessage>)message).values = array;
+                        ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.Loot.LootEntryMessage>)message).values = array;
                     }
                 }
             }
@@ -479,7 +479,7 @@ namespace Belsavel.Core.Protobuf
             {
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Loot.LootPoolListMessage), ((object)message).GetType());
             }
-            global::Belsavel.Loot.LootPoolMessage[] values = ((global::ProtobufList<global::Belsavel.Loot.LootPoolMessage>)message).values;
+            global::Belsavel.Loot.LootPoolMessage[] values = ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.Loot.LootPoolMessage>)message).values;
             if (values != null)
             {
                 global::Belsavel.Loot.LootPoolMessage[] array = values;
@@ -543,7 +543,7 @@ namespace Belsavel.Core.Protobuf
                     list.CopyTo(array, 0);
                     if (array != null)
                     {
-                        ((global::ProtobufList<global::Belsavel.Loot.LootPoolMessage>)message).values = array;
+                        ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.Loot.LootPoolMessage>)message).values = array;
                     }
                 }
             }
@@ -566,7 +566,7 @@ namespace Belsavel.Core.Protobuf
             {
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Membership.MembershipPackageListMessage), ((object)message).GetType());
             }
-            global::Belsavel.Membership.MembershipPackageMessage[] values = ((global::ProtobufList<global::Belsavel.Membership.MembershipPackageMessage>)message).values;
+            global::Belsavel.Membership.MembershipPackageMessage[] values = ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.Membership.MembershipPackageMessage>)message).values;
             if (values != null)
             {
                 global::Belsavel.Membership.MembershipPackageMessage[] array = values;
@@ -631,7 +631,7 @@ namespace Belsavel.Core.Protobuf
                     list.CopyTo(array, 0);
                     if (array != null)
                     {
-                        ((global::ProtobufList<global::Belsavel.Membership.MembershipPackageMessage>)message).values = array;
+                        ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.Membership.MembershipPackageMessage>)message).values = array;
                     }
                 }
             }
@@ -654,7 +654,7 @@ namespace Belsavel.Core.Protobuf
             {
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Payouts.PayoutPoolListMessage), ((object)message).GetType());
             }
-            global::Belsavel.Payouts.PayoutPoolMessage[] values = ((global::ProtobufList<global::Belsavel.Payouts.PayoutPoolMessage>)message).values;
+            global::Belsavel.Payouts.PayoutPoolMessage[] values = ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.Payouts.PayoutPoolMessage>)message).values;
             if (values != null)
             {
                 global::Belsavel.Payouts.PayoutPoolMessage[] array = values;
@@ -718,7 +718,7 @@ namespace Belsavel.Core.Protobuf
                     // values is overwritten rather than merged with an earlier run.
                     if (array != null)
                     {
-                        ((global::ProtobufList<global::Belsavel.Payouts.PayoutPoolMessage>)message).values = array;
+                        ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.Payouts.PayoutPoolMessage>)message).values = array;
                     }
                 }
             }
@@ -741,7 +741,7 @@ namespace Belsavel.Core.Protobuf
             {
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Puzzle.PuzzleItemRewardListMessage), ((object)message).GetType());
             }
-            global::Belsavel.Puzzle.PuzzleItemRewardMessage[] values = ((global::ProtobufList<global::Belsavel.Puzzle.PuzzleItemRewardMessage>)message).values;
+            global::Belsavel.Puzzle.PuzzleItemRewardMessage[] values = ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.Puzzle.PuzzleItemRewardMessage>)message).values;
             if (values != null)
             {
                 global::Belsavel.Puzzle.PuzzleItemRewardMessage[] array = values;
@@ -805,7 +805,7 @@ namespace Belsavel.Core.Protobuf
                     list.CopyTo(array, 0);
                     if (array != null)
                     {
-                        ((global::ProtobufList<global::Belsavel.Puzzle.PuzzleItemRewardMessage>)message).values = array;
+                        ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.Puzzle.PuzzleItemRewardMessage>)message).values = array;
                     }
                 }
             }
@@ -828,7 +828,7 @@ namespace Belsavel.Core.Protobuf
             {
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.GameContext.QuestListMessage), ((object)message).GetType());
             }
-            global::Belsavel.Core.GameContext.QuestMessage[] values = ((global::ProtobufList<global::Belsavel.Core.GameContext.QuestMessage>)message).values;
+            global::Belsavel.Core.GameContext.QuestMessage[] values = ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.Core.GameContext.QuestMessage>)message).values;
             if (values != null)
             {
                 global::Belsavel.Core.GameContext.QuestMessage[] array = values;
@@ -892,7 +892,7 @@ namespace Belsavel.Core.Protobuf
                     list.CopyTo(array, 0);
                     if (array != null)
                     {
-                        ((global::ProtobufList<global::Belsavel.Core.GameContext.QuestMessage>)message).values = array;
+                        ((global::Belsavel.Core.Protobuf.ProtobufList<global::Belsavel.Core.GameContext.QuestMessage>)message).values = array;
                     }
                 }
             }

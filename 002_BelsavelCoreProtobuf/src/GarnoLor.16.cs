@@ -45,9 +45,9 @@ namespace Belsavel.Core.Protobuf
 				// Reordering or inserting enum members leaves the wire format unchanged, but
 				// editing these numbers breaks reading of data written with the old mapping.
 				// NonAligned always goes out as 2.
-				case global::Belsavel.CellBoard.WallOrientation.XAligned : ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-				case global::Belsavel.CellBoard.WallOrientation.ZAligned : ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-				case global::Belsavel.CellBoard.WallOrientation.NonAligned : ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+				case ((global::Belsavel.CellBoard.WallOrientation)(0)) : ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+				case ((global::Belsavel.CellBoard.WallOrientation)(1)) : ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+				case ((global::Belsavel.CellBoard.WallOrientation)(2)) : ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
 				// Any value outside the three mapped members, such as one cast from an
 				// out-of-range int, throws instead of writing an unknown number to the wire.
 				default : ProtoBuf.ProtoWriter.ThrowEnumException(writer, orientation); break;
@@ -111,9 +111,9 @@ namespace Belsavel.Core.Protobuf
 					
 					int orientationValue = reader.ReadInt32();
 					switch (orientationValue) {
-						case 0 : { orientation = global::Belsavel.CellBoard.WallOrientation.XAligned; } break;
-						case 1 : { orientation = global::Belsavel.CellBoard.WallOrientation.ZAligned; } break;
-						case 2 : { orientation = global::Belsavel.CellBoard.WallOrientation.NonAligned; } break;
+						case 0 : { orientation = ((global::Belsavel.CellBoard.WallOrientation)(0)); } break;
+						case 1 : { orientation = ((global::Belsavel.CellBoard.WallOrientation)(1)); } break;
+						case 2 : { orientation = ((global::Belsavel.CellBoard.WallOrientation)(2)); } break;
 						// An unknown orientation number aborts the whole read with an exception.
 						// It is not kept as a raw value or skipped.
 						default : reader.ThrowEnumException(typeof(global::Belsavel.CellBoard.WallOrientation), orientationValue); break;
@@ -332,16 +332,16 @@ namespace Belsavel.Core.Protobuf
 			// Environment is always written, field 1 first. Members map to 0 through 6 in the
 			// order listed. As with the orientation mapping, these numbers, not the enum's own
 			// values, define the wire format.
-			global::Belsavel.Core.Initialization.BuildEnvironment environment = message.environment;
+			global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment environment = message.environment;
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			switch (environment) {
-				case global::Belsavel.Core.Initialization.BuildEnvironment.Main : ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-				case global::Belsavel.Core.Initialization.BuildEnvironment.Next : ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-				case global::Belsavel.Core.Initialization.BuildEnvironment.Staging : ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-				case global::Belsavel.Core.Initialization.BuildEnvironment.Sandbox : ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-				case global::Belsavel.Core.Initialization.BuildEnvironment.Localhost : ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
-				case global::Belsavel.Core.Initialization.BuildEnvironment.Custom : ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
-				case global::Belsavel.Core.Initialization.BuildEnvironment.Dummy : ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
+				case ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(0)) : ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+				case ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(1)) : ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+				case ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(2)) : ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+				case ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(3)) : ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+				case ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(4)) : ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
+				case ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(5)) : ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
+				case ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(6)) : ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
 				default : ProtoBuf.ProtoWriter.ThrowEnumException(writer, environment); break;
 			}
 			// Field numbers go from 1 straight to 6. Any field 2 to 5 found in input falls to the
@@ -367,7 +367,7 @@ namespace Belsavel.Core.Protobuf
         { int field;
             // If field 1 never appears, message.environment keeps the instance's existing value;
             // this local default is not applied.
-            global::Belsavel.Core.Initialization.BuildEnvironment environment = default(global::Belsavel.Core.Initialization.BuildEnvironment);
+            global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment environment = default(global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment);
             
             while(0 < (field = reader.ReadFieldHeader())) switch (field) {
 				case 1 : {
@@ -376,18 +376,18 @@ namespace Belsavel.Core.Protobuf
 					
 					int environmentValue = reader.ReadInt32();
 					switch (environmentValue) {
-						case 0 : { environment = global::Belsavel.Core.Initialization.BuildEnvironment.Main; } break;
-						case 1 : { environment = global::Belsavel.Core.Initialization.BuildEnvironment.Next; } break;
-						case 2 : { environment = global::Belsavel.Core.Initialization.BuildEnvironment.Staging; } break;
-						case 3 : { environment = global::Belsavel.Core.Initialization.BuildEnvironment.Sandbox; } break;
-						case 4 : { environment = global::Belsavel.Core.Initialization.BuildEnvironment.Localhost; } break;
-						case 5 : { environment = global::Belsavel.Core.Initialization.BuildEnvironment.Custom; } break;
-						case 6 : { environment = global::Belsavel.Core.Initialization.BuildEnvironment.Dummy; } break;
+						case 0 : { environment = ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(0)); } break;
+						case 1 : { environment = ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(1)); } break;
+						case 2 : { environment = ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(2)); } break;
+						case 3 : { environment = ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(3)); } break;
+						case 4 : { environment = ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(4)); } break;
+						case 5 : { environment = ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(5)); } break;
+						case 6 : { environment = ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(6)); } break;
 						// An environment number outside 0 to 6 throws, so the whole message fails
 						// to read.
-						default : reader.ThrowEnumException(typeof(global::Belsavel.Core.Initialization.BuildEnvironment), environmentValue); break;
+						default : reader.ThrowEnumException(typeof(global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment), environmentValue); break;
 					}
-					global::Belsavel.Core.Initialization.BuildEnvironment readEnvironment = (environment);
+					global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment readEnvironment = (environment);
 					message.environment = readEnvironment;
 				} break;
 				case 6 : {

@@ -19,7 +19,7 @@ namespace Belsavel.Core.Protobuf {
               // Integer fields are always written, even when zero, so a reader sees an explicit 0
               // rather than a missing field. A negative value is sign-extended and takes ten bytes
               // on the wire.
-              ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+              ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
               ProtoBuf.ProtoWriter.WriteInt32(tmp1, dest);
               string tmp2 = obj.dropKey;
               // A null string is omitted entirely. On read the field is then absent, and dropKey
@@ -30,16 +30,16 @@ namespace Belsavel.Core.Protobuf {
                   ProtoBuf.ProtoWriter.WriteString(tmp2, dest);
               }
               int tmp3 = obj.minLevel;
-              ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+              ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
               ProtoBuf.ProtoWriter.WriteInt32(tmp3, dest);
               int tmp4 = obj.maxLevel;
-              ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+              ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
               ProtoBuf.ProtoWriter.WriteInt32(tmp4, dest);
               int tmp5 = obj.maxRolls;
-              ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+              ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
               ProtoBuf.ProtoWriter.WriteInt32(tmp5, dest);
               int tmp6 = obj.weight;
-              ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+              ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
               ProtoBuf.ProtoWriter.WriteInt32(tmp6, dest);
               object tmp7 = obj.rewardDeprecated;
               if(tmp7 == null) {
@@ -183,7 +183,7 @@ namespace Belsavel.Core.Protobuf {
         private static void Write(Belsavel.Items.BoardItemSummariesMessage obj, ProtoBuf.ProtoWriter dest) {
               if(obj.GetType() != typeof(Belsavel.Items.BoardItemSummariesMessage))ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Belsavel.Items.BoardItemSummariesMessage), obj.GetType());
               int tmp33 = obj.boardId;
-              ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+              ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
               ProtoBuf.ProtoWriter.WriteInt32(tmp33, dest);
               List<Belsavel.Items.BoardItemSummaryMessage> tmp34 = obj.summaries;
               if(tmp34 == null) {
@@ -295,19 +295,19 @@ namespace Belsavel.Core.Protobuf {
         private static void Write(Belsavel.CellBoard.BoardMessage obj, ProtoBuf.ProtoWriter dest) {
               if(obj.GetType() != typeof(Belsavel.CellBoard.BoardMessage))ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Belsavel.CellBoard.BoardMessage), obj.GetType());
               int tmp52 = obj.x;
-              ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+              ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
               ProtoBuf.ProtoWriter.WriteInt32(tmp52, dest);
               int tmp53 = obj.z;
-              ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+              ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
               ProtoBuf.ProtoWriter.WriteInt32(tmp53, dest);
               int tmp54 = obj.width;
-              ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+              ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
               ProtoBuf.ProtoWriter.WriteInt32(tmp54, dest);
               int tmp55 = obj.height;
-              ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+              ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
               ProtoBuf.ProtoWriter.WriteInt32(tmp55, dest);
               int tmp56 = obj.boardVersion;
-              ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+              ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
               ProtoBuf.ProtoWriter.WriteInt32(tmp56, dest);
               List<object> tmp57 = obj.cells;
               if(tmp57 == null) {
@@ -373,7 +373,7 @@ namespace Belsavel.Core.Protobuf {
                   // Purchased items are written unpacked, one header per value. Three values
                   // produce three field 12 entries.
                   foreach (int tmp71 in tmp70) {
-                      ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, dest);
+                      ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, dest);
                       ProtoBuf.ProtoWriter.WriteInt32(tmp71, dest);
                   }
               }
@@ -505,7 +505,7 @@ namespace Belsavel.Core.Protobuf {
                               } while(source.TryReadFieldHeader(12));
                           } else {
                               SubItemToken tmp104 = ProtoBuf.ProtoReader.StartSubItem(source);
-                              while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) {
+                              while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) {
                                   tmp102.Add(source.ReadInt32());
                               }
                               ProtoBuf.ProtoReader.EndSubItem(tmp104, source);
@@ -539,23 +539,23 @@ namespace Belsavel.Core.Protobuf {
                   ProtoBuf.ProtoWriter.EndSubItem(tmp107, dest);
               }
               int tmp108 = obj.packageId;
-              ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+              ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
               ProtoBuf.ProtoWriter.WriteInt32(tmp108, dest);
               int tmp109 = obj.currentGems;
-              ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+              ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
               ProtoBuf.ProtoWriter.WriteInt32(tmp109, dest);
               long tmp110 = obj.triggerTime;
-              ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+              ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
               // triggerTime is a 64-bit value written as a varint. Field 4 must be read as Int64,
               // since reading it as Int32 would truncate it.
               ProtoBuf.ProtoWriter.WriteInt64(tmp110, dest);
               bool tmp111 = obj.isInGame;
-              ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+              ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
               // Booleans go on the wire as varint 0 or 1 and are always written, so false is
               // explicit.
               ProtoBuf.ProtoWriter.WriteBoolean(tmp111, dest);
               int tmp112 = obj.levelId;
-              ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+              ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
               ProtoBuf.ProtoWriter.WriteInt32(tmp112, dest);
         }
     }

@@ -61,7 +61,7 @@ namespace Belsavel.Core.Protobuf
        newValue.Add(item);
       }
       while (source.TryReadFieldHeader(field));
-      if (!global::System.ReferenceEquals(oldValue, newValue))
+      if (!global::System.Object.ReferenceEquals(oldValue, newValue))
        obj.parts = newValue;
       break;
      }

@@ -803,7 +803,7 @@ namespace Belsavel.Core.Protobuf
 						ProtoBuf.SubItemToken subItemToken = ProtoReader.StartSubItem(source);
 						// Each entry starts from null, so every repeated field 1 yields a new
 						// entry object instead of merging into the previous one.
-						global::Belsavel.DecorationNodes.DecorationNodeTypeEntryMessage decorationNodeTypeEntryMessage = GarnoLor.Read(null, source);
+						global::Belsavel.DecorationNodes.DecorationNodeTypeEntryMessage decorationNodeTypeEntryMessage = GarnoLor.Read((global::Belsavel.DecorationNodes.DecorationNodeTypeEntryMessage)null, source);
 						ProtoReader.EndSubItem(subItemToken, source);
 						list3.Add(decorationNodeTypeEntryMessage);
 					}

@@ -28,13 +28,13 @@ namespace Belsavel.Core.Protobuf
 				TypeModel.ThrowUnexpectedSubtype(typeof(ItemLootMessage), a.GetType());
 			}
 			int num = a.id;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num, b);
 			int num2 = a.itemId;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num2, b);
 			int num3 = a.secondaryItemId;
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num3, b);
 			string text = a.changeEvent;
 			if (text != null)
@@ -51,23 +51,23 @@ namespace Belsavel.Core.Protobuf
 				for (int i = 0; i < array2.Length; i++)
 				{
 					int num4 = array2[i];
-					ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+					ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
 					ProtoWriter.WriteInt32(num4, b);
 				}
 			}
 			// A negative int written as a varint is sign-extended and takes ten bytes, so small
 			// positive times and levels are the compact case.
 			int num5 = a.startTime;
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num5, b);
 			int num6 = a.endTime;
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num6, b);
 			int num7 = a.minLevel;
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num7, b);
 			int num8 = a.maxLevel;
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num8, b);
 			string[] array3 = a.lootEntryKeys;
 			if (array3 != null)
@@ -85,7 +85,7 @@ namespace Belsavel.Core.Protobuf
 				}
 			}
 			int num9 = a.activeWorldEventId;
-			ProtoWriter.WriteFieldHeader(11, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num9, b);
 		}
 
@@ -184,7 +184,7 @@ namespace Belsavel.Core.Protobuf
 					else
 					{
 						SubItemToken token = ProtoReader.StartSubItem(b);
-						while (ProtoReader.HasSubValue(WireType.Varint, b))
+						while (ProtoReader.HasSubValue(WireType.Variant, b))
 						{
 							list.Add(b.ReadInt32());
 						}
@@ -350,7 +350,7 @@ namespace Belsavel.Core.Protobuf
 				TypeModel.ThrowUnexpectedSubtype(typeof(ItemMessage), a.GetType());
 			}
 			int num = a.itemId;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num, b);
 			string text = a.name;
 			if (text != null)
@@ -359,7 +359,7 @@ namespace Belsavel.Core.Protobuf
 				ProtoWriter.WriteString(text, b);
 			}
 			int num2 = a.quantity;
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num2, b);
 			string text2 = a.icon;
 			if (text2 != null)
@@ -374,7 +374,7 @@ namespace Belsavel.Core.Protobuf
 				ProtoWriter.WriteString(text3, b);
 			}
 			int num3 = a.bonusAmount;
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num3, b);
 		}
 
@@ -498,10 +498,10 @@ namespace Belsavel.Core.Protobuf
 				TypeModel.ThrowUnexpectedSubtype(typeof(ItemPartMessage), a.GetType());
 			}
 			int num = a.partId;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num, b);
 			int num2 = a.quantity;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num2, b);
 		}
 
@@ -565,10 +565,10 @@ namespace Belsavel.Core.Protobuf
 				TypeModel.ThrowUnexpectedSubtype(typeof(ItemQuantityMessage), a.GetType());
 			}
 			int num = a.itemId;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num, b);
 			int num2 = a.quantity;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num2, b);
 		}
 
@@ -723,13 +723,13 @@ namespace Belsavel.Core.Protobuf
 				TypeModel.ThrowUnexpectedSubtype(typeof(ItemRequirementMessage), a.GetType());
 			}
 			int num = a.itemId;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num, b);
 			int num2 = a.requiredCount;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num2, b);
 			int num3 = a.fulfilledCount;
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num3, b);
 		}
 
@@ -890,10 +890,10 @@ namespace Belsavel.Core.Protobuf
 				TypeModel.ThrowUnexpectedSubtype(typeof(KingOfTheHillBracketMessage), a.GetType());
 			}
 			long num = a.id;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt64(num, b);
 			int num2 = a.promotionEventId;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 			ProtoWriter.WriteInt32(num2, b);
 			ForeignUserInfoMessage currentKingUserInfo = a.currentKingUserInfo;
 			if (currentKingUserInfo != null)
@@ -920,7 +920,7 @@ namespace Belsavel.Core.Protobuf
 				}
 			}
 			long num3 = a.enthronementTime;
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
 			ProtoWriter.WriteInt64(num3, b);
 			PuzzleItemRewardListMessage enthronementRewards = a.enthronementRewards;
 			if (enthronementRewards != null)
@@ -946,7 +946,7 @@ namespace Belsavel.Core.Protobuf
 				{
 					// Intervals are written unpacked, one field-8 varint per entry, in list order.
 					// An empty list writes nothing.
-					ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+					ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
 					ProtoWriter.WriteInt32(current2, b);
 				}
 			}

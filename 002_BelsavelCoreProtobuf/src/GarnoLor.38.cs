@@ -6,7 +6,7 @@ namespace Belsavel.Core.Protobuf
 	/// ascending number order. Readers accept any order, let a later value of a scalar field
 	/// replace an earlier one, and merge into the instance passed in.
 	/// </summary>
-	public sealed class GarnoLor : global::ProtoBuf.Meta.TypeModel
+	public sealed partial class GarnoLor : global::ProtoBuf.Meta.TypeModel
 	{
 		/// <summary>
 		/// Writes fields 1 to 8 of a level definition. The two id lists are repeated unpacked

@@ -19,7 +19,7 @@ namespace Belsavel.Core.Protobuf{
                     // Keys are written unpacked, with one header per element. Field 1 with Varint
                     // gives the one-byte tag 0x08, so key 5 costs 2 bytes. A negative key such as
                     // -1 is sign-extended to 10 varint bytes, so it costs 11 bytes.
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                     ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                 }
             }
@@ -57,7 +57,7 @@ namespace Belsavel.Core.Protobuf{
                         // Inside a packed block, HasSubValue reads values until the block's length
                         // is used up. An empty block (length 0) leaves a zero-length array, not
                         // null.
-                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader)) {
+                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader)) {
                             tmp1.Add(reader.ReadInt32());
                         }
                         ProtoBuf.ProtoReader.EndSubItem(token1, reader);
@@ -108,7 +108,7 @@ return obj;
             // field 1 'keys'
             if(obj.keys != null) {
                 foreach (var item in obj.keys) {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                     ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                 }
             }
@@ -136,7 +136,7 @@ return obj;
                         } while(reader.TryReadFieldHeader(field1));
                     } else {
                         var token1 = ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader)) {
+                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader)) {
                             tmp1.Add(reader.ReadInt32());
                         }
                         ProtoBuf.ProtoReader.EndSubItem(token1, reader);
@@ -180,7 +180,7 @@ return obj;
             // field 1 'keys'
             if(obj.keys != null) {
                 foreach (var item in obj.keys) {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                     ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                 }
             }
@@ -215,7 +215,7 @@ return obj;
                         } while(reader.TryReadFieldHeader(field1));
                     } else {
                         var token1 = ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader)) {
+                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader)) {
                             tmp1.Add(reader.ReadInt32());
                         }
                         ProtoBuf.ProtoReader.EndSubItem(token1, reader);
@@ -260,14 +260,14 @@ return obj;
             // field 1 'keys'
             if(obj.keys != null) {
                 foreach (var item in obj.keys) {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                     ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                 }
             }
             // field 2 'values'
             if(obj.values != null) {
                 foreach (var item in obj.values) {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                     ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                 }
             }
@@ -286,7 +286,7 @@ return obj;
                         } while(reader.TryReadFieldHeader(field1));
                     } else {
                         var token1 = ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader)) {
+                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader)) {
                             tmp1.Add(reader.ReadInt32());
                         }
                         ProtoBuf.ProtoReader.EndSubItem(token1, reader);
@@ -306,7 +306,7 @@ return obj;
                         } while(reader.TryReadFieldHeader(field2));
                     } else {
                         var token2 = ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader)) {
+                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader)) {
                             tmp2.Add(reader.ReadInt32());
                         }
                         ProtoBuf.ProtoReader.EndSubItem(token2, reader);
@@ -330,7 +330,7 @@ return obj;
             // field 1 'keys'
             if(obj.keys != null) {
                 foreach (var item in obj.keys) {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                     ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                 }
             }
@@ -360,7 +360,7 @@ return obj;
                         } while(reader.TryReadFieldHeader(field1));
                     } else {
                         var token1 = ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader)) {
+                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader)) {
                             tmp1.Add(reader.ReadInt32());
                         }
                         ProtoBuf.ProtoReader.EndSubItem(token1, reader);
@@ -396,14 +396,14 @@ return obj;
             // field 1 'keys'
             if(obj.keys != null) {
                 foreach (var item in obj.keys) {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                     ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                 }
             }
             // field 2 'values'
             if(obj.values != null) {
                 foreach (var item in obj.values) {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                     // Longs use the same Varint wire type as ints. A long value of 1 costs 2
                     // bytes, and a negative long costs 11 bytes.
                     ProtoBuf.ProtoWriter.WriteInt64(item, writer);
@@ -424,7 +424,7 @@ return obj;
                         } while(reader.TryReadFieldHeader(field1));
                     } else {
                         var token1 = ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader)) {
+                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader)) {
                             tmp1.Add(reader.ReadInt32());
                         }
                         ProtoBuf.ProtoReader.EndSubItem(token1, reader);
@@ -446,7 +446,7 @@ return obj;
                         var token2 = ProtoBuf.ProtoReader.StartSubItem(reader);
                         // A packed long block has no fixed element width, so values are read one
                         // varint at a time until the length runs out.
-                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader)) {
+                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader)) {
                             tmp2.Add(reader.ReadInt64());
                         }
                         ProtoBuf.ProtoReader.EndSubItem(token2, reader);
@@ -468,7 +468,7 @@ return obj;
             // field 1 'keys'
             if(obj.keys != null) {
                 foreach (var item in obj.keys) {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                     ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                 }
             }
@@ -498,7 +498,7 @@ return obj;
                         } while(reader.TryReadFieldHeader(field1));
                     } else {
                         var token1 = ProtoBuf.ProtoReader.StartSubItem(reader);
-                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader)) {
+                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader)) {
                             tmp1.Add(reader.ReadInt32());
                         }
                         ProtoBuf.ProtoReader.EndSubItem(token1, reader);
@@ -536,7 +536,7 @@ return obj;
             // field 1 'keys'
             if(obj.keys != null) {
                 foreach (var item in obj.keys) {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                     ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                 }
             }

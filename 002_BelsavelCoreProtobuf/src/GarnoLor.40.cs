@@ -59,7 +59,7 @@ namespace Belsavel.Core.Protobuf
             }
             // Written even when false. The header byte is (9<<3)|0 = 72, followed by one byte, 0
             // or 1.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteBoolean(obj.tefa, writer);
             if(obj.advertisingId != null) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, writer);
@@ -69,7 +69,7 @@ namespace Belsavel.Core.Protobuf
                 ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.String, writer);
                 ProtoBuf.ProtoWriter.WriteString((string) obj.sr, writer);
             }
-            ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, writer);
             // A varint Int32. For example, points = 300 encodes as the two bytes 0xAC 0x02 after
             // the one-byte header (12<<3)|0 = 96. A negative value takes ten bytes.
             ProtoBuf.ProtoWriter.WriteInt32(obj.points, writer);
@@ -101,7 +101,7 @@ namespace Belsavel.Core.Protobuf
                 ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.String, writer);
                 ProtoBuf.ProtoWriter.WriteString((string) obj.systemDataPatchId, writer);
             }
-            ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Variant, writer);
             // The premium flag is always written, like tefa.
             ProtoBuf.ProtoWriter.WriteBoolean(obj.premium, writer);
             if(obj.secret != null) {
@@ -132,7 +132,7 @@ namespace Belsavel.Core.Protobuf
                 ProtoBuf.ProtoWriter.WriteFieldHeader(27, ProtoBuf.WireType.String, writer);
                 ProtoBuf.ProtoWriter.WriteString((string) obj.fbAttributionId, writer);
             }
-            ProtoBuf.ProtoWriter.WriteFieldHeader(28, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(28, ProtoBuf.WireType.Variant, writer);
             // Same varint encoding as points. Zero is still written as a single 0 byte.
             ProtoBuf.ProtoWriter.WriteInt32(obj.bv, writer);
             if(obj.profileId != null) {

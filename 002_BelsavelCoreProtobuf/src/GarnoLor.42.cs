@@ -1,7 +1,6 @@
 using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using Belsavel.S8Protobuf;
 
 namespace Belsavel.Core.Protobuf
 {
@@ -809,13 +808,13 @@ namespace Belsavel.Core.Protobuf
 			ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 			switch (orientation)
 			{
-			case Belsavel.CellBoard.WallOrientation.LEFT:
+			case ((Belsavel.CellBoard.WallOrientation)(0)):
 				ProtoWriter.WriteInt32(0, dest);
 				break;
-			case Belsavel.CellBoard.WallOrientation.RIGHT:
+			case ((Belsavel.CellBoard.WallOrientation)(1)):
 				ProtoWriter.WriteInt32(1, dest);
 				break;
-			case Belsavel.CellBoard.WallOrientation.VERTICAL:
+			case ((Belsavel.CellBoard.WallOrientation)(2)):
 				ProtoWriter.WriteInt32(2, dest);
 				break;
 			// Any orientation value outside the three known members throws here rather than
@@ -831,13 +830,13 @@ namespace Belsavel.Core.Protobuf
 			ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 			switch (newOrientation)
 			{
-			case Belsavel.CellBoard.WallOrientation.LEFT:
+			case ((Belsavel.CellBoard.WallOrientation)(0)):
 				ProtoWriter.WriteInt32(0, dest);
 				break;
-			case Belsavel.CellBoard.WallOrientation.RIGHT:
+			case ((Belsavel.CellBoard.WallOrientation)(1)):
 				ProtoWriter.WriteInt32(1, dest);
 				break;
-			case Belsavel.CellBoard.WallOrientation.VERTICAL:
+			case ((Belsavel.CellBoard.WallOrientation)(2)):
 				ProtoWriter.WriteInt32(2, dest);
 				break;
 			default:

@@ -35,13 +35,13 @@ public sealed partial class GarnoLor : global::ProtoBuf.Meta.TypeModel {
         if(obj.ChangeEventMessage != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.SubItemToken __t = global::ProtoBuf.ProtoWriter.StartSubItem(obj.ChangeEventMessage, writer); Write(obj.ChangeEventMessage, (global::ProtoBuf.ProtoWriter)writer);global::ProtoBuf.ProtoWriter.EndSubItem(__t, writer); }
         // slotId is always written, even when it is 0. A negative id is written as a 10-byte
         // varint, because WriteInt32 sign-extends to 64 bits.
-        int __value = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+        int __value = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
         // Written unpacked, with one header per element. An empty array writes nothing, so the
         // reader sees the same thing as for a null array.
-        int[] __arr = obj.itemList; if(__arr != null) { foreach(int oneVal in __arr) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteInt32(oneVal, writer); } }
+        int[] __arr = obj.itemList; if(__arr != null) { foreach(int oneVal in __arr) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(oneVal, writer); } }
         // countList is written as a separate run under field 4. Any pairing with itemList by index
         // depends only on the two arrays having matching lengths.
-        int[] __arr0 = obj.countList; if(__arr0 != null) { foreach(int oneVal0 in __arr0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteInt32(oneVal0, writer); } }
+        int[] __arr0 = obj.countList; if(__arr0 != null) { foreach(int oneVal0 in __arr0) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(oneVal0, writer); } }
     }
     /// <summary>
     /// Merge semantics: scalars overwrite, while the arrays in fields 3 and 4 are extended, not
@@ -59,7 +59,7 @@ public sealed partial class GarnoLor : global::ProtoBuf.Meta.TypeModel {
         // do/while keeps reading while the next header has the same field number.
         case 3: obj = obj ?? new global::Belsavel.OrderBoard.ChangeEvents.OrderBoardAddQuantityChangeEventMessage(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); { int[] oneOf; int[] oldVal = obj.itemList; System.Collections.Generic.List<int> newVal = new System.Collections.Generic.List<int>();
 if(reader.WireType == global::ProtoBuf.WireType.String) { global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) { newVal.Add(reader.ReadInt32()); }
+while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) { newVal.Add(reader.ReadInt32()); }
 global::ProtoBuf.ProtoReader.EndSubItem(token, reader); } else { int tmpFld_a = reader.FieldNumber; do { newVal.Add(reader.ReadInt32()); } while(reader.TryReadFieldHeader(tmpFld_a)); }
 // New values are appended after any existing ones rather than replacing them. An existing itemList
 // of 2 entries plus 3 decoded values gives an array of 5, with the old 2 first.
@@ -74,7 +74,7 @@ oneOf = arr;if(oneOf != null) obj.itemList = oneOf; } break;
         // their own, with no check against the length of itemList.
         case 4: obj = obj ?? new global::Belsavel.OrderBoard.ChangeEvents.OrderBoardAddQuantityChangeEventMessage(); global::ProtoBuf.ProtoReader.NoteObject(obj, reader); { int[] oneOf; int[] oldVal = obj.countList; System.Collections.Generic.List<int> newVal = new System.Collections.Generic.List<int>();
 if(reader.WireType == global::ProtoBuf.WireType.String) { global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) { newVal.Add(reader.ReadInt32()); }
+while(global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) { newVal.Add(reader.ReadInt32()); }
 global::ProtoBuf.ProtoReader.EndSubItem(token, reader); } else { int tmpFld_a = reader.FieldNumber; do { newVal.Add(reader.ReadInt32()); } while(reader.TryReadFieldHeader(tmpFld_a)); }
 int oldLen_a = oldVal == null ? 0 : oldVal.Length;
 int[] arr = new int[oldLen_a + newVal.Count];
@@ -95,7 +95,7 @@ oneOf = arr;if(oneOf != null) obj.countList = oneOf; } break;
     private static void Write(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardAddSlotChangeEventMessage obj, global::ProtoBuf.ProtoWriter writer) {
         if(obj.GetType() != typeof(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardAddSlotChangeEventMessage)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardAddSlotChangeEventMessage), obj.GetType());
         if(obj.ChangeEventMessage != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.SubItemToken __t = global::ProtoBuf.ProtoWriter.StartSubItem(obj.ChangeEventMessage, writer); Write(obj.ChangeEventMessage, (global::ProtoBuf.ProtoWriter)writer);global::ProtoBuf.ProtoWriter.EndSubItem(__t, writer); }
-        int __value = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+        int __value = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
         // A null ticketId is omitted. An empty string is still written as a zero-length field.
         string __value0 = obj.ticketId;if(__value0 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.ProtoWriter.WriteString(__value0, writer); }
     }
@@ -118,7 +118,7 @@ oneOf = arr;if(oneOf != null) obj.countList = oneOf; } break;
     private static void Write(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardCompleteOrderChangeEventMessage obj, global::ProtoBuf.ProtoWriter writer) {
         if(obj.GetType() != typeof(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardCompleteOrderChangeEventMessage)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardCompleteOrderChangeEventMessage), obj.GetType());
         if(obj.ChangeEventMessage != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.SubItemToken __t = global::ProtoBuf.ProtoWriter.StartSubItem(obj.ChangeEventMessage, writer); Write(obj.ChangeEventMessage, (global::ProtoBuf.ProtoWriter)writer);global::ProtoBuf.ProtoWriter.EndSubItem(__t, writer); }
-        int __value = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+        int __value = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
         string __value0 = obj.nextTicketId;if(__value0 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.ProtoWriter.WriteString(__value0, writer); }
         // lootDropIds is an IntToIntDictionaryMessage nested as a length-delimited sub-item. It is
         // omitted when null.
@@ -147,10 +147,10 @@ oneOf = arr;if(oneOf != null) obj.countList = oneOf; } break;
     private static void Write(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardCompletePartialOrderChangeEventMessage obj, global::ProtoBuf.ProtoWriter writer) {
         if(obj.GetType() != typeof(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardCompletePartialOrderChangeEventMessage)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardCompletePartialOrderChangeEventMessage), obj.GetType());
         if(obj.ChangeEventMessage != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.SubItemToken __t = global::ProtoBuf.ProtoWriter.StartSubItem(obj.ChangeEventMessage, writer); Write(obj.ChangeEventMessage, (global::ProtoBuf.ProtoWriter)writer);global::ProtoBuf.ProtoWriter.EndSubItem(__t, writer); }
-        int __value = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+        int __value = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
         string __value0 = obj.nextTicketId;if(__value0 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.ProtoWriter.WriteString(__value0, writer); }
         // favorAmount is always written, including 0, in the same way as slotId.
-        int __value00 = obj.favorAmount;global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value00, writer);
+        int __value00 = obj.favorAmount;global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value00, writer);
         if(obj.lootDropIds != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.SubItemToken __t0 = global::ProtoBuf.ProtoWriter.StartSubItem(obj.lootDropIds, writer); Write(obj.lootDropIds, (global::ProtoBuf.ProtoWriter)writer);global::ProtoBuf.ProtoWriter.EndSubItem(__t0, writer); }
         string __value000 = obj.hash;if(__value000 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.ProtoWriter.WriteString(__value000, writer); }
     }
@@ -178,7 +178,7 @@ oneOf = arr;if(oneOf != null) obj.countList = oneOf; } break;
     private static void Write(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardDiscardTicketChangeEventMessage obj, global::ProtoBuf.ProtoWriter writer) {
         if(obj.GetType() != typeof(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardDiscardTicketChangeEventMessage)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardDiscardTicketChangeEventMessage), obj.GetType());
         if(obj.ChangeEventMessage != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.SubItemToken __t = global::ProtoBuf.ProtoWriter.StartSubItem(obj.ChangeEventMessage, writer); Write(obj.ChangeEventMessage, (global::ProtoBuf.ProtoWriter)writer);global::ProtoBuf.ProtoWriter.EndSubItem(__t, writer); }
-        int __value = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+        int __value = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
         string __value0 = obj.nextTicketId;if(__value0 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.ProtoWriter.WriteString(__value0, writer); }
     }
     private static global::Belsavel.OrderBoard.ChangeEvents.OrderBoardDiscardTicketChangeEventMessage Read(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardDiscardTicketChangeEventMessage obj, global::ProtoBuf.ProtoReader reader) {

@@ -759,19 +759,19 @@ namespace Belsavel.Core.Protobuf
             // adding a member requires a new case here and in Read.
             switch (loc2)
             {
-                case global::Belsavel.CellBoard.WallOrientation.DiagonalFacingSW:
+                case ((global::Belsavel.CellBoard.WallOrientation)(0)):
                     {
                         // These wire numbers are the contract shared with Read. Changing any of
                         // them makes stored events decode as a different orientation.
                         global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                         break;
                     }
-                case global::Belsavel.CellBoard.WallOrientation.DiagonalFacingSE:
+                case ((global::Belsavel.CellBoard.WallOrientation)(1)):
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
                     }
-                case global::Belsavel.CellBoard.WallOrientation.SingleFacingSouth:
+                case ((global::Belsavel.CellBoard.WallOrientation)(2)):
                     {
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
@@ -874,17 +874,17 @@ namespace Belsavel.Core.Protobuf
                             {
                                 case 0:
                                     {
-                                        loc12 = global::Belsavel.CellBoard.WallOrientation.DiagonalFacingSW;
+                                        loc12 = ((global::Belsavel.CellBoard.WallOrientation)(0));
                                         break;
                                     }
                                 case 1:
                                     {
-                                        loc12 = global::Belsavel.CellBoard.WallOrientation.DiagonalFacingSE;
+                                        loc12 = ((global::Belsavel.CellBoard.WallOrientation)(1));
                                         break;
                                     }
                                 case 2:
                                     {
-                                        loc12 = global::Belsavel.CellBoard.WallOrientation.SingleFacingSouth;
+                                        loc12 = ((global::Belsavel.CellBoard.WallOrientation)(2));
                                         break;
                                     }
                                 default:

@@ -21,7 +21,7 @@ namespace Belsavel.Core.Protobuf
             int bundleId = message.bundleId;
             // An int32 is written as a plain varint, not zigzag. A negative value such as -1
             // therefore takes ten bytes on the wire, while 0 to 127 take one.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(bundleId, writer);
             string storeProductId = message.storeProductId;
             // A null string is left out entirely, so on reading the member keeps whatever value
@@ -38,13 +38,13 @@ namespace Belsavel.Core.Protobuf
                 ProtoBuf.ProtoWriter.WriteString(name, writer);
             }
             int bannerType = message.bannerType;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(bannerType, writer);
             int discountPercent = message.discountPercent;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(discountPercent, writer);
             int displayPriority = message.displayPriority;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(displayPriority, writer);
             global::Belsavel.Rewards.RewardGroupMessage rewardGroupMessage = message.rewardGroupMessage;
             if (rewardGroupMessage != null)
@@ -346,81 +346,81 @@ namespace Belsavel.Core.Protobuf
             // The field header is written before the enum is checked. If the value is unmapped,
             // the exception comes after the header has already gone to the writer, so the output
             // is left incomplete.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             switch (rewardType)
             {
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.ChestMinor:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(0)):
                     ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.ChestMajor:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(1)):
                     ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.ChestRequest:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(2)):
                     ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.Cookbook:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(3)):
                     ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.Cookware:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(4)):
                     ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.Recipe:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(5)):
                     ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.RecipeBox:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(6)):
                     ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.Decoration:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(7)):
                     ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.RecipeOrCookware:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(8)):
                     ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.RecipeOrUpgrade:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(9)):
                     ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                     break;
                 // Wire numbers 10 and 11 have no member in either direction. The number sequence
                 // jumps from 9 to 12.
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.BiteSizeHealthKit:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(12)):
                     ProtoBuf.ProtoWriter.WriteInt32(12, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.MinuteTimeSkip:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(13)):
                     ProtoBuf.ProtoWriter.WriteInt32(13, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.HourTimeSkip:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(14)):
                     ProtoBuf.ProtoWriter.WriteInt32(14, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.StaminaDrink:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(15)):
                     ProtoBuf.ProtoWriter.WriteInt32(15, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.PerfectHourTimeSkip:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(16)):
                     ProtoBuf.ProtoWriter.WriteInt32(16, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.DayTimeSkip:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(17)):
                     ProtoBuf.ProtoWriter.WriteInt32(17, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.IngredientCarrot:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(18)):
                     ProtoBuf.ProtoWriter.WriteInt32(18, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.IngredientEgg:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(19)):
                     ProtoBuf.ProtoWriter.WriteInt32(19, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.IngredientMilk:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(20)):
                     ProtoBuf.ProtoWriter.WriteInt32(20, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.IngredientGreenPepper:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(21)):
                     ProtoBuf.ProtoWriter.WriteInt32(21, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.IngredientRedPepper:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(22)):
                     ProtoBuf.ProtoWriter.WriteInt32(22, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.IngredientChocolate:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(23)):
                     ProtoBuf.ProtoWriter.WriteInt32(23, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.IngredientMeat:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(24)):
                     ProtoBuf.ProtoWriter.WriteInt32(24, writer);
                     break;
-                case global::Belsavel.Items.RewardItemMessage.ItemRewardType.IngredientFish:
+                case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(25)):
                     ProtoBuf.ProtoWriter.WriteInt32(25, writer);
                     break;
                 // Any value without a case, including a value cast from an arbitrary int, throws
@@ -430,7 +430,7 @@ namespace Belsavel.Core.Protobuf
                     break;
             }
             int rewardValue = message.rewardValue;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(rewardValue, writer);
         }
         /// <summary>
@@ -472,76 +472,76 @@ namespace Belsavel.Core.Protobuf
                                     reader.ThrowEnumException(typeof(global::Belsavel.Items.RewardItemMessage.ItemRewardType), wireValue);
                                     break;
                                 case 0:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.ChestMinor;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(0));
                                     break;
                                 case 1:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.ChestMajor;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(1));
                                     break;
                                 case 2:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.ChestRequest;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(2));
                                     break;
                                 case 3:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.Cookbook;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(3));
                                     break;
                                 case 4:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.Cookware;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(4));
                                     break;
                                 case 5:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.Recipe;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(5));
                                     break;
                                 case 6:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.RecipeBox;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(6));
                                     break;
                                 case 7:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.Decoration;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(7));
                                     break;
                                 case 8:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.RecipeOrCookware;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(8));
                                     break;
                                 case 9:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.RecipeOrUpgrade;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(9));
                                     break;
                                 case 12:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.BiteSizeHealthKit;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(12));
                                     break;
                                 case 13:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.MinuteTimeSkip;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(13));
                                     break;
                                 case 14:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.HourTimeSkip;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(14));
                                     break;
                                 case 15:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.StaminaDrink;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(15));
                                     break;
                                 case 16:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.PerfectHourTimeSkip;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(16));
                                     break;
                                 case 17:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.DayTimeSkip;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(17));
                                     break;
                                 case 18:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.IngredientCarrot;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(18));
                                     break;
                                 case 19:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.IngredientEgg;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(19));
                                     break;
                                 case 20:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.IngredientMilk;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(20));
                                     break;
                                 case 21:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.IngredientGreenPepper;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(21));
                                     break;
                                 case 22:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.IngredientRedPepper;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(22));
                                     break;
                                 case 23:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.IngredientChocolate;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(23));
                                     break;
                                 case 24:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.IngredientMeat;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(24));
                                     break;
                                 case 25:
-                                    rewardType = global::Belsavel.Items.RewardItemMessage.ItemRewardType.IngredientFish;
+                                    rewardType = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(25));
                                     break;
                             }
                             // The member is set only when field 1 is present. Otherwise it keeps
@@ -577,10 +577,10 @@ namespace Belsavel.Core.Protobuf
         {
             if (((object)(message)).GetType() != typeof(global::Belsavel.Rewards.RewardMessage)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Rewards.RewardMessage), ((object)(message)).GetType());
             int rewardType = message.rewardType;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(rewardType, writer);
             int value = message.value;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(value, writer);
         }
         /// <summary>
@@ -648,7 +648,7 @@ namespace Belsavel.Core.Protobuf
                 ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             int quantity = message.quantity;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(quantity, writer);
         }
         private static global::Belsavel.Rewards.RewardQuantityMessage Read(global::Belsavel.Rewards.RewardQuantityMessage message, ProtoBuf.ProtoReader reader)
@@ -821,7 +821,7 @@ namespace Belsavel.Core.Protobuf
                 ProtoBuf.ProtoWriter.EndSubItem(token, writer);
             }
             int levelId = message.levelId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(levelId, writer);
             // The level data is sent as raw bytes in a length-delimited field, not as a string. It
             // is not re-encoded here, so its text encoding is whatever the caller put into the
@@ -847,7 +847,7 @@ namespace Belsavel.Core.Protobuf
                 ProtoBuf.ProtoWriter.WriteString(comments, writer);
             }
             int resourceAmount = message.resourceAmount;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(resourceAmount, writer);
         }
     }

@@ -204,10 +204,10 @@ namespace Belsavel.Core.Protobuf
             switch (value.deviceTier)
             {
                 // Low=0, Medium=1, High=2, Max=3 on the wire; readers must use the same mapping.
-                case global::Belsavel.Core.AssetQuality.AssetQuality_Low: ProtoWriter.WriteInt32(0, writer); break;
-                case global::Belsavel.Core.AssetQuality.AssetQuality_Medium: ProtoWriter.WriteInt32(1, writer); break;
-                case global::Belsavel.Core.AssetQuality.AssetQuality_High: ProtoWriter.WriteInt32(2, writer); break;
-                case global::Belsavel.Core.AssetQuality.AssetQuality_Max: ProtoWriter.WriteInt32(3, writer); break;
+                case ((global::Belsavel.Core.AssetQuality)(0)): ProtoWriter.WriteInt32(0, writer); break;
+                case ((global::Belsavel.Core.AssetQuality)(1)): ProtoWriter.WriteInt32(1, writer); break;
+                case ((global::Belsavel.Core.AssetQuality)(2)): ProtoWriter.WriteInt32(2, writer); break;
+                case ((global::Belsavel.Core.AssetQuality)(3)): ProtoWriter.WriteInt32(3, writer); break;
                 default: ProtoWriter.ThrowEnumException(writer, value.deviceTier); break;
             }
             int var_targetFrameRate = value.targetFrameRate;

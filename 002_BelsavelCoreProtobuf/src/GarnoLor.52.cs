@@ -196,12 +196,12 @@ namespace Belsavel.Core.Protobuf
                             // The nested message is read into the existing dictionary object, so
                             // entries accumulate across occurrences instead of replacing the whole
                             // map.
-                            Belsavel.Core.IntToIntDictionaryMessage oldValue = obj.proratedFertilizeCostParameters;
+                            Belsavel.Core.Protobuf.IntToIntDictionaryMessage oldValue = obj.proratedFertilizeCostParameters;
                             // StartSubItem limits reading to the length-prefixed payload. It must
                             // be paired with EndSubItem below, which restores the outer limit and
                             // checks that the payload was fully consumed.
                             SubItemToken token = ProtoReader.StartSubItem(reader);
-                            Belsavel.Core.IntToIntDictionaryMessage newValue = Read(oldValue, reader);
+                            Belsavel.Core.Protobuf.IntToIntDictionaryMessage newValue = Read(oldValue, reader);
                             ProtoReader.EndSubItem(token, reader);
                             
                             // The assignment matters only when the old value was null and Read
@@ -293,9 +293,9 @@ namespace Belsavel.Core.Protobuf
                             ProtoReader.NoteObject(obj = new Belsavel.Core.AppConstants.SharedConstantsMessage(), reader);
                         }
                         {
-                            Belsavel.Core.StringToStringDictionaryMessage oldValue = obj.qualityTieredAssets;
+                            Belsavel.Core.Protobuf.StringToStringDictionaryMessage oldValue = obj.qualityTieredAssets;
                             SubItemToken token = ProtoReader.StartSubItem(reader);
-                            Belsavel.Core.StringToStringDictionaryMessage newValue = Read(oldValue, reader);
+                            Belsavel.Core.Protobuf.StringToStringDictionaryMessage newValue = Read(oldValue, reader);
                             ProtoReader.EndSubItem(token, reader);
                             
                             if(newValue != null)  obj.qualityTieredAssets = newValue;
@@ -312,16 +312,16 @@ namespace Belsavel.Core.Protobuf
                         switch(tempInt)
                         {
                             case 0:
-                            tempEnum = Belsavel.Core.AssetQuality.Low;
+                            tempEnum = ((Belsavel.Core.AssetQuality)(0));
                             break;
                             case 1:
-                            tempEnum = Belsavel.Core.AssetQuality.LowMedium;
+                            tempEnum = ((Belsavel.Core.AssetQuality)(1));
                             break;
                             case 2:
-                            tempEnum = Belsavel.Core.AssetQuality.Medium;
+                            tempEnum = ((Belsavel.Core.AssetQuality)(2));
                             break;
                             case 3:
-                            tempEnum = Belsavel.Core.AssetQuality.High;
+                            tempEnum = ((Belsavel.Core.AssetQuality)(3));
                             break;
                             default:
                             // ThrowEnumException throws, so the break after it is not reached in
@@ -345,9 +345,9 @@ namespace Belsavel.Core.Protobuf
                             ProtoReader.NoteObject(obj = new Belsavel.Core.AppConstants.SharedConstantsMessage(), reader);
                         }
                         {
-                            Belsavel.Core.StringToStringDictionaryMessage oldValue = obj.audioFileForAction;
+                            Belsavel.Core.Protobuf.StringToStringDictionaryMessage oldValue = obj.audioFileForAction;
                             SubItemToken token = ProtoReader.StartSubItem(reader);
-                            Belsavel.Core.StringToStringDictionaryMessage newValue = Read(oldValue, reader);
+                            Belsavel.Core.Protobuf.StringToStringDictionaryMessage newValue = Read(oldValue, reader);
                             ProtoReader.EndSubItem(token, reader);
                             
                             if(newValue != null)  obj.audioFileForAction = newValue;
@@ -572,9 +572,9 @@ namespace Belsavel.Core.Protobuf
                             ProtoReader.NoteObject(obj = new Belsavel.Core.AppConstants.SharedConstantsMessage(), reader);
                         }
                         {
-                            Belsavel.Core.StringToStringDictionaryMessage oldValue = obj.adjustEventsToTrack;
+                            Belsavel.Core.Protobuf.StringToStringDictionaryMessage oldValue = obj.adjustEventsToTrack;
                             SubItemToken token = ProtoReader.StartSubItem(reader);
-                            Belsavel.Core.StringToStringDictionaryMessage newValue = Read(oldValue, reader);
+                            Belsavel.Core.Protobuf.StringToStringDictionaryMessage newValue = Read(oldValue, reader);
                             ProtoReader.EndSubItem(token, reader);
                             
                             if(newValue != null)  obj.adjustEventsToTrack = newValue;
@@ -666,9 +666,9 @@ namespace Belsavel.Core.Protobuf
                             ProtoReader.NoteObject(obj = new Belsavel.Core.AppConstants.SharedConstantsMessage(), reader);
                         }
                         {
-                            Belsavel.Core.IntToStringDictionaryMessage oldValue = obj.boardPositionFinderMap;
+                            Belsavel.Core.Protobuf.IntToStringDictionaryMessage oldValue = obj.boardPositionFinderMap;
                             SubItemToken token = ProtoReader.StartSubItem(reader);
-                            Belsavel.Core.IntToStringDictionaryMessage newValue = Read(oldValue, reader);
+                            Belsavel.Core.Protobuf.IntToStringDictionaryMessage newValue = Read(oldValue, reader);
                             ProtoReader.EndSubItem(token, reader);
                             
                             if(newValue != null)  obj.boardPositionFinderMap = newValue;
@@ -680,9 +680,9 @@ namespace Belsavel.Core.Protobuf
                             ProtoReader.NoteObject(obj = new Belsavel.Core.AppConstants.SharedConstantsMessage(), reader);
                         }
                         {
-                            Belsavel.Core.StringToStringDictionaryMessage oldValue = obj.localizationDeviceFontMap;
+                            Belsavel.Core.Protobuf.StringToStringDictionaryMessage oldValue = obj.localizationDeviceFontMap;
                             SubItemToken token = ProtoReader.StartSubItem(reader);
-                            Belsavel.Core.StringToStringDictionaryMessage newValue = Read(oldValue, reader);
+                            Belsavel.Core.Protobuf.StringToStringDictionaryMessage newValue = Read(oldValue, reader);
                             ProtoReader.EndSubItem(token, reader);
                             
                             if(newValue != null)  obj.localizationDeviceFontMap = newValue;
@@ -753,9 +753,9 @@ namespace Belsavel.Core.Protobuf
                             ProtoReader.NoteObject(obj = new Belsavel.Core.AppConstants.SharedConstantsMessage(), reader);
                         }
                         {
-                            Belsavel.Core.StringToIntDictionaryMessage oldValue = obj.socialSignOnSuppressMessages;
+                            Belsavel.Core.Protobuf.StringToIntDictionaryMessage oldValue = obj.socialSignOnSuppressMessages;
                             SubItemToken token = ProtoReader.StartSubItem(reader);
-                            Belsavel.Core.StringToIntDictionaryMessage newValue = Read(oldValue, reader);
+                            Belsavel.Core.Protobuf.StringToIntDictionaryMessage newValue = Read(oldValue, reader);
                             ProtoReader.EndSubItem(token, reader);
                             
                             if(newValue != null)  obj.socialSignOnSuppressMessages = newValue;
@@ -775,9 +775,9 @@ namespace Belsavel.Core.Protobuf
                             ProtoReader.NoteObject(obj = new Belsavel.Core.AppConstants.SharedConstantsMessage(), reader);
                         }
                         {
-                            Belsavel.Core.StringToStringDictionaryMessage oldValue = obj.socialSignOnNetworkDisplayNames;
+                            Belsavel.Core.Protobuf.StringToStringDictionaryMessage oldValue = obj.socialSignOnNetworkDisplayNames;
                             SubItemToken token = ProtoReader.StartSubItem(reader);
-                            Belsavel.Core.StringToStringDictionaryMessage newValue = Read(oldValue, reader);
+                            Belsavel.Core.Protobuf.StringToStringDictionaryMessage newValue = Read(oldValue, reader);
                             ProtoReader.EndSubItem(token, reader);
                             
                             if(newValue != null)  obj.socialSignOnNetworkDisplayNames = newValue;
@@ -859,9 +859,9 @@ namespace Belsavel.Core.Protobuf
                             ProtoReader.NoteObject(obj = new Belsavel.Core.AppConstants.SharedConstantsMessage(), reader);
                         }
                         {
-                            Belsavel.Core.IntToIntDictionaryMessage oldValue = obj.replayEventDemotions;
+                            Belsavel.Core.Protobuf.IntToIntDictionaryMessage oldValue = obj.replayEventDemotions;
                             SubItemToken token = ProtoReader.StartSubItem(reader);
-                            Belsavel.Core.IntToIntDictionaryMessage newValue = Read(oldValue, reader);
+                            Belsavel.Core.Protobuf.IntToIntDictionaryMessage newValue = Read(oldValue, reader);
                             ProtoReader.EndSubItem(token, reader);
                             
                             if(newValue != null)  obj.replayEventDemotions = newValue;
@@ -873,9 +873,9 @@ namespace Belsavel.Core.Protobuf
                             ProtoReader.NoteObject(obj = new Belsavel.Core.AppConstants.SharedConstantsMessage(), reader);
                         }
                         {
-                            Belsavel.Core.IntToIntDictionaryMessage oldValue = obj.replayEventPromotions;
+                            Belsavel.Core.Protobuf.IntToIntDictionaryMessage oldValue = obj.replayEventPromotions;
                             SubItemToken token = ProtoReader.StartSubItem(reader);
-                            Belsavel.Core.IntToIntDictionaryMessage newValue = Read(oldValue, reader);
+                            Belsavel.Core.Protobuf.IntToIntDictionaryMessage newValue = Read(oldValue, reader);
                             ProtoReader.EndSubItem(token, reader);
                             
                             if(newValue != null)  obj.replayEventPromotions = newValue;
@@ -1202,9 +1202,9 @@ namespace Belsavel.Core.Protobuf
                             ProtoReader.NoteObject(obj = new Belsavel.Core.AppConstants.SharedConstantsMessage(), reader);
                         }
                         {
-                            Belsavel.Core.IntToStringDictionaryMessage oldValue = obj.membershipProductIdentifierTemplateByType;
+                            Belsavel.Core.Protobuf.IntToStringDictionaryMessage oldValue = obj.membershipProductIdentifierTemplateByType;
                             SubItemToken token = ProtoReader.StartSubItem(reader);
-                            Belsavel.Core.IntToStringDictionaryMessage newValue = Read(oldValue, reader);
+                            Belsavel.Core.Protobuf.IntToStringDictionaryMessage newValue = Read(oldValue, reader);
                             ProtoReader.EndSubItem(token, reader);
                             
                             if(newValue != null)  obj.membershipProductIdentifierTemplateByType = newValue;

@@ -83,15 +83,15 @@ namespace Belsavel.Core.Protobuf {
             // cases must not move.
             switch (raw_orientation) {
               case 0: {
-                _orientation = global::Belsavel.CellBoard.WallOrientation.UP_RIGHT;
+                _orientation = ((global::Belsavel.CellBoard.WallOrientation)(0));
                 break;
               }
               case 1: {
-                _orientation = global::Belsavel.CellBoard.WallOrientation.DOWN_RIGHT;
+                _orientation = ((global::Belsavel.CellBoard.WallOrientation)(1));
                 break;
               }
               case 2: {
-                _orientation = global::Belsavel.CellBoard.WallOrientation.BOTH;
+                _orientation = ((global::Belsavel.CellBoard.WallOrientation)(2));
                 break;
               }
               default: {
@@ -128,11 +128,11 @@ namespace Belsavel.Core.Protobuf {
     /// Writes each non-null string as its own field-1 entry, in array order, as repeated entries
     /// rather than one packed block.
     /// </summary>
-    private static void Write(global::StringArrayMessage obj, ProtoBuf.ProtoWriter dest) {
+    private static void Write(global::Belsavel.Core.Protobuf.StringArrayMessage obj, ProtoBuf.ProtoWriter dest) {
       // The check is on the exact runtime type, so a derived instance throws instead of being
       // written without its extra members.
-      if (obj.GetType() != typeof(global::StringArrayMessage)) {
-        TypeModel.ThrowUnexpectedSubtype(typeof(global::StringArrayMessage), obj.GetType());
+      if (obj.GetType() != typeof(global::Belsavel.Core.Protobuf.StringArrayMessage)) {
+        TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.Protobuf.StringArrayMessage), obj.GetType());
       }
       string[] tmp = obj.data;
       // A null array writes no field at all. On read, data is then never assigned and keeps
@@ -152,13 +152,13 @@ namespace Belsavel.Core.Protobuf {
     /// Reads the repeated field 1 into data and skips other fields. An empty payload yields a new
     /// instance whose data is not touched.
     /// </summary>
-    private static global::StringArrayMessage Read(global::StringArrayMessage obj, ProtoBuf.ProtoReader source) {
+    private static global::Belsavel.Core.Protobuf.StringArrayMessage Read(global::Belsavel.Core.Protobuf.StringArrayMessage obj, ProtoBuf.ProtoReader source) {
       int num;
       while ((num = source.ReadFieldHeader()) > 0) {
         switch (num) {
           case 1: {
             if (obj == null) {
-              global::StringArrayMessage serviceObj = new global::StringArrayMessage();
+              global::Belsavel.Core.Protobuf.StringArrayMessage serviceObj = new global::Belsavel.Core.Protobuf.StringArrayMessage();
               ProtoBuf.ProtoReader.NoteObject(serviceObj, source);
               obj = serviceObj;
             }
@@ -194,7 +194,7 @@ namespace Belsavel.Core.Protobuf {
           }
           default: {
             if (obj == null) {
-              global::StringArrayMessage serviceObj0 = new global::StringArrayMessage();
+              global::Belsavel.Core.Protobuf.StringArrayMessage serviceObj0 = new global::Belsavel.Core.Protobuf.StringArrayMessage();
               ProtoBuf.ProtoReader.NoteObject(serviceObj0, source);
               obj = serviceObj0;
             }
@@ -204,7 +204,7 @@ namespace Belsavel.Core.Protobuf {
         }
       }
       if (obj == null) {
-        global::StringArrayMessage serviceObj1 = new global::StringArrayMessage();
+        global::Belsavel.Core.Protobuf.StringArrayMessage serviceObj1 = new global::Belsavel.Core.Protobuf.StringArrayMessage();
         ProtoBuf.ProtoReader.NoteObject(serviceObj1, source);
         obj = serviceObj1;
       }

@@ -375,11 +375,11 @@ namespace Belsavel.Core.Protobuf {
 			// The wire numbers are mapped explicitly as Left=0, Right=1 and Single=2. Reordering
 			// or renumbering the enum members does not change the wire format. A new member needs
 			// its own branch here and in Read, otherwise writing it throws.
-			if (orientation == Belsavel.CellBoard.WallOrientation.Left) {
+			if (orientation == ((Belsavel.CellBoard.WallOrientation)(0))) {
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
-			} else if (orientation == Belsavel.CellBoard.WallOrientation.Right) {
+			} else if (orientation == ((Belsavel.CellBoard.WallOrientation)(1))) {
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
-			} else if (orientation == Belsavel.CellBoard.WallOrientation.Single) {
+			} else if (orientation == ((Belsavel.CellBoard.WallOrientation)(2))) {
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			} else {
 				// Any orientation outside the three mapped members throws rather than writing an
@@ -426,11 +426,11 @@ namespace Belsavel.Core.Protobuf {
 					// being skipped.
 					int raw = reader.ReadInt32();
 					if (raw == 0) {
-						orientation = Belsavel.CellBoard.WallOrientation.Left;
+						orientation = ((Belsavel.CellBoard.WallOrientation)(0));
 					} else if (raw == 1) {
-						orientation = Belsavel.CellBoard.WallOrientation.Right;
+						orientation = ((Belsavel.CellBoard.WallOrientation)(1));
 					} else if (raw == 2) {
-						orientation = Belsavel.CellBoard.WallOrientation.Single;
+						orientation = ((Belsavel.CellBoard.WallOrientation)(2));
 					} else {
 						reader.ThrowEnumException(typeof(Belsavel.CellBoard.WallOrientation), raw);
 					}

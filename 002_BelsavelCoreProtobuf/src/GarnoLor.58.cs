@@ -594,7 +594,7 @@ namespace Belsavel.Core.Protobuf
                             {
                                 List<global::Belsavel.CellBoard.UserCellCraftQueueStateMessage> userCellCraftQueueStateMessages1 = userCellCraftQueueStateMessages;
                                 SubItemToken token = ProtoReader.StartSubItem(reader);
-                                global::Belsavel.CellBoard.UserCellCraftQueueStateMessage userCellCraftQueueStateMessage = Read(null, reader);
+                                global::Belsavel.CellBoard.UserCellCraftQueueStateMessage userCellCraftQueueStateMessage = Read((global::Belsavel.CellBoard.UserCellCraftQueueStateMessage)null, reader);
                                 ProtoReader.EndSubItem(token, reader);
                                 userCellCraftQueueStateMessages1.Add(userCellCraftQueueStateMessage);
                             }

@@ -23,7 +23,7 @@ namespace Belsavel.Core.Protobuf
             if (a.keys != null)
                 for (int i = 0; i < a.keys.Length; ++i)
                 {
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
                     // Each key is written unpacked, one header per element. A negative key takes
                     // ten bytes as a varint.
                     ProtoWriter.WriteInt32(a.keys[i], b);
@@ -67,7 +67,7 @@ namespace Belsavel.Core.Protobuf
                             if (b.WireType == WireType.String)
                             {
                                 SubItemToken token = ProtoReader.StartSubItem(b);
-                                while (ProtoReader.HasSubValue(WireType.Varint, b)) arr.Add(b.ReadInt32());
+                                while (ProtoReader.HasSubValue(WireType.Variant, b)) arr.Add(b.ReadInt32());
                                 ProtoReader.EndSubItem(token, b);
                             }
                             else do { arr.Add(b.ReadInt32()); } while (b.TryReadFieldHeader(field));
@@ -84,7 +84,7 @@ List<Belsavel.Core.GameContext.QuestMessage> arr = new List<Belsavel.Core.GameCo
                             // next header is read.
                             do { SubItemToken token = ProtoReader.StartSubItem(b);
 // Passing null makes the nested Read create a fresh element, never reuse an existing one.
-Belsavel.Core.GameContext.QuestMessage tmp = Read(null, b);
+Belsavel.Core.GameContext.QuestMessage tmp = Read((Belsavel.Core.GameContext.QuestMessage)null, b);
 ProtoReader.EndSubItem(token, b);
 arr.Add(tmp); } while (b.TryReadFieldHeader(field));
 Belsavel.Core.GameContext.QuestMessage[] val = new Belsavel.Core.GameContext.QuestMessage[arr.Count]; arr.CopyTo(val, 0);
@@ -156,7 +156,7 @@ continue;
 if (a == null) ProtoReader.NoteObject(a = new Belsavel.ReplayEvent.ReplayEventRewardTierDictionaryMessage(), b);
 List<Belsavel.Puzzle.PuzzleItemRewardListMessage> arr = new List<Belsavel.Puzzle.PuzzleItemRewardListMessage>();
 do { SubItemToken token = ProtoReader.StartSubItem(b);
-Belsavel.Puzzle.PuzzleItemRewardListMessage tmp = Read(null, b);
+Belsavel.Puzzle.PuzzleItemRewardListMessage tmp = Read((Belsavel.Puzzle.PuzzleItemRewardListMessage)null, b);
 ProtoReader.EndSubItem(token, b);
 arr.Add(tmp); } while (b.TryReadFieldHeader(field));
 Belsavel.Puzzle.PuzzleItemRewardListMessage[] val = new Belsavel.Puzzle.PuzzleItemRewardListMessage[arr.Count]; arr.CopyTo(val, 0);
@@ -177,7 +177,7 @@ TypeModel.ThrowUnexpectedSubtype(typeof(Belsavel.RewardedVideoAds.RewardedVideoA
 if (a.keys != null)
 for (int i = 0; i < a.keys.Length; ++i)
 {
-	ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+	ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 	// Each key is written as its int value. Read restores it as a plain Int32 array.
 	ProtoWriter.WriteInt32((int) (a.keys[i]), b);
 }
@@ -210,7 +210,7 @@ List<System.Int32> arr = new List<System.Int32>();
 if (b.WireType == WireType.String)
 {
 	SubItemToken token = ProtoReader.StartSubItem(b);
-	while (ProtoReader.HasSubValue(WireType.Varint, b)) arr.Add((System.Int32) b.ReadInt32());
+	while (ProtoReader.HasSubValue(WireType.Variant, b)) arr.Add((System.Int32) b.ReadInt32());
 	ProtoReader.EndSubItem(token, b);
 }
 else do { arr.Add((System.Int32) b.ReadInt32()); } while (b.TryReadFieldHeader(field));
@@ -223,7 +223,7 @@ continue;
 if (a == null) ProtoReader.NoteObject(a = new Belsavel.RewardedVideoAds.RewardedVideoAdsRewardPlacementToSequenceDictionaryMessage(), b);
 List<Belsavel.RewardedVideoAds.RewardedVideoAdsRewardPlacementToSequenceMessage> arr = new List<Belsavel.RewardedVideoAds.RewardedVideoAdsRewardPlacementToSequenceMessage>();
 do { SubItemToken token = ProtoReader.StartSubItem(b);
-Belsavel.RewardedVideoAds.RewardedVideoAdsRewardPlacementToSequenceMessage tmp = Read(null, b);
+Belsavel.RewardedVideoAds.RewardedVideoAdsRewardPlacementToSequenceMessage tmp = Read((Belsavel.RewardedVideoAds.RewardedVideoAdsRewardPlacementToSequenceMessage)null, b);
 ProtoReader.EndSubItem(token, b);
 arr.Add(tmp); } while (b.TryReadFieldHeader(field));
 Belsavel.RewardedVideoAds.RewardedVideoAdsRewardPlacementToSequenceMessage[] val = new Belsavel.RewardedVideoAds.RewardedVideoAdsRewardPlacementToSequenceMessage[arr.Count]; arr.CopyTo(val, 0);
@@ -244,7 +244,7 @@ TypeModel.ThrowUnexpectedSubtype(typeof(Belsavel.RewardedVideoAds.RewardedVideoA
 if (a.keys != null)
 for (int i = 0; i < a.keys.Length; ++i)
 {
-	ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+	ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 	ProtoWriter.WriteInt32((int) (a.keys[i]), b);
 }
 if (a.values != null)
@@ -276,7 +276,7 @@ List<System.Int32> arr = new List<System.Int32>();
 if (b.WireType == WireType.String)
 {
 	SubItemToken token = ProtoReader.StartSubItem(b);
-	while (ProtoReader.HasSubValue(WireType.Varint, b)) arr.Add((System.Int32) b.ReadInt32());
+	while (ProtoReader.HasSubValue(WireType.Variant, b)) arr.Add((System.Int32) b.ReadInt32());
 	ProtoReader.EndSubItem(token, b);
 }
 else do { arr.Add((System.Int32) b.ReadInt32()); } while (b.TryReadFieldHeader(field));
@@ -289,7 +289,7 @@ continue;
 if (a == null) ProtoReader.NoteObject(a = new Belsavel.RewardedVideoAds.RewardedVideoAdsRewardSequenceIdToSequenceDictionaryMessage(), b);
 List<Belsavel.RewardedVideoAds.RewardedVideoAdsRewardSequenceMessage> arr = new List<Belsavel.RewardedVideoAds.RewardedVideoAdsRewardSequenceMessage>();
 do { SubItemToken token = ProtoReader.StartSubItem(b);
-Belsavel.RewardedVideoAds.RewardedVideoAdsRewardSequenceMessage tmp = Read(null, b);
+Belsavel.RewardedVideoAds.RewardedVideoAdsRewardSequenceMessage tmp = Read((Belsavel.RewardedVideoAds.RewardedVideoAdsRewardSequenceMessage)null, b);
 ProtoReader.EndSubItem(token, b);
 arr.Add(tmp); } while (b.TryReadFieldHeader(field));
 Belsavel.RewardedVideoAds.RewardedVideoAdsRewardSequenceMessage[] val = new Belsavel.RewardedVideoAds.RewardedVideoAdsRewardSequenceMessage[arr.Count]; arr.CopyTo(val, 0);
@@ -356,7 +356,7 @@ continue;
 if (a == null) ProtoReader.NoteObject(a = new Belsavel.UserStat.SharedUserStatDictionaryMessage(), b);
 List<Belsavel.UserStat.UserStatSubkeyDictionaryMessage> arr = new List<Belsavel.UserStat.UserStatSubkeyDictionaryMessage>();
 do { SubItemToken token = ProtoReader.StartSubItem(b);
-Belsavel.UserStat.UserStatSubkeyDictionaryMessage tmp = Read(null, b);
+Belsavel.UserStat.UserStatSubkeyDictionaryMessage tmp = Read((Belsavel.UserStat.UserStatSubkeyDictionaryMessage)null, b);
 ProtoReader.EndSubItem(token, b);
 arr.Add(tmp); } while (b.TryReadFieldHeader(field));
 Belsavel.UserStat.UserStatSubkeyDictionaryMessage[] val = new Belsavel.UserStat.UserStatSubkeyDictionaryMessage[arr.Count]; arr.CopyTo(val, 0);
@@ -388,7 +388,7 @@ for (int i = 0; i < a.values.Length; ++i)
 {
 	// Bool values have no null check. Every element is written as a varint 0 or 1 under header
 	// byte 16 ((2<<3)|0).
-	ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+	ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 	ProtoWriter.WriteBoolean((bool) (a.values[i]), b);
 }
 }

@@ -70,10 +70,10 @@ namespace Belsavel.Core.Protobuf
 			// a field.
 			switch(message.deviceTier)
 			{
-			case global::Belsavel.Core.AssetQuality.Unassigned: ProtoWriter.WriteInt32(0, writer); break;
-			case global::Belsavel.Core.AssetQuality.Low: ProtoWriter.WriteInt32(1, writer); break;
-			case global::Belsavel.Core.AssetQuality.Medium: ProtoWriter.WriteInt32(2, writer); break;
-			case global::Belsavel.Core.AssetQuality.High: ProtoWriter.WriteInt32(3, writer); break;
+			case ((global::Belsavel.Core.AssetQuality)(0)): ProtoWriter.WriteInt32(0, writer); break;
+			case ((global::Belsavel.Core.AssetQuality)(1)): ProtoWriter.WriteInt32(1, writer); break;
+			case ((global::Belsavel.Core.AssetQuality)(2)): ProtoWriter.WriteInt32(2, writer); break;
+			case ((global::Belsavel.Core.AssetQuality)(3)): ProtoWriter.WriteInt32(3, writer); break;
 			// Any value that is not a named AssetQuality member, such as a value cast from an int,
 			// throws here instead of being written as its raw number.
 			default: ProtoWriter.ThrowEnumException(writer, message.deviceTier); break;

@@ -115,16 +115,16 @@ namespace Belsavel.Core.Protobuf
           switch (num1 = source.ReadInt32())
           {
             case 0:
-              value3 = global::Belsavel.Core.AssetQuality.lowMidHigh;
+              value3 = ((global::Belsavel.Core.AssetQuality)(0));
               break;
             case 1:
-              value3 = global::Belsavel.Core.AssetQuality.midHigh;
+              value3 = ((global::Belsavel.Core.AssetQuality)(1));
               break;
             case 2:
-              value3 = global::Belsavel.Core.AssetQuality.highFullRes;
+              value3 = ((global::Belsavel.Core.AssetQuality)(2));
               break;
             case 3:
-              value3 = global::Belsavel.Core.AssetQuality.full;
+              value3 = ((global::Belsavel.Core.AssetQuality)(3));
               break;
             default:
               // An unmapped number is reported through ThrowEnumException rather than being cast

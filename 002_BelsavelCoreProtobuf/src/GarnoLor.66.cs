@@ -18,10 +18,10 @@ namespace Belsavel.Core.Protobuf
             // a one-byte tag plus its varint: x = 5 takes 2 bytes, and a negative value is
             // sign-extended to a 10-byte varint.
             int x = message.x;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(x, writer);
             int y = message.y;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(y, writer);
             List<global::Belsavel.Game.AppTileMessage> tileDescriptors = message.tileDescriptors;
             // A null list and an empty list both write no field 3, so a reader cannot tell them
@@ -108,7 +108,7 @@ namespace Belsavel.Core.Protobuf
                             // Each element is read into a new instance because the target is null.
                             // List entries are never merged with each other, unlike the single
                             // gate and base item sub-messages.
-                            global::Belsavel.Game.AppTileMessage appTileMessage = Read(null, reader);
+                            global::Belsavel.Game.AppTileMessage appTileMessage = Read((global::Belsavel.Game.AppTileMessage)null, reader);
                             ProtoReader.EndSubItem(token, reader);
                             target.Add(appTileMessage);
                         }
@@ -250,71 +250,71 @@ namespace Belsavel.Core.Protobuf
             // The header for field 2 is written before the mapping, so NONE is still sent
             // explicitly as 0.
             global::Belsavel.Game.BonusType bonusType = message.bonusType;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             // This table sets the wire number of each bonus type independently of how the enum is
             // declared. It must match the decoding switch in Read: changing a number here makes
             // stored data decode to another bonus type or fail. The numbers are sparse, so
             // FavorPerFriend is sent as 28 in one varint byte and CoinsPerSecond as 300 in two.
             switch (bonusType)
             {
-                case global::Belsavel.Game.BonusType.NONE:
+                case ((global::Belsavel.Game.BonusType)(0)):
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case global::Belsavel.Game.BonusType.CoinsPerSecond:
+                case ((global::Belsavel.Game.BonusType)(300)):
                     ProtoWriter.WriteInt32(300, writer);
                     break;
-                case global::Belsavel.Game.BonusType.FavorPerFriend:
+                case ((global::Belsavel.Game.BonusType)(28)):
                     ProtoWriter.WriteInt32(28, writer);
                     break;
-                case global::Belsavel.Game.BonusType.FruitBonus:
+                case ((global::Belsavel.Game.BonusType)(31)):
                     ProtoWriter.WriteInt32(31, writer);
                     break;
-                case global::Belsavel.Game.BonusType.GivenGiftBonus:
+                case ((global::Belsavel.Game.BonusType)(100)):
                     ProtoWriter.WriteInt32(100, writer);
                     break;
-                case global::Belsavel.Game.BonusType.RecievedGiftBonus:
+                case ((global::Belsavel.Game.BonusType)(101)):
                     ProtoWriter.WriteInt32(101, writer);
                     break;
-                case global::Belsavel.Game.BonusType.NeighborBonus:
+                case ((global::Belsavel.Game.BonusType)(102)):
                     ProtoWriter.WriteInt32(102, writer);
                     break;
-                case global::Belsavel.Game.BonusType.ChallengeWinReward:
+                case ((global::Belsavel.Game.BonusType)(200)):
                     ProtoWriter.WriteInt32(200, writer);
                     break;
-                case global::Belsavel.Game.BonusType.ChallengeLoseReward:
+                case ((global::Belsavel.Game.BonusType)(201)):
                     ProtoWriter.WriteInt32(201, writer);
                     break;
-                case global::Belsavel.Game.BonusType.ChallengeBeatLevelReward:
+                case ((global::Belsavel.Game.BonusType)(202)):
                     ProtoWriter.WriteInt32(202, writer);
                     break;
-                case global::Belsavel.Game.BonusType.CoinsPerLevel:
+                case ((global::Belsavel.Game.BonusType)(6)):
                     ProtoWriter.WriteInt32(6, writer);
                     break;
-                case global::Belsavel.Game.BonusType.HopStorm8Earnings:
+                case ((global::Belsavel.Game.BonusType)(26)):
                     ProtoWriter.WriteInt32(26, writer);
                     break;
-                case global::Belsavel.Game.BonusType.ProfileCount:
+                case ((global::Belsavel.Game.BonusType)(27)):
                     ProtoWriter.WriteInt32(27, writer);
                     break;
-                case global::Belsavel.Game.BonusType.RemoveNeighborBonus:
+                case ((global::Belsavel.Game.BonusType)(35)):
                     ProtoWriter.WriteInt32(35, writer);
                     break;
-                case global::Belsavel.Game.BonusType.CoinsPerPermanentWinGoldUpgrade:
+                case ((global::Belsavel.Game.BonusType)(51)):
                     ProtoWriter.WriteInt32(51, writer);
                     break;
-                case global::Belsavel.Game.BonusType.CoinsPerPermanentLossShield:
+                case ((global::Belsavel.Game.BonusType)(53)):
                     ProtoWriter.WriteInt32(53, writer);
                     break;
-                case global::Belsavel.Game.BonusType.CoinsPerPermanentWinCashUpgrade:
+                case ((global::Belsavel.Game.BonusType)(21)):
                     ProtoWriter.WriteInt32(21, writer);
                     break;
-                case global::Belsavel.Game.BonusType.HintsPerPermanentWinCashUpgrade:
+                case ((global::Belsavel.Game.BonusType)(22)):
                     ProtoWriter.WriteInt32(22, writer);
                     break;
-                case global::Belsavel.Game.BonusType.IslandCrewBonus:
+                case ((global::Belsavel.Game.BonusType)(301)):
                     ProtoWriter.WriteInt32(301, writer);
                     break;
-                case global::Belsavel.Game.BonusType.IslandChestheldBonus:
+                case ((global::Belsavel.Game.BonusType)(302)):
                     ProtoWriter.WriteInt32(302, writer);
                     break;
                 default:
@@ -329,10 +329,10 @@ namespace Belsavel.Core.Protobuf
             // cost and favorCost are always written. A negative value becomes a 10-byte varint, so
             // it stays valid on the wire but is large.
             int cost = message.cost;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteInt32(cost, writer);
             int favorCost = message.favorCost;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(favorCost, writer);
             string description = message.description;
             // Only null suppresses field 6. An empty string is written as a zero-length field and
@@ -396,73 +396,73 @@ namespace Belsavel.Core.Protobuf
                         switch (value)
                         {
                             case 0:
-                                bonusType = global::Belsavel.Game.BonusType.NONE;
+                                bonusType = ((global::Belsavel.Game.BonusType)(0));
                                 break;
                             case 6:
-                                bonusType = global::Belsavel.Game.BonusType.CoinsPerLevel;
+                                bonusType = ((global::Belsavel.Game.BonusType)(6));
                                 break;
                             case 21:
-                                bonusType = global::Belsavel.Game.BonusType.CoinsPerPermanentWinCashUpgrade;
+                                bonusType = ((global::Belsavel.Game.BonusType)(21));
                                 break;
                             case 22:
-                                bonusType = global::Belsavel.Game.BonusType.HintsPerPermanentWinCashUpgrade;
+                                bonusType = ((global::Belsavel.Game.BonusType)(22));
                                 break;
                             case 26:
-                                bonusType = global::Belsavel.Game.BonusType.HopStorm8Earnings;
+                                bonusType = ((global::Belsavel.Game.BonusType)(26));
                                 break;
                             case 27:
-                                bonusType = global::Belsavel.Game.BonusType.ProfileCount;
+                                bonusType = ((global::Belsavel.Game.BonusType)(27));
                                 break;
                             default:
                                 switch (value)
                                 {
                                     case 28:
-                                        bonusType = global::Belsavel.Game.BonusType.FavorPerFriend;
+                                        bonusType = ((global::Belsavel.Game.BonusType)(28));
                                         break;
                                     case 31:
-                                        bonusType = global::Belsavel.Game.BonusType.FruitBonus;
+                                        bonusType = ((global::Belsavel.Game.BonusType)(31));
                                         break;
                                     case 35:
-                                        bonusType = global::Belsavel.Game.BonusType.RemoveNeighborBonus;
+                                        bonusType = ((global::Belsavel.Game.BonusType)(35));
                                         break;
                                     case 51:
-                                        bonusType = global::Belsavel.Game.BonusType.CoinsPerPermanentWinGoldUpgrade;
+                                        bonusType = ((global::Belsavel.Game.BonusType)(51));
                                         break;
                                     case 53:
-                                        bonusType = global::Belsavel.Game.BonusType.CoinsPerPermanentLossShield;
+                                        bonusType = ((global::Belsavel.Game.BonusType)(53));
                                         break;
                                     default:
                                         switch (value)
                                         {
                                             case 100:
-                                                bonusType = global::Belsavel.Game.BonusType.GivenGiftBonus;
+                                                bonusType = ((global::Belsavel.Game.BonusType)(100));
                                                 break;
                                             case 101:
-                                                bonusType = global::Belsavel.Game.BonusType.RecievedGiftBonus;
+                                                bonusType = ((global::Belsavel.Game.BonusType)(101));
                                                 break;
                                             case 102:
-                                                bonusType = global::Belsavel.Game.BonusType.NeighborBonus;
+                                                bonusType = ((global::Belsavel.Game.BonusType)(102));
                                                 break;
                                             default:
                                                 switch (value)
                                                 {
                                                     case 200:
-                                                        bonusType = global::Belsavel.Game.BonusType.ChallengeWinReward;
+                                                        bonusType = ((global::Belsavel.Game.BonusType)(200));
                                                         break;
                                                     case 201:
-                                                        bonusType = global::Belsavel.Game.BonusType.ChallengeLoseReward;
+                                                        bonusType = ((global::Belsavel.Game.BonusType)(201));
                                                         break;
                                                     case 202:
-                                                        bonusType = global::Belsavel.Game.BonusType.ChallengeBeatLevelReward;
+                                                        bonusType = ((global::Belsavel.Game.BonusType)(202));
                                                         break;
                                                     case 300:
-                                                        bonusType = global::Belsavel.Game.BonusType.CoinsPerSecond;
+                                                        bonusType = ((global::Belsavel.Game.BonusType)(300));
                                                         break;
                                                     case 301:
-                                                        bonusType = global::Belsavel.Game.BonusType.IslandCrewBonus;
+                                                        bonusType = ((global::Belsavel.Game.BonusType)(301));
                                                         break;
                                                     case 302:
-                                                        bonusType = global::Belsavel.Game.BonusType.IslandChestheldBonus;
+                                                        bonusType = ((global::Belsavel.Game.BonusType)(302));
                                                         break;
                                                     default:
                                                         // An unlisted number throws instead of being
@@ -599,7 +599,7 @@ namespace Belsavel.Core.Protobuf
                             SubItemToken token = ProtoReader.StartSubItem(reader);
                             // Each criterion is read into a new instance, so entries never merge
                             // with one another.
-                            global::Belsavel.Game.AppLevelDataEndGameBundleCriterionMessage bundleCriterionMessage = Read(null, reader);
+                            global::Belsavel.Game.AppLevelDataEndGameBundleCriterionMessage bundleCriterionMessage = Read((global::Belsavel.Game.AppLevelDataEndGameBundleCriterionMessage)null, reader);
                             ProtoReader.EndSubItem(token, reader);
                             criterionMessageList.Add(bundleCriterionMessage);
                         }
@@ -665,7 +665,7 @@ namespace Belsavel.Core.Protobuf
                 List<int> list = preGameItemIds;
                 foreach (int itemId in list)
                 {
-                    ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(itemId, writer);
                 }
             }
@@ -675,14 +675,14 @@ namespace Belsavel.Core.Protobuf
                 List<int> list = inGameItemIds;
                 foreach (int itemId in list)
                 {
-                    ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(itemId, writer);
                 }
             }
             // endGameUpsellItemId, appLevelRevision and displayLevelType are always written, zero
             // included, so readers always find fields 5, 7 and 11.
             int endGameUpsellItemId = message.endGameUpsellItemId;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(endGameUpsellItemId, writer);
             global::Belsavel.Game.TutorialMessage tutorial = message.tutorial;
             if (tutorial != null)
@@ -693,7 +693,7 @@ namespace Belsavel.Core.Protobuf
                 ProtoWriter.EndSubItem(token, writer);
             }
             int appLevelRevision = message.appLevelRevision;
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             ProtoWriter.WriteInt32(appLevelRevision, writer);
             // The bytes are written as an opaque length-delimited field and are not parsed here.
             // Null omits field 8, while an empty array writes a zero-length field.
@@ -720,7 +720,7 @@ namespace Belsavel.Core.Protobuf
                 ProtoWriter.EndSubItem(token, writer);
             }
             int displayLevelType = message.displayLevelType;
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
             ProtoWriter.WriteInt32(displayLevelType, writer);
         }
     }

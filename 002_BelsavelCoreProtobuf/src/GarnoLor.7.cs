@@ -2,11 +2,6 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
 using ProtoBuf;
-using DictionaryHelper = ProtoBuf.DictionaryHelper;
-using Belsavel.StormLib;
-using Belsavel.StormLib.Networking;
-using Belsavel.StormLib.Protocol;
-using Belsavel.FacebookSocial.Protobuf;
 
 namespace Belsavel.Core.Protobuf
 {

@@ -426,7 +426,7 @@ namespace Belsavel.Core.Protobuf
                 ProtoBuf.ProtoReader.NoteObject(__instance = new global::Belsavel.Game.TilePrimaryPropertyBreakableMessage(), source);
               global::System.Int32 __value;
               __value = source.ReadInt32();
-              __instance.color = __value;
+              __instance.color = (global::Belsavel.Game.Tile.Color)__value;
               break;
             }
           default:
@@ -468,7 +468,7 @@ namespace Belsavel.Core.Protobuf
                 ProtoBuf.ProtoReader.NoteObject(__instance = new global::Belsavel.Game.TilePrimaryPropertyColoredMessage(), source);
               global::System.Int32 __value;
               __value = source.ReadInt32();
-              __instance.color = __value;
+              __instance.color = (global::Belsavel.Game.Tile.Color)__value;
               break;
             }
           default:
@@ -579,7 +579,7 @@ namespace Belsavel.Core.Protobuf
                 ProtoBuf.ProtoReader.NoteObject(__instance = new global::Belsavel.Game.TilePrimaryPropertyMessage(), source);
               global::System.Int32 __value;
               __value = source.ReadInt32();
-              __instance.type = __value;
+              __instance.type = (global::Belsavel.Game.TilePrimaryPropertyType)__value;
               break;
             }
           case 2:
@@ -757,7 +757,7 @@ namespace Belsavel.Core.Protobuf
                 ProtoBuf.ProtoReader.NoteObject(__instance = new global::Belsavel.Game.TilePrimaryPropertySpecialMessage(), source);
               global::System.Int32 __value;
               __value = source.ReadInt32();
-              __instance.tileColor = __value;
+              __instance.tileColor = (global::Belsavel.Game.Tile.Color)__value;
               break;
             }
           case 2:
@@ -767,7 +767,7 @@ namespace Belsavel.Core.Protobuf
                 ProtoBuf.ProtoReader.NoteObject(__instance = new global::Belsavel.Game.TilePrimaryPropertySpecialMessage(), source);
               global::System.Int32 __value;
               __value = source.ReadInt32();
-              __instance.specialType = __value;
+              __instance.specialType = (global::Belsavel.Game.SpecialTileType)__value;
               break;
             }
           default:

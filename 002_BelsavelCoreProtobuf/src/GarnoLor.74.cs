@@ -1,4 +1,3 @@
-using S8Protobuf;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
@@ -51,7 +50,7 @@ namespace Belsavel.Core.Protobuf
 								serializable = serializable3;
 							}
 							count = protoBufReader.ReadInt32();
-							serializable.tileSlotPropertyType = count;
+							serializable.tileSlotPropertyType = (global::Belsavel.Game.TileSlotPropertyType)count;
 						}
 					}
 					else
@@ -63,7 +62,7 @@ namespace Belsavel.Core.Protobuf
 							serializable = serializable4;
 						}
 						count = protoBufReader.ReadInt32();
-						serializable.color = count;
+						serializable.color = (global::Belsavel.Game.Tile.Color)count;
 					}
 				}
 				else
@@ -103,18 +102,18 @@ namespace Belsavel.Core.Protobuf
                 TypeModel.ThrowUnexpectedSubtype(typeof(TileSlotPropertiesMessage), serializable.GetType());
             }
 
-			List<int> types = serializable.types;
+			List<Belsavel.Game.TileSlotPropertyType> types = serializable.types;
 			if (types != null)
 			{
 				// Each value gets its own header, which is the unpacked form; Read accepts both
 				// unpacked and packed. Example: types [3, 300] encode as 08 03 08 AC 02. Byte 0x08
 				// is field 1 with varint wire type, and 300 takes two varint bytes.
-				List<int>.Enumerator enumerator = types.GetEnumerator();
+				List<Belsavel.Game.TileSlotPropertyType>.Enumerator enumerator = types.GetEnumerator();
 				try
 				{
 					while (enumerator.MoveNext())
 					{
-						int num = enumerator.Current;
+						int num = (int)enumerator.Current;
 						ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoBufWriter);
 						// A negative value is sign-extended to 64 bits on the wire and costs ten
 						// bytes.
@@ -375,11 +374,11 @@ namespace Belsavel.Core.Protobuf
 
 					// The existing list is appended to, never cleared. A field repeated in the
 					// stream, or a merge into an already populated object, accumulates values.
-					List<int> types = serializable.types;
-					List<int> types_OrigReference = types;
+					List<Belsavel.Game.TileSlotPropertyType> types = serializable.types;
+					List<Belsavel.Game.TileSlotPropertyType> types_OrigReference = types;
 					if (types == null)
 					{
-						types = new List<int>();
+						types = new List<Belsavel.Game.TileSlotPropertyType>();
 					}
 
 					// A wire type other than length-delimited means unpacked values, one header
@@ -390,7 +389,7 @@ namespace Belsavel.Core.Protobuf
 						int tag = protoBufReader.FieldNumber;
 						do
 						{
-							types.Add(protoBufReader.ReadInt32());
+							types.Add((Belsavel.Game.TileSlotPropertyType)protoBufReader.ReadInt32());
 						}
 
 						while (protoBufReader.TryReadFieldHeader(tag));
@@ -404,7 +403,7 @@ namespace Belsavel.Core.Protobuf
 						SubItemToken token = ProtoReader.StartSubItem(protoBufReader);
 						while (ProtoReader.HasSubValue(WireType.Variant, protoBufReader))
 						{
-							types.Add(protoBufReader.ReadInt32());
+							types.Add((Belsavel.Game.TileSlotPropertyType)protoBufReader.ReadInt32());
 						}
 
 						ProtoReader.EndSubItem(token, protoBufReader);
@@ -727,7 +726,7 @@ namespace Belsavel.Core.Protobuf
                 TypeModel.ThrowUnexpectedSubtype(typeof(Belsavel.Game.TileSlotPropertyWallMessage), serializable.GetType());
             }
 
-			int type = serializable.type;
+			int type = (int)serializable.type;
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, protoBufWriter);
 			ProtoWriter.WriteInt32(type, protoBufWriter);
 			bool permanent = serializable.permanent;
@@ -795,7 +794,7 @@ namespace Belsavel.Core.Protobuf
 						serializable = serializable5;
 					}
 					type = protoBufReader.ReadInt32();
-					serializable.type = type;
+					serializable.type = (global::Belsavel.Game.TileSlotPropertyType)type;
 				}
 			}
 

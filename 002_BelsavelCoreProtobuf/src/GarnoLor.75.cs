@@ -37,16 +37,16 @@ namespace Belsavel.Core.Protobuf
                         switch (contentValue)
                         {
                             case 0:
-                                obj.contentType = TutorialContentType.TutorialContentTypeText;
+                                obj.contentType = ((TutorialContentType)(0));
                                 break;
                             case 1:
-                                obj.contentType = TutorialContentType.TutorialContentTypePortrait;
+                                obj.contentType = ((TutorialContentType)(1));
                                 break;
                             case 2:
-                                obj.contentType = TutorialContentType.TutorialContentTypeVideo;
+                                obj.contentType = ((TutorialContentType)(2));
                                 break;
                             case 3:
-                                obj.contentType = TutorialContentType.TutorialContentTypeImageSequence;
+                                obj.contentType = ((TutorialContentType)(3));
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(TutorialContentType), contentValue);
@@ -244,7 +244,7 @@ namespace Belsavel.Core.Protobuf
             // Field 1 is written unconditionally, even when the value is 0. The value is a plain
             // int32 with no enum check on either side, so any number passes through.
             int highlightSlotsType = obj.highlightSlotsType;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(highlightSlotsType, writer);
         }
 
@@ -307,28 +307,28 @@ namespace Belsavel.Core.Protobuf
                     // Each element gets its own header, so the list is written unpacked. Three
                     // types become three header and value pairs. An empty or null list writes
                     // nothing for field 1.
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                     // The wire numbers 0 to 5 must match ReadComponentType one for one. Because
                     // the mapping is explicit, reordering the enum members changes nothing, but
                     // changing a number here changes what stored data means.
                     switch (componentType)
                     {
-                        case TutorialComponentType.TutorialComponentTypeArrow:
+                        case ((TutorialComponentType)(0)):
                             ProtoWriter.WriteInt32(0, writer);
                             continue;
-                        case TutorialComponentType.TutorialComponentTypeTooltip:
+                        case ((TutorialComponentType)(1)):
                             ProtoWriter.WriteInt32(1, writer);
                             continue;
-                        case TutorialComponentType.TutorialComponentTypeDialog:
+                        case ((TutorialComponentType)(2)):
                             ProtoWriter.WriteInt32(2, writer);
                             continue;
-                        case TutorialComponentType.TutorialComponentTypeSpotlight:
+                        case ((TutorialComponentType)(3)):
                             ProtoWriter.WriteInt32(3, writer);
                             continue;
-                        case TutorialComponentType.TutorialComponentTypeHighlightSlotsOfType:
+                        case ((TutorialComponentType)(4)):
                             ProtoWriter.WriteInt32(4, writer);
                             continue;
-                        case TutorialComponentType.TutorialComponentTypeSlotHand:
+                        case ((TutorialComponentType)(5)):
                             ProtoWriter.WriteInt32(5, writer);
                             continue;
                     }
@@ -393,17 +393,17 @@ namespace Belsavel.Core.Protobuf
             switch (typeValue)
             {
                 case 0:
-                    return TutorialComponentType.TutorialComponentTypeArrow;
+                    return ((TutorialComponentType)(0));
                 case 1:
-                    return TutorialComponentType.TutorialComponentTypeTooltip;
+                    return ((TutorialComponentType)(1));
                 case 2:
-                    return TutorialComponentType.TutorialComponentTypeDialog;
+                    return ((TutorialComponentType)(2));
                 case 3:
-                    return TutorialComponentType.TutorialComponentTypeSpotlight;
+                    return ((TutorialComponentType)(3));
                 case 4:
-                    return TutorialComponentType.TutorialComponentTypeHighlightSlotsOfType;
+                    return ((TutorialComponentType)(4));
                 case 5:
-                    return TutorialComponentType.TutorialComponentTypeSlotHand;
+                    return ((TutorialComponentType)(5));
                 default:
                     reader.ThrowEnumException(typeof(TutorialComponentType), typeValue);
                     return default(TutorialComponentType);
@@ -456,7 +456,7 @@ namespace Belsavel.Core.Protobuf
                                 // An empty block adds no values but still leaves a new list on the
                                 // object when it had none.
                                 SubItemToken token = ProtoReader.StartSubItem(reader);
-                                while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                                while (ProtoReader.HasSubValue(WireType.Variant, reader))
                                 {
                                     types.Add(ReadComponentType(reader));
                                 }
@@ -600,76 +600,76 @@ namespace Belsavel.Core.Protobuf
                 ThrowUnexpectedSubtype(typeof(TutorialComponentSpotlightMessage), obj.GetType());
             }
             TutorialHighlightType highlightType = obj.highlightType;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             // The wire numbers 0 to 21 must match the read switch below one for one; for example,
             // ShopItems is 5 on both sides. A new highlight type needs a case in both places, or
             // writing it throws.
             switch (highlightType)
             {
-                case TutorialHighlightType.TutorialHighlightTypeSlot:
+                case ((TutorialHighlightType)(0)):
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeMealSlot:
+                case ((TutorialHighlightType)(1)):
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeButtons:
+                case ((TutorialHighlightType)(2)):
                     ProtoWriter.WriteInt32(2, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeGoalQueue:
+                case ((TutorialHighlightType)(3)):
                     ProtoWriter.WriteInt32(3, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeRecipes:
+                case ((TutorialHighlightType)(4)):
                     ProtoWriter.WriteInt32(4, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeShopItems:
+                case ((TutorialHighlightType)(5)):
                     ProtoWriter.WriteInt32(5, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeDishSlots:
+                case ((TutorialHighlightType)(6)):
                     ProtoWriter.WriteInt32(6, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeIngredientSlots:
+                case ((TutorialHighlightType)(7)):
                     ProtoWriter.WriteInt32(7, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeCookSlots:
+                case ((TutorialHighlightType)(8)):
                     ProtoWriter.WriteInt32(8, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeCookStateSlots:
+                case ((TutorialHighlightType)(9)):
                     ProtoWriter.WriteInt32(9, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeIngredientButtons:
+                case ((TutorialHighlightType)(10)):
                     ProtoWriter.WriteInt32(10, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeMeal:
+                case ((TutorialHighlightType)(11)):
                     ProtoWriter.WriteInt32(11, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeServiceArea:
+                case ((TutorialHighlightType)(12)):
                     ProtoWriter.WriteInt32(12, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeNone:
+                case ((TutorialHighlightType)(13)):
                     ProtoWriter.WriteInt32(13, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeShareBakeF:
+                case ((TutorialHighlightType)(14)):
                     ProtoWriter.WriteInt32(14, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeShareFriends:
+                case ((TutorialHighlightType)(15)):
                     ProtoWriter.WriteInt32(15, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeShareSendGlobal:
+                case ((TutorialHighlightType)(16)):
                     ProtoWriter.WriteInt32(16, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeShareGlobal:
+                case ((TutorialHighlightType)(17)):
                     ProtoWriter.WriteInt32(17, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeNavigationMenu:
+                case ((TutorialHighlightType)(18)):
                     ProtoWriter.WriteInt32(18, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeIngredientIcons:
+                case ((TutorialHighlightType)(19)):
                     ProtoWriter.WriteInt32(19, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeNavigateMap:
+                case ((TutorialHighlightType)(20)):
                     ProtoWriter.WriteInt32(20, writer);
                     break;
-                case TutorialHighlightType.TutorialHighlightTypeNavigateMenu:
+                case ((TutorialHighlightType)(21)):
                     ProtoWriter.WriteInt32(21, writer);
                     break;
                 default:
@@ -703,70 +703,70 @@ namespace Belsavel.Core.Protobuf
                         switch (highlightValue)
                         {
                             case 0:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeSlot;
+                                obj.highlightType = ((TutorialHighlightType)(0));
                                 break;
                             case 1:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeMealSlot;
+                                obj.highlightType = ((TutorialHighlightType)(1));
                                 break;
                             case 2:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeButtons;
+                                obj.highlightType = ((TutorialHighlightType)(2));
                                 break;
                             case 3:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeGoalQueue;
+                                obj.highlightType = ((TutorialHighlightType)(3));
                                 break;
                             case 4:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeRecipes;
+                                obj.highlightType = ((TutorialHighlightType)(4));
                                 break;
                             case 5:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeShopItems;
+                                obj.highlightType = ((TutorialHighlightType)(5));
                                 break;
                             case 6:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeDishSlots;
+                                obj.highlightType = ((TutorialHighlightType)(6));
                                 break;
                             case 7:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeIngredientSlots;
+                                obj.highlightType = ((TutorialHighlightType)(7));
                                 break;
                             case 8:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeCookSlots;
+                                obj.highlightType = ((TutorialHighlightType)(8));
                                 break;
                             case 9:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeCookStateSlots;
+                                obj.highlightType = ((TutorialHighlightType)(9));
                                 break;
                             case 10:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeIngredientButtons;
+                                obj.highlightType = ((TutorialHighlightType)(10));
                                 break;
                             case 11:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeMeal;
+                                obj.highlightType = ((TutorialHighlightType)(11));
                                 break;
                             case 12:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeServiceArea;
+                                obj.highlightType = ((TutorialHighlightType)(12));
                                 break;
                             case 13:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeNone;
+                                obj.highlightType = ((TutorialHighlightType)(13));
                                 break;
                             case 14:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeShareBakeF;
+                                obj.highlightType = ((TutorialHighlightType)(14));
                                 break;
                             case 15:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeShareFriends;
+                                obj.highlightType = ((TutorialHighlightType)(15));
                                 break;
                             case 16:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeShareSendGlobal;
+                                obj.highlightType = ((TutorialHighlightType)(16));
                                 break;
                             case 17:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeShareGlobal;
+                                obj.highlightType = ((TutorialHighlightType)(17));
                                 break;
                             case 18:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeNavigationMenu;
+                                obj.highlightType = ((TutorialHighlightType)(18));
                                 break;
                             case 19:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeIngredientIcons;
+                                obj.highlightType = ((TutorialHighlightType)(19));
                                 break;
                             case 20:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeNavigateMap;
+                                obj.highlightType = ((TutorialHighlightType)(20));
                                 break;
                             case 21:
-                                obj.highlightType = TutorialHighlightType.TutorialHighlightTypeNavigateMenu;
+                                obj.highlightType = ((TutorialHighlightType)(21));
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(TutorialHighlightType), highlightValue);

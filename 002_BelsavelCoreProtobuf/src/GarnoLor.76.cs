@@ -240,13 +240,13 @@ namespace Belsavel.Core.Protobuf
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       switch (obj)
       {
-        case global::Belsavel.CellBoard.WallOrientation.HORIZONTAL:
+        case ((global::Belsavel.CellBoard.WallOrientation)(0)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
           break;
-        case global::Belsavel.CellBoard.WallOrientation.VERTICAL:
+        case ((global::Belsavel.CellBoard.WallOrientation)(1)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
           break;
-        case global::Belsavel.CellBoard.WallOrientation.NONE:
+        case ((global::Belsavel.CellBoard.WallOrientation)(2)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
           break;
         default:
@@ -264,9 +264,9 @@ namespace Belsavel.Core.Protobuf
       int tmp1 = source.ReadInt32();
       switch (tmp1)
       {
-        case 0: value = global::Belsavel.CellBoard.WallOrientation.HORIZONTAL; break;
-        case 1: value = global::Belsavel.CellBoard.WallOrientation.VERTICAL; break;
-        case 2: value = global::Belsavel.CellBoard.WallOrientation.NONE; break;
+        case 0: value = ((global::Belsavel.CellBoard.WallOrientation)(0)); break;
+        case 1: value = ((global::Belsavel.CellBoard.WallOrientation)(1)); break;
+        case 2: value = ((global::Belsavel.CellBoard.WallOrientation)(2)); break;
         default:
           // A number this table does not list throws, so the read fails instead of producing an
           // undefined member.
@@ -280,30 +280,30 @@ namespace Belsavel.Core.Protobuf
     /// <summary>
     /// Wire numbers 0 to 6 follow the order of the cases below and must match Read.
     /// </summary>
-    private static void Write(global::Belsavel.Core.Initialization.BuildEnvironment obj, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment obj, global::ProtoBuf.ProtoWriter dest)
     {
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       switch (obj)
       {
-        case global::Belsavel.Core.Initialization.BuildEnvironment.local:
+        case ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(0)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
           break;
-        case global::Belsavel.Core.Initialization.BuildEnvironment.dev:
+        case ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(1)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
           break;
-        case global::Belsavel.Core.Initialization.BuildEnvironment.staging:
+        case ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(2)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
           break;
-        case global::Belsavel.Core.Initialization.BuildEnvironment.candidate:
+        case ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(3)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
           break;
-        case global::Belsavel.Core.Initialization.BuildEnvironment.backupstaging:
+        case ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(4)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
           break;
-        case global::Belsavel.Core.Initialization.BuildEnvironment.releasecandidate:
+        case ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(5)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
           break;
-        case global::Belsavel.Core.Initialization.BuildEnvironment.prod:
+        case ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(6)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
           break;
         default:
@@ -314,20 +314,20 @@ namespace Belsavel.Core.Protobuf
     /// <summary>
     /// Inverse of the BuildEnvironment table in Write; anything outside 0 to 6 throws.
     /// </summary>
-    private static global::Belsavel.Core.Initialization.BuildEnvironment Read(global::Belsavel.Core.Initialization.BuildEnvironment value, global::ProtoBuf.ProtoReader source)
+    private static global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment Read(global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment value, global::ProtoBuf.ProtoReader source)
     {
       int tmp1 = source.ReadInt32();
       switch (tmp1)
       {
-        case 0: value = global::Belsavel.Core.Initialization.BuildEnvironment.local; break;
-        case 1: value = global::Belsavel.Core.Initialization.BuildEnvironment.dev; break;
-        case 2: value = global::Belsavel.Core.Initialization.BuildEnvironment.staging; break;
-        case 3: value = global::Belsavel.Core.Initialization.BuildEnvironment.candidate; break;
-        case 4: value = global::Belsavel.Core.Initialization.BuildEnvironment.backupstaging; break;
-        case 5: value = global::Belsavel.Core.Initialization.BuildEnvironment.releasecandidate; break;
-        case 6: value = global::Belsavel.Core.Initialization.BuildEnvironment.prod; break;
+        case 0: value = ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(0)); break;
+        case 1: value = ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(1)); break;
+        case 2: value = ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(2)); break;
+        case 3: value = ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(3)); break;
+        case 4: value = ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(4)); break;
+        case 5: value = ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(5)); break;
+        case 6: value = ((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment)(6)); break;
         default:
-          source.ThrowEnumException(typeof(global::Belsavel.Core.Initialization.BuildEnvironment), tmp1);
+          source.ThrowEnumException(typeof(global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment), tmp1);
           break;
       }
       return value;
@@ -380,77 +380,77 @@ namespace Belsavel.Core.Protobuf
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       switch (obj)
       {
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.NONE:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(0)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.COINS:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(1)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.PREMIUM_CURRENCY:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(2)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.CHESTS:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(3)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.DIAMONDS:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(4)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.ENERGY:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(5)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.BUFF:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(6)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.EQUIPMENT_BOX:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(7)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.PURCHASE_REWARD:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(8)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.CHARACTER:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(9)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)9, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.WEAPON:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(12)):
           // Wire numbers jump from 9 to 12. Neither 10 nor 11 is written for any member.
           global::ProtoBuf.ProtoWriter.WriteInt32((int)12, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.NPC:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(13)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)13, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.AD:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(14)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)14, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.MARKET_BOOST:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(15)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)15, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.CURRENCY:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(16)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)16, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.COIN_MULTIPLIER_PERMANENT:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(17)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)17, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.COIN_MULTIPLIER_TEMP:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(18)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)18, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.EXPERIENCE_BOOST:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(19)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)19, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.AIRSHIP_SKIN:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(20)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)20, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.LOCATION:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(21)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)21, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.EQUIPMENT_ITEM:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(22)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)22, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.EQUIPMENT_SHOP_UNLOCK:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(23)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)23, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.PLAYER_COSTUME_SHOP_UNLOCK:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(24)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)24, dest);
           break;
-        case global::Belsavel.Items.RewardItemMessage.ItemRewardType.PLAYER_COSTUME:
+        case ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(25)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)25, dest);
           break;
         default:
@@ -466,32 +466,32 @@ namespace Belsavel.Core.Protobuf
       int tmp1 = source.ReadInt32();
       switch (tmp1)
       {
-        case 0: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.NONE; break;
-        case 1: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.COINS; break;
-        case 2: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.PREMIUM_CURRENCY; break;
-        case 3: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.CHESTS; break;
-        case 4: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.DIAMONDS; break;
-        case 5: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.ENERGY; break;
-        case 6: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.BUFF; break;
-        case 7: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.EQUIPMENT_BOX; break;
-        case 8: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.PURCHASE_REWARD; break;
-        case 9: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.CHARACTER; break;
+        case 0: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(0)); break;
+        case 1: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(1)); break;
+        case 2: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(2)); break;
+        case 3: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(3)); break;
+        case 4: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(4)); break;
+        case 5: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(5)); break;
+        case 6: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(6)); break;
+        case 7: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(7)); break;
+        case 8: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(8)); break;
+        case 9: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(9)); break;
         // Wire numbers 10 and 11 have no member, so reading either one throws like any other
         // unlisted number.
-        case 12: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.WEAPON; break;
-        case 13: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.NPC; break;
-        case 14: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.AD; break;
-        case 15: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.MARKET_BOOST; break;
-        case 16: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.CURRENCY; break;
-        case 17: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.COIN_MULTIPLIER_PERMANENT; break;
-        case 18: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.COIN_MULTIPLIER_TEMP; break;
-        case 19: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.EXPERIENCE_BOOST; break;
-        case 20: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.AIRSHIP_SKIN; break;
-        case 21: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.LOCATION; break;
-        case 22: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.EQUIPMENT_ITEM; break;
-        case 23: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.EQUIPMENT_SHOP_UNLOCK; break;
-        case 24: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.PLAYER_COSTUME_SHOP_UNLOCK; break;
-        case 25: value = global::Belsavel.Items.RewardItemMessage.ItemRewardType.PLAYER_COSTUME; break;
+        case 12: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(12)); break;
+        case 13: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(13)); break;
+        case 14: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(14)); break;
+        case 15: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(15)); break;
+        case 16: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(16)); break;
+        case 17: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(17)); break;
+        case 18: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(18)); break;
+        case 19: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(19)); break;
+        case 20: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(20)); break;
+        case 21: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(21)); break;
+        case 22: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(22)); break;
+        case 23: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(23)); break;
+        case 24: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(24)); break;
+        case 25: value = ((global::Belsavel.Items.RewardItemMessage.ItemRewardType)(25)); break;
         default:
           source.ThrowEnumException(typeof(global::Belsavel.Items.RewardItemMessage.ItemRewardType), tmp1);
           break;
@@ -506,16 +506,16 @@ namespace Belsavel.Core.Protobuf
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       switch (obj)
       {
-        case global::Belsavel.Core.AssetQuality.LOW:
+        case ((global::Belsavel.Core.AssetQuality)(0)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
           break;
-        case global::Belsavel.Core.AssetQuality.MEDIUM:
+        case ((global::Belsavel.Core.AssetQuality)(1)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
           break;
-        case global::Belsavel.Core.AssetQuality.HIGH:
+        case ((global::Belsavel.Core.AssetQuality)(2)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
           break;
-        case global::Belsavel.Core.AssetQuality.HD:
+        case ((global::Belsavel.Core.AssetQuality)(3)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
           break;
         default:
@@ -531,10 +531,10 @@ namespace Belsavel.Core.Protobuf
       int tmp1 = source.ReadInt32();
       switch (tmp1)
       {
-        case 0: value = global::Belsavel.Core.AssetQuality.LOW; break;
-        case 1: value = global::Belsavel.Core.AssetQuality.MEDIUM; break;
-        case 2: value = global::Belsavel.Core.AssetQuality.HIGH; break;
-        case 3: value = global::Belsavel.Core.AssetQuality.HD; break;
+        case 0: value = ((global::Belsavel.Core.AssetQuality)(0)); break;
+        case 1: value = ((global::Belsavel.Core.AssetQuality)(1)); break;
+        case 2: value = ((global::Belsavel.Core.AssetQuality)(2)); break;
+        case 3: value = ((global::Belsavel.Core.AssetQuality)(3)); break;
         default:
           source.ThrowEnumException(typeof(global::Belsavel.Core.AssetQuality), tmp1);
           break;
@@ -549,16 +549,16 @@ namespace Belsavel.Core.Protobuf
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       switch (obj)
       {
-        case global::Belsavel.Core.Direction.NORTH:
+        case ((global::Belsavel.Core.Direction)(0)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
           break;
-        case global::Belsavel.Core.Direction.EAST:
+        case ((global::Belsavel.Core.Direction)(1)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
           break;
-        case global::Belsavel.Core.Direction.SOUTH:
+        case ((global::Belsavel.Core.Direction)(2)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
           break;
-        case global::Belsavel.Core.Direction.WEST:
+        case ((global::Belsavel.Core.Direction)(3)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
           break;
         default:
@@ -574,10 +574,10 @@ namespace Belsavel.Core.Protobuf
       int tmp1 = source.ReadInt32();
       switch (tmp1)
       {
-        case 0: value = global::Belsavel.Core.Direction.NORTH; break;
-        case 1: value = global::Belsavel.Core.Direction.EAST; break;
-        case 2: value = global::Belsavel.Core.Direction.SOUTH; break;
-        case 3: value = global::Belsavel.Core.Direction.WEST; break;
+        case 0: value = ((global::Belsavel.Core.Direction)(0)); break;
+        case 1: value = ((global::Belsavel.Core.Direction)(1)); break;
+        case 2: value = ((global::Belsavel.Core.Direction)(2)); break;
+        case 3: value = ((global::Belsavel.Core.Direction)(3)); break;
         default:
           source.ThrowEnumException(typeof(global::Belsavel.Core.Direction), tmp1);
           break;
@@ -593,31 +593,31 @@ namespace Belsavel.Core.Protobuf
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       switch (obj)
       {
-        case global::Belsavel.Core.Anchor.TOP_LEFT:
+        case ((global::Belsavel.Core.Anchor)(0)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
           break;
-        case global::Belsavel.Core.Anchor.TOP_CENTER:
+        case ((global::Belsavel.Core.Anchor)(1)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
           break;
-        case global::Belsavel.Core.Anchor.TOP_RIGHT:
+        case ((global::Belsavel.Core.Anchor)(2)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
           break;
-        case global::Belsavel.Core.Anchor.LEFT:
+        case ((global::Belsavel.Core.Anchor)(3)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
           break;
-        case global::Belsavel.Core.Anchor.CENTER:
+        case ((global::Belsavel.Core.Anchor)(4)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
           break;
-        case global::Belsavel.Core.Anchor.RIGHT:
+        case ((global::Belsavel.Core.Anchor)(5)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
           break;
-        case global::Belsavel.Core.Anchor.BOTTOM_LEFT:
+        case ((global::Belsavel.Core.Anchor)(6)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
           break;
-        case global::Belsavel.Core.Anchor.BOTTOM_CENTER:
+        case ((global::Belsavel.Core.Anchor)(7)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
           break;
-        case global::Belsavel.Core.Anchor.BOTTOM_RIGHT:
+        case ((global::Belsavel.Core.Anchor)(8)):
           global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
           break;
         default:
@@ -633,15 +633,15 @@ namespace Belsavel.Core.Protobuf
       int tmp1 = source.ReadInt32();
       switch (tmp1)
       {
-        case 0: value = global::Belsavel.Core.Anchor.TOP_LEFT; break;
-        case 1: value = global::Belsavel.Core.Anchor.TOP_CENTER; break;
-        case 2: value = global::Belsavel.Core.Anchor.TOP_RIGHT; break;
-        case 3: value = global::Belsavel.Core.Anchor.LEFT; break;
-        case 4: value = global::Belsavel.Core.Anchor.CENTER; break;
-        case 5: value = global::Belsavel.Core.Anchor.RIGHT; break;
-        case 6: value = global::Belsavel.Core.Anchor.BOTTOM_LEFT; break;
-        case 7: value = global::Belsavel.Core.Anchor.BOTTOM_CENTER; break;
-        case 8: value = global::Belsavel.Core.Anchor.BOTTOM_RIGHT; break;
+        case 0: value = ((global::Belsavel.Core.Anchor)(0)); break;
+        case 1: value = ((global::Belsavel.Core.Anchor)(1)); break;
+        case 2: value = ((global::Belsavel.Core.Anchor)(2)); break;
+        case 3: value = ((global::Belsavel.Core.Anchor)(3)); break;
+        case 4: value = ((global::Belsavel.Core.Anchor)(4)); break;
+        case 5: value = ((global::Belsavel.Core.Anchor)(5)); break;
+        case 6: value = ((global::Belsavel.Core.Anchor)(6)); break;
+        case 7: value = ((global::Belsavel.Core.Anchor)(7)); break;
+        case 8: value = ((global::Belsavel.Core.Anchor)(8)); break;
         default:
           source.ThrowEnumException(typeof(global::Belsavel.Core.Anchor), tmp1);
           break;

@@ -24,7 +24,7 @@ namespace Belsavel.Core.Protobuf {
             // The header comes before the value. For field 1 with varint wire type it is (1 << 3)
             // | 0 = 0x08, one byte. For example, bonus 300 is written as 08 AC 02: 300 needs two
             // varint bytes, while codes under 128 need one.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
             // The values are compared by number through casts, not by member name. The bytes
             // written therefore depend only on these numbers, and renaming a BonusType member does
             // not change them.
@@ -181,27 +181,27 @@ namespace Belsavel.Core.Protobuf {
         /// range, Write would still emit it, and Read would then reject it.
         /// </summary>
         private static void Write(global::Belsavel.Game.ConveyorBeltType a, ProtoBuf.ProtoWriter b) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
-            if ((a == global::Belsavel.Game.ConveyorBeltType.empty)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltType.empty)), b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
+            if ((a == ((global::Belsavel.Game.ConveyorBeltType)(0)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltType)(0)))), b);
             }
-            else if ((a == global::Belsavel.Game.ConveyorBeltType.straight)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltType.straight)), b);
+            else if ((a == ((global::Belsavel.Game.ConveyorBeltType)(1)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltType)(1)))), b);
             }
-            else if ((a == global::Belsavel.Game.ConveyorBeltType.corner_outer)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltType.corner_outer)), b);
+            else if ((a == ((global::Belsavel.Game.ConveyorBeltType)(2)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltType)(2)))), b);
             }
-            else if ((a == global::Belsavel.Game.ConveyorBeltType.corner_inner)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltType.corner_inner)), b);
+            else if ((a == ((global::Belsavel.Game.ConveyorBeltType)(3)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltType)(3)))), b);
             }
-            else if ((a == global::Belsavel.Game.ConveyorBeltType.junction)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltType.junction)), b);
+            else if ((a == ((global::Belsavel.Game.ConveyorBeltType)(4)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltType)(4)))), b);
             }
-            else if ((a == global::Belsavel.Game.ConveyorBeltType.combiner)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltType.combiner)), b);
+            else if ((a == ((global::Belsavel.Game.ConveyorBeltType)(5)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltType)(5)))), b);
             }
-            else if ((a == global::Belsavel.Game.ConveyorBeltType.junction_twisted)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltType.junction_twisted)), b);
+            else if ((a == ((global::Belsavel.Game.ConveyorBeltType)(6)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltType)(6)))), b);
             }
             else {
                 ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
@@ -250,42 +250,42 @@ namespace Belsavel.Core.Protobuf {
         /// named members must keep values within 0 to 11 for the round trip to hold.
         /// </summary>
         private static void Write(global::Belsavel.Game.ConveyorBeltDirection a, ProtoBuf.ProtoWriter b) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
-            if ((a == global::Belsavel.Game.ConveyorBeltDirection.n)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltDirection.n)), b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
+            if ((a == ((global::Belsavel.Game.ConveyorBeltDirection)(0)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltDirection)(0)))), b);
             }
-            else if ((a == global::Belsavel.Game.ConveyorBeltDirection.ne)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltDirection.ne)), b);
+            else if ((a == ((global::Belsavel.Game.ConveyorBeltDirection)(1)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltDirection)(1)))), b);
             }
-            else if ((a == global::Belsavel.Game.ConveyorBeltDirection.e)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltDirection.e)), b);
+            else if ((a == ((global::Belsavel.Game.ConveyorBeltDirection)(2)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltDirection)(2)))), b);
             }
-            else if ((a == global::Belsavel.Game.ConveyorBeltDirection.se)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltDirection.se)), b);
+            else if ((a == ((global::Belsavel.Game.ConveyorBeltDirection)(3)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltDirection)(3)))), b);
             }
-            else if ((a == global::Belsavel.Game.ConveyorBeltDirection.s)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltDirection.s)), b);
+            else if ((a == ((global::Belsavel.Game.ConveyorBeltDirection)(4)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltDirection)(4)))), b);
             }
-            else if ((a == global::Belsavel.Game.ConveyorBeltDirection.sw)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltDirection.sw)), b);
+            else if ((a == ((global::Belsavel.Game.ConveyorBeltDirection)(5)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltDirection)(5)))), b);
             }
-            else if ((a == global::Belsavel.Game.ConveyorBeltDirection.w)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltDirection.w)), b);
+            else if ((a == ((global::Belsavel.Game.ConveyorBeltDirection)(6)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltDirection)(6)))), b);
             }
-            else if ((a == global::Belsavel.Game.ConveyorBeltDirection.nw)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltDirection.nw)), b);
+            else if ((a == ((global::Belsavel.Game.ConveyorBeltDirection)(7)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltDirection)(7)))), b);
             }
-            else if ((a == global::Belsavel.Game.ConveyorBeltDirection.nse)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltDirection.nse)), b);
+            else if ((a == ((global::Belsavel.Game.ConveyorBeltDirection)(8)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltDirection)(8)))), b);
             }
-            else if ((a == global::Belsavel.Game.ConveyorBeltDirection.ew)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltDirection.ew)), b);
+            else if ((a == ((global::Belsavel.Game.ConveyorBeltDirection)(9)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltDirection)(9)))), b);
             }
-            else if ((a == global::Belsavel.Game.ConveyorBeltDirection.sen)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltDirection.sen)), b);
+            else if ((a == ((global::Belsavel.Game.ConveyorBeltDirection)(10)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltDirection)(10)))), b);
             }
-            else if ((a == global::Belsavel.Game.ConveyorBeltDirection.wns)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.ConveyorBeltDirection.wns)), b);
+            else if ((a == ((global::Belsavel.Game.ConveyorBeltDirection)(11)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.ConveyorBeltDirection)(11)))), b);
             }
             else if ((a == ((global::Belsavel.Game.ConveyorBeltDirection)(12)))) {
                 ProtoBuf.ProtoWriter.WriteInt32(12, b);
@@ -354,21 +354,21 @@ namespace Belsavel.Core.Protobuf {
         /// values. Read accepts only 0 to 4, so these members must keep values in that range.
         /// </summary>
         private static void Write(global::Belsavel.Game.LevelType a, ProtoBuf.ProtoWriter b) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
-            if ((a == global::Belsavel.Game.LevelType.none)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.LevelType.none)), b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
+            if ((a == ((global::Belsavel.Game.LevelType)(0)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.LevelType)(0)))), b);
             }
-            else if ((a == global::Belsavel.Game.LevelType.building)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.LevelType.building)), b);
+            else if ((a == ((global::Belsavel.Game.LevelType)(1)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.LevelType)(1)))), b);
             }
-            else if ((a == global::Belsavel.Game.LevelType.game)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.LevelType.game)), b);
+            else if ((a == ((global::Belsavel.Game.LevelType)(2)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.LevelType)(2)))), b);
             }
-            else if ((a == global::Belsavel.Game.LevelType.team)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.LevelType.team)), b);
+            else if ((a == ((global::Belsavel.Game.LevelType)(3)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.LevelType)(3)))), b);
             }
-            else if ((a == global::Belsavel.Game.LevelType.character)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.LevelType.character)), b);
+            else if ((a == ((global::Belsavel.Game.LevelType)(4)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.LevelType)(4)))), b);
             }
             else {
                 ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
@@ -410,21 +410,21 @@ namespace Belsavel.Core.Protobuf {
         /// member named invalid is written normally and does not throw. Read accepts 0 to 4.
         /// </summary>
         private static void Write(global::Belsavel.Game.LocalNotificationType a, ProtoBuf.ProtoWriter b) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
-            if ((a == global::Belsavel.Game.LocalNotificationType.invalid)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.LocalNotificationType.invalid)), b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
+            if ((a == ((global::Belsavel.Game.LocalNotificationType)(0)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.LocalNotificationType)(0)))), b);
             }
-            else if ((a == global::Belsavel.Game.LocalNotificationType.boss_cooldown)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.LocalNotificationType.boss_cooldown)), b);
+            else if ((a == ((global::Belsavel.Game.LocalNotificationType)(1)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.LocalNotificationType)(1)))), b);
             }
-            else if ((a == global::Belsavel.Game.LocalNotificationType.gang_revenge)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.LocalNotificationType.gang_revenge)), b);
+            else if ((a == ((global::Belsavel.Game.LocalNotificationType)(2)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.LocalNotificationType)(2)))), b);
             }
-            else if ((a == global::Belsavel.Game.LocalNotificationType.businesses)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.LocalNotificationType.businesses)), b);
+            else if ((a == ((global::Belsavel.Game.LocalNotificationType)(3)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.LocalNotificationType)(3)))), b);
             }
-            else if ((a == global::Belsavel.Game.LocalNotificationType.energy_limit)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.LocalNotificationType.energy_limit)), b);
+            else if ((a == ((global::Belsavel.Game.LocalNotificationType)(4)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.LocalNotificationType)(4)))), b);
             }
             else {
                 ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
@@ -466,18 +466,18 @@ namespace Belsavel.Core.Protobuf {
         /// so a member outside that range would write successfully and then fail to read.
         /// </summary>
         private static void Write(global::Belsavel.Game.TutorialContentType a, ProtoBuf.ProtoWriter b) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
-            if ((a == global::Belsavel.Game.TutorialContentType.image)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialContentType.image)), b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
+            if ((a == ((global::Belsavel.Game.TutorialContentType)(0)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialContentType)(0)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialContentType.video)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialContentType.video)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialContentType)(1)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialContentType)(1)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialContentType.text)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialContentType.text)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialContentType)(2)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialContentType)(2)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialContentType.video_adv)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialContentType.video_adv)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialContentType)(3)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialContentType)(3)))), b);
             }
             else {
                 ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
@@ -514,24 +514,24 @@ namespace Belsavel.Core.Protobuf {
         /// The six tutorial step kinds are written by member value. Read accepts 0 to 5.
         /// </summary>
         private static void Write(global::Belsavel.Game.TutorialComponentType a, ProtoBuf.ProtoWriter b) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
-            if ((a == global::Belsavel.Game.TutorialComponentType.complete)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialComponentType.complete)), b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
+            if ((a == ((global::Belsavel.Game.TutorialComponentType)(0)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialComponentType)(0)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialComponentType.message)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialComponentType.message)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialComponentType)(1)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialComponentType)(1)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialComponentType.highlight)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialComponentType.highlight)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialComponentType)(2)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialComponentType)(2)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialComponentType.expects)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialComponentType.expects)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialComponentType)(3)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialComponentType)(3)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialComponentType.blocks)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialComponentType.blocks)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialComponentType)(4)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialComponentType)(4)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialComponentType.cs_patch)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialComponentType.cs_patch)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialComponentType)(5)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialComponentType)(5)))), b);
             }
             else {
                 ProtoBuf.ProtoWriter.ThrowEnumException(b, a);
@@ -577,60 +577,60 @@ namespace Belsavel.Core.Protobuf {
         /// within 0 to 17 to stay consistent with it.
         /// </summary>
         private static void Write(global::Belsavel.Game.TutorialHighlightType a, ProtoBuf.ProtoWriter b) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
-            if ((a == global::Belsavel.Game.TutorialHighlightType.box)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialHighlightType.box)), b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
+            if ((a == ((global::Belsavel.Game.TutorialHighlightType)(0)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialHighlightType)(0)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialHighlightType.feature)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialHighlightType.feature)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialHighlightType)(1)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialHighlightType)(1)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialHighlightType.feature_cashshop)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialHighlightType.feature_cashshop)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialHighlightType)(2)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialHighlightType)(2)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialHighlightType.feature_propertyhideout)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialHighlightType.feature_propertyhideout)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialHighlightType)(3)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialHighlightType)(3)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialHighlightType.feature_policestation)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialHighlightType.feature_policestation)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialHighlightType)(4)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialHighlightType)(4)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialHighlightType.feature_storefront)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialHighlightType.feature_storefront)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialHighlightType)(5)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialHighlightType)(5)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialHighlightType.feature_heists)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialHighlightType.feature_heists)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialHighlightType)(6)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialHighlightType)(6)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialHighlightType.feature_missions)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialHighlightType.feature_missions)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialHighlightType)(7)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialHighlightType)(7)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialHighlightType.feature_syndicates)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialHighlightType.feature_syndicates)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialHighlightType)(8)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialHighlightType)(8)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialHighlightType.feature_weeklypayout)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialHighlightType.feature_weeklypayout)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialHighlightType)(9)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialHighlightType)(9)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialHighlightType.feature_fightnow)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialHighlightType.feature_fightnow)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialHighlightType)(10)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialHighlightType)(10)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialHighlightType.feature_catalyst)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialHighlightType.feature_catalyst)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialHighlightType)(11)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialHighlightType)(11)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialHighlightType.feature_beginners_cup)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialHighlightType.feature_beginners_cup)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialHighlightType)(12)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialHighlightType)(12)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialHighlightType.feature_collectables)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialHighlightType.feature_collectables)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialHighlightType)(13)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialHighlightType)(13)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialHighlightType.feature_kingsblood)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialHighlightType.feature_kingsblood)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialHighlightType)(14)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialHighlightType)(14)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialHighlightType.feature_mutualdestruction)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialHighlightType.feature_mutualdestruction)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialHighlightType)(15)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialHighlightType)(15)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialHighlightType.feature_casino)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialHighlightType.feature_casino)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialHighlightType)(16)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialHighlightType)(16)))), b);
             }
-            else if ((a == global::Belsavel.Game.TutorialHighlightType.feature_tournaments)) {
-                ProtoBuf.ProtoWriter.WriteInt32(((int)(global::Belsavel.Game.TutorialHighlightType.feature_tournaments)), b);
+            else if ((a == ((global::Belsavel.Game.TutorialHighlightType)(17)))) {
+                ProtoBuf.ProtoWriter.WriteInt32(((int)(((global::Belsavel.Game.TutorialHighlightType)(17)))), b);
             }
             else if ((a == ((global::Belsavel.Game.TutorialHighlightType)(18)))) {
                 ProtoBuf.ProtoWriter.WriteInt32(18, b);

@@ -12,7 +12,7 @@ namespace Belsavel.Core.Protobuf {
         /// cast throw InvalidCastException before anything is written for that case. A null b is
         /// passed on to the chosen writer with no check here.
         /// </summary>
-        protected internal void Serialize(int a, Object b, ProtoWriter c) {
+        protected override void Serialize(int a, Object b, ProtoWriter c) {
             // The keys run without gaps from 0 to 591, so the switch can be compiled as a jump
             // table. Any key outside that range matches no case and falls through to the final
             // return, which writes nothing and raises no error. A caller with a stale or wrong key
@@ -65,7 +65,7 @@ namespace Belsavel.Core.Protobuf {
                 case 18:
                     Write((global::Belsavel.Social.AppRequestInfoDictionaryMessage) b, c); return;
                 case 19:
-                    Write((global::AssetMetaInfoDictionaryMessage) b, c); return;
+                    Write((global::Belsavel.Core.Protobuf.AssetMetaInfoDictionaryMessage) b, c); return;
                 case 20:
                     Write((global::Belsavel.BundlePacks.BundlePacksDictionaryMessage) b, c); return;
                 case 21:
@@ -95,21 +95,21 @@ namespace Belsavel.Core.Protobuf {
                 case 31:
                     Write((global::Belsavel.Currency.IntToCostMessageDictionaryMessage) b, c); return;
                 case 32:
-                    Write((global::IntToDoubleDictionaryMessage) b, c); return;
+                    Write((global::Belsavel.Core.Protobuf.IntToDoubleDictionaryMessage) b, c); return;
                 case 33:
-                    Write((global::IntToFloatDictionaryMessage) b, c); return;
+                    Write((global::Belsavel.Core.Protobuf.IntToFloatDictionaryMessage) b, c); return;
                 case 34:
-                    Write((global::IntToIntArrayDictionaryMessage) b, c); return;
+                    Write((global::Belsavel.Core.Protobuf.IntToIntArrayDictionaryMessage) b, c); return;
                 case 35:
-                    Write((global::IntToIntDictionaryMessage) b, c); return;
+                    Write((global::Belsavel.Core.Protobuf.IntToIntDictionaryMessage) b, c); return;
                 case 36:
-                    Write((global::IntToLongArrayDictionaryMessage) b, c); return;
+                    Write((global::Belsavel.Core.Protobuf.IntToLongArrayDictionaryMessage) b, c); return;
                 case 37:
-                    Write((global::IntToLongDictionaryMessage) b, c); return;
+                    Write((global::Belsavel.Core.Protobuf.IntToLongDictionaryMessage) b, c); return;
                 case 38:
-                    Write((global::IntToStringArrayDictionaryMessage) b, c); return;
+                    Write((global::Belsavel.Core.Protobuf.IntToStringArrayDictionaryMessage) b, c); return;
                 case 39:
-                    Write((global::IntToStringDictionaryMessage) b, c); return;
+                    Write((global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage) b, c); return;
                 case 40:
                     Write((global::Belsavel.Items.ItemDictionaryMessage) b, c); return;
                 case 41:
@@ -137,16 +137,16 @@ namespace Belsavel.Core.Protobuf {
                 case 50:
                     Write((global::Belsavel.UserStat.SharedUserStatDictionaryMessage) b, c); return;
                 case 51:
-                    Write((global::StringToBoolDictionaryMessage) b, c); return;
+                    Write((global::Belsavel.Core.Protobuf.StringToBoolDictionaryMessage) b, c); return;
                 // From key 117 the single messages begin, sorted by type name across all
                 // namespaces rather than grouped by feature. Because of that, neighbouring keys
                 // often belong to unrelated areas, such as Social, Core and Shop.
                 case 52:
-                    Write((global::StringToFloatDictionaryMessage) b, c); return;
+                    Write((global::Belsavel.Core.Protobuf.StringToFloatDictionaryMessage) b, c); return;
                 case 53:
-                    Write((global::StringToIntDictionaryMessage) b, c); return;
+                    Write((global::Belsavel.Core.Protobuf.StringToIntDictionaryMessage) b, c); return;
                 case 54:
-                    Write((global::StringToStringDictionaryMessage) b, c); return;
+                    Write((global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage) b, c); return;
                 case 55:
                     Write((global::Belsavel.OrderBoard.UserActiveOrdersPerBoardDictionaryMessage) b, c); return;
                 case 56:
@@ -578,7 +578,7 @@ namespace Belsavel.Core.Protobuf {
                 case 255:
                     Write((global::Belsavel.Core.ChangeEvents.InfiniteEnergyChangeEventMessage) b, c); return;
                 case 256:
-                    Write((global::IntArrayMessage) b, c); return;
+                    Write((global::Belsavel.Core.Protobuf.IntArrayMessage) b, c); return;
                 case 257:
                     Write((global::Belsavel.Core.ChangeEvents.InterstitialAdsSeenChangeEventMessage) b, c); return;
                 case 258:
@@ -673,7 +673,7 @@ namespace Belsavel.Core.Protobuf {
                 case 296:
                     Write((global::Belsavel.Core.ChangeEvents.LoginSuccessChangeEventMessage) b, c); return;
                 case 297:
-                    Write((global::LongArrayMessage) b, c); return;
+                    Write((global::Belsavel.Core.Protobuf.LongArrayMessage) b, c); return;
                 case 298:
                     Write((global::Belsavel.Core.ChangeEvents.LootChangeEventMessage) b, c); return;
                 case 299:
@@ -865,7 +865,7 @@ namespace Belsavel.Core.Protobuf {
                 case 392:
                     Write((global::Belsavel.Puzzle.SaveWorldMessage) b, c); return;
                 case 393:
-                    Write((global::SelfDescribingProtobufMessage) b, c); return;
+                    Write((global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage) b, c); return;
                 case 394:
                     Write((global::Belsavel.Core.ChangeEvents.SellCellChangeEventMessage) b, c); return;
                 case 395:
@@ -947,7 +947,7 @@ namespace Belsavel.Core.Protobuf {
                 case 433:
                     Write((global::Belsavel.Core.ChangeEvents.StoreWallDecoChangeEventMessage) b, c); return;
                 case 434:
-                    Write((global::StringArrayMessage) b, c); return;
+                    Write((global::Belsavel.Core.Protobuf.StringArrayMessage) b, c); return;
                 case 435:
                     Write((global::Belsavel.Core.ChangeEvents.SuppressInterstitialAdsChangeEventMessage) b, c); return;
                 case 436:
@@ -1049,7 +1049,7 @@ namespace Belsavel.Core.Protobuf {
                 case 484:
                     Write((global::Belsavel.DisplayNotice.ValuePackNoticeMessage) b, c); return;
                 case 485:
-                    Write((global::Vector3Message) b, c); return;
+                    Write((global::Belsavel.Core.Protobuf.Vector3Message) b, c); return;
                 case 486:
                     Write((global::Belsavel.CellBoard.WallDecorationMessage) b, c); return;
                 case 487:
@@ -1235,7 +1235,7 @@ namespace Belsavel.Core.Protobuf {
                 case 577:
                     Write((global::Belsavel.CellBoard.WallOrientation) b, c); return;
                 case 578:
-                    Write((global::Belsavel.Core.Initialization.BuildEnvironment) b, c); return;
+                    Write((global::Belsavel.Core.Initialization.AppConfig.BuildEnvironment) b, c); return;
                 case 579:
                     Write((global::Belsavel.Core.API.ErrorMessage.ErrorType) b, c); return;
                 case 580:

@@ -11,7 +11,7 @@ namespace Belsavel.Core.Protobuf {
 		/// the named type. Any other value type throws InvalidCastException before anything is read
 		/// from the source.
 		/// </summary>
-		protected internal object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
+		protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
 			// Any key outside 0 to 591, including a negative key, falls through to the default
 			// branch and returns null without reading from the source. Callers must treat null as
 			// "no type registered for this key", not as an empty message.

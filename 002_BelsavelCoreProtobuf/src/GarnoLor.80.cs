@@ -28,9 +28,9 @@ namespace Belsavel.Core.Protobuf
         {
 			if (value != null)
 			{
-				return Read((Belsavel.Core.Initialization.BuildEnvironment)value, source);
+				return Read((Belsavel.Core.Initialization.AppConfig.BuildEnvironment)value, source);
 			}
-			return Read(default(Belsavel.Core.Initialization.BuildEnvironment), source);
+			return Read(default(Belsavel.Core.Initialization.AppConfig.BuildEnvironment), source);
         }
         internal static object _579(object value, ProtoBuf.ProtoReader source)
         {

@@ -451,12 +451,12 @@ namespace Belsavel.Core.Protobuf
       {
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.UI.DisplayInfoHelpListMessage), ((object)(message)).GetType());
       }
-      global::StringToStringDictionaryMessage[] items = ((ProtobufList<global::StringToStringDictionaryMessage>)(object)(message)).values;
+      global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage[] items = ((ProtobufList<global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage>)(object)(message)).values;
       if (items == null)
       {
         return;
       }
-      foreach (global::StringToStringDictionaryMessage item in items)
+      foreach (global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage item in items)
       {
         if (item == null)
         {
@@ -485,23 +485,23 @@ namespace Belsavel.Core.Protobuf
               {
                 ProtoBuf.ProtoReader.NoteObject(message = new global::Belsavel.UI.DisplayInfoHelpListMessage(), reader);
               }
-              global::StringToStringDictionaryMessage[] items;
-              List<global::StringToStringDictionaryMessage> list = new List<global::StringToStringDictionaryMessage>();
+              global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage[] items;
+              List<global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage> list = new List<global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage>();
               int fieldNumber = reader.FieldNumber;
               do
               {
-                List<global::StringToStringDictionaryMessage> target = list;
+                List<global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage> target = list;
                 ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-                global::StringToStringDictionaryMessage item = Read((global::StringToStringDictionaryMessage)null, reader);
+                global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage item = Read((global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage)null, reader);
                 ProtoBuf.ProtoReader.EndSubItem(token, reader);
                 target.Add(item);
               }
               while (reader.TryReadFieldHeader(fieldNumber));
-              items = new global::StringToStringDictionaryMessage[list.Count];
+              items = new global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage[list.Count];
               list.CopyTo(items, 0);
               if (items != null)
               {
-                ((ProtobufList<global::StringToStringDictionaryMessage>)(object)(message)).values = items;
+                ((ProtobufList<global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage>)(object)(message)).values = items;
               }
               break;
             }

@@ -763,7 +763,7 @@ namespace Belsavel.Core.Protobuf
         {
             if ((object)(obj.GetType()) != (object)(typeof(Belsavel.Game.RecipeAmountMessage))) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Belsavel.Game.RecipeAmountMessage), obj.GetType());
             {
-                int field = obj.recipeType;
+                int field = (int)obj.recipeType;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(field, writer);
                 field = obj.index;
@@ -784,7 +784,7 @@ namespace Belsavel.Core.Protobuf
                 field = obj.waveId;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(field, writer);
-                field = obj.backupRecipeType;
+                field = (int)obj.backupRecipeType;
                 ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(field, writer);
                 field = obj.backupAmount;
@@ -815,7 +815,7 @@ namespace Belsavel.Core.Protobuf
                             obj = created;
                         }
                         int field = reader.ReadInt32();
-                        obj.recipeType = field;
+                        obj.recipeType = (global::Belsavel.Game.Recipe.RecipeType)field;
                         break;
                     }
                     case 2:
@@ -899,7 +899,7 @@ namespace Belsavel.Core.Protobuf
                             obj = created;
                         }
                         int field = reader.ReadInt32();
-                        obj.backupRecipeType = field;
+                        obj.backupRecipeType = (global::Belsavel.Game.Recipe.RecipeType)field;
                         break;
                     }
                     case 9:

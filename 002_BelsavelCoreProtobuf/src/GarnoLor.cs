@@ -648,7 +648,7 @@ namespace Belsavel.Core.Protobuf
             knownTypes.Add(typeof(Belsavel.Game.WorldMapVignetteMessage), 575);
             knownTypes.Add(typeof(Belsavel.Game.WorldMapVignetteScriptMessage), 576);
             knownTypes.Add(typeof(Belsavel.CellBoard.WallOrientation), 577);
-            knownTypes.Add(typeof(Belsavel.Core.Initialization.BuildEnvironment), 578);
+            knownTypes.Add(typeof(Belsavel.Core.Initialization.AppConfig.BuildEnvironment), 578);
             knownTypes.Add(typeof(Belsavel.Core.API.ErrorMessage.ErrorType), 579);
             knownTypes.Add(typeof(Belsavel.Items.RewardItemMessage.ItemRewardType), 580);
             knownTypes.Add(typeof(Belsavel.Core.AssetQuality), 581);

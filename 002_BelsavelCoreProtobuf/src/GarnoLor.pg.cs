@@ -736,7 +736,7 @@ namespace Belsavel.Core.Protobuf
             // A null map ends the message. A present map always gets a header and a length prefix,
             // even when nothing is written inside it, so present-but-empty differs from null on
             // the wire.
-            global::IntToIntDictionaryMessage babyIdToDialogSeenFlagMap = a.babyIdToDialogSeenFlagMap;
+            global::Belsavel.Core.Protobuf.IntToIntDictionaryMessage babyIdToDialogSeenFlagMap = a.babyIdToDialogSeenFlagMap;
             if(babyIdToDialogSeenFlagMap == null)
                 return;
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, b);
@@ -777,13 +777,13 @@ namespace Belsavel.Core.Protobuf
                             ProtoBuf.ProtoReader.NoteObject(snippetObject2, b);
                             a = snippetObject2;
                         }
-                        global::IntToIntDictionaryMessage babyIdToDialogSeenFlagMap = a.babyIdToDialogSeenFlagMap;
+                        global::Belsavel.Core.Protobuf.IntToIntDictionaryMessage babyIdToDialogSeenFlagMap = a.babyIdToDialogSeenFlagMap;
                         ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(b);
                         // The existing map is passed in, so its entries are read into it instead
                         // of being replaced. The property changes only for a non-null result.
-                        global::IntToIntDictionaryMessage intToIntDictionaryMessage = Read(babyIdToDialogSeenFlagMap, b);
+                        global::Belsavel.Core.Protobuf.IntToIntDictionaryMessage intToIntDictionaryMessage = Read(babyIdToDialogSeenFlagMap, b);
                         ProtoBuf.ProtoReader.EndSubItem(token2, b);
-                        global::IntToIntDictionaryMessage intToIntDictionaryMessage2 = intToIntDictionaryMessage;
+                        global::Belsavel.Core.Protobuf.IntToIntDictionaryMessage intToIntDictionaryMessage2 = intToIntDictionaryMessage;
                         if(intToIntDictionaryMessage2 != null)
                             a.babyIdToDialogSeenFlagMap = intToIntDictionaryMessage2;
                         break;

@@ -204,19 +204,19 @@ namespace Belsavel.Core.Protobuf
             // values. Reordering the enum therefore does not change the format, but a new member
             // must be added both here and in Read.
             switch(_gm){
-                case Belsavel.Game.LevelType.Main:
+                case ((Belsavel.Game.LevelType)(0)):
                     ProtoWriter.WriteInt32(0,_gk);
                     break;
-                case Belsavel.Game.LevelType.Normal:
+                case ((Belsavel.Game.LevelType)(1)):
                     ProtoWriter.WriteInt32(1,_gk);
                     break;
-                case Belsavel.Game.LevelType.Hard:
+                case ((Belsavel.Game.LevelType)(2)):
                     ProtoWriter.WriteInt32(2,_gk);
                     break;
-                case Belsavel.Game.LevelType.Master:
+                case ((Belsavel.Game.LevelType)(3)):
                     ProtoWriter.WriteInt32(3,_gk);
                     break;
-                case Belsavel.Game.LevelType.Epic:
+                case ((Belsavel.Game.LevelType)(4)):
                     ProtoWriter.WriteInt32(4,_gk);
                     break;
                 default:
@@ -257,15 +257,15 @@ namespace Belsavel.Core.Protobuf
                     _gf=_gb.ReadInt32();
                     switch(_gf){
                         case 0:
-                            _gc=Belsavel.Game.LevelType.Main; break;
+                            _gc=((Belsavel.Game.LevelType)(0)); break;
                         case 1:
-                            _gc=Belsavel.Game.LevelType.Normal; break;
+                            _gc=((Belsavel.Game.LevelType)(1)); break;
                         case 2:
-                            _gc=Belsavel.Game.LevelType.Hard; break;
+                            _gc=((Belsavel.Game.LevelType)(2)); break;
                         case 3:
-                            _gc=Belsavel.Game.LevelType.Master; break;
+                            _gc=((Belsavel.Game.LevelType)(3)); break;
                         case 4:
-                            _gc=Belsavel.Game.LevelType.Epic; break;
+                            _gc=((Belsavel.Game.LevelType)(4)); break;
                         default:
                             // An unknown wire value, for example 5, throws. It is not mapped to a
                             // default.
@@ -375,19 +375,19 @@ namespace Belsavel.Core.Protobuf
             Belsavel.Game.LocalNotificationType _gp=_gn.notificationType;
             ProtoWriter.WriteFieldHeader(2,WireType.Variant,_gk);
             switch(_gp){
-                case Belsavel.Game.LocalNotificationType.Unknown:
+                case ((Belsavel.Game.LocalNotificationType)(0)):
                     ProtoWriter.WriteInt32(0,_gk);
                     break;
-                case Belsavel.Game.LocalNotificationType.MaxEnergy:
+                case ((Belsavel.Game.LocalNotificationType)(1)):
                     ProtoWriter.WriteInt32(1,_gk);
                     break;
-                case Belsavel.Game.LocalNotificationType.DailyReward:
+                case ((Belsavel.Game.LocalNotificationType)(2)):
                     ProtoWriter.WriteInt32(2,_gk);
                     break;
-                case Belsavel.Game.LocalNotificationType.MaxEnergyRemaining:
+                case ((Belsavel.Game.LocalNotificationType)(3)):
                     ProtoWriter.WriteInt32(3,_gk);
                     break;
-                case Belsavel.Game.LocalNotificationType.Challenge:
+                case ((Belsavel.Game.LocalNotificationType)(4)):
                     ProtoWriter.WriteInt32(4,_gk);
                     break;
                 default:
@@ -438,15 +438,15 @@ namespace Belsavel.Core.Protobuf
                     _gf=_gb.ReadInt32();
                     switch(_gf){
                         case 0:
-                            _gc=Belsavel.Game.LocalNotificationType.Unknown; break;
+                            _gc=((Belsavel.Game.LocalNotificationType)(0)); break;
                         case 1:
-                            _gc=Belsavel.Game.LocalNotificationType.MaxEnergy; break;
+                            _gc=((Belsavel.Game.LocalNotificationType)(1)); break;
                         case 2:
-                            _gc=Belsavel.Game.LocalNotificationType.DailyReward; break;
+                            _gc=((Belsavel.Game.LocalNotificationType)(2)); break;
                         case 3:
-                            _gc=Belsavel.Game.LocalNotificationType.MaxEnergyRemaining; break;
+                            _gc=((Belsavel.Game.LocalNotificationType)(3)); break;
                         case 4:
-                            _gc=Belsavel.Game.LocalNotificationType.Challenge; break;
+                            _gc=((Belsavel.Game.LocalNotificationType)(4)); break;
                         default:
                             _gb.ThrowEnumException(typeof(Belsavel.Game.LocalNotificationType),_gf); break;}
                     _ga.notificationType = _gc;

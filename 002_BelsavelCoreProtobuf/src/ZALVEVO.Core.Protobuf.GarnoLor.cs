@@ -764,13 +764,13 @@ namespace Belsavel.Core.Protobuf
                 // instead of being written.
                 switch (val)
                 {
-                    case global::Belsavel.Core.Direction.North: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
+                    case ((global::Belsavel.Core.Direction)(0)): global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
                         break;
-                    case global::Belsavel.Core.Direction.East: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
+                    case ((global::Belsavel.Core.Direction)(1)): global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                         break;
-                    case global::Belsavel.Core.Direction.South: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
+                    case ((global::Belsavel.Core.Direction)(2)): global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                         break;
-                    case global::Belsavel.Core.Direction.West: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
+                    case ((global::Belsavel.Core.Direction)(3)): global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
                         break;
                     default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val);
                         break;
@@ -784,23 +784,23 @@ namespace Belsavel.Core.Protobuf
                     // Anchor uses its own wire order. South is 1 here but 2 for Direction, and
                     // East is 2 here but 1 for Direction, so the two mappings must not be merged
                     // or copied into each other.
-                    case global::Belsavel.Core.Anchor.North: global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
+                    case ((global::Belsavel.Core.Anchor)(0)): global::ProtoBuf.ProtoWriter.WriteInt32((int)0, dest);
                         break;
-                    case global::Belsavel.Core.Anchor.South: global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
+                    case ((global::Belsavel.Core.Anchor)(1)): global::ProtoBuf.ProtoWriter.WriteInt32((int)1, dest);
                         break;
-                    case global::Belsavel.Core.Anchor.East: global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
+                    case ((global::Belsavel.Core.Anchor)(2)): global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
                         break;
-                    case global::Belsavel.Core.Anchor.West: global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
+                    case ((global::Belsavel.Core.Anchor)(3)): global::ProtoBuf.ProtoWriter.WriteInt32((int)3, dest);
                         break;
-                    case global::Belsavel.Core.Anchor.NorthWest: global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
+                    case ((global::Belsavel.Core.Anchor)(4)): global::ProtoBuf.ProtoWriter.WriteInt32((int)4, dest);
                         break;
-                    case global::Belsavel.Core.Anchor.NorthEast: global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
+                    case ((global::Belsavel.Core.Anchor)(5)): global::ProtoBuf.ProtoWriter.WriteInt32((int)5, dest);
                         break;
-                    case global::Belsavel.Core.Anchor.SouthWest: global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
+                    case ((global::Belsavel.Core.Anchor)(6)): global::ProtoBuf.ProtoWriter.WriteInt32((int)6, dest);
                         break;
-                    case global::Belsavel.Core.Anchor.SouthEast: global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
+                    case ((global::Belsavel.Core.Anchor)(7)): global::ProtoBuf.ProtoWriter.WriteInt32((int)7, dest);
                         break;
-                    case global::Belsavel.Core.Anchor.Center: global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
+                    case ((global::Belsavel.Core.Anchor)(8)): global::ProtoBuf.ProtoWriter.WriteInt32((int)8, dest);
                         break;
                     // An undefined Anchor value, for example one cast from an integer, throws
                     // here. After the failure the object is not fully written.

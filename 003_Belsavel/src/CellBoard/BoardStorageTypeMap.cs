@@ -1,6 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using S8Debug;
+using S8Debug = Belsavel.Core.S8Debug;
 using Belsavel.Core;
 using Belsavel.Core.Protobuf;
 using Belsavel.Items;

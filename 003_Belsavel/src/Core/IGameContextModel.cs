@@ -7,6 +7,6 @@ namespace Belsavel.Core
 /// </summary>
 public interface IGameContextModel
 {
-    void InitGameContextModel(GameContextController gcController);
+    void InitGameContextModel(IGameContextController gcController);
 }
 }

@@ -76,8 +76,6 @@ namespace Belsavel.Core
         }
     }
 
-    public delegate IEnumerator InstantiateObjectDelegate(GameObject parentObject, string prefabName, GameObject fallbackPrefab, System.Action<GameObject> callback, System.Action failedCallback, bool worldPositionStays);
-
     /// <summary>
     /// Runs a coroutine only when the pool has no instance.
     /// </summary>

@@ -31,7 +31,7 @@ namespace Belsavel.Game
       foreach (AppTileSlotMessage slotMessage in appLevelJunk.appLevel.slots)
       {
         TileSlot slot = board.SlotAtPosition<TileSlot>(slotMessage.tileSlot.x, slotMessage.tileSlot.y);
-        slot.SlotType = slotMessage.type;
+        slot.SlotType = (TileSlot.Type)slotMessage.type;
         slot.DontSpread = slotMessage.dontSpread;
 
         foreach (KeyValuePair<TileSlotPropertyType, ProtobufMessage> kvp in slotMessage.properties.Properties)

@@ -101,7 +101,7 @@ namespace Belsavel.Game
             {
                 int x = tileSlotMessage.tileSlot.x;
                 int y = tileSlotMessage.tileSlot.y;
-                TileSlot.Type tileType = tileSlotMessage.type;
+                TileSlot.Type tileType = (TileSlot.Type)tileSlotMessage.type;
                 // Only Normal and Gopher slots count as playable. Slot x must lie in 0..Width-1
                 // and y in 0..Height-1, or the +1 indices overflow the array.
                 if(tileType == TileSlot.Type.Normal || tileType == TileSlot.Type.Gopher)

@@ -9,7 +9,7 @@ using Belsavel.Game;
 using Belsavel.Game.Quests;
 using Belsavel.Game.Tracking;
 using Belsavel.Game.UI;
-using S8Debug;
+using S8Debug = Belsavel.Core.S8Debug;
 using System;
 using System.Collections.Generic;
 

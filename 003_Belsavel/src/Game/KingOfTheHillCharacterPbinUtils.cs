@@ -5,18 +5,6 @@ using Belsavel.Core;
 
 namespace Belsavel.Game
 {
-    public struct FrameRange
-    {
-        public int startFrame;
-        public int endFrame;
-
-        public FrameRange(int startFrame, int endFrame)
-        {
-            this.startFrame = startFrame;
-            this.endFrame = endFrame;
-        }
-    }
-
     /// <summary>
     /// Maps each HUD animation state to its frame range in the character animation.
     /// </summary>

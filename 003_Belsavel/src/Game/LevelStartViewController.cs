@@ -4,6 +4,7 @@ using System;
 using Belsavel.Game.UI;
 using System.Collections.Generic;
 using Belsavel.Core;
+using Belsavel.Energy;
 using Belsavel.Audio;
 using UnityEngine;
 

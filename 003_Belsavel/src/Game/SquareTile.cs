@@ -1,49 +1,15 @@
 using System.Collections.Generic;
 using Belsavel.Core;
+using Belsavel.Core.Protobuf;
 
 namespace Belsavel.Game 
 {
-	/// <summary>
-	/// The main behaviour of a tile.
-	/// </summary>
-	public enum TilePrimaryPropertyType
-	{
-		None,
-		Colored,
-		Special,
-		DropIngredient,
-		Deadweight,
-		Breakable,
-		BreakableSpillable,
-		Alarm,
-		BreakableMining,
-		BreakableMiningRecipe,
-		Gopher,
-		FallingObstacle,
-		Vortex,
-	}
-
 	/// <summary>
 	/// None is the only secondary kind.
 	/// </summary>
 	public enum TileSecondaryPropertyType
 	{
 		None
-	}
-
-	/// <summary>
-	/// Features of a slot that stay as tiles move.
-	/// </summary>
-	public enum TileSlotPropertyType
-	{
-		None,
-		DropTarget,
-		Glass,
-		Trapped,
-		WallRight,
-		WallTop,
-		Chain,
-		Honey
 	}
 
 	/// <summary>

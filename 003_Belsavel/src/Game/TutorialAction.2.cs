@@ -79,7 +79,7 @@ namespace Belsavel.Game
         /// Every action completes through Tutorial.Transition, which synchronously moves the
         /// tutorial to its next step.
         /// </summary>
-        public void ActionCompleted()
+        public virtual void ActionCompleted()
         {
             Tutorial.Transition ();
         }

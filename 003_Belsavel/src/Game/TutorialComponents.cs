@@ -27,7 +27,7 @@ namespace Belsavel.Game
     {
       _message = (TutorialComponentArrowMessage)message_;
 
-      _inGame = global::Belsavel.Game.Singleton<global::Belsavel.Game.ApplicationController>.Instance.IsGameActive();
+      _inGame = global::Singleton<global::Belsavel.Game.ApplicationController>.Instance.IsGameActive();
 
       if(_inGame)
       {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using S8Debug = S8.Debug;
+using S8Debug = Belsavel.Core.S8Debug;
 using Belsavel.Core;
 using Belsavel.Core.Protobuf;
 

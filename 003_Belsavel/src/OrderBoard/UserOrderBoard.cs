@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using S8Debug = Belsavel.Debug.S8Debug;
+using S8Debug = Belsavel.Core.S8Debug;
 using System;
 using Belsavel.CellBoard;
 using Belsavel.Currency;

@@ -1,6 +1,6 @@
 using Belsavel.Core;
 using Belsavel.Core.API;
-using Belsavel.S8Debug;
+using S8Debug = Belsavel.Core.S8Debug;
 using Belsavel.Currency;
 using Belsavel.EntityComponentSystem;
 using Belsavel.Items;

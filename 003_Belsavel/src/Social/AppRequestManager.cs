@@ -1,5 +1,5 @@
 using System.Linq;
-using Belsavel.S8Debug;
+using S8Debug = Belsavel.Core.S8Debug;
 using Belsavel.Core;
 
 using UnityEngine;

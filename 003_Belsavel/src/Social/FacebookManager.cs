@@ -5,7 +5,7 @@ using UnityEngine;
 
 using Belsavel.Core;
 using Belsavel.Core.API;
-using Belsavel.S8Debug;
+using S8Debug = Belsavel.Core.S8Debug;
 using Belsavel.UI;
 
 namespace Belsavel.Social

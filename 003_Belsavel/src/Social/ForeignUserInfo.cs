@@ -1,5 +1,5 @@
 using Belsavel.Core;
-using Belsavel.S8Debug;
+using S8Debug = Belsavel.Core.S8Debug;
 
 namespace Belsavel.Social
 {

@@ -1,4 +1,3 @@
-using Belsavel.LifeCycle;
 
 namespace Belsavel.Core.API
 {

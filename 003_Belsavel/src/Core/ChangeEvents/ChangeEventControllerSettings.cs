@@ -21,6 +21,6 @@ namespace Belsavel.Core.ChangeEvents {
 		// referenced where CellBoardManager won't work
 		public bool disableCECache = false;
 		public bool cantSendOnTimer = false;
-		public OfflineCacheUpdateMode offlineCacheUpdateMode = OfflineCacheUpdateMode.ChangeEvent;
+		public OfflineCacheUpdateMode offlineCacheUpdateMode = OfflineCacheUpdateMode.UpdateOnAdd;
 	}
 }

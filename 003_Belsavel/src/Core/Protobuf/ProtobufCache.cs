@@ -10,7 +10,7 @@ namespace Belsavel.Core.Protobuf
 	/// 
 	/// Fails silently.
 	/// </summary>
-	public class ProtobufCache<T> where T : ProtobufMessage
+	public class ProtobufCache<T> : Belsavel.Core.GameContext.IProtobufCache<T> where T : ProtobufMessage
 	{
 		// The path to our persisted data.
 		private string cachePath;

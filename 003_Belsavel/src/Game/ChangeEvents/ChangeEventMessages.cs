@@ -4,52 +4,6 @@ using Belsavel.Core.ChangeEvents;
 using Belsavel.Core.Protobuf;
 
 namespace Belsavel.Game.ChangeEvents {
-    /// <summary>
-    /// protobuf-net matches fields by tag number, so existing tags must never be renumbered or
-    /// reused; new fields need fresh numbers.
-    /// </summary>
-    [ProtoContract]
-    public  class AppBuyItemChangeEventMessage : ProtobufMessage, IChangeEvent {
-        /// <summary>
-        /// Tag 1 is the shared envelope in every change event; IsRequired makes it always written,
-        /// even when its contents are default.
-        /// </summary>
-        [ProtoMember(1, Name = @"changeEventMessage", IsRequired = true)]
-        public ChangeEventMessage ChangeEventMessage { get; private set; }
-
-        /// <summary>
-        /// The envelope is created here so it is never null when serialized; its setter is private,
-        /// so deserialization is what fills it.
-        /// </summary>
-        public AppBuyItemChangeEventMessage() {
-            this.ChangeEventMessage = new ChangeEventMessage();
-        }
-
-        [ProtoMember(2)] public int itemId;
-
-        [ProtoMember(3)] public int quantity;
-
-    }
-
-    [ProtoContract]
-    public  class AppUseItemChangeEventMessage : ProtobufMessage, IChangeEvent {
-        [ProtoMember(1, Name = @"changeEventMessage", IsRequired = true)]
-        public ChangeEventMessage ChangeEventMessage { get; private set; }
-
-        public AppUseItemChangeEventMessage() {
-            this.ChangeEventMessage = new ChangeEventMessage();
-        }
-
-        [ProtoMember(2)] public int itemId;
-
-        [ProtoMember(3)] public int bonusType;
-
-        [ProtoMember(4)] public int levelId;
-
-        [ProtoMember(5)] public int quantity;
-
-    }
-
     [ProtoContract]
     public  class DeclinedFBConnectChangeEventMessage : ProtobufMessage, IChangeEvent {
         [ProtoMember(1, Name = @"changeEventMessage", IsRequired = true)]
@@ -123,22 +77,6 @@ namespace Belsavel.Game.ChangeEvents {
         }
 
         [ProtoMember(2)] public int levelNumber;
-
-    }
-
-    [ProtoContract]
-    public  class UpdateNewBabiesSeenChangeEventMessage : ProtobufMessage, IChangeEvent {
-        [ProtoMember(1, Name = @"changeEventMessage", IsRequired = true)]
-        public ChangeEventMessage ChangeEventMessage { get; private set; }
-
-        public UpdateNewBabiesSeenChangeEventMessage() {
-            this.ChangeEventMessage = new ChangeEventMessage();
-        }
-
-        /// <summary>
-        /// Maps baby id to a dialog-seen flag; null means the field is left out of the message.
-        /// </summary>
-        [ProtoMember(2)] public IntToIntDictionaryMessage babyIdToDialogSeenFlagMap;
 
     }
 }

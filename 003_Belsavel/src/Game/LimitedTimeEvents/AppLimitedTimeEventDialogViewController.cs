@@ -54,7 +54,7 @@ namespace Belsavel.Game.LimitedTimeEvents
         /// <summary>
         /// The attributes give the same default as writing "= ViewPresentation.Background".
         /// </summary>
-        public static void Present(AppLimitedTimeEventDialogViewController controller, [Optional] [DefaultParameterValue(ViewPresentation.Background)]ViewPresentation type)
+        public static void Present(AppLimitedTimeEventDialogViewController controller, [System.Runtime.InteropServices.Optional] [DefaultParameterValue(ViewPresentation.Background)]ViewPresentation type)
         {
             // ShowView does not run now; the queue calls it when this entry's turn comes.
             var operation = new LimitedTimeEventsPresentViewAction<AppLimitedTimeEventDialogViewController>(controller.ShowView);

@@ -44,8 +44,8 @@ namespace Belsavel.Game.UI {
 
       int wasp = Singleton<AppGameController>.Instance.PuzzleGame.WinCondition.WinConditionRemaining();
 
-      string singularString = Belsavel.Core.Singleton<Belsavel.Core.AppStrings>.Instance.StringForKey("LEVEL_LOSE:BABIES_LEFT:SINGULAR");
-      string pluralString = Belsavel.Core.Singleton<Belsavel.Core.AppStrings>.Instance.StringForKey("LEVEL_LOSE:BABIES_LEFT:PLURAL");
+      string singularString = global::Singleton<Belsavel.Core.AppStrings>.Instance.StringForKey("LEVEL_LOSE:BABIES_LEFT:SINGULAR");
+      string pluralString = global::Singleton<Belsavel.Core.AppStrings>.Instance.StringForKey("LEVEL_LOSE:BABIES_LEFT:PLURAL");
       string fString;
       // The singular string is used only for exactly 1, so 0 remaining takes the plural form.
       if(wasp == 1) {
@@ -138,7 +138,7 @@ namespace Belsavel.Game.UI {
     }
 
     public void UpdateFavorAmount() {
-      this._favorAmount.text = Belsavel.Core.Singleton<Belsavel.Core.UserInfo>.Instance.FavorAmount.ToString();
+      this._favorAmount.text = global::Singleton<Belsavel.Core.UserInfo>.Instance.FavorAmount.ToString();
     }
 
     public void ShowCurrencyStore() {

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 namespace Belsavel.Game.UI {
-  public class QuestIntroView : MonoBehaviour, IConfigurable<QuestIntroViewConfig> {
+  public class QuestIntroView : MonoBehaviour, Belsavel.Core.IConfigurable<QuestIntroViewConfig> {
     [SerializeField]
     Image                 _image;
     [SerializeField]

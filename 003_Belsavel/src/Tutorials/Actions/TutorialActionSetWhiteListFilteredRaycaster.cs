@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Debug = S8Debug;
+using Debug = Belsavel.Core.S8Debug;
 using Belsavel.InputHandling;
 
 namespace Belsavel.Tutorials.Actions

@@ -241,7 +241,7 @@ namespace Belsavel.Game.ReplayEvent.UI
             _fbConnectButton.gameObject.SetActive(true);
             _inviteFriendButton.gameObject.SetActive(false);
 
-            int initialLoginBonus = GameContextModel.Instance.FacebookInitialLoginBonusFavor();
+            int initialLoginBonus = AppConstants.Instance.FacebookInitialLoginBonusFavor();
             bool isLoginBonusAwarded = AppFacebookManager.Instance.ShouldAwardLoginIncentive();
             // The gem bonus is shown only when the login incentive is due and the bonus is
             // positive. For example, 50 shows "+50".

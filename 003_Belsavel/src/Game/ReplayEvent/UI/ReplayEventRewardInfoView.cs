@@ -8,12 +8,6 @@ namespace Belsavel.Game.ReplayEvent.UI
 {
     using Belsavel.Game.Rewards;
     
-    public class ReplayEventRewardInfoViewConfig
-    {
-        public ReplayEventRewardInfoViewController controller;
-        public int leagueId;
-    }
-
     public class ReplayEventRewardInfoView : MonoBehaviour, IConfigurable<ReplayEventRewardInfoViewConfig>
     {
         [SerializeField] Image _headerImage;

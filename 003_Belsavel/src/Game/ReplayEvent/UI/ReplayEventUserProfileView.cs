@@ -7,20 +7,6 @@ using Belsavel.Core.Protobuf;
 
 namespace Belsavel.Game.ReplayEvent.UI
 {
-    public class ReplayEventUserProfileViewConfig
-    {
-        public ReplayEventUserProfileViewController controller;
-        public int leagueId;
-        public int userProgress;
-        public int userId;
-        public string userName;
-        public int userLevel;
-        /// <summary>
-        /// Keyed by league id. Each key matches the index of a _leagueProgress slot.
-        /// </summary>
-        public ProtobufDictionary<int, int> leagueProgress;
-    }
-
     public class ReplayEventUserProfileView : MonoBehaviour, IConfigurable<ReplayEventUserProfileViewConfig>
     {
         [SerializeField] Image _medalImage;

@@ -1,0 +1,22 @@
+using System;
+using ProtoBuf;
+using Belsavel.Core.Protobuf;
+
+namespace Belsavel.Core.API
+{
+    /// <summary>
+    /// Outcome of a call, as the serializer writes it (GarnoLor.20).
+    /// </summary>
+    [Serializable]
+    [ProtoContract]
+    public class CallResultMessage : ProtobufMessage
+    {
+        [ProtoMember(1)] public bool success;
+        [ProtoMember(2)] public ErrorMessage error;
+        [ProtoMember(3)] public SessionMessage session;
+        [ProtoMember(4)] public int serverTime;
+        [ProtoMember(5)] public bool clearLocalData;
+        [ProtoMember(6)] public SelfDescribingProtobufMessage returnMessage;
+        [ProtoMember(7)] public bool forceConnectionErrorDialog;
+    }
+}

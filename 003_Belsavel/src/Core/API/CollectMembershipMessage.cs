@@ -1,0 +1,18 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.Core.API
+{
+    [Serializable]
+    [ProtoContract]
+    public class CollectMembershipMessage : ProtobufMessage, IAPIRequest
+    {
+        [ProtoMember(1, IsRequired = true, Name = "requestMessage")]
+        public RequestMessage RequestMessage { get; set; }
+        [ProtoMember(2)]
+        public int membershipId;
+        [ProtoMember(3)]
+        public long collectTime;
+    }
+}

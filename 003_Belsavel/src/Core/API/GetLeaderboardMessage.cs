@@ -1,0 +1,16 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.Core.API
+{
+    [Serializable]
+    [ProtoContract]
+    public class GetLeaderboardMessage : ProtobufMessage, IAPIRequest
+    {
+        [ProtoMember(1, IsRequired = true, Name = "requestMessage")]
+        public RequestMessage RequestMessage { get; set; }
+        [ProtoMember(2)]
+        public string facebookAccessToken;
+    }
+}

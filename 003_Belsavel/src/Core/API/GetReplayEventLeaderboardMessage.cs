@@ -1,0 +1,14 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.Core.API
+{
+    [Serializable]
+    [ProtoContract]
+    public class GetReplayEventLeaderboardMessage : ProtobufMessage, IAPIRequest
+    {
+        [ProtoMember(1, IsRequired = true, Name = "requestMessage")]
+        public RequestMessage RequestMessage { get; set; }
+    }
+}

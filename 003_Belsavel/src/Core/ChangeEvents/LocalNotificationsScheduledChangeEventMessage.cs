@@ -1,0 +1,16 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.Core.ChangeEvents
+{
+    [Serializable]
+    [ProtoContract]
+    public class LocalNotificationsScheduledChangeEventMessage : ProtobufMessage, IChangeEvent
+    {
+        [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
+        public ChangeEventMessage ChangeEventMessage { get; set; }
+        [ProtoMember(2)]
+        public StringToIntDictionaryMessage notifications;
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.Core.ChangeEvents
+{
+    [Serializable]
+    [ProtoContract]
+    public class LoginSuccessChangeEventMessage : ProtobufMessage, IChangeEvent
+    {
+        [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
+        public ChangeEventMessage ChangeEventMessage { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.Core.ChangeEvents
+{
+    [Serializable]
+    [ProtoContract]
+    public class SellItemFromStorageChangeEventMessage : ProtobufMessage
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.Core.GameContext
+{
+    [Serializable]
+    [ProtoContract]
+    public class GameSettingsMessage : ProtobufMessage
+    {
+        [ProtoMember(1)]
+        public bool isHintsEnabled;
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.Core.SocialSignOn
+{
+    [Serializable]
+    [ProtoContract]
+    public class SocialSignOutMessage : ProtobufMessage
+    {
+        [ProtoMember(1)]
+        public object /*H2B-UNRESOLVED*/ apiVersion;
+        [ProtoMember(2)]
+        public StringToStringDictionaryMessage socialIds;
+    }
+}

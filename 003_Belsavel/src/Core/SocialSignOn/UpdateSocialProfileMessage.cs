@@ -1,0 +1,17 @@
+using System;
+using Belsavel.Core.API;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.Core.SocialSignOn
+{
+    [Serializable]
+    [ProtoContract]
+    public class UpdateSocialProfileMessage : ProtobufMessage, IAPIRequest
+    {
+        [ProtoMember(1, IsRequired = true, Name = "requestMessage")]
+        public RequestMessage RequestMessage { get; set; }
+        [ProtoMember(2)]
+        public string socialProfile;
+    }
+}

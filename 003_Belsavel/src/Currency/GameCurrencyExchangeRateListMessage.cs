@@ -1,0 +1,12 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.Currency
+{
+    [Serializable]
+    [ProtoContract]
+    public class GameCurrencyExchangeRateListMessage : ProtobufList<GameCurrencyExchangeRateMessage>
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.Currency
+{
+    [Serializable]
+    [ProtoContract]
+    public class UserGameCurrencyCapMessage : ProtobufMessage
+    {
+        [ProtoMember(1)]
+        public int currencyId;
+        [ProtoMember(2)]
+        public long capAmount;
+    }
+}

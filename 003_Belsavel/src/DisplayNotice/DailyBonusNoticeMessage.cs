@@ -1,0 +1,20 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.DisplayNotice
+{
+	[Serializable]
+	[ProtoContract]
+	public class DailyBonusNoticeMessage : ProtobufMessage
+	{
+		[ProtoMember(1)]
+		public DisplayNoticeMessage displayNotice;
+		[ProtoMember(2)]
+		public int dailyBonusCount;
+		[ProtoMember(3)]
+		public int bonusAmount;
+		[ProtoMember(4)]
+		public int[] dailyBonusArray;
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.EndGameBundles
+{
+	[Serializable]
+	[ProtoContract]
+	public class EndGameBundleDictionaryMessage : ProtobufMessage
+	{
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+[Serializable]
+[ProtoContract]
+public class IntroViewMessage : ProtobufMessage
+{
+	[ProtoMember(1)]
+	public string image;
+	[ProtoMember(2)]
+	public string text;
+	[ProtoMember(3)]
+	public bool mandatory;
+	[ProtoMember(4)]
+	public float delay;
+	[ProtoMember(5)]
+	public bool moveBackToOrigin;
+}

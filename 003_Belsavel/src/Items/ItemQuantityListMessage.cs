@@ -1,0 +1,12 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.Items
+{
+	[Serializable]
+	[ProtoContract]
+	public class ItemQuantityListMessage : ProtobufList<ItemQuantityMessage>
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.LimitedTimeEvents.GlobalEvents
+{
+    [Serializable]
+    [ProtoContract]
+    public class GlobalEventLeaderboardUserListMessage : ProtobufList<GlobalEventLeaderboardUserMessage>
+    {
+    }
+}

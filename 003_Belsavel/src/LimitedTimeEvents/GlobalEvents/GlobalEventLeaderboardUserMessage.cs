@@ -1,0 +1,17 @@
+using System;
+using Belsavel.Core.Protobuf;
+using Belsavel.Social;
+using ProtoBuf;
+
+namespace Belsavel.LimitedTimeEvents.GlobalEvents
+{
+    [Serializable]
+    [ProtoContract]
+    public class GlobalEventLeaderboardUserMessage : ProtobufMessage
+    {
+        [ProtoMember(1)]
+        public long points;
+        [ProtoMember(2)]
+        public ForeignUserInfoMessage userInfo;
+    }
+}

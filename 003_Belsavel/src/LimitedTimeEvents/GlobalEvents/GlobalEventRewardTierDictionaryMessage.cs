@@ -1,0 +1,13 @@
+using System;
+using Belsavel.Core.Protobuf;
+using Belsavel.Items;
+using ProtoBuf;
+
+namespace Belsavel.LimitedTimeEvents.GlobalEvents
+{
+    [Serializable]
+    [ProtoContract]
+    public class GlobalEventRewardTierDictionaryMessage : ProtobufDictionary<int, ItemQuantityListMessage>
+    {
+    }
+}

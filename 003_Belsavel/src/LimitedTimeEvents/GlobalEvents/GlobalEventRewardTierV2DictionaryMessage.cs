@@ -1,0 +1,13 @@
+using System;
+using Belsavel.Core.Protobuf;
+using Belsavel.Rewards;
+using ProtoBuf;
+
+namespace Belsavel.LimitedTimeEvents.GlobalEvents
+{
+    [Serializable]
+    [ProtoContract]
+    public class GlobalEventRewardTierV2DictionaryMessage : ProtobufDictionary<int, RewardGroupMessage>
+    {
+    }
+}

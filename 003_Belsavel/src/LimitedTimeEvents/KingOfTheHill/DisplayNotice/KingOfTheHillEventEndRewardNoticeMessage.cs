@@ -1,0 +1,20 @@
+using System;
+using Belsavel.Core.Protobuf;
+using Belsavel.DisplayNotice;
+using Belsavel.Puzzle;
+using ProtoBuf;
+
+namespace Belsavel.LimitedTimeEvents.KingOfTheHill.DisplayNotice
+{
+    [Serializable]
+    [ProtoContract]
+    public class KingOfTheHillEventEndRewardNoticeMessage : ProtobufMessage
+    {
+        [ProtoMember(1)]
+        public DisplayNoticeMessage displayNotice;
+        [ProtoMember(2)]
+        public PuzzleItemRewardListMessage rewards;
+        [ProtoMember(3)]
+        public int rank;
+    }
+}

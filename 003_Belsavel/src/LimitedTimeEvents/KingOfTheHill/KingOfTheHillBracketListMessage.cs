@@ -1,0 +1,12 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.LimitedTimeEvents.KingOfTheHill
+{
+    [Serializable]
+    [ProtoContract]
+    public class KingOfTheHillBracketListMessage : ProtobufList<KingOfTheHillBracketMessage>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+[Serializable]
+[ProtoContract]
+public class QuestRewardsMessage : ProtobufMessage
+{
+}

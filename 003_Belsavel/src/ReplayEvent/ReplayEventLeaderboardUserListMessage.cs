@@ -1,0 +1,12 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.ReplayEvent
+{
+    [Serializable]
+    [ProtoContract]
+    public class ReplayEventLeaderboardUserListMessage : ProtobufList<ReplayEventLeaderboardUserMessage>
+    {
+    }
+}

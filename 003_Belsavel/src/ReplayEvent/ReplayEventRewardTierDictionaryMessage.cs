@@ -1,0 +1,13 @@
+using System;
+using Belsavel.Core.Protobuf;
+using Belsavel.Puzzle;
+using ProtoBuf;
+
+namespace Belsavel.ReplayEvent
+{
+    [Serializable]
+    [ProtoContract]
+    public class ReplayEventRewardTierDictionaryMessage : ProtobufDictionary<string, PuzzleItemRewardListMessage>
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.ReplayEvent
+{
+    [Serializable]
+    [ProtoContract]
+    public class UserReplayEventLeaderboardInfoMessage : ProtobufMessage
+    {
+        [ProtoMember(1)]
+        public object /*H2B-UNRESOLVED*/ league;
+    }
+}

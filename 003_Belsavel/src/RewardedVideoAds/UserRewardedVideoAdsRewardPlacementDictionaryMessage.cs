@@ -1,0 +1,12 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.RewardedVideoAds
+{
+    [Serializable]
+    [ProtoContract]
+    public class UserRewardedVideoAdsRewardPlacementDictionaryMessage : ProtobufDictionary<int, UserRewardedVideoAdsRewardPlacementDataMessage>
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.Social
+{
+    [Serializable]
+    [ProtoContract]
+    public class AppRequestHistoryMessage : ProtobufMessage
+    {
+        [ProtoMember(1)]
+        public int numOfRequests;
+        [ProtoMember(2)]
+        public long latestTimestamp;
+    }
+}

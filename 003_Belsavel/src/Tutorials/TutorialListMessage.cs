@@ -1,0 +1,12 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.Tutorials
+{
+	[Serializable]
+	[ProtoContract]
+	public class TutorialListMessage : ProtobufList<TutorialMessage>
+	{
+	}
+}

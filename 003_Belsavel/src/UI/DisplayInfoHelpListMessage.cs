@@ -1,0 +1,12 @@
+using System;
+using Belsavel.Core.Protobuf;
+using ProtoBuf;
+
+namespace Belsavel.UI
+{
+    [Serializable]
+    [ProtoContract]
+    public class DisplayInfoHelpListMessage : ProtobufMessage
+    {
+    }
+}

@@ -1,0 +1,32 @@
+// Stands in for bugsnag-unity (global Bugsnag): keeps the user, tabs and breadcrumbs, and writes notified errors to the log.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class Bugsnag : MonoBehaviour
+{
+	const int MaxBreadcrumbs = 20;
+	static readonly List<string> _breadcrumbs = new List<string>();
+	static readonly Dictionary<string, Dictionary<string, string>> _tabs = new Dictionary<string, Dictionary<string, string>>();
+	static string _userId, _userName, _userEmail;
+
+	public static void SetUser(string userId, string userName, string userEmail) { _userId = userId; _userName = userName; _userEmail = userEmail; }
+
+	public static void AddToTab(string tabName, string attributeName, string attributeValue)
+	{
+		Dictionary<string, string> tab;
+		if (!_tabs.TryGetValue(tabName, out tab)) _tabs[tabName] = tab = new Dictionary<string, string>();
+		tab[attributeName] = attributeValue;
+	}
+
+	public static void LeaveBreadcrumb(string breadcrumb)
+	{
+		_breadcrumbs.Add(breadcrumb);
+		if (_breadcrumbs.Count > MaxBreadcrumbs) _breadcrumbs.RemoveAt(0);
+	}
+
+	public static void Notify(Exception e)
+	{
+		Debug.LogError("Bugsnag report for user " + _userId + ": " + e + "\nBreadcrumbs:\n  " + string.Join("\n  ", _breadcrumbs));
+	}
+}

@@ -1,0 +1,58 @@
+// Stands in for the touch screen: the host's clicks on named objects and swipes, fed to the UI and to Input.
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+namespace UnityEngine
+{
+	public static partial class EngineHost
+	{
+		const float SwipeFrameTime = 1f / 30f;
+		const int SwipeMoves = 6;
+
+		// Presses the active object of that name (a path "a/b" is allowed): pointer down, up and click reach its
+		// handlers, so a Button fires onClick if it is interactable. False if nothing there took the click.
+		public static bool Click(string objectName)
+		{
+			var go = GameObject.Find(objectName);
+			if (go == null) return false;
+			var data = new PointerEventData(EventSystem.current) { position = ScreenCenter(go), eligibleForClick = true };
+			data.pressPosition = data.position;
+			data.pointerEnter = go;
+			for (var t = go.transform; t != null; t = t.parent) data.hovered.Add(t.gameObject);
+			var pressed = ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerDownHandler) ?? ExecuteEvents.GetEventHandler<IPointerClickHandler>(go);
+			data.pointerPress = pressed;
+			ExecuteEvents.Execute(pressed, data, ExecuteEvents.pointerUpHandler);
+			if (pressed == null || pressed != ExecuteEvents.GetEventHandler<IPointerClickHandler>(go)) return false;
+			ExecuteEvents.Execute(pressed, data, ExecuteEvents.pointerClickHandler);
+			foreach (var button in pressed.GetComponents<Button>()) if (!button.IsInteractable()) return false;
+			return true;
+		}
+
+		// Drags one finger (and the left mouse button) from one screen point to another over a few frames.
+		public static void Swipe(Vector2 from, Vector2 to)
+		{
+			Vector2 last = from;
+			for (int i = 0; i <= SwipeMoves + 1; i++)
+			{
+				Vector2 at = i == 0 ? from : Vector2.Lerp(from, to, Mathf.Min(1f, i / (float)SwipeMoves));
+				var phase = i == 0 ? TouchPhase.Began : i == SwipeMoves + 1 ? TouchPhase.Ended : TouchPhase.Moved;
+				Input.SetTouches(new Touch { fingerId = 0, position = at, deltaPosition = at - last, phase = phase, tapCount = 1 });
+				Input.SetMouse(at);
+				if (phase != TouchPhase.Moved) Input.SetKey(KeyCode.Mouse0, phase == TouchPhase.Began);
+				last = at;
+				Step(SwipeFrameTime);
+			}
+		}
+
+		static Vector2 ScreenCenter(GameObject go)
+		{
+			var rect = go.transform as RectTransform;
+			if (rect == null) return new Vector2(Screen.width / 2f, Screen.height / 2f);
+			var corners = new Vector3[4];
+			rect.GetWorldCorners(corners);
+			Vector3 center = (corners[0] + corners[2]) / 2f;
+			var canvas = go.GetComponentInParent<Canvas>();
+			return canvas != null && canvas.worldCamera != null ? RectTransformUtility.WorldToScreenPoint(canvas.worldCamera, center) : (Vector2)center;
+		}
+	}
+}
