@@ -298,5 +298,11 @@ namespace Belsavel.Game
 		
 		[ProtoMember(89)]
 		public CurrencyShop.GrantsItemForIapMessage grantsIapItemMapping = null;
+
+		[ProtoMember(90)]
+		public int noAdsPurchaseReminderDuration;
+
+		[ProtoMember(91)]
+		public int noAdsPurchaseReminderCapPerDay;
 	}
 }

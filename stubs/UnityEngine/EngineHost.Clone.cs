@@ -181,7 +181,9 @@ namespace UnityEngine
             if (ft == typeof(GameObject) || ft == typeof(Object) || typeof(Component).IsAssignableFrom(ft))
             {
                 var child = NewPlaceholder(name, depth + 1);
-                if (owner != null) { child.transform._parent = owner.transform; owner.transform.children.Add(child.transform); SetPrefab(child, owner.isPrefab); }
+                // A field named as a prefab holds an asset (kept out of the scene); other references are objects under the owner.
+                bool asset = name.IndexOf("prefab", StringComparison.OrdinalIgnoreCase) >= 0;
+                if (owner != null && !asset) { child.transform._parent = owner.transform; owner.transform.children.Add(child.transform); SetPrefab(child, owner.isPrefab); }
                 if (ft == typeof(GameObject) || ft == typeof(Object)) return child;
                 return child.AddComponent(ft);
             }

@@ -19,7 +19,7 @@ namespace UnityEngine
         internal static readonly List<Animator> animators = new List<Animator>();
         static readonly List<MonoBehaviour> pendingStart = new List<MonoBehaviour>();
         static readonly List<KeyValuePair<Object, float>> pendingDestroy = new List<KeyValuePair<Object, float>>();
-        static readonly Dictionary<string, MethodInfo> methodCache = new Dictionary<string, MethodInfo>();
+        static readonly Dictionary<(Type, string, int), MethodInfo> methodCache = new Dictionary<(Type, string, int), MethodInfo>();
         static float fixedAccumulator;
 
         public static int Frame { get; private set; }
@@ -236,7 +236,7 @@ namespace UnityEngine
         // ---- reflection calls ----
         internal static MethodInfo FindMethod(Type type, string name, int argc)
         {
-            string key = type.FullName + ":" + name + ":" + argc;
+            var key = (type, name, argc);
             lock (methodCache)
             {
                 if (methodCache.TryGetValue(key, out var m)) return m;

@@ -62,10 +62,10 @@ namespace UnityEngine
             }
             foreach (RequireComponent rc in componentType.GetCustomAttributes(typeof(RequireComponent), true))
                 foreach (var req in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
-                    if (req != null && !req.IsAbstract && GetComponent(req) == null) AddComponent(req);
+                    if (req != null && !req.IsAbstract && Find(req, false) == null) AddComponent(req);
             if (componentType.IsDefined(typeof(DisallowMultipleComponent), true))
             {
-                var existing = GetComponent(componentType);
+                var existing = Find(componentType, false);
                 if (existing != null) return existing;
             }
             var c = (Component)Activator.CreateInstance(componentType, true);
@@ -97,7 +97,7 @@ namespace UnityEngine
         {
             for (var t = transform; t != null; t = t.parent)
                 if (t.gameObject.activeInHierarchy || t.gameObject.isPrefab) { var c = t.gameObject.Find(typeof(T), false); if (c != null) return (T)(object)c; }
-            return isPlaceholder ? (T)(object)Find(typeof(T), true) : default;
+            return default;
         }
         public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
         public T[] GetComponentsInChildren<T>(bool includeInactive)

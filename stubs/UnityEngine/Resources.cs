@@ -66,6 +66,7 @@ namespace UnityEngine
         // Loads text/bytes as TextAsset, or builds the placeholder object of the wanted type.
         internal static Object LoadFrom(string dir, string path, Type type)
         {
+            if (!typeof(Object).IsAssignableFrom(type)) return null;
             string key = dir + "|" + path + "|" + type.FullName;
             lock (cache) if (cache.TryGetValue(key, out var hit) && hit) return hit;
             Object result = null;

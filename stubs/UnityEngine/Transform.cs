@@ -77,6 +77,7 @@ namespace UnityEngine
             if (p != null && p.IsChildOf(this)) { Debug.LogError("SetParent: cannot parent a transform to its own child"); return; }
             Vector3 pos = position, scale = lossyScale; Quaternion rot = rotation;
             bool wasActive = gameObject.LiveActive;
+            var oldRoot = root.gameObject;
             _parent?.children.Remove(this);
             _parent = p;
             p?.children.Add(this);
@@ -87,7 +88,8 @@ namespace UnityEngine
                 localScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
             }
             if (p != null && p.gameObject.isPrefab != gameObject.isPrefab) EngineHost.SetPrefab(gameObject, p.gameObject.isPrefab);
-            if (p == null) gameObject.dontDestroyOnLoad = false;
+            // A detached object stays in the scene of the tree it left.
+            if (p == null) { gameObject.dontDestroyOnLoad = oldRoot.dontDestroyOnLoad; gameObject.sceneHandle = oldRoot.sceneHandle; }
             bool now = gameObject.LiveActive;
             if (!wasActive && now) EngineHost.ActivateTree(gameObject);
             else if (wasActive && !now) EngineHost.DeactivateTree(gameObject);

@@ -23,5 +23,8 @@ namespace Belsavel.BundlePacks
         [ProtoMember(4)]
         public int numberOfSecondsSinceLastPurchase;
 
+
+        [ProtoMember(5)]
+        public IntToIntDictionaryMessage offerCountRequirements;
     }
 }

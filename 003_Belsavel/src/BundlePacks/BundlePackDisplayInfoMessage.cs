@@ -44,5 +44,8 @@ namespace Belsavel.BundlePacks
 
         [ProtoMember(11)]
         public string oneDollarProductId;
+
+        [ProtoMember(12)]
+        public System.Collections.Generic.List<int> featuredItemIds;
     }
 }

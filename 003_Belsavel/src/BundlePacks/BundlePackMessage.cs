@@ -56,5 +56,8 @@ namespace Belsavel.BundlePacks
 
         [ProtoMember(14)]
         public int triggerFlags;
+
+        [ProtoMember(15)]
+        public int priority;
     }
 }

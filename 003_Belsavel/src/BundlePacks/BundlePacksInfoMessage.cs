@@ -16,5 +16,8 @@ namespace Belsavel.BundlePacks
 
         [ProtoMember(2)]
         public BundlePacksDictionaryMessage bundlePacks;
+
+        [ProtoMember(3)]
+        public int repeatableBundlePackNoPaymentCooldown;
     }
 }

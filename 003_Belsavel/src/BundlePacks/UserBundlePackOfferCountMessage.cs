@@ -12,5 +12,12 @@ namespace Belsavel.BundlePacks
         public int bundleId;
         [ProtoMember(2)]
         public int offerCount;
+
+        public UserBundlePackOfferCountMessage() {}
+
+        public UserBundlePackOfferCountMessage(int bundleId) : this()
+        {
+            this.bundleId = bundleId;
+        }
     }
 }

@@ -12,16 +12,16 @@ namespace Belsavel.CellBoard
 	public class BoardMessage : ProtobufMessage
 	{
 		[ProtoMember(1)]
-		private int x;
+		internal int x;
 
 		[ProtoMember(2)]
-		private int z;
+		internal int z;
 
 		[ProtoMember(3)]
-		private int width;
+		internal int width;
 
 		[ProtoMember(4)]
-		private int height;
+		internal int height;
 
 		[ProtoMember(5)]
 		public int boardVersion;
@@ -149,5 +149,7 @@ namespace Belsavel.CellBoard
 				_cellIdToCellDict.Remove ( cellId );
 			}
 		}
+
+		internal UserExpansionDictionaryMessage userExpansions { get { return _userExpansions; } set { _userExpansions = value; } }
 	}
 }

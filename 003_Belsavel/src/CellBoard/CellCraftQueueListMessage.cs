@@ -6,7 +6,7 @@ namespace Belsavel.CellBoard
 {
     [Serializable]
     [ProtoContract]
-    public class CellCraftQueueListMessage : ProtobufMessage
+    public class CellCraftQueueListMessage : ProtobufList<CellCraftQueueMessage>
     {
     }
 }

@@ -17,15 +17,15 @@ namespace Belsavel.CellBoard
 
 		[SerializeField]
 		[ProtoMember(2)]
-		private int x;
+		internal int x;
 
 		[SerializeField]
 		[ProtoMember(3)]
-		private int z;
+		internal int z;
 
 		[SerializeField]
 		[ProtoMember(4)]
-		private int rotation;
+		internal int rotation;
 
 		[ProtoMember(5)]
 		public int state;
@@ -34,7 +34,7 @@ namespace Belsavel.CellBoard
 		public long startTime;
 
 		[ProtoMember(7)]
-		private int flags;
+		internal int flags;
 
 		[ProtoMember(8)]
 		public int itemId;
@@ -134,5 +134,10 @@ namespace Belsavel.CellBoard
 		{
 			return this.IsConstructable;
 		}
+
+		[ProtoMember(13)]
+		public float artOffsetY;
+		[ProtoMember(14)]
+		public int limitedTimeSpaceId;
 	}
 }

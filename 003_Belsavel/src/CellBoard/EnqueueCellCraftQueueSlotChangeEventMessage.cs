@@ -18,5 +18,14 @@ namespace Belsavel.CellBoard
 
         public CellChangeEventMessage CellChangeEventMessage { get { return cellChangeEventMessage; } }
         public ChangeEventMessage ChangeEventMessage { get { return cellChangeEventMessage.ChangeEventMessage; } }
+
+        public EnqueueCellCraftQueueSlotChangeEventMessage() {}
+
+        public EnqueueCellCraftQueueSlotChangeEventMessage(ulong cellId, int craftId, int slotIndex) : this()
+        {
+            cellChangeEventMessage = new CellChangeEventMessage(cellId);
+            this.craftId = craftId;
+            this.slotIndex = slotIndex;
+        }
     }
 }

@@ -19,10 +19,10 @@ namespace Belsavel.CellBoard
 		public int expansionId;
 
 		[ProtoMember(2)]
-		private int x;
+		internal int x;
 
 		[ProtoMember(3)]
-		private int z;
+		internal int z;
 
 		[ProtoMember(4)]
 		public int width;

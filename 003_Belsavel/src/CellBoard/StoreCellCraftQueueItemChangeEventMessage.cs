@@ -22,5 +22,16 @@ namespace Belsavel.CellBoard
 
         public CellChangeEventMessage CellChangeEventMessage { get { return cellChangeEventMessage; } }
         public ChangeEventMessage ChangeEventMessage { get { return cellChangeEventMessage.ChangeEventMessage; } }
+
+        public StoreCellCraftQueueItemChangeEventMessage() {}
+
+        public StoreCellCraftQueueItemChangeEventMessage(ulong cellId, int craftId, int itemId, int quantity, int slotIndex) : this()
+        {
+            cellChangeEventMessage = new CellChangeEventMessage(cellId);
+            this.craftId = craftId;
+            productItemId = itemId;
+            productItemQuantity = quantity;
+            this.slotIndex = slotIndex;
+        }
     }
 }

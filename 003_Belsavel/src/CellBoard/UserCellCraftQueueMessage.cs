@@ -15,7 +15,15 @@ namespace Belsavel.CellBoard
         public List<UserCellCraftQueueStateMessage> _queueCrafts;
         [ProtoMember(3)]
         public long startTime;
-        [ProtoMember(4)]
-        public object /*H2B-UNRESOLVED*/ QueuedCrafts;
+
+        public List<UserCellCraftQueueStateMessage> QueuedCrafts
+        {
+            get
+            {
+                if (_queueCrafts == null)
+                    _queueCrafts = new List<UserCellCraftQueueStateMessage>();
+                return _queueCrafts;
+            }
+        }
     }
 }

@@ -12,7 +12,5 @@ namespace Belsavel.CellBoard
         public int craftId;
         [ProtoMember(2)]
         public int _state;
-        [ProtoMember(3)]
-        public object /*H2B-UNRESOLVED*/ Initialize;
     }
 }

@@ -12,10 +12,10 @@ namespace Belsavel.CellBoard
 		public int itemId;
 
 		[ProtoMember(2)]
-		private int heightIndex;
+		internal int heightIndex;
 
 		[ProtoMember(3)]
-		private long startTime;
+		internal long startTime;
 
 		public WallDecorationMessage()
 			: base()
@@ -48,10 +48,10 @@ namespace Belsavel.CellBoard
 		public int itemId;
 
 		[ProtoMember(2)]
-		private int x;
+		internal int x;
 
 		[ProtoMember(3)]
-		private int z;
+		internal int z;
 
 		[ProtoMember(4)]
 		public int rotation;

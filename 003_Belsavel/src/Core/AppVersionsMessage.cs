@@ -9,6 +9,6 @@ namespace Belsavel.Core
     public class AppVersionsMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ featureSupport;
+        public StringToBoolDictionaryMessage featureSupport;
     }
 }

@@ -9,8 +9,16 @@ namespace Belsavel.Core
     public class AssetLODDeviceTierCacheMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public bool? useLodAssets;
-        [ProtoMember(2)]
         public string deviceTierIdentifier;
+        [ProtoMember(2)]
+        public bool useLodAssets;
+
+        public AssetLODDeviceTierCacheMessage() {}
+
+        public AssetLODDeviceTierCacheMessage(string deviceTierIdentifier, bool useLodAssets) : this()
+        {
+            this.deviceTierIdentifier = deviceTierIdentifier;
+            this.useLodAssets = useLodAssets;
+        }
     }
 }

@@ -9,16 +9,28 @@ namespace Belsavel.Core
     public class AssetMetaInfoMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ md5;
+        public string assetName;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ contentVersion;
+        public string assetPath;
         [ProtoMember(3)]
-        public object /*H2B-UNRESOLVED*/ bundleLocation;
+        public string bundleName;
         [ProtoMember(4)]
-        public object /*H2B-UNRESOLVED*/ bundleName;
+        public string bundleLocation;
         [ProtoMember(5)]
-        public object /*H2B-UNRESOLVED*/ assetPath;
+        public Version contentVersion;
         [ProtoMember(6)]
-        public object /*H2B-UNRESOLVED*/ assetName;
+        public byte[] md5;
+
+        public AssetMetaInfoMessage() {}
+
+        public AssetMetaInfoMessage(string assetName, string assetPath, string bundleName, string bundleLocation, Version contentVersion, byte[] md5) : this()
+        {
+            this.assetName = assetName;
+            this.assetPath = assetPath;
+            this.bundleName = bundleName;
+            this.bundleLocation = bundleLocation;
+            this.contentVersion = contentVersion;
+            this.md5 = md5;
+        }
     }
 }

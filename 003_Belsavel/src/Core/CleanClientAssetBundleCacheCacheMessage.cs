@@ -12,5 +12,13 @@ namespace Belsavel.Core
         public long scheduledCacheResetTimestamp;
         [ProtoMember(2)]
         public long previousCacheResetTimestamp;
+
+        public CleanClientAssetBundleCacheCacheMessage() {}
+
+        public CleanClientAssetBundleCacheCacheMessage(long scheduledCacheResetTimestamp, long previousCacheResetTimestamp) : this()
+        {
+            this.scheduledCacheResetTimestamp = scheduledCacheResetTimestamp;
+            this.previousCacheResetTimestamp = previousCacheResetTimestamp;
+        }
     }
 }

@@ -37,5 +37,8 @@ namespace Belsavel.Core
 			this.priority = priority;
 			this.minLevel = minLevel;
 		}
+
+		[ProtoMember(5)]
+		public bool requiresForceDownload;
 	}
 }

@@ -76,6 +76,19 @@ namespace Belsavel.Core
             HandleOnDispose();
         }
 
+        /// <summary>
+        /// A destroyed model stops observing its property.
+        /// </summary>
+        protected override void OnDestroy()
+        {
+            if (_model != null)
+            {
+                _model.Dispose();
+                _model = null;
+            }
+            base.OnDestroy();
+        }
+
         protected virtual void HandleOnDispose()
         {
         }

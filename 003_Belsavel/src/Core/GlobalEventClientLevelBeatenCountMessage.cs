@@ -9,8 +9,16 @@ namespace Belsavel.Core
     public class GlobalEventClientLevelBeatenCountMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ levelBeatenCountDictionary;
+        public int promotionEventId;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ promotionEventId;
+        public IntToIntDictionaryMessage levelBeatenCountDictionary;
+
+        public GlobalEventClientLevelBeatenCountMessage() {}
+
+        public GlobalEventClientLevelBeatenCountMessage(int promotionEventId) : this()
+        {
+            this.promotionEventId = promotionEventId;
+            levelBeatenCountDictionary = new IntToIntDictionaryMessage();
+        }
     }
 }

@@ -20,7 +20,7 @@ namespace Belsavel.Core
     /// </summary>
     public static class SharedInit
     {
-        private const float kInitializeTimeout = 10f;
+        private const float kInitializeTimeout = 5f;
 
         public static event Action OnSharedInitFinished;
 

@@ -56,5 +56,10 @@ namespace Belsavel.Crafting
         return num;
       return this.craftId.CompareTo(craftMessage.craftId);
     }
+
+    [ProtoBuf.ProtoMember(16)]
+    public Belsavel.Currency.GameCurrencyAmountGroupMessage currencyCostGroupMessage;
+    [ProtoBuf.ProtoMember(17)]
+    public Belsavel.Currency.GameCurrencyAmountGroupMessage fertilizeCurrencyCostGroupMessage;
   }
 }

@@ -17,5 +17,8 @@ namespace Belsavel.Currency
     /// </summary>
     [ProtoBuf.ProtoMember(3)]
     public ItemPartMessage[] items;
+
+    [ProtoBuf.ProtoMember(4)]
+    public GameCurrencyAmountGroupMessage currencyAmountGroup;
   }
 }

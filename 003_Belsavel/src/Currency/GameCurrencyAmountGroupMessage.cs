@@ -12,5 +12,13 @@ namespace Belsavel.Currency
         public GameCurrencyAmountMessage[] currencyAmounts;
         [ProtoMember(2)]
         public bool requireAll;
+
+        public GameCurrencyAmountGroupMessage() {}
+
+        public GameCurrencyAmountGroupMessage(int currencyId, long amount, bool requireAll = false) : this()
+        {
+            currencyAmounts = new GameCurrencyAmountMessage[] { new GameCurrencyAmountMessage(currencyId, amount) };
+            this.requireAll = requireAll;
+        }
     }
 }

@@ -12,5 +12,13 @@ namespace Belsavel.Currency
         public int currencyId;
         [ProtoMember(2)]
         public long amount;
+
+        public GameCurrencyAmountMessage() {}
+
+        public GameCurrencyAmountMessage(int currencyId, long amount) : this()
+        {
+            this.currencyId = currencyId;
+            this.amount = amount;
+        }
     }
 }

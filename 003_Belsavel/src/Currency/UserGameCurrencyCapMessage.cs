@@ -12,5 +12,13 @@ namespace Belsavel.Currency
         public int currencyId;
         [ProtoMember(2)]
         public long capAmount;
+
+        public UserGameCurrencyCapMessage() {}
+
+        public UserGameCurrencyCapMessage(int currencyId, long capAmount) : this()
+        {
+            this.currencyId = currencyId;
+            this.capAmount = capAmount;
+        }
     }
 }

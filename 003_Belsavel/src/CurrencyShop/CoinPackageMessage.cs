@@ -19,9 +19,9 @@ namespace Belsavel.CurrencyShop {
 		/// Protobuf field numbers 1 to 3 are the wire identity; renumbering breaks reading data
 		/// already stored or sent.
 		/// </summary>
-		[SerializeField][ProtoMember(1, Name = "itemId")     ] private int    _itemId;
-        [SerializeField][ProtoMember(2, Name = "name"      ) ] private string _name;
-		[SerializeField][ProtoMember(3, Name = "favorCost"   )] private int    _favorCost;
+		[SerializeField][ProtoMember(1, Name = "itemId")     ] internal int    _itemId;
+        [SerializeField][ProtoMember(2, Name = "name"      ) ] internal string _name;
+		[SerializeField][ProtoMember(3, Name = "favorCost"   )] internal int    _favorCost;
 
 		/// <summary>
 		/// Read-only accessors; values are set only by deserialization, since no setters or

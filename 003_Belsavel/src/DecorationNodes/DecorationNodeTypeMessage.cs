@@ -10,7 +10,7 @@ namespace Belsavel.DecorationNodes
 	[ProtoContract]
 	public class DecorationNodeTypeMessage : ProtobufMessage {
 		[ProtoMember( 1, Name = "decorationNodeTypeEntries" )]
-		private List<DecorationNodeTypeEntryMessage> _decorationNodeTypeEntries;
+		internal List<DecorationNodeTypeEntryMessage> _decorationNodeTypeEntries;
 
 		/// <summary>
 		/// Not serialized; this is filled on the first TotalWeight read.

@@ -6,7 +6,7 @@ namespace Belsavel.DisplayNotice
 {
 	[Serializable]
 	[ProtoContract]
-	public class AnnouncementNoticeMessage : ProtobufMessage
+	public class AnnouncementNoticeMessage : ProtobufMessage, INoticeMessage
 	{
 		[ProtoMember(1)]
 		public DisplayNoticeMessage displayNotice;
@@ -14,7 +14,8 @@ namespace Belsavel.DisplayNotice
 		public string text;
 		[ProtoMember(3)]
 		public string backgroundImageUrl;
-		[ProtoMember(4)]
-		public object /*H2B-UNRESOLVED*/ DisplayNotice;
+
+		public DisplayNoticeMessage DisplayNotice { get { return displayNotice; } }
+		public string ControllerNamespaceAndClassName { get { return "Belsavel.DisplayNotice.AnnouncementNoticeViewController"; } }
 	}
 }

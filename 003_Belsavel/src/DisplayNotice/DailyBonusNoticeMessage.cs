@@ -6,7 +6,7 @@ namespace Belsavel.DisplayNotice
 {
 	[Serializable]
 	[ProtoContract]
-	public class DailyBonusNoticeMessage : ProtobufMessage
+	public class DailyBonusNoticeMessage : ProtobufMessage, INoticeMessage
 	{
 		[ProtoMember(1)]
 		public DisplayNoticeMessage displayNotice;
@@ -16,5 +16,8 @@ namespace Belsavel.DisplayNotice
 		public int bonusAmount;
 		[ProtoMember(4)]
 		public int[] dailyBonusArray;
+
+		public DisplayNoticeMessage DisplayNotice { get { return displayNotice; } }
+		public string ControllerNamespaceAndClassName { get { return "Belsavel.DailyBonus.DailyBonusNoticeViewController"; } }
 	}
 }

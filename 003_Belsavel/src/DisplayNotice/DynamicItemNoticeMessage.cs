@@ -6,7 +6,7 @@ namespace Belsavel.DisplayNotice
 {
 	[Serializable]
 	[ProtoContract]
-	public class DynamicItemNoticeMessage : ProtobufMessage
+	public class DynamicItemNoticeMessage : ProtobufMessage, INoticeMessage
 	{
 		[ProtoMember(1)]
 		public DisplayNoticeMessage displayNotice;
@@ -40,5 +40,8 @@ namespace Belsavel.DisplayNotice
 		public int salePrice;
 		[ProtoMember(16)]
 		public string sideImageUrl;
+
+		public DisplayNoticeMessage DisplayNotice { get { return displayNotice; } }
+		public string ControllerNamespaceAndClassName { get { return null; } }
 	}
 }

@@ -50,5 +50,8 @@ namespace Belsavel.DisplayNotice
 		/// Kept as a string, so renaming that controller class does not update it.
 		/// </summary>
 		public string ControllerNamespaceAndClassName { get { return "Belsavel.DisplayNotice.MandatoryNoticeViewController"; } }
+
+		[ProtoMember( 11 )]
+		public bool hideCloseButton;
 	}
 }

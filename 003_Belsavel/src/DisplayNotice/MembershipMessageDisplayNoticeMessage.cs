@@ -6,11 +6,14 @@ namespace Belsavel.DisplayNotice
 {
 	[Serializable]
 	[ProtoContract]
-	public class MembershipMessageDisplayNoticeMessage : ProtobufMessage
+	public class MembershipMessageDisplayNoticeMessage : ProtobufMessage, INoticeMessage
 	{
 		[ProtoMember(1)]
 		public DisplayNoticeMessage displayNotice;
 		[ProtoMember(2)]
 		public int membershipType;
+
+		public DisplayNoticeMessage DisplayNotice { get { return displayNotice; } }
+		public string ControllerNamespaceAndClassName { get { return "Belsavel.Game.UI.MembershipMOTDViewController"; } }
 	}
 }

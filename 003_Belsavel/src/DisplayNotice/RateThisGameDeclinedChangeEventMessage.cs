@@ -1,4 +1,5 @@
 using System;
+using Belsavel.Core.ChangeEvents;
 using Belsavel.Core.Protobuf;
 using ProtoBuf;
 
@@ -6,7 +7,9 @@ namespace Belsavel.DisplayNotice
 {
 	[Serializable]
 	[ProtoContract]
-	public class RateThisGameDeclinedChangeEventMessage : ProtobufMessage
+	public class RateThisGameDeclinedChangeEventMessage : ProtobufMessage, IChangeEvent
 	{
+		[ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
+		public ChangeEventMessage ChangeEventMessage { get; set; }
 	}
 }

@@ -6,7 +6,7 @@ namespace Belsavel.EndGameBundles
 {
 	[Serializable]
 	[ProtoContract]
-	public class EndGameBundleDictionaryMessage : ProtobufMessage
+	public class EndGameBundleDictionaryMessage : ProtobufDictionary<int, EndGameBundleInfoMessage>
 	{
 	}
 }

@@ -66,5 +66,8 @@ namespace Belsavel.Game
 
 		[ProtoMember(5)]
 		public int thirdPartyMessageCenterDailyGiftRedeemLimit;
+
+		[ProtoMember(6)]
+		public int viralGateRequestItemId;
 	}
 }

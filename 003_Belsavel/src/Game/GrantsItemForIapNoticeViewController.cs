@@ -2,6 +2,7 @@ using Belsavel.DisplayNotice;
 using Belsavel.Items;
 using Belsavel.UI;
 using UnityEngine;
+using Belsavel.Core;
 using Belsavel.Game.DisplayNotice;
 using Belsavel.Game.Items;
 

@@ -117,5 +117,8 @@ namespace Belsavel.Game
 						
 			return ((recipeState_ & state_) != 0);
 		}
+
+		[ProtoMember(10)]
+		public int plate;
     } // RecipeAmountMessage
 }

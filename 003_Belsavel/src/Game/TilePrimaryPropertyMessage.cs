@@ -167,5 +167,8 @@ namespace Belsavel.Game
 
 			return hash;
 		}
+
+		[ProtoMember(7)]
+		public TilePrimaryPropertyMorphMessage morph;
 	}
 }

@@ -10,5 +10,12 @@ namespace Belsavel.Game
     {
         [ProtoMember(1)]
         public int color;
+
+        public TilePrimaryPropertyMorphMessage() {}
+
+        public TilePrimaryPropertyMorphMessage(TilePrimaryPropertyMorphMessage other) : this()
+        {
+            color = other.color;
+        }
     }
 }

@@ -220,5 +220,8 @@ namespace Belsavel.Game
 			
 			return hash;
 		}
+
+		[ProtoMember(7)]
+		public TileSlotPropertyPlateMessage plate;
 	}
 }

@@ -10,5 +10,12 @@ namespace Belsavel.Game
     {
         [ProtoMember(1)]
         public int count;
+
+        public TileSlotPropertyPlateMessage() {}
+
+        public TileSlotPropertyPlateMessage(TileSlotPropertyPlateMessage other) : this()
+        {
+            count = other.count;
+        }
     }
 }

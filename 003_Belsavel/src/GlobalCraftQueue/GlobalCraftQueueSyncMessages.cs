@@ -15,7 +15,7 @@ namespace Belsavel.GlobalCraftQueue
 	[ProtoContract()]
 	public class EnqueueGlobalCraftChangeEventMessage : ProtobufMessage, IChangeEvent
 	{
-		[ProtoMember(1, Name = "changeEventMessage", IsRequired = true)] public ChangeEventMessage ChangeEventMessage { get; private set; }
+		[ProtoMember(1, Name = "changeEventMessage", IsRequired = true)] public ChangeEventMessage ChangeEventMessage { get; internal set; }
 
 		[ProtoMember(2)] public int craftQueueId;
 		[ProtoMember(3)] public int craftId;
@@ -44,7 +44,7 @@ namespace Belsavel.GlobalCraftQueue
 	[ProtoContract()]
 	public class FertilizeGlobalCraftChangeEventMessage : ProtobufMessage, IChangeEvent
 	{
-		[ProtoMember(1, Name = "changeEventMessage", IsRequired = true)] public ChangeEventMessage ChangeEventMessage { get; private set; }
+		[ProtoMember(1, Name = "changeEventMessage", IsRequired = true)] public ChangeEventMessage ChangeEventMessage { get; internal set; }
 
 		[ProtoMember(2)] public int craftQueueId;
 		[ProtoMember(3)] public int craftId;
@@ -72,7 +72,7 @@ namespace Belsavel.GlobalCraftQueue
 	[ProtoContract()]
 	public class StoreGlobalCraftChangeEventMessage : ProtobufMessage, IChangeEvent
 	{
-		[ProtoMember(1, Name = "changeEventMessage", IsRequired = true)] public ChangeEventMessage ChangeEventMessage { get; private set; }
+		[ProtoMember(1, Name = "changeEventMessage", IsRequired = true)] public ChangeEventMessage ChangeEventMessage { get; internal set; }
 
 		[ProtoMember(2)] public int craftQueueId;
 		[ProtoMember(3)] public int craftId;
@@ -102,7 +102,7 @@ namespace Belsavel.GlobalCraftQueue
 	[ProtoContract()]
 	public class UnlockGlobalCraftSlotChangeEventMessage : ProtobufMessage, IChangeEvent
 	{
-		[ProtoMember(1, Name = "changeEventMessage", IsRequired = true)] public ChangeEventMessage ChangeEventMessage { get; private set; }
+		[ProtoMember(1, Name = "changeEventMessage", IsRequired = true)] public ChangeEventMessage ChangeEventMessage { get; internal set; }
 
 		[ProtoMember(2)] public int craftQueueId;
 		[ProtoMember(3)] public int slotIndex;
@@ -118,5 +118,8 @@ namespace Belsavel.GlobalCraftQueue
 			this.craftQueueId = craftQueueId;
 			this.slotIndex = slotIndex;
 		}
+
+		[ProtoMember(4)]
+		public int clientFavorCost;
 	}
 }

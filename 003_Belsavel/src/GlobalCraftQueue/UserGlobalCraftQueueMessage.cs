@@ -14,7 +14,7 @@ namespace Belsavel.GlobalCraftQueue {
 		/// <summary>
 		/// Kept private so callers go through queueCrafts, which never returns null.
 		/// </summary>
-		[ProtoMember(3)]private List<UserGlobalCraftStateMessage> _queueCrafts;
+		[ProtoMember(3)]internal List<UserGlobalCraftStateMessage> _queueCrafts;
 		[ProtoMember(4)] public long startTime;
 		
 		public UserGlobalCraftQueueMessage() {

@@ -11,7 +11,7 @@ namespace Belsavel.GlobalCraftQueue {
 		/// Stored as int for serialization, with Name fixed as "state" so the wire name matches the
 		/// public property.
 		/// </summary>
-		[ProtoMember(2, Name = "state")]private int _state;
+		[ProtoMember(2, Name = "state")]internal int _state;
 		
 		public UserGlobalCraftStateMessage() {
 		}

@@ -6,9 +6,7 @@ namespace Belsavel.Items
 {
 	[Serializable]
 	[ProtoContract]
-	public class CellBoardItemListMessage : ProtobufMessage
+	public class CellBoardItemListMessage : ProtobufList<CellBoardItemMessage>
 	{
-		[ProtoMember(1)]
-		public object /*H2B-UNRESOLVED*/ values;
 	}
 }

@@ -117,5 +117,14 @@ namespace Belsavel.Items
         /// </summary>
         [ProtoMember(10000)]
         public StorageItemMessage storage;
+
+        [ProtoMember(31)]
+        public Belsavel.Currency.GameCurrencyAmountGroupMessage costCurrencyGroup;
+        [ProtoMember(32)]
+        public string namePlural;
+        [ProtoMember(33)]
+        public Belsavel.Currency.GameCurrencyAmountGroupMessage fertilizeCostCurrencyGroup;
+        [ProtoMember(34)]
+        public Belsavel.Currency.GameCurrencyAmountGroupMessage rewardCurrencyGroup;
     }
 }

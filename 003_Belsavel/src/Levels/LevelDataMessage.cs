@@ -44,5 +44,10 @@ namespace Belsavel.Levels {
 		public LevelDataMessage LevelData {
 			get { return this; }
 		}
+
+		[ProtoMember( 7 )]
+		public bool sidePathLevel;
+		[ProtoMember( 8 )]
+		public string displayString;
 	}
 }

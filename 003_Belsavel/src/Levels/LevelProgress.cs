@@ -47,5 +47,8 @@ namespace Belsavel.Levels
 				return this;
 			}
 		}
+
+		[ProtoMember(3)]
+		public int attemptsToWin;
 	}
 }

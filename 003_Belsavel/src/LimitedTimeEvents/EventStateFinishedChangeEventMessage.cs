@@ -15,5 +15,14 @@ namespace Belsavel.LimitedTimeEvents
         public int eventId;
         [ProtoMember(3)]
         public int eventState;
+
+        public EventStateFinishedChangeEventMessage() {}
+
+        public EventStateFinishedChangeEventMessage(int eventId, int eventState) : this()
+        {
+            ChangeEventMessage = new ChangeEventMessage();
+            this.eventId = eventId;
+            this.eventState = eventState;
+        }
     }
 }

@@ -99,5 +99,13 @@ namespace Belsavel.Loot
 		{
 			return this;
 		}
+
+		internal object rewardDeprecated { get { return reward; } set { reward = value; } }
+		[ProtoMember(100)]
+		public LootDropItemRewardMessage itemRewardMessage;
+		[ProtoMember(101)]
+		public LootDropKeyRewardMessage keyRewardMessage;
+		[ProtoMember(102)]
+		public Belsavel.Currency.GameCurrencyAmountGroupMessage currencyGroupRewardMessage;
 	}
 }

@@ -38,5 +38,8 @@ namespace Belsavel.Loot
 		public ItemLootMessage()
 		{	
 		}
+
+		[ProtoMember(11)]
+		public int activeWorldEventId;
 	}
 }

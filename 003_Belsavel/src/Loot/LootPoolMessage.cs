@@ -105,5 +105,9 @@ namespace Belsavel.Loot
 				return totalWeight;
 			}
 		}
+
+		internal object[] lootDropsDeprecated { get { return lootDrops; } set { lootDrops = value; } }
+		[ProtoMember(3)]
+		public int[] lootDropIds;
 	}
 }

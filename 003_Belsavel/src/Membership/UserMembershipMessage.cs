@@ -9,12 +9,12 @@ namespace Belsavel.Membership
     public class UserMembershipMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ lastCollectedTime;
+        public int membershipId;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ endTime;
+        public long startTime;
         [ProtoMember(3)]
-        public object /*H2B-UNRESOLVED*/ startTime;
+        public long endTime;
         [ProtoMember(4)]
-        public object /*H2B-UNRESOLVED*/ membershipId;
+        public long lastCollectedTime;
     }
 }

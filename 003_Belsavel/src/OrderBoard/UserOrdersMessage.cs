@@ -48,7 +48,7 @@ namespace Belsavel.OrderBoard
         /// null for an empty array, so callers never see null.
         /// </summary>
         [ProtoMember(3, IsRequired = false, Name = "itemRequirements", DataFormat = DataFormat.Default)]
-        private ItemQuantityMessage[] _itemRequirements;
+        internal ItemQuantityMessage[] _itemRequirements;
         public ItemQuantityMessage[] ItemRequirements {
             get {
                 if (_itemRequirements == null) {
@@ -59,7 +59,7 @@ namespace Belsavel.OrderBoard
         }
         
         [ProtoMember(4, IsRequired = false, Name = "itemRewards", DataFormat = DataFormat.Default)]
-        private ItemQuantityMessage[] _itemRewards;
+        internal ItemQuantityMessage[] _itemRewards;
         public ItemQuantityMessage[] ItemRewards {
             get {
                 if (_itemRewards == null) {
@@ -79,6 +79,9 @@ namespace Belsavel.OrderBoard
         
         [ProtoMember(8, IsRequired = false, Name="deliveryStartedTime", DataFormat = DataFormat.Default)]
         public Int64 deliveryStartedTime;
+
+        [ProtoMember(8)]
+        public string saltForHash;
     }
     
     [ProtoContract()]
@@ -95,7 +98,7 @@ namespace Belsavel.OrderBoard
         /// returns null.
         /// </summary>
         [ProtoMember(1, IsRequired = false, Name="bufferedOrders", DynamicType= true, DataFormat = DataFormat.Default)]
-        private List<object> _bufferedOrders;
+        internal List<object> _bufferedOrders;
         public List<object> BufferedOrders
         {
             get {
@@ -105,6 +108,9 @@ namespace Belsavel.OrderBoard
                 return _bufferedOrders;
             }
         }
+
+        [ProtoMember(2)]
+        public bool wasReset;
     }
     
     [ProtoContract()]

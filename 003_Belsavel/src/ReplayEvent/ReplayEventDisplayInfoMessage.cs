@@ -9,14 +9,14 @@ namespace Belsavel.ReplayEvent
     public class ReplayEventDisplayInfoMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ iconNames;
+        public StringToStringDictionaryMessage displayStrings;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ displayStrings;
+        public StringToStringDictionaryMessage iconNames;
         [ProtoMember(3)]
-        public ReplayEventDisplayInfoHelpListMessage leaderboardInfo;
+        public StringToStringDictionaryMessage images;
         [ProtoMember(4)]
         public ReplayEventDisplayInfoHelpListMessage tokenInfo;
         [ProtoMember(5)]
-        public object /*H2B-UNRESOLVED*/ images;
+        public ReplayEventDisplayInfoHelpListMessage leaderboardInfo;
     }
 }

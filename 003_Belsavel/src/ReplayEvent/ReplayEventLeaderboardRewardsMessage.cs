@@ -6,7 +6,7 @@ namespace Belsavel.ReplayEvent
 {
     [Serializable]
     [ProtoContract]
-    public class ReplayEventLeaderboardRewardsMessage : ProtobufMessage
+    public class ReplayEventLeaderboardRewardsMessage : ProtobufDictionary<int, ReplayEventRewardTierDictionaryMessage>
     {
     }
 }

@@ -9,20 +9,20 @@ namespace Belsavel.ReplayEvent
     public class ReplayEventLeaderboardUserMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ lifetimeLeague;
+        public int userId;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ lifetimeProgress;
+        public string name;
         [ProtoMember(3)]
-        public int progress;
+        public string fbuid;
         [ProtoMember(4)]
         public int level;
         [ProtoMember(5)]
-        public string name;
-        [ProtoMember(6)]
-        public int userId;
-        [ProtoMember(7)]
         public int league;
+        [ProtoMember(6)]
+        public int progress;
+        [ProtoMember(7)]
+        public int lifetimeProgress;
         [ProtoMember(8)]
-        public object /*H2B-UNRESOLVED*/ fbuid;
+        public ReplayEventLifetimeLeagueMessage lifetimeLeague;
     }
 }

@@ -6,7 +6,7 @@ namespace Belsavel.ReplayEvent
 {
     [Serializable]
     [ProtoContract]
-    public class ReplayEventLifetimeLeagueMessage : ProtobufMessage
+    public class ReplayEventLifetimeLeagueMessage : ProtobufDictionary<int, int>
     {
     }
 }

@@ -9,28 +9,28 @@ namespace Belsavel.ReplayEvent
     public class ReplayEventMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ giveFreeTokensTutorialId;
+        public int eventId;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ inGameTutorialId;
+        public string name;
         [ProtoMember(3)]
-        public object /*H2B-UNRESOLVED*/ worldMapTutorialId;
+        public long startTime;
         [ProtoMember(4)]
-        public ReplayEventPayerBucketsMessage replayEventPayerBuckets;
+        public long endTime;
         [ProtoMember(5)]
-        public object /*H2B-UNRESOLVED*/ displayInfo;
+        public int minLevel;
         [ProtoMember(6)]
-        public object /*H2B-UNRESOLVED*/ performanceTiersRewards;
+        public ReplayEventRewardsMessage rewards;
         [ProtoMember(7)]
-        public object /*H2B-UNRESOLVED*/ rewards;
+        public ReplayEventPerformanceTiersRewardsMessage performanceTiersRewards;
         [ProtoMember(8)]
-        public object /*H2B-UNRESOLVED*/ minLevel;
+        public ReplayEventDisplayInfoMessage displayInfo;
         [ProtoMember(9)]
-        public object /*H2B-UNRESOLVED*/ endTime;
+        public ReplayEventPayerBucketsMessage replayEventPayerBuckets;
         [ProtoMember(10)]
-        public object /*H2B-UNRESOLVED*/ startTime;
+        public int worldMapTutorialId;
         [ProtoMember(11)]
-        public object /*H2B-UNRESOLVED*/ name;
+        public int inGameTutorialId;
         [ProtoMember(12)]
-        public object /*H2B-UNRESOLVED*/ eventId;
+        public int giveFreeTokensTutorialId;
     }
 }

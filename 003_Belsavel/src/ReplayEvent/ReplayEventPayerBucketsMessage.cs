@@ -9,8 +9,8 @@ namespace Belsavel.ReplayEvent
     public class ReplayEventPayerBucketsMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ winMultiplier;
+        public int winMultiplier;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ loseMultiplier;
+        public int loseMultiplier;
     }
 }

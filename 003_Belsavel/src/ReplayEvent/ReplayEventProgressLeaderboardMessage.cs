@@ -9,10 +9,10 @@ namespace Belsavel.ReplayEvent
     public class ReplayEventProgressLeaderboardMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ hallOfFameList;
+        public ReplayEventLeaderboardUserListMessage friendsList;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ bucketedList;
+        public ReplayEventLeaderboardUserListMessage bucketedList;
         [ProtoMember(3)]
-        public object /*H2B-UNRESOLVED*/ friendsList;
+        public ReplayEventLeaderboardUserListMessage hallOfFameList;
     }
 }

@@ -9,12 +9,12 @@ namespace Belsavel.ReplayEvent
     public class ReplayEventProgressMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public int currentNumberOfReplayEventTokens;
-        [ProtoMember(2)]
-        public long eventStartTime;
-        [ProtoMember(3)]
-        public int eventId;
-        [ProtoMember(4)]
         public int userId;
+        [ProtoMember(2)]
+        public int eventId;
+        [ProtoMember(3)]
+        public int currentNumberOfReplayEventTokens;
+        [ProtoMember(4)]
+        public long eventStartTime;
     }
 }

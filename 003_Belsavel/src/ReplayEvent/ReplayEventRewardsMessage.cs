@@ -9,8 +9,8 @@ namespace Belsavel.ReplayEvent
     public class ReplayEventRewardsMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public ReplayEventLeaderboardRewardsMessage leaderboardRewardsMessage;
+        public ReplayEventRewardTierDictionaryMessage tokenRewardsMessage;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ tokenRewardsMessage;
+        public ReplayEventLeaderboardRewardsMessage leaderboardRewardsMessage;
     }
 }

@@ -9,6 +9,6 @@ namespace Belsavel.ReplayEvent
     public class UserReplayEventLeaderboardInfoMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ league;
+        public int league;
     }
 }

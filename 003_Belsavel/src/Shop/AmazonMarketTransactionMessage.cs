@@ -26,5 +26,10 @@ namespace Belsavel.Shop
 
 		[ProtoMember(4)]
 		public string sku;
+
+		[ProtoMember(5)]
+		public long purchaseStartTime;
+		[ProtoMember(6)]
+		public int membershipId;
 	}
 }

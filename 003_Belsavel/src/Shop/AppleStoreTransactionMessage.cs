@@ -40,5 +40,10 @@ namespace Belsavel.Shop
 
 		[ProtoMember(8)]
 		public string currencyCode;
+
+		[ProtoMember(9)]
+		public long purchaseStartTime;
+		[ProtoMember(10)]
+		public int membershipId;
 	}
 }

@@ -38,6 +38,11 @@ namespace Belsavel.Shop
 		/// Any positive discount counts; zero or negative means not discounted.
 		/// </summary>
 		public bool IsDiscounted { get { return discount > 0; }}
+
+		[ProtoMember(11)]
+		public Belsavel.Currency.GameCurrencyAmountGroupMessage currencyRewardGroupMessage;
+		[ProtoMember(12)]
+		public Belsavel.Currency.GameCurrencyAmountGroupMessage saleCurrencyRewardGroupMessage;
 	}
 	
 	[Serializable]

@@ -9,8 +9,8 @@ namespace Belsavel.Social
     public class AppRequestHistoryMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public int numOfRequests;
-        [ProtoMember(2)]
         public long latestTimestamp;
+        [ProtoMember(2)]
+        public int numOfRequests;
     }
 }

@@ -9,8 +9,8 @@ namespace Belsavel.Social
     public class AppRequestInfoMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ history;
+        public AppRequestLimitMessage limits;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ limits;
+        public AppRequestHistoryMessage history;
     }
 }

@@ -9,10 +9,10 @@ namespace Belsavel.Social
     public class AppRequestLimitMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public int cooldown;
+        public int maxLimit;
         [ProtoMember(2)]
         public int timeFrame;
         [ProtoMember(3)]
-        public object /*H2B-UNRESOLVED*/ maxLimit;
+        public int cooldown;
     }
 }

@@ -9,12 +9,12 @@ namespace Belsavel.Social
     public class AppRequestUserInfoMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ askForHelpSendInfo;
+        public AppRequestInfoMessage giftSendInfo;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ askForHelpAcceptInfo;
+        public AppRequestInfoMessage giftAcceptInfo;
         [ProtoMember(3)]
-        public object /*H2B-UNRESOLVED*/ giftAcceptInfo;
+        public AppRequestInfoMessage askForHelpAcceptInfo;
         [ProtoMember(4)]
-        public object /*H2B-UNRESOLVED*/ giftSendInfo;
+        public AppRequestInfoMessage askForHelpSendInfo;
     }
 }

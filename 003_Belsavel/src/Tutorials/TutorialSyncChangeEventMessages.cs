@@ -16,7 +16,7 @@ namespace Belsavel.Tutorials
         /// Field 1 is required, so the constructor always creates the change event message.
         /// </summary>
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
-        public ChangeEventMessage ChangeEventMessage { get; private set; }
+        public ChangeEventMessage ChangeEventMessage { get; internal set; }
 
         [ProtoMember(2)]
         public UserTutorialProgressMessage progressMessage;
@@ -45,7 +45,7 @@ namespace Belsavel.Tutorials
     public class TutorialCompletedChangeEventMessage : ProtobufMessage, IChangeEvent, ISerializableByteArray
     {
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
-        public ChangeEventMessage ChangeEventMessage { get; private set; }
+        public ChangeEventMessage ChangeEventMessage { get; internal set; }
 
         [ProtoMember(2)]
         public int tutorialId;
@@ -68,7 +68,7 @@ namespace Belsavel.Tutorials
     public class TutorialSkippedChangeEventMessage : ProtobufMessage, IChangeEvent, ISerializableByteArray
     {
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
-        public ChangeEventMessage ChangeEventMessage { get; private set; }
+        public ChangeEventMessage ChangeEventMessage { get; internal set; }
 
         [ProtoMember(2)]
         public int tutorialId;

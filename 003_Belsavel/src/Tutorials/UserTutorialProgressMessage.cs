@@ -30,7 +30,7 @@ namespace Belsavel.Tutorials
         /// </summary>
         [ProtoMember(3, Name = "state")]
         [SerializeField]
-        int _state;
+        internal int _state;
 
         public TutorialProgressState State
         { 

@@ -6,7 +6,7 @@ namespace Belsavel.UI
 {
     [Serializable]
     [ProtoContract]
-    public class DisplayInfoHelpListMessage : ProtobufMessage
+    public class DisplayInfoHelpListMessage : ProtobufList<StringToStringDictionaryMessage>
     {
     }
 }

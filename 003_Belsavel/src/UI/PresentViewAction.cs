@@ -4,7 +4,7 @@ using Belsavel.Core;
 using Belsavel.Quests;
 
 namespace Belsavel.UI {
-  public class PresentViewAction : DelayedAction, IComparable<PresentViewAction>, IEquatable<PresentViewAction> {
+  public partial class PresentViewAction : DelayedAction, IComparable<PresentViewAction>, IEquatable<PresentViewAction>, IPresentationAction {
     private static int _counter;
     private int _instanceCount;
 

@@ -3,7 +3,7 @@ using UnityEngine;
 using Belsavel.Core;
 
 namespace Belsavel.UI {
-  public static class ViewPresentationManagerExtensions {
+  public static partial class ViewPresentationManagerExtensions {
     public static void PushAndReplace(
         this ViewPresentationManager presentationManager,
         IReplaceOnPresentViewController viewController, ViewPresentation type) {

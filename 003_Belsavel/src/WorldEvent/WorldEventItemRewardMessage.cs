@@ -14,5 +14,14 @@ namespace Belsavel.WorldEvent
 		public int itemQuantity;
 		[ProtoMember(3)]
 		public bool isUnlock;
+
+		public WorldEventItemRewardMessage() {}
+
+		public WorldEventItemRewardMessage(int itemId, int itemQuantity, bool isUnlock) : this()
+		{
+		    this.itemId = itemId;
+		    this.itemQuantity = itemQuantity;
+		    this.isUnlock = isUnlock;
+		}
 	}
 }

@@ -9,7 +9,7 @@ namespace Belsavel.CellBoard.ChangeEvents
 	public class FertilizeExpansionChangeEventMessage : ProtobufMessage, IChangeEvent
 	{
 		[ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
-		public ChangeEventMessage ChangeEventMessage { get; private set; }
+		public ChangeEventMessage ChangeEventMessage { get; internal set; }
 
 		[ProtoMember(2)]
 		// expansionId of the expansion to be fertilized

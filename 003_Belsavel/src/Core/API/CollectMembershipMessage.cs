@@ -14,5 +14,14 @@ namespace Belsavel.Core.API
         public int membershipId;
         [ProtoMember(3)]
         public long collectTime;
+
+        public CollectMembershipMessage() {}
+
+        public CollectMembershipMessage(int membershipId, long collectTime) : this()
+        {
+            RequestMessage = new RequestMessage("collectMembership");
+            this.membershipId = membershipId;
+            this.collectTime = collectTime;
+        }
     }
 }

@@ -6,6 +6,8 @@ namespace Belsavel.Core.API
     [ProtoContract()]
     public class OrderBoardUpdateTicketsMessage : ProtobufMessage, IAPIRequest, ISerializableByteArray
     {
+        public OrderBoardUpdateTicketsMessage() {}
+
         /// <summary>
         /// Requests a fresh ticket list from the server. When blocking is true, ct is set to "b".
         /// Otherwise ct is left as RequestMessage sets it.

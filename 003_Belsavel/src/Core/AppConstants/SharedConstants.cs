@@ -35,11 +35,11 @@ namespace Belsavel.Core.AppConstants
         }
 
         public string AdjustAppToken { get { return M.adjustAppToken; } }
-        public stringTostringDictionaryMessage AdjustEventsToTrack { get { return M.adjustEventsToTrack; } }
+        public Dictionary<string, string> AdjustEventsToTrack { get { return M.adjustEventsToTrack != null ? M.adjustEventsToTrack.data : new Dictionary<string, string>(); } }
         public string AndroidProjectId { get { return M.androidProjectId; } }
         public List<string> AssetBundlesToUnload { get { return M.assetBundlesToUnload; } }
         public bool AutomaticLoginToSocialPlatform { get { return M.automaticLoginToGameCenter; } }
-        public IntTostringDictionaryMessage BoardPositionFinderMap { get { return M.boardPositionFinderMap; } }
+        public Dictionary<int, string> BoardPositionFinderMap { get { return M.boardPositionFinderMap != null ? M.boardPositionFinderMap.data : new Dictionary<int, string>(); } }
         public int CashCurrencyId { get { return M.cashCurrencyId; } }
         public bool CheckStorageCapacityForLoot { get { return M.checkStorageCapacityForLoot; } }
         public bool DestroyDecorationNodeSpecifierAfterNodeLoaded { get { return M.destroyDecorationNodeSpecifierAfterNodeLoaded; } }

@@ -112,5 +112,179 @@ namespace Belsavel.Core.AppConstants {
         [ProtoMember(200)] public IntToStringDictionaryMessage boardPositionFinderMap;
 
         [ProtoMember(300)] public StringToStringDictionaryMessage localizationDeviceFontMap;
+
+        internal StringToStringDictionaryMessage audioFileForAction { get { return _audioFileForAction; } set { _audioFileForAction = value; } }
+        [ProtoMember(31)]
+        public int antiAliasing;
+        [ProtoMember(32)]
+        public int minLevelForShareSheet;
+        [ProtoMember(33)]
+        public bool shouldShowShareSheet;
+        [ProtoMember(34)]
+        public bool useAsyncLoading;
+        [ProtoMember(35)]
+        public int cacheMaximumAvailableDiskSpace;
+        [ProtoMember(36)]
+        public int cacheExpirationDelay;
+        [ProtoMember(37)]
+        public bool shouldLNConvertUnicodePointToUTF8;
+        [ProtoMember(38)]
+        public int maxDailyBonusCount;
+        [ProtoMember(39)]
+        public int totalPrefabLoadFailureTrackingThreshold;
+        [ProtoMember(40)]
+        public int distinctPrefabLoadFailureTrackingThreshold;
+        [ProtoMember(45)]
+        public string deviceLODTier;
+        [ProtoMember(46)]
+        public bool useAssetLODs;
+        [ProtoMember(47)]
+        public int minLevelForReplayKit;
+        [ProtoMember(48)]
+        public int diskSpaceTrackingInterval;
+        [ProtoMember(49)]
+        public int socialPlatformAuthenticateTimeOut;
+        [ProtoMember(50)]
+        public bool shouldTrackFailures;
+        [ProtoMember(51)]
+        public bool shouldAlwaysTrackPrefabLoaderFailure;
+        [ProtoMember(52)]
+        public int loadAssetTrackingTimeout;
+        [ProtoMember(54)]
+        public bool trackUserApplicationQuitEnabled;
+        [ProtoMember(55)]
+        public int trackUserApplicationQuitMovesLeft;
+        [ProtoMember(56)]
+        public int drawCallTrackingInterval;
+        [ProtoMember(57)]
+        public bool shouldUseNotificationPreauthorizationDialog;
+        [ProtoMember(58)]
+        public bool shouldAlwaysPromptForNotificationPermissions;
+        [ProtoMember(59)]
+        public bool shouldTrackMemoryWarnings;
+        [ProtoMember(60)]
+        public float deviceRotationDelay;
+        [ProtoMember(61)]
+        public string adjustAppToken;
+        [ProtoMember(62)]
+        public StringToStringDictionaryMessage adjustEventsToTrack;
+        [ProtoMember(63)]
+        public bool disableLogOfflineCache;
+        [ProtoMember(64)]
+        public int maxOfflineLogFiles;
+        [ProtoMember(65)]
+        public int performanceTrackerFlushInterval;
+        [ProtoMember(301)]
+        public string[] additionalFontAssets;
+        [ProtoMember(302)]
+        public bool shouldLoadAdditionalFontAssetsBeforeGameStart;
+        [ProtoMember(400)]
+        public bool socialSignOnEnabled;
+        [ProtoMember(401)]
+        public bool shouldSignoutOfAllNetworks;
+        [ProtoMember(402)]
+        public StringToIntDictionaryMessage socialSignOnSuppressMessages;
+        [ProtoMember(403)]
+        public bool automaticLoginToGameCenter;
+        [ProtoMember(404)]
+        public StringToStringDictionaryMessage socialSignOnNetworkDisplayNames;
+        [ProtoMember(405)]
+        public string socialSignOnApiVersion;
+        [ProtoMember(500)]
+        public List<string> assetBundlesToUnload;
+        [ProtoMember(600)]
+        public int cashCurrencyId;
+        [ProtoMember(601)]
+        public int favorCurrencyId;
+        [ProtoMember(602)]
+        public int cash2CurrencyId;
+        [ProtoMember(603)]
+        public int socialPointsCurrencyId;
+        [ProtoMember(604)]
+        public int foodCurrencyId;
+        [ProtoMember(700)]
+        public IntToIntDictionaryMessage replayEventDemotions;
+        [ProtoMember(701)]
+        public IntToIntDictionaryMessage replayEventPromotions;
+        [ProtoMember(750)]
+        public int rewardedVideoAdsRequestCooldown;
+        [ProtoMember(751)]
+        public int rewardedVideoAdsRequestTimeout;
+        [ProtoMember(752)]
+        public int rewardedVideoAdsPlayTimeout;
+        [ProtoMember(753)]
+        public int rewardedVideoAdsMultitaskTimeout;
+        [ProtoMember(760)]
+        public bool interstitialAdsEnabled;
+        [ProtoMember(761)]
+        public bool onlyShowInterstitialToNonPayers;
+        [ProtoMember(762)]
+        public int minTimeUntilNextInterstitialAdInSeconds;
+        [ProtoMember(763)]
+        public int interstitialAdsPlayAttempts;
+        [ProtoMember(764)]
+        public int interstitialAdsRequestTimeout;
+        [ProtoMember(765)]
+        public int interstitialAdsRequestCooldown;
+        [ProtoMember(766)]
+        public int interstitialAdsShowTimeout;
+        [ProtoMember(767)]
+        public int minLevelForInterstitialAds;
+        [ProtoMember(768)]
+        public int interstitialAdsPlacement;
+        [ProtoMember(769)]
+        public int interstitialAdsSuppressDuration;
+        [ProtoMember(770)]
+        public int minStoreProductPriceTierToRemoveInterstitialAds;
+        [ProtoMember(771)]
+        public bool showNoAdsBanner;
+        [ProtoMember(772)]
+        public int interstitialAdsDayCap;
+        [ProtoMember(800)]
+        public List<int> kingOfTheHillLeaderboardPointDelimiters;
+        [ProtoMember(801)]
+        public int kingOfTheHillMatchmakerPollingTimeout;
+        [ProtoMember(802)]
+        public int kingOfTheHillLeaderboardMinRefreshInterval;
+        [ProtoMember(803)]
+        public int kingOfTheHillDethronementPollInterval;
+        [ProtoMember(804)]
+        public int minPointsRequiredForReceivingKingOfTheHillRewards;
+        [ProtoMember(805)]
+        public bool shouldSkipRanksForTiesInKingOfTheHillLeaderboard;
+        [ProtoMember(806)]
+        public List<int> globalEventLeaderboardUserPointDelimiters;
+        [ProtoMember(807)]
+        public long globalEventMatchmakerPollingTimeout;
+        [ProtoMember(808)]
+        public long globalEventLeaderboardMinRefreshInterval;
+        [ProtoMember(809)]
+        public int globalEventMaxDisplayRank;
+        [ProtoMember(810)]
+        public bool shouldSkipRanksForTiesInGlobalEventLeaderboard;
+        [ProtoMember(820)]
+        public bool isMembershipPurchasingEnabled;
+        [ProtoMember(821)]
+        public int numberOfActiveMemberships;
+        [ProtoMember(822)]
+        public string membershipProductIdentifierTemplate;
+        [ProtoMember(823)]
+        public IntToStringDictionaryMessage membershipProductIdentifierTemplateByType;
+        [ProtoMember(850)]
+        public int newsPollingInterval;
+        [ProtoMember(900)]
+        public bool destroyDecorationNodeSpecifierAfterNodeLoaded;
+        [ProtoMember(901)]
+        public long scheduledClientCacheResetTimestamp;
+        [ProtoMember(950)]
+        public bool matchReferenceResolution;
+        [ProtoMember(951)]
+        public int referenceResolutionWidth;
+        [ProtoMember(952)]
+        public int referenceResolutionHeight;
+        [ProtoMember(953)]
+        public bool matchToReferenceResolutionHeight;
+        [ProtoMember(954)]
+        public float minDownsizePercentage;
     }
 }

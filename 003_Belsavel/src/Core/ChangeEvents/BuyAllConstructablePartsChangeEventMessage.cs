@@ -25,7 +25,7 @@ namespace Belsavel.Core.ChangeEvents
         /// The wire name is pinned to the lowercase form.
         /// </summary>
         [ProtoMember(1, IsRequired = true, Name = "changeEventMessage")]
-        public ChangeEventMessage ChangeEventMessage { get; private set; }
+        public ChangeEventMessage ChangeEventMessage { get; internal set; }
 
         [ProtoMember(2)]
         public int itemId;

@@ -27,7 +27,7 @@ namespace Belsavel.Core.ChangeEvents
         public BuyAllItemsChangeEventMessage() : this(0) {} // Needed for deserialization
 
         [ProtoMember(1, IsRequired = true, Name = "changeEventMessage")]
-        public ChangeEventMessage ChangeEventMessage { get; private set; }
+        public ChangeEventMessage ChangeEventMessage { get; internal set; }
 
         /// <summary>
         /// Replaces the list on merge instead of appending. itemIds and quantities are paired by

@@ -13,7 +13,7 @@ namespace Belsavel.Core.ChangeEvents
         /// Name pins the wire name to the lower-case form although the property is capitalized.
         /// </summary>
         [ProtoMember(1, Name = "buyItemChangeEventMessage", IsRequired = true)]
-        public BuyItemChangeEventMessage BuyItemChangeEventMessage { get; private set; }
+        public BuyItemChangeEventMessage BuyItemChangeEventMessage { get; internal set; }
         
         /// <summary>
         /// Throws when built with the parameterless constructor and never deserialized, since the

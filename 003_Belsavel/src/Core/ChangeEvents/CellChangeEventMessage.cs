@@ -14,7 +14,7 @@ namespace Belsavel.Core.ChangeEvents
         /// missing.
         /// </summary>
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
-        public ChangeEventMessage ChangeEventMessage { get; private set; }
+        public ChangeEventMessage ChangeEventMessage { get; internal set; }
                 
         [ProtoMember(2)]
         public ulong cellId;

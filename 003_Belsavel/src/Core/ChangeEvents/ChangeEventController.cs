@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using Belsavel.Core.API;
 using Belsavel.Core.GameContext;
@@ -31,6 +32,7 @@ namespace Belsavel.Core.ChangeEvents
 
         private readonly List<IChangeEvent> _queue = new List<IChangeEvent>();
         private readonly HashSet<uint> _inFlight = new HashSet<uint>();
+        private readonly Dictionary<RequestMessage, uint[]> _sentByRequest = new Dictionary<RequestMessage, uint[]>(new SameRequest());
         private readonly List<IChangeEventPreCommitHook> _preCommitHooks = new List<IChangeEventPreCommitHook>();
         private readonly List<IChangeEventPostCommitHook> _postCommitHooks = new List<IChangeEventPostCommitHook>();
         private IStormAPI _stormAPI;
@@ -127,7 +129,8 @@ namespace Belsavel.Core.ChangeEvents
                 return;
             }
             ScheduleTimedSend();
-            if (cantSendOnTimer || _stormAPI.IsBlockingCallInProgress)
+            // Nothing is sent before a session exists (before login) or during a blocking call.
+            if (cantSendOnTimer || _stormAPI.IsBlockingCallInProgress || string.IsNullOrEmpty(_stormAPI.SessionToken))
             {
                 return;
             }
@@ -140,7 +143,7 @@ namespace Belsavel.Core.ChangeEvents
 
         public void AddChangeEvent(IChangeEvent changeEvent)
         {
-            if (changeEvent == null || changeEvent.ChangeEventMessage == null)
+            if (changeEvent == null || !EnsureHeader(changeEvent))
             {
                 Debug.LogWarning("ChangeEventController: change event without a ChangeEventMessage dropped");
                 return;
@@ -180,9 +183,10 @@ namespace Belsavel.Core.ChangeEvents
             {
                 return;
             }
+            var versions = new uint[changeEvents.Count];
             for (int i = 0; i < changeEvents.Count; i++)
             {
-                uint version = changeEvents[i].ChangeEventMessage.version;
+                uint version = versions[i] = changeEvents[i].ChangeEventMessage.version;
                 foreach (var hook in _preCommitHooks)
                 {
                     changeEvents[i] = hook.EditChangeEventBeforeSubmit(changeEvents[i], version) ?? changeEvents[i];
@@ -190,6 +194,7 @@ namespace Belsavel.Core.ChangeEvents
                 _inFlight.Add(version);
             }
             envelope.changeEventMessageList = new ChangeEventMessageList(changeEvents.ToArray());
+            _sentByRequest[envelope] = versions;
             if (_settings != null && _settings.offlineCacheUpdateMode == OfflineCacheUpdateMode.UpdateOnFlush)
             {
                 SaveCache();
@@ -210,6 +215,7 @@ namespace Belsavel.Core.ChangeEvents
         {
             _queue.Clear();
             _inFlight.Clear();
+            _sentByRequest.Clear();
             if (_cache != null)
             {
                 _cache.DeleteCache();
@@ -253,12 +259,52 @@ namespace Belsavel.Core.ChangeEvents
             }
         }
 
+        protected override void OnDestroy()
+        {
+            Dispose();
+            base.OnDestroy();
+        }
+
         public void OnAPIRequestSuccess(IAPIRequest request, ResponseMessage response)
         {
         }
 
         public void OnAPIRequestError(IAPIRequest request, ResponseMessage response)
         {
+        }
+
+        /// <summary>
+        /// Gives an event built without its header (version and time) a new one.
+        /// </summary>
+        private static bool EnsureHeader(IChangeEvent changeEvent)
+        {
+            try
+            {
+                if (changeEvent.ChangeEventMessage != null)
+                {
+                    return true;
+                }
+                const BindingFlags flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+                var type = changeEvent.GetType();
+                var property = type.GetProperty("ChangeEventMessage", flags);
+                if (property != null && property.CanWrite && property.PropertyType == typeof(ChangeEventMessage))
+                {
+                    property.SetValue(changeEvent, new ChangeEventMessage(), null);
+                }
+                else
+                {
+                    var field = type.GetField("changeEventMessage", flags) ?? type.GetField("ChangeEventMessage", flags);
+                    if (field != null && field.FieldType == typeof(ChangeEventMessage))
+                    {
+                        field.SetValue(changeEvent, new ChangeEventMessage());
+                    }
+                }
+                return changeEvent.ChangeEventMessage != null;
+            }
+            catch (NullReferenceException)
+            {
+                return false;
+            }
         }
 
         private List<IChangeEvent> UnsentChangeEvents()
@@ -287,25 +333,24 @@ namespace Belsavel.Core.ChangeEvents
             _nextTimedSend = Time.realtimeSinceStartup + interval + UnityEngine.Random.Range(-window / 2f, window / 2f);
         }
 
-        private static uint[] SentVersions(IAPIRequest request)
+        /// <summary>
+        /// The versions piggybacked onto the request, forgotten once its outcome is known.
+        /// </summary>
+        private uint[] TakeSentVersions(IAPIRequest request)
         {
+            uint[] versions;
             var envelope = request != null ? request.RequestMessage : null;
-            if (envelope == null || envelope.changeEventMessageList == null)
+            if (envelope == null || !_sentByRequest.TryGetValue(envelope, out versions))
             {
                 return new uint[0];
             }
-            var sent = envelope.changeEventMessageList.GetChangeEventList();
-            var versions = new uint[sent.Length];
-            for (int i = 0; i < sent.Length; i++)
-            {
-                versions[i] = sent[i].ChangeEventMessage.version;
-            }
+            _sentByRequest.Remove(envelope);
             return versions;
         }
 
         private void HandleAPIRequestSuccess(IAPIRequest request, ResponseMessage response)
         {
-            var versions = SentVersions(request);
+            var versions = TakeSentVersions(request);
             if (versions.Length == 0)
             {
                 return;
@@ -330,12 +375,13 @@ namespace Belsavel.Core.ChangeEvents
 
         private void HandleAPIRequestError(IAPIRequest request, ResponseMessage response)
         {
+            var versions = TakeSentVersions(request);
             if (response != null && response.callResult != null && response.callResult.clearLocalData)
             {
                 return;
             }
             // Not taken by the server: the events stay queued for the next send.
-            foreach (uint version in SentVersions(request))
+            foreach (uint version in versions)
             {
                 _inFlight.Remove(version);
             }
@@ -387,6 +433,22 @@ namespace Belsavel.Core.ChangeEvents
                 return;
             }
             _cache.WriteToCache(new ChangeEventMessageList(_queue.ToArray()));
+        }
+
+        /// <summary>
+        /// Requests are told apart by identity; their contents change on retries.
+        /// </summary>
+        private class SameRequest : IEqualityComparer<RequestMessage>
+        {
+            public bool Equals(RequestMessage x, RequestMessage y)
+            {
+                return ReferenceEquals(x, y);
+            }
+
+            public int GetHashCode(RequestMessage obj)
+            {
+                return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(obj);
+            }
         }
     }
 }

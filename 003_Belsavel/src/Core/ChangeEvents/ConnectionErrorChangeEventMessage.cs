@@ -13,7 +13,7 @@ namespace Belsavel.Core.ChangeEvents
         public ConnectionErrorChangeEventMessage(string payload) { ChangeEventMessage = new ChangeEventMessage(); this.payload = payload; }
 
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
-        public ChangeEventMessage ChangeEventMessage { get; private set; }
+        public ChangeEventMessage ChangeEventMessage { get; internal set; }
 
         [ProtoMember(2)]
         public string payload;

@@ -12,5 +12,13 @@ namespace Belsavel.Core.ChangeEvents
         public ChangeEventMessage ChangeEventMessage { get; set; }
         [ProtoMember(2)]
         public int level;
+
+        public DebugSetUserLevelChangeEventMessage() {}
+
+        public DebugSetUserLevelChangeEventMessage(int level) : this()
+        {
+            ChangeEventMessage = new ChangeEventMessage();
+            this.level = level;
+        }
     }
 }

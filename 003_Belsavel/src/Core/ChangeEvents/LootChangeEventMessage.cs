@@ -34,7 +34,7 @@ namespace Belsavel.Core.ChangeEvents
 		/// constructor, where this is still null, fails.
 		/// </summary>
 		[ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
-		public ChangeEventMessage ChangeEventMessage { get; private set; }
+		public ChangeEventMessage ChangeEventMessage { get; internal set; }
 		
 		/// The wrapped change event that caused this change.
 		[ProtoMember(2, IsRequired=true)]

@@ -17,5 +17,15 @@ namespace Belsavel.Core.ChangeEvents
         public int favorCost;
         [ProtoMember(4)]
         public GatePassOptionsMessage optionsMessage;
+
+        public PassGateChangeEventMessage() {}
+
+        public PassGateChangeEventMessage(int sourceId, int favorCost, GatePassOptionsMessage optionsMessage) : this()
+        {
+            ChangeEventMessage = new ChangeEventMessage();
+            this.sourceId = sourceId;
+            this.favorCost = favorCost;
+            this.optionsMessage = optionsMessage;
+        }
     }
 }

@@ -6,7 +6,19 @@ namespace Belsavel.Core.ChangeEvents
 {
     [Serializable]
     [ProtoContract]
-    public class ReplayEventIntroDialogSeenChangeEventMessage : ProtobufMessage
+    public class ReplayEventIntroDialogSeenChangeEventMessage : ProtobufMessage, IChangeEvent
     {
+        [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
+        public ChangeEventMessage ChangeEventMessage { get; set; }
+        [ProtoMember(2)]
+        public int week;
+
+        public ReplayEventIntroDialogSeenChangeEventMessage() {}
+
+        public ReplayEventIntroDialogSeenChangeEventMessage(int week) : this()
+        {
+            ChangeEventMessage = new ChangeEventMessage();
+            this.week = week;
+        }
     }
 }

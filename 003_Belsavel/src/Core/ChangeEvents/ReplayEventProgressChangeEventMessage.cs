@@ -6,7 +6,9 @@ namespace Belsavel.Core.ChangeEvents
 {
     [Serializable]
     [ProtoContract]
-    public class ReplayEventProgressChangeEventMessage : ProtobufMessage
+    public class ReplayEventProgressChangeEventMessage : ProtobufMessage, IChangeEvent
     {
+        [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
+        public ChangeEventMessage ChangeEventMessage { get; set; }
     }
 }

@@ -19,7 +19,7 @@ namespace Belsavel.Core.ChangeEvents
         }
 
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
-        public ChangeEventMessage ChangeEventMessage { get; private set; }
+        public ChangeEventMessage ChangeEventMessage { get; internal set; }
 
         [ProtoMember(2)]
         public int questId;

@@ -12,5 +12,13 @@ namespace Belsavel.Core.ChangeEvents
         public ChangeEventMessage ChangeEventMessage { get; set; }
         [ProtoMember(2)]
         public int Placement;
+
+        public SuppressInterstitialAdsChangeEventMessage() {}
+
+        public SuppressInterstitialAdsChangeEventMessage(int placement) : this()
+        {
+            ChangeEventMessage = new ChangeEventMessage();
+            Placement = placement;
+        }
     }
 }

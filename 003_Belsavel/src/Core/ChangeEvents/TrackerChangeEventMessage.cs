@@ -12,7 +12,7 @@ namespace Belsavel.Core.ChangeEvents
         public TrackerChangeEventMessage() { ChangeEventMessage = new ChangeEventMessage(); }
 
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
-        public ChangeEventMessage ChangeEventMessage { get; private set; }
+        public ChangeEventMessage ChangeEventMessage { get; internal set; }
 
         [ProtoMember(2)]
         public string key;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Belsavel.Core.Protobuf;
 using ProtoBuf;
 
@@ -9,6 +10,6 @@ namespace Belsavel.Core.Editor
     public class ProtoProcessedSkinnedFBXData : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ fbxDatas;
+        public List<FBXData> fbxDatas;
     }
 }

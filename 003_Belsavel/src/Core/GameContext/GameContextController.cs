@@ -82,6 +82,7 @@ namespace Belsavel.Core.GameContext
             {
                 _stormAPI.APIRequestSuccess -= HandleAPIResponse;
                 _stormAPI.APIRequestError -= HandleAPIResponse;
+                _stormAPI.SyncError -= HandleSyncError;
                 _stormAPI = null;
             }
             if (_modelLoader != null)
@@ -303,6 +304,16 @@ namespace Belsavel.Core.GameContext
             _stormAPI = api;
             _stormAPI.APIRequestSuccess += HandleAPIResponse;
             _stormAPI.APIRequestError += HandleAPIResponse;
+            _stormAPI.SyncError += HandleSyncError;
+        }
+
+        /// <summary>
+        /// The server refused the client's state: the cached user data goes, and the models the
+        /// same response carries replace it.
+        /// </summary>
+        private void HandleSyncError(IAPIRequest request, ResponseMessage response)
+        {
+            ClearFullCache(true);
         }
 
         private void HandleAPIResponse(IAPIRequest request, ResponseMessage response)

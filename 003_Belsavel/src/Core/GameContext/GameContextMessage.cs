@@ -106,14 +106,14 @@ namespace Belsavel.Core.GameContext
         /// protobuf-net assigns through the properties.
         /// </summary>
         [ProtoBeforeDeserialization]
-        private void BeforeDeserialization()
+        internal void BeforeDeserialization()
         {
             DeserializedProperties = new Dictionary<string, object>();
             _frozen = false;
         }        
         
         [ProtoAfterDeserialization]
-        private void AfterDeserialization()
+        internal void AfterDeserialization()
         {
             // From here on only deserialization or Patch can change the guarded properties.
             _frozen = true;

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using Belsavel.Core.Protobuf;
+using Belsavel.Levels;
 using ProtoBuf;
 
 namespace Belsavel.Core.GameContext
@@ -9,11 +11,11 @@ namespace Belsavel.Core.GameContext
     public class PuzzleUserInfoMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ levelProgress;
+        public LevelProgressDictionaryMessage levelProgress;
         [ProtoMember(2)]
         public bool isHintsEnabled;
         [ProtoMember(3)]
-        public object /*H2B-UNRESOLVED*/ inventory;
+        public IntToIntDictionaryMessage inventory;
         [ProtoMember(4)]
         public int timeForInfiniteEnergy;
         [ProtoMember(5)]
@@ -23,14 +25,14 @@ namespace Belsavel.Core.GameContext
         [ProtoMember(7)]
         public int numberOfTimesChangedName;
         [ProtoMember(8)]
-        public object /*H2B-UNRESOLVED*/ tutorialsCompleted;
+        public List<int> tutorialsCompleted;
         [ProtoMember(9)]
         public bool receivedReplayEventInitialBonus;
         [ProtoMember(10)]
-        public object /*H2B-UNRESOLVED*/ replayEventIntroDialogSeenTimes;
+        public IntToIntDictionaryMessage replayEventIntroDialogSeenTimes;
         [ProtoMember(11)]
         public bool isLiveReplayKitEnabled;
         [ProtoMember(12)]
-        public object /*H2B-UNRESOLVED*/ boostSaleData;
+        public IntToLongDictionaryMessage boostSaleData;
     }
 }

@@ -11,8 +11,14 @@ namespace Belsavel.Core.GameContext
         [ProtoMember(1)]
         public string name;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ exactTarget;
+        public int category;
         [ProtoMember(3)]
-        public object /*H2B-UNRESOLVED*/ category;
+        public string exactTarget;
+        [ProtoMember(4)]
+        public int itemId;
+        [ProtoMember(5)]
+        public int subcategory;
+        [ProtoMember(6)]
+        public int rating;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Belsavel.Core.Protobuf;
 using ProtoBuf;
 
@@ -9,12 +10,31 @@ namespace Belsavel.Core.GameContext
     public class QuestProgressMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ GetProgressForTaskIndex;
+        public int questId;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ SetProgressForTaskIndex;
+        public List<double> progress;
         [ProtoMember(3)]
-        public object /*H2B-UNRESOLVED*/ GetCustomTargetForTaskIndex;
+        public List<double> customTargets;
         [ProtoMember(4)]
-        public object /*H2B-UNRESOLVED*/ skippedTaskIds;
+        public List<int> skippedTaskIds;
+
+        public double GetProgressForTaskIndex(int taskIndex)
+        {
+            return progress != null && taskIndex >= 0 && taskIndex < progress.Count ? progress[taskIndex] : 0;
+        }
+
+        public void SetProgressForTaskIndex(int taskIndex, double value)
+        {
+            if (progress == null)
+                progress = new List<double>();
+            while (progress.Count <= taskIndex)
+                progress.Add(0);
+            progress[taskIndex] = value;
+        }
+
+        public double GetCustomTargetForTaskIndex(int taskIndex)
+        {
+            return customTargets != null && taskIndex >= 0 && taskIndex < customTargets.Count ? customTargets[taskIndex] : 0;
+        }
     }
 }

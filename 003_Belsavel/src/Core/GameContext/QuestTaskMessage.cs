@@ -9,22 +9,22 @@ namespace Belsavel.Core.GameContext
     public class QuestTaskMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public string action;
+        public int questId;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ criteria;
+        public int taskIndex;
         [ProtoMember(3)]
-        public object /*H2B-UNRESOLVED*/ skipRewardItemQuantity;
+        public string action;
         [ProtoMember(4)]
-        public object /*H2B-UNRESOLVED*/ skipRewardItemId;
+        public QuestCriterionMessage[] criteria;
         [ProtoMember(5)]
-        public object /*H2B-UNRESOLVED*/ questId;
+        public double value;
         [ProtoMember(6)]
-        public object /*H2B-UNRESOLVED*/ value;
+        public double delta;
         [ProtoMember(7)]
-        public object /*H2B-UNRESOLVED*/ delta;
+        public int skipCost;
         [ProtoMember(8)]
-        public object /*H2B-UNRESOLVED*/ skipCost;
+        public int skipRewardItemId;
         [ProtoMember(9)]
-        public object /*H2B-UNRESOLVED*/ taskIndex;
+        public int skipRewardItemQuantity;
     }
 }

@@ -38,5 +38,8 @@ namespace Belsavel.Core.Initialization
 
         [ProtoMember(6)] public string customDeviceIdentifier;
         [ProtoMember(7)] public string customConnectUrl;
+
+        [ProtoMember(8)]
+        public string customContentUrl;
     }
 }

@@ -13,6 +13,11 @@ namespace Belsavel.Core.Initialization {
 	
 		[ProtoMember(2)]
 		public int preloadedAmount;
+
+		[ProtoMember(3)]
+		public string poolKey;
+		[ProtoMember(4)]
+		public string objectPoolKey;
 	}
 	
 }

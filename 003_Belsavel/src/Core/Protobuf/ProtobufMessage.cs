@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
@@ -85,7 +84,7 @@ namespace Belsavel.Core.Protobuf
 				return (T)ModelFor(typeof(T)).Deserialize(stream, null, typeof(T));
 			}
 		}
-	
+
 		static TypeModel ModelFor(Type type)
 		{
 			TypeModel model = Model;
@@ -103,7 +102,8 @@ namespace Belsavel.Core.Protobuf
 		/// <summary>
 		/// The reflection model maps only the members a type declares itself. For every map and list
 		/// message reachable from the type this adds the inherited keys (1) / values (2) and the
-		/// hooks, the same layout the generated model writes.
+		/// hooks, and lets fields typed object carry their message's type name: the layout the
+		/// generated model writes.
 		/// </summary>
 		static void MapInheritedFields(RuntimeTypeModel model, Type type)
 		{
@@ -128,27 +128,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				return;
 			}
+			MetaType metaType = model[type];
 			for (Type baseType = type.BaseType; isMessage && baseType != typeof(ProtobufMessage); baseType = baseType.BaseType)
 			{
 				if (baseType.IsGenericType && baseType.GetGenericTypeDefinition() == typeof(ProtobufDictionary<,>))
 				{
-					model[type].Add(1, "keys").Add(2, "values").SetCallbacks("BeforeProtbufSerialize", null, null, "AfterProtobufDeserialize");
+					metaType.Add(1, "keys").Add(2, "values").SetCallbacks("BeforeProtbufSerialize", null, null, "AfterProtobufDeserialize");
 					break;
 				}
 				if (baseType.IsGenericType && baseType.GetGenericTypeDefinition() == typeof(ProtobufList<>))
 				{
-					model[type].Add(1, "values");
+					metaType.Add(1, "values");
 					break;
 				}
 			}
-			const BindingFlags members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-			foreach (FieldInfo field in type.GetFields(members))
+			foreach (ValueMember member in metaType.GetFields())
 			{
-				MapInheritedFields(model, field.FieldType);
-			}
-			foreach (PropertyInfo property in type.GetProperties(members))
-			{
-				MapInheritedFields(model, property.PropertyType);
+				if (member.MemberType == typeof(object) || member.ItemType == typeof(object))
+				{
+					member.DynamicType = true;
+				}
+				MapInheritedFields(model, member.ItemType ?? member.MemberType);
 			}
 		}
 	}

@@ -7,11 +7,13 @@ namespace Belsavel.Core.SocialSignOn
 {
     [Serializable]
     [ProtoContract]
-    public class SocialSignInMessage : ProtobufMessage
+    public class SocialSignInMessage : ProtobufMessage, IAPIRequest
     {
-        [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ apiVersion;
+        [ProtoMember(1, IsRequired = true, Name = "requestMessage")]
+        public RequestMessage RequestMessage { get; set; }
         [ProtoMember(2)]
         public LoginMessage loginMessage;
+        [ProtoMember(3)]
+        public string apiVersion;
     }
 }

@@ -9,8 +9,8 @@ namespace Belsavel.Core.SocialSignOn
     public class SocialSignOutAttemptResponseMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ guestUserProfile;
+        public bool userWillGetTransferred;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ userWillGetTransferred;
+        public SelfDescribingProtobufMessage guestUserProfile;
     }
 }

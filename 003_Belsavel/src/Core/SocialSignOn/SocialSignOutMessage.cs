@@ -1,4 +1,5 @@
 using System;
+using Belsavel.Core.API;
 using Belsavel.Core.Protobuf;
 using ProtoBuf;
 
@@ -6,11 +7,13 @@ namespace Belsavel.Core.SocialSignOn
 {
     [Serializable]
     [ProtoContract]
-    public class SocialSignOutMessage : ProtobufMessage
+    public class SocialSignOutMessage : ProtobufMessage, IAPIRequest
     {
-        [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ apiVersion;
+        [ProtoMember(1, IsRequired = true, Name = "requestMessage")]
+        public RequestMessage RequestMessage { get; set; }
         [ProtoMember(2)]
         public StringToStringDictionaryMessage socialIds;
+        [ProtoMember(3)]
+        public string apiVersion;
     }
 }

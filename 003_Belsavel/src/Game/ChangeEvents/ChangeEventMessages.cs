@@ -7,7 +7,7 @@ namespace Belsavel.Game.ChangeEvents {
     [ProtoContract]
     public  class DeclinedFBConnectChangeEventMessage : ProtobufMessage, IChangeEvent {
         [ProtoMember(1, Name = @"changeEventMessage", IsRequired = true)]
-        public ChangeEventMessage ChangeEventMessage { get; private set; }
+        public ChangeEventMessage ChangeEventMessage { get; internal set; }
 
         public DeclinedFBConnectChangeEventMessage() {
             this.ChangeEventMessage = new ChangeEventMessage();
@@ -65,6 +65,19 @@ namespace Belsavel.Game.ChangeEvents {
 
         [ProtoMember(18)] public List<int> acquiredBabies;
 
+
+        [ProtoMember(19)]
+        public int favorSpent;
+        [ProtoMember(20)]
+        public int replayTokensEarned;
+        [ProtoMember(21)]
+        public int globalEventPointsEarned;
+        [ProtoMember(22)]
+        public long globalEventRewardedPoints;
+        [ProtoMember(23)]
+        public int globalEventPromotionEventId;
+        [ProtoMember(24)]
+        public string matchedTileCountLogString;
     }
 
     [ProtoContract]

@@ -7,7 +7,7 @@ namespace Belsavel.Game.DisplayNotice
 {
     [Serializable]
     [ProtoContract]
-    public class GrantsItemForIapNoticeMessage : ProtobufMessage
+    public class GrantsItemForIapNoticeMessage : ProtobufMessage, INoticeMessage
     {
         [ProtoMember(1)]
         public DisplayNoticeMessage displayNotice;
@@ -19,5 +19,8 @@ namespace Belsavel.Game.DisplayNotice
         public string bodyText;
         [ProtoMember(5)]
         public bool showBothEnergyAndBoost;
+
+        public DisplayNoticeMessage DisplayNotice { get { return displayNotice; } }
+        public string ControllerNamespaceAndClassName { get { return "Belsavel.Game.GrantsItemForIapNoticeViewController"; } }
     }
 }

@@ -4,9 +4,11 @@ using Belsavel.UI;
 using Belsavel.UI.Snapshotter;
 using Belsavel.DisplayNotice;
 using UnityEngine;
+using Belsavel.Core;
 
 namespace Belsavel.Game.UI
 {
+    using JalneLio = Belsavel.JalneLio;
     /// <summary>
     /// Shows the expiring-membership offer as a notice. It is only queued once the store product
     /// list confirms there is a purchasable membership.

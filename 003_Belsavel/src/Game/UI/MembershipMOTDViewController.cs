@@ -8,6 +8,7 @@ using UnityEngine;
 
 namespace Belsavel.Game.UI
 {
+    using JalneLio = Belsavel.JalneLio;
     /// <summary>
     /// Membership message-of-the-day notice. It is shown only when the store lists a purchasable
     /// membership at the current time.

@@ -34,7 +34,7 @@ namespace Belsavel.Items.ChangeEvents
         /// still read.
         /// </summary>
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
-        public ChangeEventMessage ChangeEventMessage { get; private set; }
+        public ChangeEventMessage ChangeEventMessage { get; internal set; }
         [ProtoMember(2)]
         public string scheduleKey;
         [ProtoMember(3)]

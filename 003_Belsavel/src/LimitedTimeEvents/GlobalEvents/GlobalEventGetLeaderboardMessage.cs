@@ -1,4 +1,5 @@
 using System;
+using Belsavel.Core.API;
 using Belsavel.Core.Protobuf;
 using ProtoBuf;
 
@@ -6,7 +7,9 @@ namespace Belsavel.LimitedTimeEvents.GlobalEvents
 {
     [Serializable]
     [ProtoContract]
-    public class GlobalEventGetLeaderboardMessage : ProtobufMessage
+    public class GlobalEventGetLeaderboardMessage : ProtobufMessage, IAPIRequest
     {
+        [ProtoMember(1, IsRequired = true, Name = "requestMessage")]
+        public RequestMessage RequestMessage { get; set; }
     }
 }

@@ -9,8 +9,8 @@ namespace Belsavel.LimitedTimeEvents.GlobalEvents
     public class GlobalEventLeaderboardMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ teamList;
+        public GlobalEventLeaderboardUserListMessage userList;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ userList;
+        public GlobalEventLeaderboardTeamListMessage teamList;
     }
 }

@@ -9,14 +9,14 @@ namespace Belsavel.LimitedTimeEvents.GlobalEvents
     public class GlobalEventLeaderboardTeamMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ points;
+        public int teamId;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ teamColor;
+        public string name;
         [ProtoMember(3)]
-        public object /*H2B-UNRESOLVED*/ name;
+        public string teamColor;
         [ProtoMember(4)]
-        public object /*H2B-UNRESOLVED*/ teamId;
+        public long points;
         [ProtoMember(5)]
-        public object /*H2B-UNRESOLVED*/ ticker;
+        public GlobalEventLeaderboardUserListMessage ticker;
     }
 }

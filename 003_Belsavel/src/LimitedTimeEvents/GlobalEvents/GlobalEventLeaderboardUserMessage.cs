@@ -10,8 +10,8 @@ namespace Belsavel.LimitedTimeEvents.GlobalEvents
     public class GlobalEventLeaderboardUserMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public long points;
-        [ProtoMember(2)]
         public ForeignUserInfoMessage userInfo;
+        [ProtoMember(2)]
+        public long points;
     }
 }

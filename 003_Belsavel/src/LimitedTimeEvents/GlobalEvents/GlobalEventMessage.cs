@@ -9,8 +9,8 @@ namespace Belsavel.LimitedTimeEvents.GlobalEvents
     public class GlobalEventMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ pointMultiplierTiers;
+        public int globalEventType;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ globalEventType;
+        public int[] pointMultiplierTiers;
     }
 }

@@ -9,18 +9,18 @@ namespace Belsavel.LimitedTimeEvents.GlobalEvents
     public class GlobalEventProgressMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ rank;
+        public int promotionEventId;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ communityPoints;
+        public int bracketId;
         [ProtoMember(3)]
-        public object /*H2B-UNRESOLVED*/ rewardedPoints;
+        public int teamId;
         [ProtoMember(4)]
-        public object /*H2B-UNRESOLVED*/ points;
+        public long points;
         [ProtoMember(5)]
-        public object /*H2B-UNRESOLVED*/ teamId;
+        public long rewardedPoints;
         [ProtoMember(6)]
-        public object /*H2B-UNRESOLVED*/ bracketId;
+        public long communityPoints;
         [ProtoMember(7)]
-        public object /*H2B-UNRESOLVED*/ promotionEventId;
+        public int rank;
     }
 }

@@ -9,10 +9,10 @@ namespace Belsavel.LimitedTimeEvents.GlobalEvents
     public class GlobalEventRewardsMessage : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ teamLeaderboardRewards;
+        public GlobalEventRewardTierDictionaryMessage thresholdRewards;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ leaderboardRewards;
+        public GlobalEventRewardTierDictionaryMessage leaderboardRewards;
         [ProtoMember(3)]
-        public object /*H2B-UNRESOLVED*/ thresholdRewards;
+        public GlobalEventRewardTierDictionaryMessage teamLeaderboardRewards;
     }
 }

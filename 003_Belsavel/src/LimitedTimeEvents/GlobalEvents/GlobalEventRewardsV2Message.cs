@@ -9,10 +9,10 @@ namespace Belsavel.LimitedTimeEvents.GlobalEvents
     public class GlobalEventRewardsV2Message : ProtobufMessage
     {
         [ProtoMember(1)]
-        public object /*H2B-UNRESOLVED*/ teamLeaderboardRewards;
+        public GlobalEventRewardTierV2DictionaryMessage thresholdRewards;
         [ProtoMember(2)]
-        public object /*H2B-UNRESOLVED*/ leaderboardRewards;
+        public GlobalEventRewardTierV2DictionaryMessage leaderboardRewards;
         [ProtoMember(3)]
-        public object /*H2B-UNRESOLVED*/ thresholdRewards;
+        public GlobalEventRewardTierV2DictionaryMessage teamLeaderboardRewards;
     }
 }

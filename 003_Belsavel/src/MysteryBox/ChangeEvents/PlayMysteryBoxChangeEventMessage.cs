@@ -25,5 +25,15 @@ namespace Belsavel.MysteryBox.ChangeEvents
         public RewardGroupMessage rewardGroupMessage;
         [ProtoMember(7)]
         public StringToStringDictionaryMessage additionalLogData;
+
+        public PlayMysteryBoxChangeEventMessage() {}
+
+        public PlayMysteryBoxChangeEventMessage(int mysteryBoxId, int selectedPayoutId, bool isFree) : this()
+        {
+            ChangeEventMessage = new ChangeEventMessage();
+            this.mysteryBoxId = mysteryBoxId;
+            this.selectedPayoutId = selectedPayoutId;
+            this.isFree = isFree;
+        }
     }
 }

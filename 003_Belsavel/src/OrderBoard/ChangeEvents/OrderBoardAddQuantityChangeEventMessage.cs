@@ -10,6 +10,8 @@ namespace Belsavel.OrderBoard.ChangeEvents
 	[System.SerializableAttribute()]
 	public class OrderBoardAddQuantityChangeEventMessage : ProtobufMessage, IChangeEvent, ISerializableByteArray
 	{
+		public OrderBoardAddQuantityChangeEventMessage() {}
+
 		/// <summary>
 		/// Records delivering item quantities into one order slot.
 		/// </summary>
@@ -39,7 +41,7 @@ namespace Belsavel.OrderBoard.ChangeEvents
 		[ProtoMember(1, IsRequired = true, Name="changeEventMessage", DataFormat = DataFormat.Default)]
 		public Belsavel.Core.ChangeEvents.ChangeEventMessage ChangeEventMessage
 		{
-		  get;private set;
+		  get;internal set;
 		}
 				
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"slotId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]

@@ -9,6 +9,8 @@ namespace Belsavel.OrderBoard.ChangeEvents
 	[System.SerializableAttribute()]
 	public class OrderBoardAddSlotChangeEventMessage : ProtobufMessage, IChangeEvent, ISerializableByteArray
 	{
+		public OrderBoardAddSlotChangeEventMessage() {}
+
 		/// <summary>
 		/// Records adding an order slot that holds the given ticket.
 		/// </summary>
@@ -26,7 +28,7 @@ namespace Belsavel.OrderBoard.ChangeEvents
 		[ProtoMember(1, IsRequired = true, Name="changeEventMessage", DataFormat = DataFormat.Default)]
 		public Belsavel.Core.ChangeEvents.ChangeEventMessage ChangeEventMessage
 		{
-		  get;private set;
+		  get;internal set;
 		}
 				
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name="slotId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]

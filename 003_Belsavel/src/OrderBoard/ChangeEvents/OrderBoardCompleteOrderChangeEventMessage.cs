@@ -22,7 +22,7 @@ namespace Belsavel.OrderBoard.ChangeEvents
 		[ProtoMember(1, IsRequired = true, Name="changeEventMessage", DataFormat = DataFormat.Default)]
 		public Belsavel.Core.ChangeEvents.ChangeEventMessage ChangeEventMessage
 		{
-		  get;private set;
+		  get;internal set;
 		}
 		
 		/// <summary>

@@ -9,6 +9,8 @@ namespace Belsavel.OrderBoard.ChangeEvents
 	[System.SerializableAttribute()]
 	public class SpeedUpOrderBoardCooldownChangeEventMessage : ProtobufMessage, IChangeEvent, ISerializableByteArray
 	{
+		public SpeedUpOrderBoardCooldownChangeEventMessage() {}
+
 		/// <summary>
 		/// Records paying favorCost to skip a slot's cooldown.
 		/// </summary>
@@ -22,7 +24,7 @@ namespace Belsavel.OrderBoard.ChangeEvents
 		[ProtoMember(1, IsRequired = true, Name="changeEventMessage", DataFormat = DataFormat.Default)]
 		public Belsavel.Core.ChangeEvents.ChangeEventMessage ChangeEventMessage
 		{
-		  get;private set;
+		  get;internal set;
 		}
 				
 		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name="slotId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]

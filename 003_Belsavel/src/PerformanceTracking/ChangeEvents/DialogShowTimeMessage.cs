@@ -16,5 +16,15 @@ namespace Belsavel.PerformanceTracking.ChangeEvents
         public long avgTime;
         [ProtoMember(4)]
         public long maxTime;
+
+        public DialogShowTimeMessage() {}
+
+        public DialogShowTimeMessage(string name, int shownCount, long avgTime, long maxTime) : this()
+        {
+            this.name = name;
+            this.shownCount = shownCount;
+            this.avgTime = avgTime;
+            this.maxTime = maxTime;
+        }
     }
 }

@@ -42,6 +42,17 @@ namespace Belsavel.PerformanceTracking.ChangeEvents
         /// </summary>
         [ProtoBuf.ProtoMember(6)]
         public float[] fpsBucketTimes;
+
+        [ProtoBuf.ProtoMember(7)]
+        public float frameTimeAvg;
+        [ProtoBuf.ProtoMember(8)]
+        public float frameTimeMax;
+        [ProtoBuf.ProtoMember(9)]
+        public float frameTimeStdDeviation;
+        [ProtoBuf.ProtoMember(10)]
+        public float drawCallCount;
+        [ProtoBuf.ProtoMember(11)]
+        public float batchCount;
     }
 
     [ProtoContract()]
@@ -84,6 +95,15 @@ namespace Belsavel.PerformanceTracking.ChangeEvents
             this.timedOut = timedOut;
             this.isFirstLaunch = isFirstLaunch;
         }
+
+        [ProtoMember(5)]
+        public string subcategory;
+        [ProtoMember(6)]
+        public long loadTimeLaunchMS;
+        [ProtoMember(7)]
+        public long loadTimeLoadMS;
+        [ProtoMember(8)]
+        public long loadTimeLoginMS;
     }
 
     [ProtoContract()]
@@ -108,5 +128,8 @@ namespace Belsavel.PerformanceTracking.ChangeEvents
 
         [ProtoMember(3)]
         public LoadTimeEventMessage[] loadTimes = null;
+
+        [ProtoMember(4)]
+        public DialogShowTimeMessage[] dialogTimes;
     }
 }

@@ -16,5 +16,14 @@ namespace Belsavel.Social.ChangeEvents
         public List<string> requestIds;
         [ProtoMember(3)]
         public List<string> profileIds;
+
+        public AcceptRequestChangeEventMessage() {}
+
+        public AcceptRequestChangeEventMessage(List<string> requestIds, List<string> profileIds) : this()
+        {
+            ChangeEventMessage = new ChangeEventMessage();
+            this.requestIds = requestIds;
+            this.profileIds = profileIds;
+        }
     }
 }

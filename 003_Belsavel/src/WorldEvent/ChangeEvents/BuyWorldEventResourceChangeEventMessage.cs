@@ -22,5 +22,17 @@ namespace Belsavel.WorldEvent.ChangeEvents
 		public int favorCost;
 		[ProtoMember(6)]
 		public bool isBuyThreshold;
+
+		public BuyWorldEventResourceChangeEventMessage() {}
+
+		public BuyWorldEventResourceChangeEventMessage(int worldEventId, int itemId, int quantity, int threshold, int favorCost, bool isBuyThreshold) : this()
+		{
+		    ChangeEventMessage = new ChangeEventMessage();
+		    this.worldEventId = worldEventId;
+		    itemQuantity = new ItemQuantityMessage { itemId = itemId, quantity = quantity };
+		    this.threshold = threshold;
+		    this.favorCost = favorCost;
+		    this.isBuyThreshold = isBuyThreshold;
+		}
 	}
 }

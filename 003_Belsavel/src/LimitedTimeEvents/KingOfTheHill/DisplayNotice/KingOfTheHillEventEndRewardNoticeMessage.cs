@@ -8,7 +8,7 @@ namespace Belsavel.LimitedTimeEvents.KingOfTheHill.DisplayNotice
 {
     [Serializable]
     [ProtoContract]
-    public class KingOfTheHillEventEndRewardNoticeMessage : ProtobufMessage
+    public class KingOfTheHillEventEndRewardNoticeMessage : ProtobufMessage, INoticeMessage
     {
         [ProtoMember(1)]
         public DisplayNoticeMessage displayNotice;
@@ -16,5 +16,8 @@ namespace Belsavel.LimitedTimeEvents.KingOfTheHill.DisplayNotice
         public PuzzleItemRewardListMessage rewards;
         [ProtoMember(3)]
         public int rank;
+
+        public DisplayNoticeMessage DisplayNotice { get { return displayNotice; } }
+        public string ControllerNamespaceAndClassName { get { return "Belsavel.Game.LimitedTimeEvents.KingOfTheHill.KingOfTheHillEventEndRewardViewController"; } }
     }
 }

@@ -8,7 +8,7 @@ namespace Belsavel.LimitedTimeEvents.KingOfTheHill.DisplayNotice
 {
     [Serializable]
     [ProtoContract]
-    public class KingOfTheHillEventEndRewardWithImagesNoticeMessage : ProtobufMessage
+    public class KingOfTheHillEventEndRewardWithImagesNoticeMessage : ProtobufMessage, INoticeMessage
     {
         [ProtoMember(1)]
         public DisplayNoticeMessage displayNotice;
@@ -20,5 +20,8 @@ namespace Belsavel.LimitedTimeEvents.KingOfTheHill.DisplayNotice
         public string backgroundImage;
         [ProtoMember(5)]
         public string characterImage;
+
+        public DisplayNoticeMessage DisplayNotice { get { return displayNotice; } }
+        public string ControllerNamespaceAndClassName { get { return "Belsavel.Game.LimitedTimeEvents.KingOfTheHill.KingOfTheHillEventEndRewardViewController"; } }
     }
 }

@@ -8,7 +8,7 @@ namespace Belsavel.Game.LimitedTimeEvents.GlobalEvents.DisplayNotice
 {
     [Serializable]
     [ProtoContract]
-    public class GlobalEventThresholdRewardNoticeMessage : ProtobufMessage
+    public class GlobalEventThresholdRewardNoticeMessage : ProtobufMessage, INoticeMessage
     {
         [ProtoMember(1)]
         public DisplayNoticeMessage displayNotice;
@@ -18,5 +18,8 @@ namespace Belsavel.Game.LimitedTimeEvents.GlobalEvents.DisplayNotice
         public int prizeNumber;
         [ProtoMember(4)]
         public bool presentImmediate;
+
+        public DisplayNoticeMessage DisplayNotice { get { return displayNotice; } }
+        public string ControllerNamespaceAndClassName { get { return "Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventUnlockChestRewardViewController"; } }
     }
 }

@@ -1,6 +1,4 @@
-using Belsavel.JalneLio;
-
-namespace Belsavel.Game.JalneLio
+namespace Belsavel.JalneLio
 {
     /// <summary>
     /// One step of an in-app purchase funnel. A new instance is bound to the IAP tracker, so it

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Belsavel.JalneLio;
 
-namespace Belsavel.Game.JalneLio
+namespace Belsavel.JalneLio
 {
     /// <summary>
     /// Logs the steps of in-app purchase funnels: page views, actions and purchase results.
