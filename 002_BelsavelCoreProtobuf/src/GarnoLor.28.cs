@@ -38,6 +38,7 @@ namespace Belsavel.Core.Protobuf
 				case Belsavel.Core.API.ErrorMessage.ErrorType.CONFIRM_2:
 					global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 					break;
+				case (Belsavel.Core.API.ErrorMessage.ErrorType)3: case (Belsavel.Core.API.ErrorMessage.ErrorType)4: case (Belsavel.Core.API.ErrorMessage.ErrorType)5: global::ProtoBuf.ProtoWriter.WriteInt32((int)enum32333, writer); break;
 				default:
 					global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, enum32333);
 					break;
@@ -84,6 +85,7 @@ namespace Belsavel.Core.Protobuf
 							case 0: tmp = Belsavel.Core.API.ErrorMessage.ErrorType.DEFAULT; break;
 							case 1: tmp = Belsavel.Core.API.ErrorMessage.ErrorType.CONFIRM_1; break;
 							case 2: tmp = Belsavel.Core.API.ErrorMessage.ErrorType.CONFIRM_2; break;
+							case 3: case 4: case 5: tmp = (Belsavel.Core.API.ErrorMessage.ErrorType)enum32332; break;
 							default:
 								reader.ThrowEnumException(typeof(Belsavel.Core.API.ErrorMessage.ErrorType),enum32332);
 								// ThrowEnumException throws, so this assignment only satisfies the

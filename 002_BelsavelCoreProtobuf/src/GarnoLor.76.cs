@@ -349,6 +349,7 @@ namespace Belsavel.Core.Protobuf
         case global::Belsavel.Core.API.ErrorMessage.ErrorType.ERROR_REMOTE_COND:
           global::ProtoBuf.ProtoWriter.WriteInt32((int)2, dest);
           break;
+        case (global::Belsavel.Core.API.ErrorMessage.ErrorType)3: case (global::Belsavel.Core.API.ErrorMessage.ErrorType)4: case (global::Belsavel.Core.API.ErrorMessage.ErrorType)5: global::ProtoBuf.ProtoWriter.WriteInt32((int)obj, dest); break;
         default:
           global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj);
           break;
@@ -365,6 +366,7 @@ namespace Belsavel.Core.Protobuf
         case 0: value = global::Belsavel.Core.API.ErrorMessage.ErrorType.ERROR_NONE; break;
         case 1: value = global::Belsavel.Core.API.ErrorMessage.ErrorType.ERROR_LOCAL; break;
         case 2: value = global::Belsavel.Core.API.ErrorMessage.ErrorType.ERROR_REMOTE_COND; break;
+        case 3: case 4: case 5: value = (global::Belsavel.Core.API.ErrorMessage.ErrorType)tmp1; break;
         default:
           source.ThrowEnumException(typeof(global::Belsavel.Core.API.ErrorMessage.ErrorType), tmp1);
           break;

@@ -10,9 +10,31 @@ namespace Belsavel.Core.Protobuf
 		// Key 8: Belsavel.ReplayEvent.ReplayEventLeaderboardRewardsMessage.
 		private static void Write(global::Belsavel.ReplayEvent.ReplayEventLeaderboardRewardsMessage obj, global::ProtoBuf.ProtoWriter dest)
 		{
+			obj.BeforeProtbufSerialize();
 			if (((object)obj).GetType() != typeof(global::Belsavel.ReplayEvent.ReplayEventLeaderboardRewardsMessage))
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.ReplayEventLeaderboardRewardsMessage), ((object)obj).GetType());
+			}
+			int[] v1 = obj.keys;
+			if (v1 != null)
+			{
+				foreach (int e2 in v1)
+				{
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(e2, dest);
+				}
+			}
+			global::Belsavel.ReplayEvent.ReplayEventRewardTierDictionaryMessage[] v3 = obj.values;
+			if (v3 != null)
+			{
+				foreach (global::Belsavel.ReplayEvent.ReplayEventRewardTierDictionaryMessage e4 in v3)
+				{
+					if (e4 == null) continue;
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
+					global::ProtoBuf.SubItemToken token5 = global::ProtoBuf.ProtoWriter.StartSubItem(e4, dest);
+					Write(e4, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token5, dest);
+				}
 			}
 		}
 
@@ -28,6 +50,43 @@ namespace Belsavel.Core.Protobuf
 				}
 				switch (num)
 				{
+				case 1:
+				{
+					global::System.Collections.Generic.List<int> list6 = new global::System.Collections.Generic.List<int>();
+					if (source.WireType == global::ProtoBuf.WireType.String)
+					{
+						global::ProtoBuf.SubItemToken token7 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
+						{
+							list6.Add(source.ReadInt32());
+						}
+						global::ProtoBuf.ProtoReader.EndSubItem(token7, source);
+					}
+					else
+					{
+						int fieldNumber8 = source.FieldNumber;
+						do
+						{
+							list6.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber8));
+					}
+					obj.keys = list6.ToArray();
+					continue;
+				}
+				case 2:
+				{
+					global::System.Collections.Generic.List<global::Belsavel.ReplayEvent.ReplayEventRewardTierDictionaryMessage> list9 = new global::System.Collections.Generic.List<global::Belsavel.ReplayEvent.ReplayEventRewardTierDictionaryMessage>();
+					int fieldNumber10 = source.FieldNumber;
+					do
+					{
+						global::ProtoBuf.SubItemToken token11 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.ReplayEvent.ReplayEventRewardTierDictionaryMessage item11 = Read((global::Belsavel.ReplayEvent.ReplayEventRewardTierDictionaryMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token11, source);
+						list9.Add(item11);
+					} while (source.TryReadFieldHeader(fieldNumber10));
+					obj.values = list9.ToArray();
+					continue;
+				}
 				default:
 					source.SkipField();
 					continue;
@@ -38,15 +97,35 @@ namespace Belsavel.Core.Protobuf
 				obj = new global::Belsavel.ReplayEvent.ReplayEventLeaderboardRewardsMessage();
 				global::ProtoBuf.ProtoReader.NoteObject(obj, source);
 			}
+			obj.AfterProtobufDeserialize();
 			return obj;
 		}
 
 		// Key 9: Belsavel.ReplayEvent.ReplayEventLifetimeLeagueMessage.
 		private static void Write(global::Belsavel.ReplayEvent.ReplayEventLifetimeLeagueMessage obj, global::ProtoBuf.ProtoWriter dest)
 		{
+			obj.BeforeProtbufSerialize();
 			if (((object)obj).GetType() != typeof(global::Belsavel.ReplayEvent.ReplayEventLifetimeLeagueMessage))
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.ReplayEventLifetimeLeagueMessage), ((object)obj).GetType());
+			}
+			int[] v12 = obj.keys;
+			if (v12 != null)
+			{
+				foreach (int e13 in v12)
+				{
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(e13, dest);
+				}
+			}
+			int[] v14 = obj.values;
+			if (v14 != null)
+			{
+				foreach (int e15 in v14)
+				{
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(e15, dest);
+				}
 			}
 		}
 
@@ -62,6 +141,52 @@ namespace Belsavel.Core.Protobuf
 				}
 				switch (num)
 				{
+				case 1:
+				{
+					global::System.Collections.Generic.List<int> list16 = new global::System.Collections.Generic.List<int>();
+					if (source.WireType == global::ProtoBuf.WireType.String)
+					{
+						global::ProtoBuf.SubItemToken token17 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
+						{
+							list16.Add(source.ReadInt32());
+						}
+						global::ProtoBuf.ProtoReader.EndSubItem(token17, source);
+					}
+					else
+					{
+						int fieldNumber18 = source.FieldNumber;
+						do
+						{
+							list16.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber18));
+					}
+					obj.keys = list16.ToArray();
+					continue;
+				}
+				case 2:
+				{
+					global::System.Collections.Generic.List<int> list19 = new global::System.Collections.Generic.List<int>();
+					if (source.WireType == global::ProtoBuf.WireType.String)
+					{
+						global::ProtoBuf.SubItemToken token20 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
+						{
+							list19.Add(source.ReadInt32());
+						}
+						global::ProtoBuf.ProtoReader.EndSubItem(token20, source);
+					}
+					else
+					{
+						int fieldNumber21 = source.FieldNumber;
+						do
+						{
+							list19.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber21));
+					}
+					obj.values = list19.ToArray();
+					continue;
+				}
 				default:
 					source.SkipField();
 					continue;
@@ -72,6 +197,7 @@ namespace Belsavel.Core.Protobuf
 				obj = new global::Belsavel.ReplayEvent.ReplayEventLifetimeLeagueMessage();
 				global::ProtoBuf.ProtoReader.NoteObject(obj, source);
 			}
+			obj.AfterProtobufDeserialize();
 			return obj;
 		}
 
@@ -151,25 +277,25 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Shop.StoreProductTypeToMapMessage), ((object)obj).GetType());
 			}
-			int[] v1 = obj.keys;
-			if (v1 != null)
+			int[] v22 = obj.keys;
+			if (v22 != null)
 			{
-				foreach (int e2 in v1)
+				foreach (int e23 in v22)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-					global::ProtoBuf.ProtoWriter.WriteInt32(e2, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(e23, dest);
 				}
 			}
-			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage[] v3 = obj.values;
-			if (v3 != null)
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage[] v24 = obj.values;
+			if (v24 != null)
 			{
-				foreach (global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage e4 in v3)
+				foreach (global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage e25 in v24)
 				{
-					if (e4 == null) continue;
+					if (e25 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token5 = global::ProtoBuf.ProtoWriter.StartSubItem(e4, dest);
-					Write(e4, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token5, dest);
+					global::ProtoBuf.SubItemToken token26 = global::ProtoBuf.ProtoWriter.StartSubItem(e25, dest);
+					Write(e25, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token26, dest);
 				}
 			}
 		}
@@ -188,39 +314,39 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::System.Collections.Generic.List<int> list6 = new global::System.Collections.Generic.List<int>();
+					global::System.Collections.Generic.List<int> list27 = new global::System.Collections.Generic.List<int>();
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
-						global::ProtoBuf.SubItemToken token7 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::ProtoBuf.SubItemToken token28 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
-							list6.Add(source.ReadInt32());
+							list27.Add(source.ReadInt32());
 						}
-						global::ProtoBuf.ProtoReader.EndSubItem(token7, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token28, source);
 					}
 					else
 					{
-						int fieldNumber8 = source.FieldNumber;
+						int fieldNumber29 = source.FieldNumber;
 						do
 						{
-							list6.Add(source.ReadInt32());
-						} while (source.TryReadFieldHeader(fieldNumber8));
+							list27.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber29));
 					}
-					obj.keys = list6.ToArray();
+					obj.keys = list27.ToArray();
 					continue;
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage> list9 = new global::System.Collections.Generic.List<global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage>();
-					int fieldNumber10 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage> list30 = new global::System.Collections.Generic.List<global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage>();
+					int fieldNumber31 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token11 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage item11 = Read((global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token11, source);
-						list9.Add(item11);
-					} while (source.TryReadFieldHeader(fieldNumber10));
-					obj.values = list9.ToArray();
+						global::ProtoBuf.SubItemToken token32 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage item32 = Read((global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token32, source);
+						list30.Add(item32);
+					} while (source.TryReadFieldHeader(fieldNumber31));
+					obj.values = list30.ToArray();
 					continue;
 				}
 				default:
@@ -245,26 +371,26 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.AppConstants.TrackingPreferenceMessage), ((object)obj).GetType());
 			}
-			string[] v12 = obj.keys;
-			if (v12 != null)
+			string[] v33 = obj.keys;
+			if (v33 != null)
 			{
-				foreach (string e13 in v12)
+				foreach (string e34 in v33)
 				{
-					if (e13 == null) continue;
+					if (e34 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.ProtoWriter.WriteString(e13, dest);
+					global::ProtoBuf.ProtoWriter.WriteString(e34, dest);
 				}
 			}
-			global::Belsavel.Core.AppConstants.TrackingPreferenceDetailsMessage[] v14 = obj.values;
-			if (v14 != null)
+			global::Belsavel.Core.AppConstants.TrackingPreferenceDetailsMessage[] v35 = obj.values;
+			if (v35 != null)
 			{
-				foreach (global::Belsavel.Core.AppConstants.TrackingPreferenceDetailsMessage e15 in v14)
+				foreach (global::Belsavel.Core.AppConstants.TrackingPreferenceDetailsMessage e36 in v35)
 				{
-					if (e15 == null) continue;
+					if (e36 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token16 = global::ProtoBuf.ProtoWriter.StartSubItem(e15, dest);
-					Write(e15, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token16, dest);
+					global::ProtoBuf.SubItemToken token37 = global::ProtoBuf.ProtoWriter.StartSubItem(e36, dest);
+					Write(e36, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token37, dest);
 				}
 			}
 		}
@@ -283,27 +409,27 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::System.Collections.Generic.List<string> list17 = new global::System.Collections.Generic.List<string>();
-					int fieldNumber18 = source.FieldNumber;
+					global::System.Collections.Generic.List<string> list38 = new global::System.Collections.Generic.List<string>();
+					int fieldNumber39 = source.FieldNumber;
 					do
 					{
-						list17.Add(source.ReadString());
-					} while (source.TryReadFieldHeader(fieldNumber18));
-					obj.keys = list17.ToArray();
+						list38.Add(source.ReadString());
+					} while (source.TryReadFieldHeader(fieldNumber39));
+					obj.keys = list38.ToArray();
 					continue;
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Core.AppConstants.TrackingPreferenceDetailsMessage> list19 = new global::System.Collections.Generic.List<global::Belsavel.Core.AppConstants.TrackingPreferenceDetailsMessage>();
-					int fieldNumber20 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Core.AppConstants.TrackingPreferenceDetailsMessage> list40 = new global::System.Collections.Generic.List<global::Belsavel.Core.AppConstants.TrackingPreferenceDetailsMessage>();
+					int fieldNumber41 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token21 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Core.AppConstants.TrackingPreferenceDetailsMessage item21 = Read((global::Belsavel.Core.AppConstants.TrackingPreferenceDetailsMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token21, source);
-						list19.Add(item21);
-					} while (source.TryReadFieldHeader(fieldNumber20));
-					obj.values = list19.ToArray();
+						global::ProtoBuf.SubItemToken token42 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Core.AppConstants.TrackingPreferenceDetailsMessage item42 = Read((global::Belsavel.Core.AppConstants.TrackingPreferenceDetailsMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token42, source);
+						list40.Add(item42);
+					} while (source.TryReadFieldHeader(fieldNumber41));
+					obj.values = list40.ToArray();
 					continue;
 				}
 				default:
@@ -362,26 +488,26 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Items.UserScheduledItemGrantsMessage), ((object)obj).GetType());
 			}
-			string[] v22 = obj.keys;
-			if (v22 != null)
+			string[] v43 = obj.keys;
+			if (v43 != null)
 			{
-				foreach (string e23 in v22)
+				foreach (string e44 in v43)
 				{
-					if (e23 == null) continue;
+					if (e44 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.ProtoWriter.WriteString(e23, dest);
+					global::ProtoBuf.ProtoWriter.WriteString(e44, dest);
 				}
 			}
-			global::Belsavel.Items.UserScheduledItemGrantsPerScheduleMessage[] v24 = obj.values;
-			if (v24 != null)
+			global::Belsavel.Items.UserScheduledItemGrantsPerScheduleMessage[] v45 = obj.values;
+			if (v45 != null)
 			{
-				foreach (global::Belsavel.Items.UserScheduledItemGrantsPerScheduleMessage e25 in v24)
+				foreach (global::Belsavel.Items.UserScheduledItemGrantsPerScheduleMessage e46 in v45)
 				{
-					if (e25 == null) continue;
+					if (e46 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token26 = global::ProtoBuf.ProtoWriter.StartSubItem(e25, dest);
-					Write(e25, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token26, dest);
+					global::ProtoBuf.SubItemToken token47 = global::ProtoBuf.ProtoWriter.StartSubItem(e46, dest);
+					Write(e46, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token47, dest);
 				}
 			}
 		}
@@ -400,27 +526,27 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::System.Collections.Generic.List<string> list27 = new global::System.Collections.Generic.List<string>();
-					int fieldNumber28 = source.FieldNumber;
+					global::System.Collections.Generic.List<string> list48 = new global::System.Collections.Generic.List<string>();
+					int fieldNumber49 = source.FieldNumber;
 					do
 					{
-						list27.Add(source.ReadString());
-					} while (source.TryReadFieldHeader(fieldNumber28));
-					obj.keys = list27.ToArray();
+						list48.Add(source.ReadString());
+					} while (source.TryReadFieldHeader(fieldNumber49));
+					obj.keys = list48.ToArray();
 					continue;
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Items.UserScheduledItemGrantsPerScheduleMessage> list29 = new global::System.Collections.Generic.List<global::Belsavel.Items.UserScheduledItemGrantsPerScheduleMessage>();
-					int fieldNumber30 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Items.UserScheduledItemGrantsPerScheduleMessage> list50 = new global::System.Collections.Generic.List<global::Belsavel.Items.UserScheduledItemGrantsPerScheduleMessage>();
+					int fieldNumber51 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token31 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Items.UserScheduledItemGrantsPerScheduleMessage item31 = Read((global::Belsavel.Items.UserScheduledItemGrantsPerScheduleMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token31, source);
-						list29.Add(item31);
-					} while (source.TryReadFieldHeader(fieldNumber30));
-					obj.values = list29.ToArray();
+						global::ProtoBuf.SubItemToken token52 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Items.UserScheduledItemGrantsPerScheduleMessage item52 = Read((global::Belsavel.Items.UserScheduledItemGrantsPerScheduleMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token52, source);
+						list50.Add(item52);
+					} while (source.TryReadFieldHeader(fieldNumber51));
+					obj.values = list50.ToArray();
 					continue;
 				}
 				default:
@@ -445,25 +571,25 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Items.UserScheduledItemGrantsPerScheduleMessage), ((object)obj).GetType());
 			}
-			int[] v32 = obj.keys;
-			if (v32 != null)
+			int[] v53 = obj.keys;
+			if (v53 != null)
 			{
-				foreach (int e33 in v32)
+				foreach (int e54 in v53)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-					global::ProtoBuf.ProtoWriter.WriteInt32(e33, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(e54, dest);
 				}
 			}
-			global::Belsavel.Items.UserScheduledItemGrantPerThresholdMessage[] v34 = obj.values;
-			if (v34 != null)
+			global::Belsavel.Items.UserScheduledItemGrantPerThresholdMessage[] v55 = obj.values;
+			if (v55 != null)
 			{
-				foreach (global::Belsavel.Items.UserScheduledItemGrantPerThresholdMessage e35 in v34)
+				foreach (global::Belsavel.Items.UserScheduledItemGrantPerThresholdMessage e56 in v55)
 				{
-					if (e35 == null) continue;
+					if (e56 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token36 = global::ProtoBuf.ProtoWriter.StartSubItem(e35, dest);
-					Write(e35, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token36, dest);
+					global::ProtoBuf.SubItemToken token57 = global::ProtoBuf.ProtoWriter.StartSubItem(e56, dest);
+					Write(e56, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token57, dest);
 				}
 			}
 		}
@@ -482,39 +608,39 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::System.Collections.Generic.List<int> list37 = new global::System.Collections.Generic.List<int>();
+					global::System.Collections.Generic.List<int> list58 = new global::System.Collections.Generic.List<int>();
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
-						global::ProtoBuf.SubItemToken token38 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::ProtoBuf.SubItemToken token59 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
-							list37.Add(source.ReadInt32());
+							list58.Add(source.ReadInt32());
 						}
-						global::ProtoBuf.ProtoReader.EndSubItem(token38, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token59, source);
 					}
 					else
 					{
-						int fieldNumber39 = source.FieldNumber;
+						int fieldNumber60 = source.FieldNumber;
 						do
 						{
-							list37.Add(source.ReadInt32());
-						} while (source.TryReadFieldHeader(fieldNumber39));
+							list58.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber60));
 					}
-					obj.keys = list37.ToArray();
+					obj.keys = list58.ToArray();
 					continue;
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Items.UserScheduledItemGrantPerThresholdMessage> list40 = new global::System.Collections.Generic.List<global::Belsavel.Items.UserScheduledItemGrantPerThresholdMessage>();
-					int fieldNumber41 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Items.UserScheduledItemGrantPerThresholdMessage> list61 = new global::System.Collections.Generic.List<global::Belsavel.Items.UserScheduledItemGrantPerThresholdMessage>();
+					int fieldNumber62 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token42 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Items.UserScheduledItemGrantPerThresholdMessage item42 = Read((global::Belsavel.Items.UserScheduledItemGrantPerThresholdMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token42, source);
-						list40.Add(item42);
-					} while (source.TryReadFieldHeader(fieldNumber41));
-					obj.values = list40.ToArray();
+						global::ProtoBuf.SubItemToken token63 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Items.UserScheduledItemGrantPerThresholdMessage item63 = Read((global::Belsavel.Items.UserScheduledItemGrantPerThresholdMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token63, source);
+						list61.Add(item63);
+					} while (source.TryReadFieldHeader(fieldNumber62));
+					obj.values = list61.ToArray();
 					continue;
 				}
 				default:
@@ -539,24 +665,24 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.ActiveOrdersDictionaryMessage), ((object)obj).GetType());
 			}
-			string[] v43 = obj.keys;
-			if (v43 != null)
+			string[] v64 = obj.keys;
+			if (v64 != null)
 			{
-				foreach (string e44 in v43)
+				foreach (string e65 in v64)
 				{
-					if (e44 == null) continue;
+					if (e65 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.ProtoWriter.WriteString(e44, dest);
+					global::ProtoBuf.ProtoWriter.WriteString(e65, dest);
 				}
 			}
-			object[] v45 = obj.values;
-			if (v45 != null)
+			object[] v66 = obj.values;
+			if (v66 != null)
 			{
-				foreach (object e46 in v45)
+				foreach (object e67 in v66)
 				{
-					if (e46 == null) continue;
+					if (e67 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.BclHelpers.WriteNetObject(e46, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.BclHelpers.WriteNetObject(e67, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
 				}
 			}
 		}
@@ -575,24 +701,24 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::System.Collections.Generic.List<string> list47 = new global::System.Collections.Generic.List<string>();
-					int fieldNumber48 = source.FieldNumber;
+					global::System.Collections.Generic.List<string> list68 = new global::System.Collections.Generic.List<string>();
+					int fieldNumber69 = source.FieldNumber;
 					do
 					{
-						list47.Add(source.ReadString());
-					} while (source.TryReadFieldHeader(fieldNumber48));
-					obj.keys = list47.ToArray();
+						list68.Add(source.ReadString());
+					} while (source.TryReadFieldHeader(fieldNumber69));
+					obj.keys = list68.ToArray();
 					continue;
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<object> list49 = new global::System.Collections.Generic.List<object>();
-					int fieldNumber50 = source.FieldNumber;
+					global::System.Collections.Generic.List<object> list70 = new global::System.Collections.Generic.List<object>();
+					int fieldNumber71 = source.FieldNumber;
 					do
 					{
-						list49.Add((object)global::ProtoBuf.BclHelpers.ReadNetObject(null, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType));
-					} while (source.TryReadFieldHeader(fieldNumber50));
-					obj.values = list49.ToArray();
+						list70.Add((object)global::ProtoBuf.BclHelpers.ReadNetObject(null, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType));
+					} while (source.TryReadFieldHeader(fieldNumber71));
+					obj.values = list70.ToArray();
 					continue;
 				}
 				default:
@@ -651,26 +777,26 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.Protobuf.AssetMetaInfoDictionaryMessage), ((object)obj).GetType());
 			}
-			string[] v51 = obj.keys;
-			if (v51 != null)
+			string[] v72 = obj.keys;
+			if (v72 != null)
 			{
-				foreach (string e52 in v51)
+				foreach (string e73 in v72)
 				{
-					if (e52 == null) continue;
+					if (e73 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.ProtoWriter.WriteString(e52, dest);
+					global::ProtoBuf.ProtoWriter.WriteString(e73, dest);
 				}
 			}
-			global::Belsavel.Core.AssetMetaInfoMessage[] v53 = obj.values;
-			if (v53 != null)
+			global::Belsavel.Core.AssetMetaInfoMessage[] v74 = obj.values;
+			if (v74 != null)
 			{
-				foreach (global::Belsavel.Core.AssetMetaInfoMessage e54 in v53)
+				foreach (global::Belsavel.Core.AssetMetaInfoMessage e75 in v74)
 				{
-					if (e54 == null) continue;
+					if (e75 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token55 = global::ProtoBuf.ProtoWriter.StartSubItem(e54, dest);
-					Write(e54, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token55, dest);
+					global::ProtoBuf.SubItemToken token76 = global::ProtoBuf.ProtoWriter.StartSubItem(e75, dest);
+					Write(e75, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token76, dest);
 				}
 			}
 		}
@@ -689,27 +815,27 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::System.Collections.Generic.List<string> list56 = new global::System.Collections.Generic.List<string>();
-					int fieldNumber57 = source.FieldNumber;
+					global::System.Collections.Generic.List<string> list77 = new global::System.Collections.Generic.List<string>();
+					int fieldNumber78 = source.FieldNumber;
 					do
 					{
-						list56.Add(source.ReadString());
-					} while (source.TryReadFieldHeader(fieldNumber57));
-					obj.keys = list56.ToArray();
+						list77.Add(source.ReadString());
+					} while (source.TryReadFieldHeader(fieldNumber78));
+					obj.keys = list77.ToArray();
 					continue;
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Core.AssetMetaInfoMessage> list58 = new global::System.Collections.Generic.List<global::Belsavel.Core.AssetMetaInfoMessage>();
-					int fieldNumber59 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Core.AssetMetaInfoMessage> list79 = new global::System.Collections.Generic.List<global::Belsavel.Core.AssetMetaInfoMessage>();
+					int fieldNumber80 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token60 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Core.AssetMetaInfoMessage item60 = Read((global::Belsavel.Core.AssetMetaInfoMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token60, source);
-						list58.Add(item60);
-					} while (source.TryReadFieldHeader(fieldNumber59));
-					obj.values = list58.ToArray();
+						global::ProtoBuf.SubItemToken token81 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Core.AssetMetaInfoMessage item81 = Read((global::Belsavel.Core.AssetMetaInfoMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token81, source);
+						list79.Add(item81);
+					} while (source.TryReadFieldHeader(fieldNumber80));
+					obj.values = list79.ToArray();
 					continue;
 				}
 				default:
@@ -734,25 +860,25 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.BundlePacks.BundlePacksDictionaryMessage), ((object)obj).GetType());
 			}
-			int[] v61 = obj.keys;
-			if (v61 != null)
+			int[] v82 = obj.keys;
+			if (v82 != null)
 			{
-				foreach (int e62 in v61)
+				foreach (int e83 in v82)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-					global::ProtoBuf.ProtoWriter.WriteInt32(e62, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(e83, dest);
 				}
 			}
-			global::Belsavel.BundlePacks.BundlePackMessage[] v63 = obj.values;
-			if (v63 != null)
+			global::Belsavel.BundlePacks.BundlePackMessage[] v84 = obj.values;
+			if (v84 != null)
 			{
-				foreach (global::Belsavel.BundlePacks.BundlePackMessage e64 in v63)
+				foreach (global::Belsavel.BundlePacks.BundlePackMessage e85 in v84)
 				{
-					if (e64 == null) continue;
+					if (e85 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token65 = global::ProtoBuf.ProtoWriter.StartSubItem(e64, dest);
-					Write(e64, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token65, dest);
+					global::ProtoBuf.SubItemToken token86 = global::ProtoBuf.ProtoWriter.StartSubItem(e85, dest);
+					Write(e85, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token86, dest);
 				}
 			}
 		}
@@ -771,39 +897,39 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::System.Collections.Generic.List<int> list66 = new global::System.Collections.Generic.List<int>();
+					global::System.Collections.Generic.List<int> list87 = new global::System.Collections.Generic.List<int>();
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
-						global::ProtoBuf.SubItemToken token67 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::ProtoBuf.SubItemToken token88 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
-							list66.Add(source.ReadInt32());
+							list87.Add(source.ReadInt32());
 						}
-						global::ProtoBuf.ProtoReader.EndSubItem(token67, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token88, source);
 					}
 					else
 					{
-						int fieldNumber68 = source.FieldNumber;
+						int fieldNumber89 = source.FieldNumber;
 						do
 						{
-							list66.Add(source.ReadInt32());
-						} while (source.TryReadFieldHeader(fieldNumber68));
+							list87.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber89));
 					}
-					obj.keys = list66.ToArray();
+					obj.keys = list87.ToArray();
 					continue;
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.BundlePacks.BundlePackMessage> list69 = new global::System.Collections.Generic.List<global::Belsavel.BundlePacks.BundlePackMessage>();
-					int fieldNumber70 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.BundlePacks.BundlePackMessage> list90 = new global::System.Collections.Generic.List<global::Belsavel.BundlePacks.BundlePackMessage>();
+					int fieldNumber91 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token71 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.BundlePacks.BundlePackMessage item71 = Read((global::Belsavel.BundlePacks.BundlePackMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token71, source);
-						list69.Add(item71);
-					} while (source.TryReadFieldHeader(fieldNumber70));
-					obj.values = list69.ToArray();
+						global::ProtoBuf.SubItemToken token92 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.BundlePacks.BundlePackMessage item92 = Read((global::Belsavel.BundlePacks.BundlePackMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token92, source);
+						list90.Add(item92);
+					} while (source.TryReadFieldHeader(fieldNumber91));
+					obj.values = list90.ToArray();
 					continue;
 				}
 				default:
@@ -828,23 +954,23 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Market.CategorySlotDictionaryMessage), ((object)obj).GetType());
 			}
-			int[] v72 = obj.keys;
-			if (v72 != null)
+			int[] v93 = obj.keys;
+			if (v93 != null)
 			{
-				foreach (int e73 in v72)
+				foreach (int e94 in v93)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-					global::ProtoBuf.ProtoWriter.WriteInt32(e73, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(e94, dest);
 				}
 			}
-			object[] v74 = obj.values;
-			if (v74 != null)
+			object[] v95 = obj.values;
+			if (v95 != null)
 			{
-				foreach (object e75 in v74)
+				foreach (object e96 in v95)
 				{
-					if (e75 == null) continue;
+					if (e96 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.BclHelpers.WriteNetObject(e75, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.BclHelpers.WriteNetObject(e96, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
 				}
 			}
 		}
@@ -863,36 +989,36 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::System.Collections.Generic.List<int> list76 = new global::System.Collections.Generic.List<int>();
+					global::System.Collections.Generic.List<int> list97 = new global::System.Collections.Generic.List<int>();
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
-						global::ProtoBuf.SubItemToken token77 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::ProtoBuf.SubItemToken token98 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
-							list76.Add(source.ReadInt32());
+							list97.Add(source.ReadInt32());
 						}
-						global::ProtoBuf.ProtoReader.EndSubItem(token77, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token98, source);
 					}
 					else
 					{
-						int fieldNumber78 = source.FieldNumber;
+						int fieldNumber99 = source.FieldNumber;
 						do
 						{
-							list76.Add(source.ReadInt32());
-						} while (source.TryReadFieldHeader(fieldNumber78));
+							list97.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber99));
 					}
-					obj.keys = list76.ToArray();
+					obj.keys = list97.ToArray();
 					continue;
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<object> list79 = new global::System.Collections.Generic.List<object>();
-					int fieldNumber80 = source.FieldNumber;
+					global::System.Collections.Generic.List<object> list100 = new global::System.Collections.Generic.List<object>();
+					int fieldNumber101 = source.FieldNumber;
 					do
 					{
-						list79.Add((object)global::ProtoBuf.BclHelpers.ReadNetObject(null, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType));
-					} while (source.TryReadFieldHeader(fieldNumber80));
-					obj.values = list79.ToArray();
+						list100.Add((object)global::ProtoBuf.BclHelpers.ReadNetObject(null, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType));
+					} while (source.TryReadFieldHeader(fieldNumber101));
+					obj.values = list100.ToArray();
 					continue;
 				}
 				default:
@@ -917,23 +1043,23 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.CurrencyShop.CoinPackageDictionaryMessage), ((object)obj).GetType());
 			}
-			int[] v81 = obj.keys;
-			if (v81 != null)
+			int[] v102 = obj.keys;
+			if (v102 != null)
 			{
-				foreach (int e82 in v81)
+				foreach (int e103 in v102)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-					global::ProtoBuf.ProtoWriter.WriteInt32(e82, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(e103, dest);
 				}
 			}
-			object[] v83 = obj.values;
-			if (v83 != null)
+			object[] v104 = obj.values;
+			if (v104 != null)
 			{
-				foreach (object e84 in v83)
+				foreach (object e105 in v104)
 				{
-					if (e84 == null) continue;
+					if (e105 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.BclHelpers.WriteNetObject(e84, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.BclHelpers.WriteNetObject(e105, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
 				}
 			}
 		}
@@ -952,36 +1078,36 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::System.Collections.Generic.List<int> list85 = new global::System.Collections.Generic.List<int>();
+					global::System.Collections.Generic.List<int> list106 = new global::System.Collections.Generic.List<int>();
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
-						global::ProtoBuf.SubItemToken token86 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::ProtoBuf.SubItemToken token107 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
-							list85.Add(source.ReadInt32());
+							list106.Add(source.ReadInt32());
 						}
-						global::ProtoBuf.ProtoReader.EndSubItem(token86, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token107, source);
 					}
 					else
 					{
-						int fieldNumber87 = source.FieldNumber;
+						int fieldNumber108 = source.FieldNumber;
 						do
 						{
-							list85.Add(source.ReadInt32());
-						} while (source.TryReadFieldHeader(fieldNumber87));
+							list106.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber108));
 					}
-					obj.keys = list85.ToArray();
+					obj.keys = list106.ToArray();
 					continue;
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<object> list88 = new global::System.Collections.Generic.List<object>();
-					int fieldNumber89 = source.FieldNumber;
+					global::System.Collections.Generic.List<object> list109 = new global::System.Collections.Generic.List<object>();
+					int fieldNumber110 = source.FieldNumber;
 					do
 					{
-						list88.Add((object)global::ProtoBuf.BclHelpers.ReadNetObject(null, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType));
-					} while (source.TryReadFieldHeader(fieldNumber89));
-					obj.values = list88.ToArray();
+						list109.Add((object)global::ProtoBuf.BclHelpers.ReadNetObject(null, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType));
+					} while (source.TryReadFieldHeader(fieldNumber110));
+					obj.values = list109.ToArray();
 					continue;
 				}
 				default:
@@ -1006,23 +1132,23 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Crafting.CraftDictionaryMessage), ((object)obj).GetType());
 			}
-			int[] v90 = obj.keys;
-			if (v90 != null)
+			int[] v111 = obj.keys;
+			if (v111 != null)
 			{
-				foreach (int e91 in v90)
+				foreach (int e112 in v111)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-					global::ProtoBuf.ProtoWriter.WriteInt32(e91, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(e112, dest);
 				}
 			}
-			object[] v92 = obj.values;
-			if (v92 != null)
+			object[] v113 = obj.values;
+			if (v113 != null)
 			{
-				foreach (object e93 in v92)
+				foreach (object e114 in v113)
 				{
-					if (e93 == null) continue;
+					if (e114 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.BclHelpers.WriteNetObject(e93, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.BclHelpers.WriteNetObject(e114, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
 				}
 			}
 		}
@@ -1041,36 +1167,36 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::System.Collections.Generic.List<int> list94 = new global::System.Collections.Generic.List<int>();
+					global::System.Collections.Generic.List<int> list115 = new global::System.Collections.Generic.List<int>();
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
-						global::ProtoBuf.SubItemToken token95 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::ProtoBuf.SubItemToken token116 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
-							list94.Add(source.ReadInt32());
+							list115.Add(source.ReadInt32());
 						}
-						global::ProtoBuf.ProtoReader.EndSubItem(token95, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token116, source);
 					}
 					else
 					{
-						int fieldNumber96 = source.FieldNumber;
+						int fieldNumber117 = source.FieldNumber;
 						do
 						{
-							list94.Add(source.ReadInt32());
-						} while (source.TryReadFieldHeader(fieldNumber96));
+							list115.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber117));
 					}
-					obj.keys = list94.ToArray();
+					obj.keys = list115.ToArray();
 					continue;
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<object> list97 = new global::System.Collections.Generic.List<object>();
-					int fieldNumber98 = source.FieldNumber;
+					global::System.Collections.Generic.List<object> list118 = new global::System.Collections.Generic.List<object>();
+					int fieldNumber119 = source.FieldNumber;
 					do
 					{
-						list97.Add((object)global::ProtoBuf.BclHelpers.ReadNetObject(null, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType));
-					} while (source.TryReadFieldHeader(fieldNumber98));
-					obj.values = list97.ToArray();
+						list118.Add((object)global::ProtoBuf.BclHelpers.ReadNetObject(null, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType));
+					} while (source.TryReadFieldHeader(fieldNumber119));
+					obj.values = list118.ToArray();
 					continue;
 				}
 				default:
@@ -1090,9 +1216,31 @@ namespace Belsavel.Core.Protobuf
 		// Key 24: Belsavel.EndGameBundles.EndGameBundleDictionaryMessage.
 		private static void Write(global::Belsavel.EndGameBundles.EndGameBundleDictionaryMessage obj, global::ProtoBuf.ProtoWriter dest)
 		{
+			obj.BeforeProtbufSerialize();
 			if (((object)obj).GetType() != typeof(global::Belsavel.EndGameBundles.EndGameBundleDictionaryMessage))
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.EndGameBundles.EndGameBundleDictionaryMessage), ((object)obj).GetType());
+			}
+			int[] v120 = obj.keys;
+			if (v120 != null)
+			{
+				foreach (int e121 in v120)
+				{
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(e121, dest);
+				}
+			}
+			global::Belsavel.EndGameBundles.EndGameBundleInfoMessage[] v122 = obj.values;
+			if (v122 != null)
+			{
+				foreach (global::Belsavel.EndGameBundles.EndGameBundleInfoMessage e123 in v122)
+				{
+					if (e123 == null) continue;
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
+					global::ProtoBuf.SubItemToken token124 = global::ProtoBuf.ProtoWriter.StartSubItem(e123, dest);
+					Write(e123, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token124, dest);
+				}
 			}
 		}
 
@@ -1108,6 +1256,43 @@ namespace Belsavel.Core.Protobuf
 				}
 				switch (num)
 				{
+				case 1:
+				{
+					global::System.Collections.Generic.List<int> list125 = new global::System.Collections.Generic.List<int>();
+					if (source.WireType == global::ProtoBuf.WireType.String)
+					{
+						global::ProtoBuf.SubItemToken token126 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
+						{
+							list125.Add(source.ReadInt32());
+						}
+						global::ProtoBuf.ProtoReader.EndSubItem(token126, source);
+					}
+					else
+					{
+						int fieldNumber127 = source.FieldNumber;
+						do
+						{
+							list125.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber127));
+					}
+					obj.keys = list125.ToArray();
+					continue;
+				}
+				case 2:
+				{
+					global::System.Collections.Generic.List<global::Belsavel.EndGameBundles.EndGameBundleInfoMessage> list128 = new global::System.Collections.Generic.List<global::Belsavel.EndGameBundles.EndGameBundleInfoMessage>();
+					int fieldNumber129 = source.FieldNumber;
+					do
+					{
+						global::ProtoBuf.SubItemToken token130 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.EndGameBundles.EndGameBundleInfoMessage item130 = Read((global::Belsavel.EndGameBundles.EndGameBundleInfoMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token130, source);
+						list128.Add(item130);
+					} while (source.TryReadFieldHeader(fieldNumber129));
+					obj.values = list128.ToArray();
+					continue;
+				}
 				default:
 					source.SkipField();
 					continue;
@@ -1118,6 +1303,7 @@ namespace Belsavel.Core.Protobuf
 				obj = new global::Belsavel.EndGameBundles.EndGameBundleDictionaryMessage();
 				global::ProtoBuf.ProtoReader.NoteObject(obj, source);
 			}
+			obj.AfterProtobufDeserialize();
 			return obj;
 		}
 
@@ -1129,23 +1315,23 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Items.EntityDictionaryMessage), ((object)obj).GetType());
 			}
-			int[] v99 = obj.keys;
-			if (v99 != null)
+			int[] v131 = obj.keys;
+			if (v131 != null)
 			{
-				foreach (int e100 in v99)
+				foreach (int e132 in v131)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-					global::ProtoBuf.ProtoWriter.WriteInt32(e100, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(e132, dest);
 				}
 			}
-			object[] v101 = obj.values;
-			if (v101 != null)
+			object[] v133 = obj.values;
+			if (v133 != null)
 			{
-				foreach (object e102 in v101)
+				foreach (object e134 in v133)
 				{
-					if (e102 == null) continue;
+					if (e134 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.BclHelpers.WriteNetObject(e102, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.BclHelpers.WriteNetObject(e134, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
 				}
 			}
 		}
@@ -1164,36 +1350,36 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::System.Collections.Generic.List<int> list103 = new global::System.Collections.Generic.List<int>();
+					global::System.Collections.Generic.List<int> list135 = new global::System.Collections.Generic.List<int>();
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
-						global::ProtoBuf.SubItemToken token104 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::ProtoBuf.SubItemToken token136 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
-							list103.Add(source.ReadInt32());
+							list135.Add(source.ReadInt32());
 						}
-						global::ProtoBuf.ProtoReader.EndSubItem(token104, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token136, source);
 					}
 					else
 					{
-						int fieldNumber105 = source.FieldNumber;
+						int fieldNumber137 = source.FieldNumber;
 						do
 						{
-							list103.Add(source.ReadInt32());
-						} while (source.TryReadFieldHeader(fieldNumber105));
+							list135.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber137));
 					}
-					obj.keys = list103.ToArray();
+					obj.keys = list135.ToArray();
 					continue;
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<object> list106 = new global::System.Collections.Generic.List<object>();
-					int fieldNumber107 = source.FieldNumber;
+					global::System.Collections.Generic.List<object> list138 = new global::System.Collections.Generic.List<object>();
+					int fieldNumber139 = source.FieldNumber;
 					do
 					{
-						list106.Add((object)global::ProtoBuf.BclHelpers.ReadNetObject(null, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType));
-					} while (source.TryReadFieldHeader(fieldNumber107));
-					obj.values = list106.ToArray();
+						list138.Add((object)global::ProtoBuf.BclHelpers.ReadNetObject(null, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType));
+					} while (source.TryReadFieldHeader(fieldNumber139));
+					obj.values = list138.ToArray();
 					continue;
 				}
 				default:
@@ -1217,12 +1403,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Social.AppRequestHistoryMessage), ((object)obj).GetType());
 			}
-			int v108 = obj.numOfRequests;
+			long v140 = obj.latestTimestamp;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v108, dest);
-			long v109 = obj.latestTimestamp;
+			global::ProtoBuf.ProtoWriter.WriteInt64(v140, dest);
+			int v141 = obj.numOfRequests;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v109, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v141, dest);
 		}
 
 		private static global::Belsavel.Social.AppRequestHistoryMessage Read(global::Belsavel.Social.AppRequestHistoryMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1239,12 +1425,12 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.numOfRequests = source.ReadInt32();
+					obj.latestTimestamp = source.ReadInt64();
 					continue;
 				}
 				case 2:
 				{
-					obj.latestTimestamp = source.ReadInt64();
+					obj.numOfRequests = source.ReadInt32();
 					continue;
 				}
 				default:
@@ -1301,17 +1487,21 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Social.AppRequestInfoMessage), ((object)obj).GetType());
 			}
-			object v110 = obj.history;
-			if (v110 != null)
+			global::Belsavel.Social.AppRequestLimitMessage v142 = obj.limits;
+			if (v142 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v110, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token143 = global::ProtoBuf.ProtoWriter.StartSubItem(v142, dest);
+				Write(v142, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token143, dest);
 			}
-			object v111 = obj.limits;
-			if (v111 != null)
+			global::Belsavel.Social.AppRequestHistoryMessage v144 = obj.history;
+			if (v144 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v111, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token145 = global::ProtoBuf.ProtoWriter.StartSubItem(v144, dest);
+				Write(v144, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token145, dest);
 			}
 		}
 
@@ -1329,12 +1519,18 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.history = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.history, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token146 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Social.AppRequestLimitMessage item146 = Read(obj.limits, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token146, source);
+					obj.limits = item146;
 					continue;
 				}
 				case 2:
 				{
-					obj.limits = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.limits, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token147 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Social.AppRequestHistoryMessage item147 = Read(obj.history, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token147, source);
+					obj.history = item147;
 					continue;
 				}
 				default:
@@ -1357,18 +1553,15 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Social.AppRequestLimitMessage), ((object)obj).GetType());
 			}
-			int v112 = obj.cooldown;
+			int v148 = obj.maxLimit;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v112, dest);
-			int v113 = obj.timeFrame;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v148, dest);
+			int v149 = obj.timeFrame;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v113, dest);
-			object v114 = obj.maxLimit;
-			if (v114 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v114, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
+			global::ProtoBuf.ProtoWriter.WriteInt32(v149, dest);
+			int v150 = obj.cooldown;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v150, dest);
 		}
 
 		private static global::Belsavel.Social.AppRequestLimitMessage Read(global::Belsavel.Social.AppRequestLimitMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1385,7 +1578,7 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.cooldown = source.ReadInt32();
+					obj.maxLimit = source.ReadInt32();
 					continue;
 				}
 				case 2:
@@ -1395,7 +1588,7 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 3:
 				{
-					obj.maxLimit = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.maxLimit, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.cooldown = source.ReadInt32();
 					continue;
 				}
 				default:
@@ -1418,29 +1611,37 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Social.AppRequestUserInfoMessage), ((object)obj).GetType());
 			}
-			object v115 = obj.askForHelpSendInfo;
-			if (v115 != null)
+			global::Belsavel.Social.AppRequestInfoMessage v151 = obj.giftSendInfo;
+			if (v151 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v115, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token152 = global::ProtoBuf.ProtoWriter.StartSubItem(v151, dest);
+				Write(v151, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token152, dest);
 			}
-			object v116 = obj.askForHelpAcceptInfo;
-			if (v116 != null)
+			global::Belsavel.Social.AppRequestInfoMessage v153 = obj.giftAcceptInfo;
+			if (v153 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v116, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token154 = global::ProtoBuf.ProtoWriter.StartSubItem(v153, dest);
+				Write(v153, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token154, dest);
 			}
-			object v117 = obj.giftAcceptInfo;
-			if (v117 != null)
+			global::Belsavel.Social.AppRequestInfoMessage v155 = obj.askForHelpAcceptInfo;
+			if (v155 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v117, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token156 = global::ProtoBuf.ProtoWriter.StartSubItem(v155, dest);
+				Write(v155, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token156, dest);
 			}
-			object v118 = obj.giftSendInfo;
-			if (v118 != null)
+			global::Belsavel.Social.AppRequestInfoMessage v157 = obj.askForHelpSendInfo;
+			if (v157 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v118, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token158 = global::ProtoBuf.ProtoWriter.StartSubItem(v157, dest);
+				Write(v157, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token158, dest);
 			}
 		}
 
@@ -1458,22 +1659,34 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.askForHelpSendInfo = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.askForHelpSendInfo, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token159 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Social.AppRequestInfoMessage item159 = Read(obj.giftSendInfo, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token159, source);
+					obj.giftSendInfo = item159;
 					continue;
 				}
 				case 2:
 				{
-					obj.askForHelpAcceptInfo = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.askForHelpAcceptInfo, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token160 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Social.AppRequestInfoMessage item160 = Read(obj.giftAcceptInfo, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token160, source);
+					obj.giftAcceptInfo = item160;
 					continue;
 				}
 				case 3:
 				{
-					obj.giftAcceptInfo = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.giftAcceptInfo, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token161 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Social.AppRequestInfoMessage item161 = Read(obj.askForHelpAcceptInfo, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token161, source);
+					obj.askForHelpAcceptInfo = item161;
 					continue;
 				}
 				case 4:
 				{
-					obj.giftSendInfo = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.giftSendInfo, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token162 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Social.AppRequestInfoMessage item162 = Read(obj.askForHelpSendInfo, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token162, source);
+					obj.askForHelpSendInfo = item162;
 					continue;
 				}
 				default:
@@ -1496,11 +1709,13 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.AppVersionsMessage), ((object)obj).GetType());
 			}
-			object v119 = obj.featureSupport;
-			if (v119 != null)
+			global::Belsavel.Core.Protobuf.StringToBoolDictionaryMessage v163 = obj.featureSupport;
+			if (v163 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v119, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token164 = global::ProtoBuf.ProtoWriter.StartSubItem(v163, dest);
+				Write(v163, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token164, dest);
 			}
 		}
 
@@ -1518,7 +1733,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.featureSupport = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.featureSupport, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token165 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.StringToBoolDictionaryMessage item165 = Read(obj.featureSupport, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token165, source);
+					obj.featureSupport = item165;
 					continue;
 				}
 				default:
@@ -1541,18 +1759,15 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.AssetLODDeviceTierCacheMessage), ((object)obj).GetType());
 			}
-			bool? v120 = obj.useLodAssets;
-			if (v120 != null)
+			string v166 = obj.deviceTierIdentifier;
+			if (v166 != null)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteBoolean(v120.Value, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v166, dest);
 			}
-			string v121 = obj.deviceTierIdentifier;
-			if (v121 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v121, dest);
-			}
+			bool v167 = obj.useLodAssets;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(v167, dest);
 		}
 
 		private static global::Belsavel.Core.AssetLODDeviceTierCacheMessage Read(global::Belsavel.Core.AssetLODDeviceTierCacheMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1569,12 +1784,12 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.useLodAssets = source.ReadBoolean();
+					obj.deviceTierIdentifier = source.ReadString();
 					continue;
 				}
 				case 2:
 				{
-					obj.deviceTierIdentifier = source.ReadString();
+					obj.useLodAssets = source.ReadBoolean();
 					continue;
 				}
 				default:
@@ -1597,41 +1812,41 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.AssetMetaInfoMessage), ((object)obj).GetType());
 			}
-			object v122 = obj.md5;
-			if (v122 != null)
+			string v168 = obj.assetName;
+			if (v168 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v122, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.ProtoWriter.WriteString(v168, dest);
 			}
-			object v123 = obj.contentVersion;
-			if (v123 != null)
+			string v169 = obj.assetPath;
+			if (v169 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v123, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.ProtoWriter.WriteString(v169, dest);
 			}
-			object v124 = obj.bundleLocation;
-			if (v124 != null)
+			string v170 = obj.bundleName;
+			if (v170 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v124, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.ProtoWriter.WriteString(v170, dest);
 			}
-			object v125 = obj.bundleName;
-			if (v125 != null)
+			string v171 = obj.bundleLocation;
+			if (v171 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v125, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.ProtoWriter.WriteString(v171, dest);
 			}
-			object v126 = obj.assetPath;
-			if (v126 != null)
+			global::System.Version v172 = obj.contentVersion;
+			if (v172 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v126, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.ProtoWriter.WriteString(v172.ToString(), dest);
 			}
-			object v127 = obj.assetName;
-			if (v127 != null)
+			byte[] v173 = obj.md5;
+			if (v173 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v127, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.ProtoWriter.WriteBytes(v173, dest);
 			}
 		}
 
@@ -1649,32 +1864,32 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.md5 = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.md5, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.assetName = source.ReadString();
 					continue;
 				}
 				case 2:
 				{
-					obj.contentVersion = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.contentVersion, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.assetPath = source.ReadString();
 					continue;
 				}
 				case 3:
 				{
-					obj.bundleLocation = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.bundleLocation, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.bundleName = source.ReadString();
 					continue;
 				}
 				case 4:
 				{
-					obj.bundleName = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.bundleName, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.bundleLocation = source.ReadString();
 					continue;
 				}
 				case 5:
 				{
-					obj.assetPath = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.assetPath, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.contentVersion = global::System.Version.Parse(source.ReadString());
 					continue;
 				}
 				case 6:
 				{
-					obj.assetName = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.assetName, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.md5 = global::ProtoBuf.ProtoReader.AppendBytes(null, source);
 					continue;
 				}
 				default:
@@ -1697,43 +1912,43 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.GlobalCraftQueue.GlobalCraftQueueMessage), ((object)obj).GetType());
 			}
-			int v128 = obj.id;
+			int v174 = obj.id;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v128, dest);
-			string v129 = obj.name;
-			if (v129 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v174, dest);
+			string v175 = obj.name;
+			if (v175 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v129, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v175, dest);
 			}
-			int v130 = obj.category;
+			int v176 = obj.category;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v130, dest);
-			int v131 = obj.subcategory;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v176, dest);
+			int v177 = obj.subcategory;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v131, dest);
-			int[] v132 = obj.crafts;
-			if (v132 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v177, dest);
+			int[] v178 = obj.crafts;
+			if (v178 != null)
 			{
-				foreach (int e133 in v132)
+				foreach (int e179 in v178)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-					global::ProtoBuf.ProtoWriter.WriteInt32(e133, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(e179, dest);
 				}
 			}
-			int v134 = obj.maxQueueSlots;
+			int v180 = obj.maxQueueSlots;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v134, dest);
-			int v135 = obj.initialQueueSlots;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v180, dest);
+			int v181 = obj.initialQueueSlots;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v135, dest);
-			global::Belsavel.Currency.CostMessage v136 = obj.queueSlotUnlockCost;
-			if (v136 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v181, dest);
+			global::Belsavel.Currency.CostMessage v182 = obj.queueSlotUnlockCost;
+			if (v182 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token137 = global::ProtoBuf.ProtoWriter.StartSubItem(v136, dest);
-				Write(v136, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token137, dest);
+				global::ProtoBuf.SubItemToken token183 = global::ProtoBuf.ProtoWriter.StartSubItem(v182, dest);
+				Write(v182, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token183, dest);
 			}
 		}
 
@@ -1771,25 +1986,25 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 5:
 				{
-					global::System.Collections.Generic.List<int> list138 = new global::System.Collections.Generic.List<int>();
+					global::System.Collections.Generic.List<int> list184 = new global::System.Collections.Generic.List<int>();
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
-						global::ProtoBuf.SubItemToken token139 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::ProtoBuf.SubItemToken token185 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
-							list138.Add(source.ReadInt32());
+							list184.Add(source.ReadInt32());
 						}
-						global::ProtoBuf.ProtoReader.EndSubItem(token139, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token185, source);
 					}
 					else
 					{
-						int fieldNumber140 = source.FieldNumber;
+						int fieldNumber186 = source.FieldNumber;
 						do
 						{
-							list138.Add(source.ReadInt32());
-						} while (source.TryReadFieldHeader(fieldNumber140));
+							list184.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber186));
 					}
-					obj.crafts = list138.ToArray();
+					obj.crafts = list184.ToArray();
 					continue;
 				}
 				case 6:
@@ -1804,10 +2019,10 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 8:
 				{
-					global::ProtoBuf.SubItemToken token141 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Currency.CostMessage item141 = Read(obj.queueSlotUnlockCost, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token141, source);
-					obj.queueSlotUnlockCost = item141;
+					global::ProtoBuf.SubItemToken token187 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Currency.CostMessage item187 = Read(obj.queueSlotUnlockCost, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token187, source);
+					obj.queueSlotUnlockCost = item187;
 					continue;
 				}
 				default:
@@ -1830,17 +2045,16 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.GlobalEventClientLevelBeatenCountMessage), ((object)obj).GetType());
 			}
-			object v142 = obj.levelBeatenCountDictionary;
-			if (v142 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v142, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v143 = obj.promotionEventId;
-			if (v143 != null)
+			int v188 = obj.promotionEventId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v188, dest);
+			global::Belsavel.Core.Protobuf.IntToIntDictionaryMessage v189 = obj.levelBeatenCountDictionary;
+			if (v189 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v143, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token190 = global::ProtoBuf.ProtoWriter.StartSubItem(v189, dest);
+				Write(v189, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token190, dest);
 			}
 		}
 
@@ -1858,12 +2072,15 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.levelBeatenCountDictionary = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.levelBeatenCountDictionary, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.promotionEventId = source.ReadInt32();
 					continue;
 				}
 				case 2:
 				{
-					obj.promotionEventId = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.promotionEventId, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token191 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToIntDictionaryMessage item191 = Read(obj.levelBeatenCountDictionary, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token191, source);
+					obj.levelBeatenCountDictionary = item191;
 					continue;
 				}
 				default:
@@ -1886,6 +2103,14 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventGetLeaderboardMessage), ((object)obj).GetType());
 			}
+			global::Belsavel.Core.API.RequestMessage v192 = obj.RequestMessage;
+			if (v192 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token193 = global::ProtoBuf.ProtoWriter.StartSubItem(v192, dest);
+				Write(v192, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token193, dest);
+			}
 		}
 
 		private static global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventGetLeaderboardMessage Read(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventGetLeaderboardMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1900,6 +2125,14 @@ namespace Belsavel.Core.Protobuf
 				}
 				switch (num)
 				{
+				case 1:
+				{
+					global::ProtoBuf.SubItemToken token194 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.API.RequestMessage item194 = Read(obj.RequestMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token194, source);
+					obj.RequestMessage = item194;
+					continue;
+				}
 				default:
 					source.SkipField();
 					continue;
@@ -1920,17 +2153,21 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardMessage), ((object)obj).GetType());
 			}
-			object v144 = obj.teamList;
-			if (v144 != null)
+			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardUserListMessage v195 = obj.userList;
+			if (v195 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v144, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token196 = global::ProtoBuf.ProtoWriter.StartSubItem(v195, dest);
+				Write(v195, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token196, dest);
 			}
-			object v145 = obj.userList;
-			if (v145 != null)
+			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardTeamListMessage v197 = obj.teamList;
+			if (v197 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v145, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token198 = global::ProtoBuf.ProtoWriter.StartSubItem(v197, dest);
+				Write(v197, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token198, dest);
 			}
 		}
 
@@ -1948,12 +2185,18 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.teamList = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.teamList, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token199 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardUserListMessage item199 = Read(obj.userList, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token199, source);
+					obj.userList = item199;
 					continue;
 				}
 				case 2:
 				{
-					obj.userList = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.userList, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token200 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardTeamListMessage item200 = Read(obj.teamList, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token200, source);
+					obj.teamList = item200;
 					continue;
 				}
 				default:

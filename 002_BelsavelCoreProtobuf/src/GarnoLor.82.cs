@@ -14,35 +14,31 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardTeamMessage), ((object)obj).GetType());
 			}
-			object v146 = obj.points;
-			if (v146 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v146, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v147 = obj.teamColor;
-			if (v147 != null)
+			int v201 = obj.teamId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v201, dest);
+			string v202 = obj.name;
+			if (v202 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v147, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.ProtoWriter.WriteString(v202, dest);
 			}
-			object v148 = obj.name;
-			if (v148 != null)
+			string v203 = obj.teamColor;
+			if (v203 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v148, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.ProtoWriter.WriteString(v203, dest);
 			}
-			object v149 = obj.teamId;
-			if (v149 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v149, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v150 = obj.ticker;
-			if (v150 != null)
+			long v204 = obj.points;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v204, dest);
+			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardUserListMessage v205 = obj.ticker;
+			if (v205 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v150, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token206 = global::ProtoBuf.ProtoWriter.StartSubItem(v205, dest);
+				Write(v205, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token206, dest);
 			}
 		}
 
@@ -60,27 +56,30 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.points = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.points, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.teamId = source.ReadInt32();
 					continue;
 				}
 				case 2:
 				{
-					obj.teamColor = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.teamColor, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.name = source.ReadString();
 					continue;
 				}
 				case 3:
 				{
-					obj.name = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.name, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.teamColor = source.ReadString();
 					continue;
 				}
 				case 4:
 				{
-					obj.teamId = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.teamId, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.points = source.ReadInt64();
 					continue;
 				}
 				case 5:
 				{
-					obj.ticker = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.ticker, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token207 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardUserListMessage item207 = Read(obj.ticker, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token207, source);
+					obj.ticker = item207;
 					continue;
 				}
 				default:
@@ -103,17 +102,17 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardUserMessage), ((object)obj).GetType());
 			}
-			long v151 = obj.points;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v151, dest);
-			global::Belsavel.Social.ForeignUserInfoMessage v152 = obj.userInfo;
-			if (v152 != null)
+			global::Belsavel.Social.ForeignUserInfoMessage v208 = obj.userInfo;
+			if (v208 != null)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token153 = global::ProtoBuf.ProtoWriter.StartSubItem(v152, dest);
-				Write(v152, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token153, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token209 = global::ProtoBuf.ProtoWriter.StartSubItem(v208, dest);
+				Write(v208, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token209, dest);
 			}
+			long v210 = obj.points;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v210, dest);
 		}
 
 		private static global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardUserMessage Read(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardUserMessage obj, global::ProtoBuf.ProtoReader source)
@@ -130,15 +129,15 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.points = source.ReadInt64();
+					global::ProtoBuf.SubItemToken token211 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Social.ForeignUserInfoMessage item211 = Read(obj.userInfo, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token211, source);
+					obj.userInfo = item211;
 					continue;
 				}
 				case 2:
 				{
-					global::ProtoBuf.SubItemToken token154 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Social.ForeignUserInfoMessage item154 = Read(obj.userInfo, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token154, source);
-					obj.userInfo = item154;
+					obj.points = source.ReadInt64();
 					continue;
 				}
 				default:
@@ -161,17 +160,17 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventMessage), ((object)obj).GetType());
 			}
-			object v155 = obj.pointMultiplierTiers;
-			if (v155 != null)
+			int v212 = obj.globalEventType;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v212, dest);
+			int[] v213 = obj.pointMultiplierTiers;
+			if (v213 != null)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v155, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v156 = obj.globalEventType;
-			if (v156 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v156, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				foreach (int e214 in v213)
+				{
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(e214, dest);
+				}
 			}
 		}
 
@@ -189,12 +188,30 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.pointMultiplierTiers = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.pointMultiplierTiers, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.globalEventType = source.ReadInt32();
 					continue;
 				}
 				case 2:
 				{
-					obj.globalEventType = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.globalEventType, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::System.Collections.Generic.List<int> list215 = new global::System.Collections.Generic.List<int>();
+					if (source.WireType == global::ProtoBuf.WireType.String)
+					{
+						global::ProtoBuf.SubItemToken token216 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
+						{
+							list215.Add(source.ReadInt32());
+						}
+						global::ProtoBuf.ProtoReader.EndSubItem(token216, source);
+					}
+					else
+					{
+						int fieldNumber217 = source.FieldNumber;
+						do
+						{
+							list215.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber217));
+					}
+					obj.pointMultiplierTiers = list215.ToArray();
 					continue;
 				}
 				default:
@@ -217,48 +234,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventProgressMessage), ((object)obj).GetType());
 			}
-			object v157 = obj.rank;
-			if (v157 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v157, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v158 = obj.communityPoints;
-			if (v158 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v158, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v159 = obj.rewardedPoints;
-			if (v159 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v159, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v160 = obj.points;
-			if (v160 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v160, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v161 = obj.teamId;
-			if (v161 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v161, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v162 = obj.bracketId;
-			if (v162 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v162, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v163 = obj.promotionEventId;
-			if (v163 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v163, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
+			int v218 = obj.promotionEventId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v218, dest);
+			int v219 = obj.bracketId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v219, dest);
+			int v220 = obj.teamId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v220, dest);
+			long v221 = obj.points;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v221, dest);
+			long v222 = obj.rewardedPoints;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v222, dest);
+			long v223 = obj.communityPoints;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v223, dest);
+			int v224 = obj.rank;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v224, dest);
 		}
 
 		private static global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventProgressMessage Read(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventProgressMessage obj, global::ProtoBuf.ProtoReader source)
@@ -275,37 +271,37 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.rank = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.rank, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.promotionEventId = source.ReadInt32();
 					continue;
 				}
 				case 2:
 				{
-					obj.communityPoints = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.communityPoints, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.bracketId = source.ReadInt32();
 					continue;
 				}
 				case 3:
 				{
-					obj.rewardedPoints = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.rewardedPoints, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.teamId = source.ReadInt32();
 					continue;
 				}
 				case 4:
 				{
-					obj.points = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.points, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.points = source.ReadInt64();
 					continue;
 				}
 				case 5:
 				{
-					obj.teamId = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.teamId, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.rewardedPoints = source.ReadInt64();
 					continue;
 				}
 				case 6:
 				{
-					obj.bracketId = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.bracketId, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.communityPoints = source.ReadInt64();
 					continue;
 				}
 				case 7:
 				{
-					obj.promotionEventId = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.promotionEventId, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.rank = source.ReadInt32();
 					continue;
 				}
 				default:
@@ -328,23 +324,29 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardsMessage), ((object)obj).GetType());
 			}
-			object v164 = obj.teamLeaderboardRewards;
-			if (v164 != null)
+			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierDictionaryMessage v225 = obj.thresholdRewards;
+			if (v225 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v164, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token226 = global::ProtoBuf.ProtoWriter.StartSubItem(v225, dest);
+				Write(v225, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token226, dest);
 			}
-			object v165 = obj.leaderboardRewards;
-			if (v165 != null)
+			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierDictionaryMessage v227 = obj.leaderboardRewards;
+			if (v227 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v165, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token228 = global::ProtoBuf.ProtoWriter.StartSubItem(v227, dest);
+				Write(v227, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token228, dest);
 			}
-			object v166 = obj.thresholdRewards;
-			if (v166 != null)
+			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierDictionaryMessage v229 = obj.teamLeaderboardRewards;
+			if (v229 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v166, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token230 = global::ProtoBuf.ProtoWriter.StartSubItem(v229, dest);
+				Write(v229, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token230, dest);
 			}
 		}
 
@@ -362,17 +364,26 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.teamLeaderboardRewards = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.teamLeaderboardRewards, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token231 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierDictionaryMessage item231 = Read(obj.thresholdRewards, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token231, source);
+					obj.thresholdRewards = item231;
 					continue;
 				}
 				case 2:
 				{
-					obj.leaderboardRewards = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.leaderboardRewards, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token232 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierDictionaryMessage item232 = Read(obj.leaderboardRewards, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token232, source);
+					obj.leaderboardRewards = item232;
 					continue;
 				}
 				case 3:
 				{
-					obj.thresholdRewards = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.thresholdRewards, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token233 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierDictionaryMessage item233 = Read(obj.teamLeaderboardRewards, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token233, source);
+					obj.teamLeaderboardRewards = item233;
 					continue;
 				}
 				default:
@@ -395,23 +406,29 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardsV2Message), ((object)obj).GetType());
 			}
-			object v167 = obj.teamLeaderboardRewards;
-			if (v167 != null)
+			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierV2DictionaryMessage v234 = obj.thresholdRewards;
+			if (v234 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v167, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token235 = global::ProtoBuf.ProtoWriter.StartSubItem(v234, dest);
+				Write(v234, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token235, dest);
 			}
-			object v168 = obj.leaderboardRewards;
-			if (v168 != null)
+			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierV2DictionaryMessage v236 = obj.leaderboardRewards;
+			if (v236 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v168, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token237 = global::ProtoBuf.ProtoWriter.StartSubItem(v236, dest);
+				Write(v236, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token237, dest);
 			}
-			object v169 = obj.thresholdRewards;
-			if (v169 != null)
+			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierV2DictionaryMessage v238 = obj.teamLeaderboardRewards;
+			if (v238 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v169, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token239 = global::ProtoBuf.ProtoWriter.StartSubItem(v238, dest);
+				Write(v238, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token239, dest);
 			}
 		}
 
@@ -429,17 +446,26 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.teamLeaderboardRewards = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.teamLeaderboardRewards, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token240 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierV2DictionaryMessage item240 = Read(obj.thresholdRewards, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token240, source);
+					obj.thresholdRewards = item240;
 					continue;
 				}
 				case 2:
 				{
-					obj.leaderboardRewards = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.leaderboardRewards, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token241 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierV2DictionaryMessage item241 = Read(obj.leaderboardRewards, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token241, source);
+					obj.leaderboardRewards = item241;
 					continue;
 				}
 				case 3:
 				{
-					obj.thresholdRewards = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.thresholdRewards, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token242 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierV2DictionaryMessage item242 = Read(obj.teamLeaderboardRewards, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token242, source);
+					obj.teamLeaderboardRewards = item242;
 					continue;
 				}
 				default:
@@ -462,31 +488,31 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Shop.GooglePlayTransactionMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.API.RequestMessage v170 = obj.RequestMessage;
-			if (v170 != null)
+			global::Belsavel.Core.API.RequestMessage v243 = obj.RequestMessage;
+			if (v243 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token171 = global::ProtoBuf.ProtoWriter.StartSubItem(v170, dest);
-				Write(v170, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token171, dest);
+				global::ProtoBuf.SubItemToken token244 = global::ProtoBuf.ProtoWriter.StartSubItem(v243, dest);
+				Write(v243, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token244, dest);
 			}
-			string v172 = obj.id;
-			if (v172 != null)
+			string v245 = obj.id;
+			if (v245 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v172, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v245, dest);
 			}
-			string v173 = obj.data;
-			if (v173 != null)
+			string v246 = obj.data;
+			if (v246 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v173, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v246, dest);
 			}
-			string v174 = obj.signature;
-			if (v174 != null)
+			string v247 = obj.signature;
+			if (v247 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v174, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v247, dest);
 			}
 		}
 
@@ -504,10 +530,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token175 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.API.RequestMessage item175 = Read(obj.RequestMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token175, source);
-					obj.RequestMessage = item175;
+					global::ProtoBuf.SubItemToken token248 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.API.RequestMessage item248 = Read(obj.RequestMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token248, source);
+					obj.RequestMessage = item248;
 					continue;
 				}
 				case 2:
@@ -545,31 +571,31 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Payouts.PayoutMessage), ((object)obj).GetType());
 			}
-			int v176 = obj.payoutId;
+			int v249 = obj.payoutId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v176, dest);
-			int v177 = obj.weight;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v249, dest);
+			int v250 = obj.weight;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v177, dest);
-			global::Belsavel.Rewards.RewardGroupMessage v178 = obj.rewardGroupMessage;
-			if (v178 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v250, dest);
+			global::Belsavel.Rewards.RewardGroupMessage v251 = obj.rewardGroupMessage;
+			if (v251 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token179 = global::ProtoBuf.ProtoWriter.StartSubItem(v178, dest);
-				Write(v178, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token179, dest);
+				global::ProtoBuf.SubItemToken token252 = global::ProtoBuf.ProtoWriter.StartSubItem(v251, dest);
+				Write(v251, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token252, dest);
 			}
-			string v180 = obj.displayImage;
-			if (v180 != null)
+			string v253 = obj.displayImage;
+			if (v253 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v180, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v253, dest);
 			}
-			string v181 = obj.displayTextStringKey;
-			if (v181 != null)
+			string v254 = obj.displayTextStringKey;
+			if (v254 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v181, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v254, dest);
 			}
 		}
 
@@ -597,10 +623,10 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 3:
 				{
-					global::ProtoBuf.SubItemToken token182 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Rewards.RewardGroupMessage item182 = Read(obj.rewardGroupMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token182, source);
-					obj.rewardGroupMessage = item182;
+					global::ProtoBuf.SubItemToken token255 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Rewards.RewardGroupMessage item255 = Read(obj.rewardGroupMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token255, source);
+					obj.rewardGroupMessage = item255;
 					continue;
 				}
 				case 4:
@@ -633,19 +659,19 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Payouts.PayoutPoolMessage), ((object)obj).GetType());
 			}
-			int v183 = obj.poolId;
+			int v256 = obj.poolId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v183, dest);
-			global::Belsavel.Payouts.PayoutMessage[] v184 = obj.payoutMessages;
-			if (v184 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v256, dest);
+			global::Belsavel.Payouts.PayoutMessage[] v257 = obj.payoutMessages;
+			if (v257 != null)
 			{
-				foreach (global::Belsavel.Payouts.PayoutMessage e185 in v184)
+				foreach (global::Belsavel.Payouts.PayoutMessage e258 in v257)
 				{
-					if (e185 == null) continue;
+					if (e258 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token186 = global::ProtoBuf.ProtoWriter.StartSubItem(e185, dest);
-					Write(e185, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token186, dest);
+					global::ProtoBuf.SubItemToken token259 = global::ProtoBuf.ProtoWriter.StartSubItem(e258, dest);
+					Write(e258, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token259, dest);
 				}
 			}
 		}
@@ -669,16 +695,16 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Payouts.PayoutMessage> list187 = new global::System.Collections.Generic.List<global::Belsavel.Payouts.PayoutMessage>();
-					int fieldNumber188 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Payouts.PayoutMessage> list260 = new global::System.Collections.Generic.List<global::Belsavel.Payouts.PayoutMessage>();
+					int fieldNumber261 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token189 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Payouts.PayoutMessage item189 = Read((global::Belsavel.Payouts.PayoutMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token189, source);
-						list187.Add(item189);
-					} while (source.TryReadFieldHeader(fieldNumber188));
-					obj.payoutMessages = list187.ToArray();
+						global::ProtoBuf.SubItemToken token262 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Payouts.PayoutMessage item262 = Read((global::Belsavel.Payouts.PayoutMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token262, source);
+						list260.Add(item262);
+					} while (source.TryReadFieldHeader(fieldNumber261));
+					obj.payoutMessages = list260.ToArray();
 					continue;
 				}
 				default:
@@ -701,24 +727,24 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.PerformanceTracking.ChangeEvents.PerformanceDiagnosticsMessage), ((object)obj).GetType());
 			}
-			int v190 = obj.gameObjects;
+			int v263 = obj.gameObjects;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v190, dest);
-			int v191 = obj.activeGameObjects;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v263, dest);
+			int v264 = obj.activeGameObjects;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v191, dest);
-			int v192 = obj.visibleRenderers;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v264, dest);
+			int v265 = obj.visibleRenderers;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v192, dest);
-			int v193 = obj.visibleVertices;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v265, dest);
+			int v266 = obj.visibleVertices;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v193, dest);
-			int v194 = obj.visibleMaterials;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v266, dest);
+			int v267 = obj.visibleMaterials;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v194, dest);
-			int v195 = obj.visibleShaders;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v267, dest);
+			int v268 = obj.visibleShaders;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v195, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v268, dest);
 		}
 
 		private static global::Belsavel.PerformanceTracking.ChangeEvents.PerformanceDiagnosticsMessage Read(global::Belsavel.PerformanceTracking.ChangeEvents.PerformanceDiagnosticsMessage obj, global::ProtoBuf.ProtoReader source)
@@ -783,36 +809,36 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Test.PerformanceTestMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.API.RequestMessage v196 = obj.RequestMessage;
-			if (v196 != null)
+			global::Belsavel.Core.API.RequestMessage v269 = obj.RequestMessage;
+			if (v269 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token197 = global::ProtoBuf.ProtoWriter.StartSubItem(v196, dest);
-				Write(v196, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token197, dest);
+				global::ProtoBuf.SubItemToken token270 = global::ProtoBuf.ProtoWriter.StartSubItem(v269, dest);
+				Write(v269, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token270, dest);
 			}
-			string v198 = obj.testRunId;
-			if (v198 != null)
+			string v271 = obj.testRunId;
+			if (v271 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v198, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v271, dest);
 			}
-			string v199 = obj.dataUsed;
-			if (v199 != null)
+			string v272 = obj.dataUsed;
+			if (v272 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v199, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v272, dest);
 			}
-			global::System.Collections.Generic.List<global::Belsavel.Test.PerformanceTestResultsMessage> v200 = obj.testCaseResults;
-			if (v200 != null)
+			global::System.Collections.Generic.List<global::Belsavel.Test.PerformanceTestResultsMessage> v273 = obj.testCaseResults;
+			if (v273 != null)
 			{
-				foreach (global::Belsavel.Test.PerformanceTestResultsMessage e201 in v200)
+				foreach (global::Belsavel.Test.PerformanceTestResultsMessage e274 in v273)
 				{
-					if (e201 == null) continue;
+					if (e274 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token202 = global::ProtoBuf.ProtoWriter.StartSubItem(e201, dest);
-					Write(e201, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token202, dest);
+					global::ProtoBuf.SubItemToken token275 = global::ProtoBuf.ProtoWriter.StartSubItem(e274, dest);
+					Write(e274, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token275, dest);
 				}
 			}
 		}
@@ -831,10 +857,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token203 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.API.RequestMessage item203 = Read(obj.RequestMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token203, source);
-					obj.RequestMessage = item203;
+					global::ProtoBuf.SubItemToken token276 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.API.RequestMessage item276 = Read(obj.RequestMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token276, source);
+					obj.RequestMessage = item276;
 					continue;
 				}
 				case 2:
@@ -849,16 +875,16 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 4:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Test.PerformanceTestResultsMessage> list204 = obj.testCaseResults ?? new global::System.Collections.Generic.List<global::Belsavel.Test.PerformanceTestResultsMessage>();
-					int fieldNumber205 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Test.PerformanceTestResultsMessage> list277 = obj.testCaseResults ?? new global::System.Collections.Generic.List<global::Belsavel.Test.PerformanceTestResultsMessage>();
+					int fieldNumber278 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token206 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Test.PerformanceTestResultsMessage item206 = Read((global::Belsavel.Test.PerformanceTestResultsMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token206, source);
-						list204.Add(item206);
-					} while (source.TryReadFieldHeader(fieldNumber205));
-					obj.testCaseResults = list204;
+						global::ProtoBuf.SubItemToken token279 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Test.PerformanceTestResultsMessage item279 = Read((global::Belsavel.Test.PerformanceTestResultsMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token279, source);
+						list277.Add(item279);
+					} while (source.TryReadFieldHeader(fieldNumber278));
+					obj.testCaseResults = list277;
 					continue;
 				}
 				default:
@@ -881,16 +907,16 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Ads.PromotionAdDialogMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Ads.PromotionAdDialogItemMessage[] v207 = obj.ads;
-			if (v207 != null)
+			global::Belsavel.Ads.PromotionAdDialogItemMessage[] v280 = obj.ads;
+			if (v280 != null)
 			{
-				foreach (global::Belsavel.Ads.PromotionAdDialogItemMessage e208 in v207)
+				foreach (global::Belsavel.Ads.PromotionAdDialogItemMessage e281 in v280)
 				{
-					if (e208 == null) continue;
+					if (e281 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token209 = global::ProtoBuf.ProtoWriter.StartSubItem(e208, dest);
-					Write(e208, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token209, dest);
+					global::ProtoBuf.SubItemToken token282 = global::ProtoBuf.ProtoWriter.StartSubItem(e281, dest);
+					Write(e281, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token282, dest);
 				}
 			}
 		}
@@ -909,16 +935,16 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Ads.PromotionAdDialogItemMessage> list210 = new global::System.Collections.Generic.List<global::Belsavel.Ads.PromotionAdDialogItemMessage>();
-					int fieldNumber211 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Ads.PromotionAdDialogItemMessage> list283 = new global::System.Collections.Generic.List<global::Belsavel.Ads.PromotionAdDialogItemMessage>();
+					int fieldNumber284 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token212 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Ads.PromotionAdDialogItemMessage item212 = Read((global::Belsavel.Ads.PromotionAdDialogItemMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token212, source);
-						list210.Add(item212);
-					} while (source.TryReadFieldHeader(fieldNumber211));
-					obj.ads = list210.ToArray();
+						global::ProtoBuf.SubItemToken token285 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Ads.PromotionAdDialogItemMessage item285 = Read((global::Belsavel.Ads.PromotionAdDialogItemMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token285, source);
+						list283.Add(item285);
+					} while (source.TryReadFieldHeader(fieldNumber284));
+					obj.ads = list283.ToArray();
 					continue;
 				}
 				default:
@@ -941,19 +967,19 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Ads.PromotionAdIconItemMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Ads.PromotionAdDialogItemMessage v213 = obj.dialogAd;
-			if (v213 != null)
+			global::Belsavel.Ads.PromotionAdDialogItemMessage v286 = obj.dialogAd;
+			if (v286 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token214 = global::ProtoBuf.ProtoWriter.StartSubItem(v213, dest);
-				Write(v213, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token214, dest);
+				global::ProtoBuf.SubItemToken token287 = global::ProtoBuf.ProtoWriter.StartSubItem(v286, dest);
+				Write(v286, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token287, dest);
 			}
-			string v215 = obj.imageUrl;
-			if (v215 != null)
+			string v288 = obj.imageUrl;
+			if (v288 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v215, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v288, dest);
 			}
 		}
 
@@ -971,10 +997,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token216 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Ads.PromotionAdDialogItemMessage item216 = Read(obj.dialogAd, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token216, source);
-					obj.dialogAd = item216;
+					global::ProtoBuf.SubItemToken token289 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Ads.PromotionAdDialogItemMessage item289 = Read(obj.dialogAd, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token289, source);
+					obj.dialogAd = item289;
 					continue;
 				}
 				case 2:
@@ -1002,16 +1028,16 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Ads.PromotionAdIconMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Ads.PromotionAdIconItemMessage[] v217 = obj.ads;
-			if (v217 != null)
+			global::Belsavel.Ads.PromotionAdIconItemMessage[] v290 = obj.ads;
+			if (v290 != null)
 			{
-				foreach (global::Belsavel.Ads.PromotionAdIconItemMessage e218 in v217)
+				foreach (global::Belsavel.Ads.PromotionAdIconItemMessage e291 in v290)
 				{
-					if (e218 == null) continue;
+					if (e291 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token219 = global::ProtoBuf.ProtoWriter.StartSubItem(e218, dest);
-					Write(e218, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token219, dest);
+					global::ProtoBuf.SubItemToken token292 = global::ProtoBuf.ProtoWriter.StartSubItem(e291, dest);
+					Write(e291, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token292, dest);
 				}
 			}
 		}
@@ -1030,16 +1056,16 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Ads.PromotionAdIconItemMessage> list220 = new global::System.Collections.Generic.List<global::Belsavel.Ads.PromotionAdIconItemMessage>();
-					int fieldNumber221 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Ads.PromotionAdIconItemMessage> list293 = new global::System.Collections.Generic.List<global::Belsavel.Ads.PromotionAdIconItemMessage>();
+					int fieldNumber294 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token222 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Ads.PromotionAdIconItemMessage item222 = Read((global::Belsavel.Ads.PromotionAdIconItemMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token222, source);
-						list220.Add(item222);
-					} while (source.TryReadFieldHeader(fieldNumber221));
-					obj.ads = list220.ToArray();
+						global::ProtoBuf.SubItemToken token295 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Ads.PromotionAdIconItemMessage item295 = Read((global::Belsavel.Ads.PromotionAdIconItemMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token295, source);
+						list293.Add(item295);
+					} while (source.TryReadFieldHeader(fieldNumber294));
+					obj.ads = list293.ToArray();
 					continue;
 				}
 				default:
@@ -1062,81 +1088,81 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Ads.PromotionAdMenuItemMessage), ((object)obj).GetType());
 			}
-			string v223 = obj.type;
-			if (v223 != null)
+			string v296 = obj.type;
+			if (v296 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v223, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v296, dest);
 			}
-			string v224 = obj.appleAppId;
-			if (v224 != null)
+			string v297 = obj.appleAppId;
+			if (v297 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v224, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v297, dest);
 			}
-			string v225 = obj.androidAppId;
-			if (v225 != null)
+			string v298 = obj.androidAppId;
+			if (v298 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v225, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v298, dest);
 			}
-			string v226 = obj.iconImageUrl;
-			if (v226 != null)
+			string v299 = obj.iconImageUrl;
+			if (v299 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v226, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v299, dest);
 			}
-			string v227 = obj.title;
-			if (v227 != null)
+			string v300 = obj.title;
+			if (v300 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v227, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v300, dest);
 			}
-			string v228 = obj.description;
-			if (v228 != null)
+			string v301 = obj.description;
+			if (v301 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v228, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v301, dest);
 			}
-			string v229 = obj.installButtonText;
-			if (v229 != null)
+			string v302 = obj.installButtonText;
+			if (v302 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v229, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v302, dest);
 			}
-			int v230 = obj.notificationBubble;
+			int v303 = obj.notificationBubble;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v230, dest);
-			string v231 = obj.appHandler;
-			if (v231 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v303, dest);
+			string v304 = obj.appHandler;
+			if (v304 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v231, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v304, dest);
 			}
-			string v232 = obj.installUrl;
-			if (v232 != null)
+			string v305 = obj.installUrl;
+			if (v305 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v232, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v305, dest);
 			}
-			string v233 = obj.engagementUrl;
-			if (v233 != null)
+			string v306 = obj.engagementUrl;
+			if (v306 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v233, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v306, dest);
 			}
-			bool v234 = obj.isBackgroundTappable;
+			bool v307 = obj.isBackgroundTappable;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(v234, dest);
-			string v235 = obj.playButtonText;
-			if (v235 != null)
+			global::ProtoBuf.ProtoWriter.WriteBoolean(v307, dest);
+			string v308 = obj.playButtonText;
+			if (v308 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v235, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v308, dest);
 			}
-			bool v236 = obj.appInstalledByUser;
+			bool v309 = obj.appInstalledByUser;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(v236, dest);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(v309, dest);
 		}
 
 		private static global::Belsavel.Ads.PromotionAdMenuItemMessage Read(global::Belsavel.Ads.PromotionAdMenuItemMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1241,29 +1267,35 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.GameContext.QuestProgressMessage), ((object)obj).GetType());
 			}
-			object v237 = obj.GetProgressForTaskIndex;
-			if (v237 != null)
+			int v310 = obj.questId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v310, dest);
+			global::System.Collections.Generic.List<double> v311 = obj.progress;
+			if (v311 != null)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v237, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				foreach (double e312 in v311)
+				{
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed64, dest);
+					global::ProtoBuf.ProtoWriter.WriteDouble(e312, dest);
+				}
 			}
-			object v238 = obj.SetProgressForTaskIndex;
-			if (v238 != null)
+			global::System.Collections.Generic.List<double> v313 = obj.customTargets;
+			if (v313 != null)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v238, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				foreach (double e314 in v313)
+				{
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed64, dest);
+					global::ProtoBuf.ProtoWriter.WriteDouble(e314, dest);
+				}
 			}
-			object v239 = obj.GetCustomTargetForTaskIndex;
-			if (v239 != null)
+			global::System.Collections.Generic.List<int> v315 = obj.skippedTaskIds;
+			if (v315 != null)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v239, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v240 = obj.skippedTaskIds;
-			if (v240 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v240, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				foreach (int e316 in v315)
+				{
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(e316, dest);
+				}
 			}
 		}
 
@@ -1281,22 +1313,76 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.GetProgressForTaskIndex = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.GetProgressForTaskIndex, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.questId = source.ReadInt32();
 					continue;
 				}
 				case 2:
 				{
-					obj.SetProgressForTaskIndex = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.SetProgressForTaskIndex, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::System.Collections.Generic.List<double> list317 = obj.progress ?? new global::System.Collections.Generic.List<double>();
+					if (source.WireType == global::ProtoBuf.WireType.String)
+					{
+						global::ProtoBuf.SubItemToken token318 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Fixed64, source))
+						{
+							list317.Add(source.ReadDouble());
+						}
+						global::ProtoBuf.ProtoReader.EndSubItem(token318, source);
+					}
+					else
+					{
+						int fieldNumber319 = source.FieldNumber;
+						do
+						{
+							list317.Add(source.ReadDouble());
+						} while (source.TryReadFieldHeader(fieldNumber319));
+					}
+					obj.progress = list317;
 					continue;
 				}
 				case 3:
 				{
-					obj.GetCustomTargetForTaskIndex = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.GetCustomTargetForTaskIndex, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::System.Collections.Generic.List<double> list320 = obj.customTargets ?? new global::System.Collections.Generic.List<double>();
+					if (source.WireType == global::ProtoBuf.WireType.String)
+					{
+						global::ProtoBuf.SubItemToken token321 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Fixed64, source))
+						{
+							list320.Add(source.ReadDouble());
+						}
+						global::ProtoBuf.ProtoReader.EndSubItem(token321, source);
+					}
+					else
+					{
+						int fieldNumber322 = source.FieldNumber;
+						do
+						{
+							list320.Add(source.ReadDouble());
+						} while (source.TryReadFieldHeader(fieldNumber322));
+					}
+					obj.customTargets = list320;
 					continue;
 				}
 				case 4:
 				{
-					obj.skippedTaskIds = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.skippedTaskIds, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::System.Collections.Generic.List<int> list323 = obj.skippedTaskIds ?? new global::System.Collections.Generic.List<int>();
+					if (source.WireType == global::ProtoBuf.WireType.String)
+					{
+						global::ProtoBuf.SubItemToken token324 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
+						{
+							list323.Add(source.ReadInt32());
+						}
+						global::ProtoBuf.ProtoReader.EndSubItem(token324, source);
+					}
+					else
+					{
+						int fieldNumber325 = source.FieldNumber;
+						do
+						{
+							list323.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber325));
+					}
+					obj.skippedTaskIds = list323;
 					continue;
 				}
 				default:
@@ -1353,29 +1439,29 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.QuestTaskChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v241 = obj.ChangeEventMessage;
-			if (v241 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v326 = obj.ChangeEventMessage;
+			if (v326 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token242 = global::ProtoBuf.ProtoWriter.StartSubItem(v241, dest);
-				Write(v241, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token242, dest);
+				global::ProtoBuf.SubItemToken token327 = global::ProtoBuf.ProtoWriter.StartSubItem(v326, dest);
+				Write(v326, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token327, dest);
 			}
-			int v243 = obj.questId;
+			int v328 = obj.questId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v243, dest);
-			float v244 = obj.valueDeprecated;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v328, dest);
+			float v329 = obj.valueDeprecated;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, dest);
-			global::ProtoBuf.ProtoWriter.WriteSingle(v244, dest);
-			int v245 = obj.taskIndex;
+			global::ProtoBuf.ProtoWriter.WriteSingle(v329, dest);
+			int v330 = obj.taskIndex;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v245, dest);
-			int v246 = obj.taskType;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v330, dest);
+			int v331 = obj.taskType;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v246, dest);
-			double v247 = obj.value;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v331, dest);
+			double v332 = obj.value;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Fixed64, dest);
-			global::ProtoBuf.ProtoWriter.WriteDouble(v247, dest);
+			global::ProtoBuf.ProtoWriter.WriteDouble(v332, dest);
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.QuestTaskChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.QuestTaskChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1392,10 +1478,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token248 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item248 = Read(obj.ChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token248, source);
-					obj.ChangeEventMessage = item248;
+					global::ProtoBuf.SubItemToken token333 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item333 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token333, source);
+					obj.ChangeEventMessage = item333;
 					continue;
 				}
 				case 2:
@@ -1443,24 +1529,30 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.GameContext.QuestCriterionMessage), ((object)obj).GetType());
 			}
-			string v249 = obj.name;
-			if (v249 != null)
+			string v334 = obj.name;
+			if (v334 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v249, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v334, dest);
 			}
-			object v250 = obj.exactTarget;
-			if (v250 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v250, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v251 = obj.category;
-			if (v251 != null)
+			int v335 = obj.category;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v335, dest);
+			string v336 = obj.exactTarget;
+			if (v336 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v251, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.ProtoWriter.WriteString(v336, dest);
 			}
+			int v337 = obj.itemId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v337, dest);
+			int v338 = obj.subcategory;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v338, dest);
+			int v339 = obj.rating;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v339, dest);
 		}
 
 		private static global::Belsavel.Core.GameContext.QuestCriterionMessage Read(global::Belsavel.Core.GameContext.QuestCriterionMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1482,12 +1574,27 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 2:
 				{
-					obj.exactTarget = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.exactTarget, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.category = source.ReadInt32();
 					continue;
 				}
 				case 3:
 				{
-					obj.category = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.category, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.exactTarget = source.ReadString();
+					continue;
+				}
+				case 4:
+				{
+					obj.itemId = source.ReadInt32();
+					continue;
+				}
+				case 5:
+				{
+					obj.subcategory = source.ReadInt32();
+					continue;
+				}
+				case 6:
+				{
+					obj.rating = source.ReadInt32();
 					continue;
 				}
 				default:
@@ -1510,60 +1617,45 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.GameContext.QuestTaskMessage), ((object)obj).GetType());
 			}
-			string v252 = obj.action;
-			if (v252 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v252, dest);
-			}
-			object v253 = obj.criteria;
-			if (v253 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v253, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v254 = obj.skipRewardItemQuantity;
-			if (v254 != null)
+			int v340 = obj.questId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v340, dest);
+			int v341 = obj.taskIndex;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v341, dest);
+			string v342 = obj.action;
+			if (v342 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v254, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.ProtoWriter.WriteString(v342, dest);
 			}
-			object v255 = obj.skipRewardItemId;
-			if (v255 != null)
+			global::Belsavel.Core.GameContext.QuestCriterionMessage[] v343 = obj.criteria;
+			if (v343 != null)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v255, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				foreach (global::Belsavel.Core.GameContext.QuestCriterionMessage e344 in v343)
+				{
+					if (e344 == null) continue;
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
+					global::ProtoBuf.SubItemToken token345 = global::ProtoBuf.ProtoWriter.StartSubItem(e344, dest);
+					Write(e344, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token345, dest);
+				}
 			}
-			object v256 = obj.questId;
-			if (v256 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v256, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v257 = obj.value;
-			if (v257 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v257, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v258 = obj.delta;
-			if (v258 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v258, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v259 = obj.skipCost;
-			if (v259 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v259, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v260 = obj.taskIndex;
-			if (v260 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v260, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
+			double v346 = obj.value;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Fixed64, dest);
+			global::ProtoBuf.ProtoWriter.WriteDouble(v346, dest);
+			double v347 = obj.delta;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Fixed64, dest);
+			global::ProtoBuf.ProtoWriter.WriteDouble(v347, dest);
+			int v348 = obj.skipCost;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v348, dest);
+			int v349 = obj.skipRewardItemId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v349, dest);
+			int v350 = obj.skipRewardItemQuantity;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v350, dest);
 		}
 
 		private static global::Belsavel.Core.GameContext.QuestTaskMessage Read(global::Belsavel.Core.GameContext.QuestTaskMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1580,47 +1672,56 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.action = source.ReadString();
+					obj.questId = source.ReadInt32();
 					continue;
 				}
 				case 2:
 				{
-					obj.criteria = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.criteria, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.taskIndex = source.ReadInt32();
 					continue;
 				}
 				case 3:
 				{
-					obj.skipRewardItemQuantity = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.skipRewardItemQuantity, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.action = source.ReadString();
 					continue;
 				}
 				case 4:
 				{
-					obj.skipRewardItemId = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.skipRewardItemId, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::System.Collections.Generic.List<global::Belsavel.Core.GameContext.QuestCriterionMessage> list351 = new global::System.Collections.Generic.List<global::Belsavel.Core.GameContext.QuestCriterionMessage>();
+					int fieldNumber352 = source.FieldNumber;
+					do
+					{
+						global::ProtoBuf.SubItemToken token353 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Core.GameContext.QuestCriterionMessage item353 = Read((global::Belsavel.Core.GameContext.QuestCriterionMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token353, source);
+						list351.Add(item353);
+					} while (source.TryReadFieldHeader(fieldNumber352));
+					obj.criteria = list351.ToArray();
 					continue;
 				}
 				case 5:
 				{
-					obj.questId = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.questId, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.value = source.ReadDouble();
 					continue;
 				}
 				case 6:
 				{
-					obj.value = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.value, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.delta = source.ReadDouble();
 					continue;
 				}
 				case 7:
 				{
-					obj.delta = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.delta, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.skipCost = source.ReadInt32();
 					continue;
 				}
 				case 8:
 				{
-					obj.skipCost = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.skipCost, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.skipRewardItemId = source.ReadInt32();
 					continue;
 				}
 				case 9:
 				{
-					obj.taskIndex = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.taskIndex, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.skipRewardItemQuantity = source.ReadInt32();
 					continue;
 				}
 				default:
@@ -1643,6 +1744,14 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.DisplayNotice.RateThisGameDeclinedChangeEventMessage), ((object)obj).GetType());
 			}
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v354 = obj.ChangeEventMessage;
+			if (v354 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token355 = global::ProtoBuf.ProtoWriter.StartSubItem(v354, dest);
+				Write(v354, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token355, dest);
+			}
 		}
 
 		private static global::Belsavel.DisplayNotice.RateThisGameDeclinedChangeEventMessage Read(global::Belsavel.DisplayNotice.RateThisGameDeclinedChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1657,6 +1766,14 @@ namespace Belsavel.Core.Protobuf
 				}
 				switch (num)
 				{
+				case 1:
+				{
+					global::ProtoBuf.SubItemToken token356 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item356 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token356, source);
+					obj.ChangeEventMessage = item356;
+					continue;
+				}
 				default:
 					source.SkipField();
 					continue;
@@ -1677,55 +1794,55 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.DisplayNotice.RateThisGameNoticeMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.DisplayNotice.DisplayNoticeMessage v261 = obj.displayNotice;
-			if (v261 != null)
+			global::Belsavel.DisplayNotice.DisplayNoticeMessage v357 = obj.displayNotice;
+			if (v357 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token262 = global::ProtoBuf.ProtoWriter.StartSubItem(v261, dest);
-				Write(v261, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token262, dest);
+				global::ProtoBuf.SubItemToken token358 = global::ProtoBuf.ProtoWriter.StartSubItem(v357, dest);
+				Write(v357, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token358, dest);
 			}
-			string v263 = obj.headerText;
-			if (v263 != null)
+			string v359 = obj.headerText;
+			if (v359 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v263, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v359, dest);
 			}
-			string v264 = obj.text;
-			if (v264 != null)
+			string v360 = obj.text;
+			if (v360 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v264, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v360, dest);
 			}
-			string v265 = obj.buttonText;
-			if (v265 != null)
+			string v361 = obj.buttonText;
+			if (v361 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v265, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v361, dest);
 			}
-			string v266 = obj.image;
-			if (v266 != null)
+			string v362 = obj.image;
+			if (v362 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v266, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v362, dest);
 			}
-			string v267 = obj.buttonImage;
-			if (v267 != null)
+			string v363 = obj.buttonImage;
+			if (v363 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v267, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v363, dest);
 			}
-			string v268 = obj.backgroundImage;
-			if (v268 != null)
+			string v364 = obj.backgroundImage;
+			if (v364 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v268, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v364, dest);
 			}
-			string v269 = obj.url;
-			if (v269 != null)
+			string v365 = obj.url;
+			if (v365 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v269, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v365, dest);
 			}
 		}
 
@@ -1743,10 +1860,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token270 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.DisplayNotice.DisplayNoticeMessage item270 = Read(obj.displayNotice, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token270, source);
-					obj.displayNotice = item270;
+					global::ProtoBuf.SubItemToken token366 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.DisplayNotice.DisplayNoticeMessage item366 = Read(obj.displayNotice, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token366, source);
+					obj.displayNotice = item366;
 					continue;
 				}
 				case 2:
@@ -1804,6 +1921,17 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.ReachGateChangeEventMessage), ((object)obj).GetType());
 			}
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v367 = obj.ChangeEventMessage;
+			if (v367 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token368 = global::ProtoBuf.ProtoWriter.StartSubItem(v367, dest);
+				Write(v367, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token368, dest);
+			}
+			int v369 = obj.sourceId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v369, dest);
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.ReachGateChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.ReachGateChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1818,6 +1946,19 @@ namespace Belsavel.Core.Protobuf
 				}
 				switch (num)
 				{
+				case 1:
+				{
+					global::ProtoBuf.SubItemToken token370 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item370 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token370, source);
+					obj.ChangeEventMessage = item370;
+					continue;
+				}
+				case 2:
+				{
+					obj.sourceId = source.ReadInt32();
+					continue;
+				}
 				default:
 					source.SkipField();
 					continue;
@@ -1906,57 +2047,57 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.GameContext.ReceivedRequestMessage), ((object)obj).GetType());
 			}
-			string v271 = obj.requestId;
-			if (v271 != null)
+			string v371 = obj.requestId;
+			if (v371 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v271, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v371, dest);
 			}
-			bool v272 = obj.hasAcceptedRequest;
+			bool v372 = obj.hasAcceptedRequest;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(v272, dest);
-			string v273 = obj.senderAccountId;
-			if (v273 != null)
+			global::ProtoBuf.ProtoWriter.WriteBoolean(v372, dest);
+			string v373 = obj.senderAccountId;
+			if (v373 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v273, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v373, dest);
 			}
-			string v274 = obj.senderProfileId;
-			if (v274 != null)
+			string v374 = obj.senderProfileId;
+			if (v374 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v274, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v374, dest);
 			}
-			string v275 = obj.senderName;
-			if (v275 != null)
+			string v375 = obj.senderName;
+			if (v375 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v275, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v375, dest);
 			}
-			int v276 = obj.itemId;
+			int v376 = obj.itemId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v276, dest);
-			int v277 = obj.itemQuantity;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v376, dest);
+			int v377 = obj.itemQuantity;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v277, dest);
-			int v278 = obj.receivedTime;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v377, dest);
+			int v378 = obj.receivedTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v278, dest);
-			string v279 = obj.senderFbuid;
-			if (v279 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v378, dest);
+			string v379 = obj.senderFbuid;
+			if (v379 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v279, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v379, dest);
 			}
-			string v280 = obj.facebookName;
-			if (v280 != null)
+			string v380 = obj.facebookName;
+			if (v380 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v280, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v380, dest);
 			}
-			int v281 = obj.senderLevel;
+			int v381 = obj.senderLevel;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v281, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v381, dest);
 		}
 
 		private static global::Belsavel.Core.GameContext.ReceivedRequestMessage Read(global::Belsavel.Core.GameContext.ReceivedRequestMessage obj, global::ProtoBuf.ProtoReader source)
@@ -2046,14 +2187,34 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.WorldEvent.ChangeEvents.ReceiveWorldEventPrizeChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v282 = obj.ChangeEventMessage;
-			if (v282 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v382 = obj.ChangeEventMessage;
+			if (v382 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token283 = global::ProtoBuf.ProtoWriter.StartSubItem(v282, dest);
-				Write(v282, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token283, dest);
+				global::ProtoBuf.SubItemToken token383 = global::ProtoBuf.ProtoWriter.StartSubItem(v382, dest);
+				Write(v382, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token383, dest);
 			}
+			int v384 = obj.worldEventId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v384, dest);
+			global::Belsavel.WorldEvent.WorldEventItemRewardMessage v385 = obj.itemReward;
+			if (v385 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token386 = global::ProtoBuf.ProtoWriter.StartSubItem(v385, dest);
+				Write(v385, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token386, dest);
+			}
+			int v387 = obj.threshold;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v387, dest);
+			int v388 = obj.userCount;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v388, dest);
+			bool v389 = obj.forCommunity;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(v389, dest);
 		}
 
 		private static global::Belsavel.WorldEvent.ChangeEvents.ReceiveWorldEventPrizeChangeEventMessage Read(global::Belsavel.WorldEvent.ChangeEvents.ReceiveWorldEventPrizeChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -2070,10 +2231,38 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token284 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item284 = Read(obj.ChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token284, source);
-					obj.ChangeEventMessage = item284;
+					global::ProtoBuf.SubItemToken token390 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item390 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token390, source);
+					obj.ChangeEventMessage = item390;
+					continue;
+				}
+				case 2:
+				{
+					obj.worldEventId = source.ReadInt32();
+					continue;
+				}
+				case 3:
+				{
+					global::ProtoBuf.SubItemToken token391 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.WorldEvent.WorldEventItemRewardMessage item391 = Read(obj.itemReward, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token391, source);
+					obj.itemReward = item391;
+					continue;
+				}
+				case 4:
+				{
+					obj.threshold = source.ReadInt32();
+					continue;
+				}
+				case 5:
+				{
+					obj.userCount = source.ReadInt32();
+					continue;
+				}
+				case 6:
+				{
+					obj.forCommunity = source.ReadBoolean();
 					continue;
 				}
 				default:
@@ -2096,39 +2285,45 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.ReplayEventDisplayInfoMessage), ((object)obj).GetType());
 			}
-			object v285 = obj.iconNames;
-			if (v285 != null)
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v392 = obj.displayStrings;
+			if (v392 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v285, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token393 = global::ProtoBuf.ProtoWriter.StartSubItem(v392, dest);
+				Write(v392, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token393, dest);
 			}
-			object v286 = obj.displayStrings;
-			if (v286 != null)
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v394 = obj.iconNames;
+			if (v394 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v286, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token395 = global::ProtoBuf.ProtoWriter.StartSubItem(v394, dest);
+				Write(v394, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token395, dest);
 			}
-			global::Belsavel.ReplayEvent.ReplayEventDisplayInfoHelpListMessage v287 = obj.leaderboardInfo;
-			if (v287 != null)
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v396 = obj.images;
+			if (v396 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token288 = global::ProtoBuf.ProtoWriter.StartSubItem(v287, dest);
-				Write(v287, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token288, dest);
+				global::ProtoBuf.SubItemToken token397 = global::ProtoBuf.ProtoWriter.StartSubItem(v396, dest);
+				Write(v396, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token397, dest);
 			}
-			global::Belsavel.ReplayEvent.ReplayEventDisplayInfoHelpListMessage v289 = obj.tokenInfo;
-			if (v289 != null)
+			global::Belsavel.ReplayEvent.ReplayEventDisplayInfoHelpListMessage v398 = obj.tokenInfo;
+			if (v398 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token290 = global::ProtoBuf.ProtoWriter.StartSubItem(v289, dest);
-				Write(v289, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token290, dest);
+				global::ProtoBuf.SubItemToken token399 = global::ProtoBuf.ProtoWriter.StartSubItem(v398, dest);
+				Write(v398, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token399, dest);
 			}
-			object v291 = obj.images;
-			if (v291 != null)
+			global::Belsavel.ReplayEvent.ReplayEventDisplayInfoHelpListMessage v400 = obj.leaderboardInfo;
+			if (v400 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v291, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token401 = global::ProtoBuf.ProtoWriter.StartSubItem(v400, dest);
+				Write(v400, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token401, dest);
 			}
 		}
 
@@ -2146,33 +2341,42 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.iconNames = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.iconNames, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token402 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage item402 = Read(obj.displayStrings, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token402, source);
+					obj.displayStrings = item402;
 					continue;
 				}
 				case 2:
 				{
-					obj.displayStrings = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.displayStrings, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token403 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage item403 = Read(obj.iconNames, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token403, source);
+					obj.iconNames = item403;
 					continue;
 				}
 				case 3:
 				{
-					global::ProtoBuf.SubItemToken token292 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.ReplayEvent.ReplayEventDisplayInfoHelpListMessage item292 = Read(obj.leaderboardInfo, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token292, source);
-					obj.leaderboardInfo = item292;
+					global::ProtoBuf.SubItemToken token404 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage item404 = Read(obj.images, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token404, source);
+					obj.images = item404;
 					continue;
 				}
 				case 4:
 				{
-					global::ProtoBuf.SubItemToken token293 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.ReplayEvent.ReplayEventDisplayInfoHelpListMessage item293 = Read(obj.tokenInfo, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token293, source);
-					obj.tokenInfo = item293;
+					global::ProtoBuf.SubItemToken token405 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.ReplayEvent.ReplayEventDisplayInfoHelpListMessage item405 = Read(obj.tokenInfo, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token405, source);
+					obj.tokenInfo = item405;
 					continue;
 				}
 				case 5:
 				{
-					obj.images = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.images, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token406 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.ReplayEvent.ReplayEventDisplayInfoHelpListMessage item406 = Read(obj.leaderboardInfo, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token406, source);
+					obj.leaderboardInfo = item406;
 					continue;
 				}
 				default:
@@ -2195,15 +2399,23 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.ReplayEventGainInitialProgressBonusChangeEventMessage), ((object)obj).GetType());
 			}
-			int v294 = obj.startTime;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v294, dest);
-			int v295 = obj.eventId;
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v407 = obj.ChangeEventMessage;
+			if (v407 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token408 = global::ProtoBuf.ProtoWriter.StartSubItem(v407, dest);
+				Write(v407, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token408, dest);
+			}
+			int v409 = obj.eventId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v295, dest);
-			int v296 = obj.bonusAmount;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v409, dest);
+			int v410 = obj.startTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v296, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v410, dest);
+			int v411 = obj.bonusAmount;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v411, dest);
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.ReplayEventGainInitialProgressBonusChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.ReplayEventGainInitialProgressBonusChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -2220,7 +2432,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.startTime = source.ReadInt32();
+					global::ProtoBuf.SubItemToken token412 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item412 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token412, source);
+					obj.ChangeEventMessage = item412;
 					continue;
 				}
 				case 2:
@@ -2229,6 +2444,11 @@ namespace Belsavel.Core.Protobuf
 					continue;
 				}
 				case 3:
+				{
+					obj.startTime = source.ReadInt32();
+					continue;
+				}
+				case 4:
 				{
 					obj.bonusAmount = source.ReadInt32();
 					continue;
@@ -2253,6 +2473,17 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.ReplayEventIntroDialogSeenChangeEventMessage), ((object)obj).GetType());
 			}
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v413 = obj.ChangeEventMessage;
+			if (v413 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token414 = global::ProtoBuf.ProtoWriter.StartSubItem(v413, dest);
+				Write(v413, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token414, dest);
+			}
+			int v415 = obj.week;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v415, dest);
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.ReplayEventIntroDialogSeenChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.ReplayEventIntroDialogSeenChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -2267,6 +2498,19 @@ namespace Belsavel.Core.Protobuf
 				}
 				switch (num)
 				{
+				case 1:
+				{
+					global::ProtoBuf.SubItemToken token416 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item416 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token416, source);
+					obj.ChangeEventMessage = item416;
+					continue;
+				}
+				case 2:
+				{
+					obj.week = source.ReadInt32();
+					continue;
+				}
 				default:
 					source.SkipField();
 					continue;

@@ -14,41 +14,40 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.ReplayEventLeaderboardUserMessage), ((object)obj).GetType());
 			}
-			object v297 = obj.lifetimeLeague;
-			if (v297 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v297, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v298 = obj.lifetimeProgress;
-			if (v298 != null)
+			int v417 = obj.userId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v417, dest);
+			string v418 = obj.name;
+			if (v418 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v298, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.ProtoWriter.WriteString(v418, dest);
 			}
-			int v299 = obj.progress;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v299, dest);
-			int v300 = obj.level;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v300, dest);
-			string v301 = obj.name;
-			if (v301 != null)
+			string v419 = obj.fbuid;
+			if (v419 != null)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v301, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v419, dest);
 			}
-			int v302 = obj.userId;
+			int v420 = obj.level;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v420, dest);
+			int v421 = obj.league;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v421, dest);
+			int v422 = obj.progress;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v302, dest);
-			int v303 = obj.league;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v422, dest);
+			int v423 = obj.lifetimeProgress;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v303, dest);
-			object v304 = obj.fbuid;
-			if (v304 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v423, dest);
+			global::Belsavel.ReplayEvent.ReplayEventLifetimeLeagueMessage v424 = obj.lifetimeLeague;
+			if (v424 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v304, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token425 = global::ProtoBuf.ProtoWriter.StartSubItem(v424, dest);
+				Write(v424, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token425, dest);
 			}
 		}
 
@@ -66,17 +65,17 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.lifetimeLeague = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.lifetimeLeague, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.userId = source.ReadInt32();
 					continue;
 				}
 				case 2:
 				{
-					obj.lifetimeProgress = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.lifetimeProgress, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.name = source.ReadString();
 					continue;
 				}
 				case 3:
 				{
-					obj.progress = source.ReadInt32();
+					obj.fbuid = source.ReadString();
 					continue;
 				}
 				case 4:
@@ -86,22 +85,25 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 5:
 				{
-					obj.name = source.ReadString();
+					obj.league = source.ReadInt32();
 					continue;
 				}
 				case 6:
 				{
-					obj.userId = source.ReadInt32();
+					obj.progress = source.ReadInt32();
 					continue;
 				}
 				case 7:
 				{
-					obj.league = source.ReadInt32();
+					obj.lifetimeProgress = source.ReadInt32();
 					continue;
 				}
 				case 8:
 				{
-					obj.fbuid = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.fbuid, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token426 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.ReplayEvent.ReplayEventLifetimeLeagueMessage item426 = Read(obj.lifetimeLeague, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token426, source);
+					obj.lifetimeLeague = item426;
 					continue;
 				}
 				default:
@@ -124,80 +126,65 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.ReplayEventMessage), ((object)obj).GetType());
 			}
-			object v305 = obj.giveFreeTokensTutorialId;
-			if (v305 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v305, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v306 = obj.inGameTutorialId;
-			if (v306 != null)
+			int v427 = obj.eventId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v427, dest);
+			string v428 = obj.name;
+			if (v428 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v306, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.ProtoWriter.WriteString(v428, dest);
 			}
-			object v307 = obj.worldMapTutorialId;
-			if (v307 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v307, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			global::Belsavel.ReplayEvent.ReplayEventPayerBucketsMessage v308 = obj.replayEventPayerBuckets;
-			if (v308 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token309 = global::ProtoBuf.ProtoWriter.StartSubItem(v308, dest);
-				Write(v308, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token309, dest);
-			}
-			object v310 = obj.displayInfo;
-			if (v310 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v310, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v311 = obj.performanceTiersRewards;
-			if (v311 != null)
+			long v429 = obj.startTime;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v429, dest);
+			long v430 = obj.endTime;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v430, dest);
+			int v431 = obj.minLevel;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v431, dest);
+			global::Belsavel.ReplayEvent.ReplayEventRewardsMessage v432 = obj.rewards;
+			if (v432 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v311, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token433 = global::ProtoBuf.ProtoWriter.StartSubItem(v432, dest);
+				Write(v432, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token433, dest);
 			}
-			object v312 = obj.rewards;
-			if (v312 != null)
+			global::Belsavel.ReplayEvent.ReplayEventPerformanceTiersRewardsMessage v434 = obj.performanceTiersRewards;
+			if (v434 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v312, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token435 = global::ProtoBuf.ProtoWriter.StartSubItem(v434, dest);
+				Write(v434, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token435, dest);
 			}
-			object v313 = obj.minLevel;
-			if (v313 != null)
+			global::Belsavel.ReplayEvent.ReplayEventDisplayInfoMessage v436 = obj.displayInfo;
+			if (v436 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v313, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token437 = global::ProtoBuf.ProtoWriter.StartSubItem(v436, dest);
+				Write(v436, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token437, dest);
 			}
-			object v314 = obj.endTime;
-			if (v314 != null)
+			global::Belsavel.ReplayEvent.ReplayEventPayerBucketsMessage v438 = obj.replayEventPayerBuckets;
+			if (v438 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v314, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token439 = global::ProtoBuf.ProtoWriter.StartSubItem(v438, dest);
+				Write(v438, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token439, dest);
 			}
-			object v315 = obj.startTime;
-			if (v315 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v315, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v316 = obj.name;
-			if (v316 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v316, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v317 = obj.eventId;
-			if (v317 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v317, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
+			int v440 = obj.worldMapTutorialId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v440, dest);
+			int v441 = obj.inGameTutorialId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v441, dest);
+			int v442 = obj.giveFreeTokensTutorialId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v442, dest);
 		}
 
 		private static global::Belsavel.ReplayEvent.ReplayEventMessage Read(global::Belsavel.ReplayEvent.ReplayEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -214,65 +201,74 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.giveFreeTokensTutorialId = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.giveFreeTokensTutorialId, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.eventId = source.ReadInt32();
 					continue;
 				}
 				case 2:
 				{
-					obj.inGameTutorialId = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.inGameTutorialId, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.name = source.ReadString();
 					continue;
 				}
 				case 3:
 				{
-					obj.worldMapTutorialId = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.worldMapTutorialId, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.startTime = source.ReadInt64();
 					continue;
 				}
 				case 4:
 				{
-					global::ProtoBuf.SubItemToken token318 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.ReplayEvent.ReplayEventPayerBucketsMessage item318 = Read(obj.replayEventPayerBuckets, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token318, source);
-					obj.replayEventPayerBuckets = item318;
+					obj.endTime = source.ReadInt64();
 					continue;
 				}
 				case 5:
 				{
-					obj.displayInfo = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.displayInfo, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.minLevel = source.ReadInt32();
 					continue;
 				}
 				case 6:
 				{
-					obj.performanceTiersRewards = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.performanceTiersRewards, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token443 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.ReplayEvent.ReplayEventRewardsMessage item443 = Read(obj.rewards, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token443, source);
+					obj.rewards = item443;
 					continue;
 				}
 				case 7:
 				{
-					obj.rewards = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.rewards, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token444 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.ReplayEvent.ReplayEventPerformanceTiersRewardsMessage item444 = Read(obj.performanceTiersRewards, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token444, source);
+					obj.performanceTiersRewards = item444;
 					continue;
 				}
 				case 8:
 				{
-					obj.minLevel = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.minLevel, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token445 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.ReplayEvent.ReplayEventDisplayInfoMessage item445 = Read(obj.displayInfo, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token445, source);
+					obj.displayInfo = item445;
 					continue;
 				}
 				case 9:
 				{
-					obj.endTime = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.endTime, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token446 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.ReplayEvent.ReplayEventPayerBucketsMessage item446 = Read(obj.replayEventPayerBuckets, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token446, source);
+					obj.replayEventPayerBuckets = item446;
 					continue;
 				}
 				case 10:
 				{
-					obj.startTime = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.startTime, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.worldMapTutorialId = source.ReadInt32();
 					continue;
 				}
 				case 11:
 				{
-					obj.name = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.name, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.inGameTutorialId = source.ReadInt32();
 					continue;
 				}
 				case 12:
 				{
-					obj.eventId = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.eventId, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.giveFreeTokensTutorialId = source.ReadInt32();
 					continue;
 				}
 				default:
@@ -295,20 +291,28 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Puzzle.DisplayNotice.ReplayEventNoticeMessage), ((object)obj).GetType());
 			}
-			int v319 = obj.rank;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v319, dest);
-			global::Belsavel.Puzzle.PuzzleItemRewardListMessage v320 = obj.rewards;
-			if (v320 != null)
+			global::Belsavel.DisplayNotice.DisplayNoticeMessage v447 = obj.displayNotice;
+			if (v447 != null)
 			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token321 = global::ProtoBuf.ProtoWriter.StartSubItem(v320, dest);
-				Write(v320, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token321, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token448 = global::ProtoBuf.ProtoWriter.StartSubItem(v447, dest);
+				Write(v447, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token448, dest);
 			}
-			int v322 = obj.league;
+			int v449 = obj.rank;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v449, dest);
+			int v450 = obj.league;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v322, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v450, dest);
+			global::Belsavel.Puzzle.PuzzleItemRewardListMessage v451 = obj.rewards;
+			if (v451 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token452 = global::ProtoBuf.ProtoWriter.StartSubItem(v451, dest);
+				Write(v451, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token452, dest);
+			}
 		}
 
 		private static global::Belsavel.Puzzle.DisplayNotice.ReplayEventNoticeMessage Read(global::Belsavel.Puzzle.DisplayNotice.ReplayEventNoticeMessage obj, global::ProtoBuf.ProtoReader source)
@@ -325,20 +329,28 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.rank = source.ReadInt32();
+					global::ProtoBuf.SubItemToken token453 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.DisplayNotice.DisplayNoticeMessage item453 = Read(obj.displayNotice, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token453, source);
+					obj.displayNotice = item453;
 					continue;
 				}
 				case 2:
 				{
-					global::ProtoBuf.SubItemToken token323 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Puzzle.PuzzleItemRewardListMessage item323 = Read(obj.rewards, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token323, source);
-					obj.rewards = item323;
+					obj.rank = source.ReadInt32();
 					continue;
 				}
 				case 3:
 				{
 					obj.league = source.ReadInt32();
+					continue;
+				}
+				case 4:
+				{
+					global::ProtoBuf.SubItemToken token454 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Puzzle.PuzzleItemRewardListMessage item454 = Read(obj.rewards, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token454, source);
+					obj.rewards = item454;
 					continue;
 				}
 				default:
@@ -361,18 +373,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.ReplayEventPayerBucketsMessage), ((object)obj).GetType());
 			}
-			object v324 = obj.winMultiplier;
-			if (v324 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v324, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v325 = obj.loseMultiplier;
-			if (v325 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v325, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
+			int v455 = obj.winMultiplier;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v455, dest);
+			int v456 = obj.loseMultiplier;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v456, dest);
 		}
 
 		private static global::Belsavel.ReplayEvent.ReplayEventPayerBucketsMessage Read(global::Belsavel.ReplayEvent.ReplayEventPayerBucketsMessage obj, global::ProtoBuf.ProtoReader source)
@@ -389,12 +395,12 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.winMultiplier = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.winMultiplier, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.winMultiplier = source.ReadInt32();
 					continue;
 				}
 				case 2:
 				{
-					obj.loseMultiplier = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.loseMultiplier, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.loseMultiplier = source.ReadInt32();
 					continue;
 				}
 				default:
@@ -451,6 +457,14 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.ReplayEventProgressChangeEventMessage), ((object)obj).GetType());
 			}
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v457 = obj.ChangeEventMessage;
+			if (v457 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token458 = global::ProtoBuf.ProtoWriter.StartSubItem(v457, dest);
+				Write(v457, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token458, dest);
+			}
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.ReplayEventProgressChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.ReplayEventProgressChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -465,6 +479,14 @@ namespace Belsavel.Core.Protobuf
 				}
 				switch (num)
 				{
+				case 1:
+				{
+					global::ProtoBuf.SubItemToken token459 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item459 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token459, source);
+					obj.ChangeEventMessage = item459;
+					continue;
+				}
 				default:
 					source.SkipField();
 					continue;
@@ -485,23 +507,29 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.ReplayEventProgressLeaderboardMessage), ((object)obj).GetType());
 			}
-			object v326 = obj.hallOfFameList;
-			if (v326 != null)
+			global::Belsavel.ReplayEvent.ReplayEventLeaderboardUserListMessage v460 = obj.friendsList;
+			if (v460 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v326, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token461 = global::ProtoBuf.ProtoWriter.StartSubItem(v460, dest);
+				Write(v460, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token461, dest);
 			}
-			object v327 = obj.bucketedList;
-			if (v327 != null)
+			global::Belsavel.ReplayEvent.ReplayEventLeaderboardUserListMessage v462 = obj.bucketedList;
+			if (v462 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v327, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token463 = global::ProtoBuf.ProtoWriter.StartSubItem(v462, dest);
+				Write(v462, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token463, dest);
 			}
-			object v328 = obj.friendsList;
-			if (v328 != null)
+			global::Belsavel.ReplayEvent.ReplayEventLeaderboardUserListMessage v464 = obj.hallOfFameList;
+			if (v464 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v328, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token465 = global::ProtoBuf.ProtoWriter.StartSubItem(v464, dest);
+				Write(v464, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token465, dest);
 			}
 		}
 
@@ -519,17 +547,26 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.hallOfFameList = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.hallOfFameList, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token466 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.ReplayEvent.ReplayEventLeaderboardUserListMessage item466 = Read(obj.friendsList, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token466, source);
+					obj.friendsList = item466;
 					continue;
 				}
 				case 2:
 				{
-					obj.bucketedList = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.bucketedList, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token467 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.ReplayEvent.ReplayEventLeaderboardUserListMessage item467 = Read(obj.bucketedList, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token467, source);
+					obj.bucketedList = item467;
 					continue;
 				}
 				case 3:
 				{
-					obj.friendsList = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.friendsList, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token468 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.ReplayEvent.ReplayEventLeaderboardUserListMessage item468 = Read(obj.hallOfFameList, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token468, source);
+					obj.hallOfFameList = item468;
 					continue;
 				}
 				default:
@@ -552,18 +589,18 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.ReplayEventProgressMessage), ((object)obj).GetType());
 			}
-			int v329 = obj.currentNumberOfReplayEventTokens;
+			int v469 = obj.userId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v329, dest);
-			long v330 = obj.eventStartTime;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v469, dest);
+			int v470 = obj.eventId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v330, dest);
-			int v331 = obj.eventId;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v470, dest);
+			int v471 = obj.currentNumberOfReplayEventTokens;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v331, dest);
-			int v332 = obj.userId;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v471, dest);
+			long v472 = obj.eventStartTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v332, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v472, dest);
 		}
 
 		private static global::Belsavel.ReplayEvent.ReplayEventProgressMessage Read(global::Belsavel.ReplayEvent.ReplayEventProgressMessage obj, global::ProtoBuf.ProtoReader source)
@@ -580,22 +617,22 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.currentNumberOfReplayEventTokens = source.ReadInt32();
+					obj.userId = source.ReadInt32();
 					continue;
 				}
 				case 2:
 				{
-					obj.eventStartTime = source.ReadInt64();
+					obj.eventId = source.ReadInt32();
 					continue;
 				}
 				case 3:
 				{
-					obj.eventId = source.ReadInt32();
+					obj.currentNumberOfReplayEventTokens = source.ReadInt32();
 					continue;
 				}
 				case 4:
 				{
-					obj.userId = source.ReadInt32();
+					obj.eventStartTime = source.ReadInt64();
 					continue;
 				}
 				default:
@@ -618,19 +655,21 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.ReplayEventRewardsMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.ReplayEvent.ReplayEventLeaderboardRewardsMessage v333 = obj.leaderboardRewardsMessage;
-			if (v333 != null)
+			global::Belsavel.ReplayEvent.ReplayEventRewardTierDictionaryMessage v473 = obj.tokenRewardsMessage;
+			if (v473 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token334 = global::ProtoBuf.ProtoWriter.StartSubItem(v333, dest);
-				Write(v333, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token334, dest);
+				global::ProtoBuf.SubItemToken token474 = global::ProtoBuf.ProtoWriter.StartSubItem(v473, dest);
+				Write(v473, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token474, dest);
 			}
-			object v335 = obj.tokenRewardsMessage;
-			if (v335 != null)
+			global::Belsavel.ReplayEvent.ReplayEventLeaderboardRewardsMessage v475 = obj.leaderboardRewardsMessage;
+			if (v475 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v335, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token476 = global::ProtoBuf.ProtoWriter.StartSubItem(v475, dest);
+				Write(v475, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token476, dest);
 			}
 		}
 
@@ -648,15 +687,18 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token336 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.ReplayEvent.ReplayEventLeaderboardRewardsMessage item336 = Read(obj.leaderboardRewardsMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token336, source);
-					obj.leaderboardRewardsMessage = item336;
+					global::ProtoBuf.SubItemToken token477 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.ReplayEvent.ReplayEventRewardTierDictionaryMessage item477 = Read(obj.tokenRewardsMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token477, source);
+					obj.tokenRewardsMessage = item477;
 					continue;
 				}
 				case 2:
 				{
-					obj.tokenRewardsMessage = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.tokenRewardsMessage, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token478 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.ReplayEvent.ReplayEventLeaderboardRewardsMessage item478 = Read(obj.leaderboardRewardsMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token478, source);
+					obj.leaderboardRewardsMessage = item478;
 					continue;
 				}
 				default:
@@ -679,55 +721,55 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.API.RequestMessage), ((object)obj).GetType());
 			}
-			string v337 = obj.method;
-			if (v337 != null)
+			string v479 = obj.method;
+			if (v479 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v337, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v479, dest);
 			}
-			string v338 = obj.cv;
-			if (v338 != null)
+			string v480 = obj.cv;
+			if (v480 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v338, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v480, dest);
 			}
-			string v339 = obj.osName;
-			if (v339 != null)
+			string v481 = obj.osName;
+			if (v481 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v339, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v481, dest);
 			}
-			string v340 = obj.st;
-			if (v340 != null)
+			string v482 = obj.st;
+			if (v482 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v340, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v482, dest);
 			}
-			string v341 = obj.ct;
-			if (v341 != null)
+			string v483 = obj.ct;
+			if (v483 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v341, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v483, dest);
 			}
-			string v342 = obj.vsdrf;
-			if (v342 != null)
+			string v484 = obj.vsdrf;
+			if (v484 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v342, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v484, dest);
 			}
-			long v343 = obj.requestTime;
+			long v485 = obj.requestTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v343, dest);
-			int v344 = obj.numConnectionErrors;
+			global::ProtoBuf.ProtoWriter.WriteInt64(v485, dest);
+			int v486 = obj.numConnectionErrors;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v344, dest);
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessageList v345 = obj.changeEventMessageList;
-			if (v345 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v486, dest);
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessageList v487 = obj.changeEventMessageList;
+			if (v487 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token346 = global::ProtoBuf.ProtoWriter.StartSubItem(v345, dest);
-				Write(v345, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token346, dest);
+				global::ProtoBuf.SubItemToken token488 = global::ProtoBuf.ProtoWriter.StartSubItem(v487, dest);
+				Write(v487, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token488, dest);
 			}
 		}
 
@@ -785,10 +827,10 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 9:
 				{
-					global::ProtoBuf.SubItemToken token347 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.ChangeEventMessageList item347 = Read(obj.changeEventMessageList, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token347, source);
-					obj.changeEventMessageList = item347;
+					global::ProtoBuf.SubItemToken token489 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessageList item489 = Read(obj.changeEventMessageList, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token489, source);
+					obj.changeEventMessageList = item489;
 					continue;
 				}
 				default:
@@ -845,43 +887,43 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.API.ResponseMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.API.CallResultMessage v348 = obj.callResult;
-			if (v348 != null)
+			global::Belsavel.Core.API.CallResultMessage v490 = obj.callResult;
+			if (v490 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token349 = global::ProtoBuf.ProtoWriter.StartSubItem(v348, dest);
-				Write(v348, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token349, dest);
+				global::ProtoBuf.SubItemToken token491 = global::ProtoBuf.ProtoWriter.StartSubItem(v490, dest);
+				Write(v490, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token491, dest);
 			}
-			string[] v350 = obj.modelKeys;
-			if (v350 != null)
+			string[] v492 = obj.modelKeys;
+			if (v492 != null)
 			{
-				foreach (string e351 in v350)
+				foreach (string e493 in v492)
 				{
-					if (e351 == null) continue;
+					if (e493 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.ProtoWriter.WriteString(e351, dest);
+					global::ProtoBuf.ProtoWriter.WriteString(e493, dest);
 				}
 			}
-			global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage[] v352 = obj.modelValues;
-			if (v352 != null)
+			global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage[] v494 = obj.modelValues;
+			if (v494 != null)
 			{
-				foreach (global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage e353 in v352)
+				foreach (global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage e495 in v494)
 				{
-					if (e353 == null) continue;
+					if (e495 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token354 = global::ProtoBuf.ProtoWriter.StartSubItem(e353, dest);
-					Write(e353, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token354, dest);
+					global::ProtoBuf.SubItemToken token496 = global::ProtoBuf.ProtoWriter.StartSubItem(e495, dest);
+					Write(e495, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token496, dest);
 				}
 			}
-			global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage v355 = obj.guestUserProfile;
-			if (v355 != null)
+			global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage v497 = obj.guestUserProfile;
+			if (v497 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token356 = global::ProtoBuf.ProtoWriter.StartSubItem(v355, dest);
-				Write(v355, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token356, dest);
+				global::ProtoBuf.SubItemToken token498 = global::ProtoBuf.ProtoWriter.StartSubItem(v497, dest);
+				Write(v497, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token498, dest);
 			}
 		}
 
@@ -899,43 +941,43 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token357 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.API.CallResultMessage item357 = Read(obj.callResult, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token357, source);
-					obj.callResult = item357;
+					global::ProtoBuf.SubItemToken token499 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.API.CallResultMessage item499 = Read(obj.callResult, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token499, source);
+					obj.callResult = item499;
 					continue;
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<string> list358 = new global::System.Collections.Generic.List<string>();
-					int fieldNumber359 = source.FieldNumber;
+					global::System.Collections.Generic.List<string> list500 = new global::System.Collections.Generic.List<string>();
+					int fieldNumber501 = source.FieldNumber;
 					do
 					{
-						list358.Add(source.ReadString());
-					} while (source.TryReadFieldHeader(fieldNumber359));
-					obj.modelKeys = list358.ToArray();
+						list500.Add(source.ReadString());
+					} while (source.TryReadFieldHeader(fieldNumber501));
+					obj.modelKeys = list500.ToArray();
 					continue;
 				}
 				case 3:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage> list360 = new global::System.Collections.Generic.List<global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage>();
-					int fieldNumber361 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage> list502 = new global::System.Collections.Generic.List<global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage>();
+					int fieldNumber503 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token362 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage item362 = Read((global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token362, source);
-						list360.Add(item362);
-					} while (source.TryReadFieldHeader(fieldNumber361));
-					obj.modelValues = list360.ToArray();
+						global::ProtoBuf.SubItemToken token504 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage item504 = Read((global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token504, source);
+						list502.Add(item504);
+					} while (source.TryReadFieldHeader(fieldNumber503));
+					obj.modelValues = list502.ToArray();
 					continue;
 				}
 				case 4:
 				{
-					global::ProtoBuf.SubItemToken token363 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage item363 = Read(obj.guestUserProfile, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token363, source);
-					obj.guestUserProfile = item363;
+					global::ProtoBuf.SubItemToken token505 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage item505 = Read(obj.guestUserProfile, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token505, source);
+					obj.guestUserProfile = item505;
 					continue;
 				}
 				default:
@@ -992,42 +1034,50 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Puzzle.SaveWorldMessage), ((object)obj).GetType());
 			}
-			global::System.Collections.Generic.List<int> v364 = obj.levels;
-			if (v364 != null)
+			global::Belsavel.Core.API.RequestMessage v506 = obj.RequestMessage;
+			if (v506 != null)
 			{
-				foreach (int e365 in v364)
-				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-					global::ProtoBuf.ProtoWriter.WriteInt32(e365, dest);
-				}
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token507 = global::ProtoBuf.ProtoWriter.StartSubItem(v506, dest);
+				Write(v506, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token507, dest);
 			}
-			string v366 = obj.minimapIcon;
-			if (v366 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v366, dest);
-			}
-			string v367 = obj.worldName;
-			if (v367 != null)
+			int v508 = obj.id;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v508, dest);
+			string v509 = obj.worldName;
+			if (v509 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v367, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v509, dest);
 			}
-			float v368 = obj.positionY;
+			float v510 = obj.positionX;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Fixed32, dest);
-			global::ProtoBuf.ProtoWriter.WriteSingle(v368, dest);
-			float v369 = obj.positionX;
+			global::ProtoBuf.ProtoWriter.WriteSingle(v510, dest);
+			float v511 = obj.positionY;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Fixed32, dest);
-			global::ProtoBuf.ProtoWriter.WriteSingle(v369, dest);
-			float v370 = obj.width;
+			global::ProtoBuf.ProtoWriter.WriteSingle(v511, dest);
+			float v512 = obj.width;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Fixed32, dest);
-			global::ProtoBuf.ProtoWriter.WriteSingle(v370, dest);
-			float v371 = obj.height;
+			global::ProtoBuf.ProtoWriter.WriteSingle(v512, dest);
+			float v513 = obj.height;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Fixed32, dest);
-			global::ProtoBuf.ProtoWriter.WriteSingle(v371, dest);
-			int v372 = obj.id;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v372, dest);
+			global::ProtoBuf.ProtoWriter.WriteSingle(v513, dest);
+			string v514 = obj.minimapIcon;
+			if (v514 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v514, dest);
+			}
+			global::System.Collections.Generic.List<int> v515 = obj.levels;
+			if (v515 != null)
+			{
+				foreach (int e516 in v515)
+				{
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(e516, dest);
+				}
+			}
 		}
 
 		private static global::Belsavel.Puzzle.SaveWorldMessage Read(global::Belsavel.Puzzle.SaveWorldMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1044,30 +1094,15 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::System.Collections.Generic.List<int> list373 = obj.levels ?? new global::System.Collections.Generic.List<int>();
-					if (source.WireType == global::ProtoBuf.WireType.String)
-					{
-						global::ProtoBuf.SubItemToken token374 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
-						{
-							list373.Add(source.ReadInt32());
-						}
-						global::ProtoBuf.ProtoReader.EndSubItem(token374, source);
-					}
-					else
-					{
-						int fieldNumber375 = source.FieldNumber;
-						do
-						{
-							list373.Add(source.ReadInt32());
-						} while (source.TryReadFieldHeader(fieldNumber375));
-					}
-					obj.levels = list373;
+					global::ProtoBuf.SubItemToken token517 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.API.RequestMessage item517 = Read(obj.RequestMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token517, source);
+					obj.RequestMessage = item517;
 					continue;
 				}
 				case 2:
 				{
-					obj.minimapIcon = source.ReadString();
+					obj.id = source.ReadInt32();
 					continue;
 				}
 				case 3:
@@ -1077,12 +1112,12 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 4:
 				{
-					obj.positionY = source.ReadSingle();
+					obj.positionX = source.ReadSingle();
 					continue;
 				}
 				case 5:
 				{
-					obj.positionX = source.ReadSingle();
+					obj.positionY = source.ReadSingle();
 					continue;
 				}
 				case 6:
@@ -1097,7 +1132,30 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 8:
 				{
-					obj.id = source.ReadInt32();
+					obj.minimapIcon = source.ReadString();
+					continue;
+				}
+				case 9:
+				{
+					global::System.Collections.Generic.List<int> list518 = obj.levels ?? new global::System.Collections.Generic.List<int>();
+					if (source.WireType == global::ProtoBuf.WireType.String)
+					{
+						global::ProtoBuf.SubItemToken token519 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
+						{
+							list518.Add(source.ReadInt32());
+						}
+						global::ProtoBuf.ProtoReader.EndSubItem(token519, source);
+					}
+					else
+					{
+						int fieldNumber520 = source.FieldNumber;
+						do
+						{
+							list518.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber520));
+					}
+					obj.levels = list518;
 					continue;
 				}
 				default:
@@ -1120,17 +1178,17 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage), ((object)obj).GetType());
 			}
-			string v376 = obj.messageType;
-			if (v376 != null)
+			string v521 = obj.messageType;
+			if (v521 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v376, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v521, dest);
 			}
-			byte[] v377 = obj.messageData;
-			if (v377 != null)
+			byte[] v522 = obj.messageData;
+			if (v522 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteBytes(v377, dest);
+				global::ProtoBuf.ProtoWriter.WriteBytes(v522, dest);
 			}
 		}
 
@@ -1176,13 +1234,13 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SellCellChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.CellChangeEventMessage v378 = obj.cellChangeEventMessage;
-			if (v378 != null)
+			global::Belsavel.Core.ChangeEvents.CellChangeEventMessage v523 = obj.cellChangeEventMessage;
+			if (v523 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token379 = global::ProtoBuf.ProtoWriter.StartSubItem(v378, dest);
-				Write(v378, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token379, dest);
+				global::ProtoBuf.SubItemToken token524 = global::ProtoBuf.ProtoWriter.StartSubItem(v523, dest);
+				Write(v523, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token524, dest);
 			}
 		}
 
@@ -1200,10 +1258,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token380 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.CellChangeEventMessage item380 = Read(obj.cellChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token380, source);
-					obj.cellChangeEventMessage = item380;
+					global::ProtoBuf.SubItemToken token525 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.CellChangeEventMessage item525 = Read(obj.cellChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token525, source);
+					obj.cellChangeEventMessage = item525;
 					continue;
 				}
 				default:
@@ -1226,6 +1284,14 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SellItemFromStorageChangeEventMessage), ((object)obj).GetType());
 			}
+			global::Belsavel.Core.ChangeEvents.CellChangeEventMessage v526 = obj.cellChangeEventMessage;
+			if (v526 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token527 = global::ProtoBuf.ProtoWriter.StartSubItem(v526, dest);
+				Write(v526, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token527, dest);
+			}
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.SellItemFromStorageChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.SellItemFromStorageChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1240,6 +1306,14 @@ namespace Belsavel.Core.Protobuf
 				}
 				switch (num)
 				{
+				case 1:
+				{
+					global::ProtoBuf.SubItemToken token528 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.CellChangeEventMessage item528 = Read(obj.cellChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token528, source);
+					obj.cellChangeEventMessage = item528;
+					continue;
+				}
 				default:
 					source.SkipField();
 					continue;
@@ -1260,26 +1334,26 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SellWallDecoChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v381 = obj.ChangeEventMessage;
-			if (v381 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v529 = obj.ChangeEventMessage;
+			if (v529 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token382 = global::ProtoBuf.ProtoWriter.StartSubItem(v381, dest);
-				Write(v381, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token382, dest);
+				global::ProtoBuf.SubItemToken token530 = global::ProtoBuf.ProtoWriter.StartSubItem(v529, dest);
+				Write(v529, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token530, dest);
 			}
-			int v383 = obj.x;
+			int v531 = obj.x;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v383, dest);
-			int v384 = obj.z;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v531, dest);
+			int v532 = obj.z;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v384, dest);
-			int v385 = obj.itemId;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v532, dest);
+			int v533 = obj.itemId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v385, dest);
-			global::Belsavel.CellBoard.WallOrientation v386 = obj.orientation;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v533, dest);
+			global::Belsavel.CellBoard.WallOrientation v534 = obj.orientation;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32((int)v386, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32((int)v534, dest);
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.SellWallDecoChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.SellWallDecoChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1296,10 +1370,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token387 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item387 = Read(obj.ChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token387, source);
-					obj.ChangeEventMessage = item387;
+					global::ProtoBuf.SubItemToken token535 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item535 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token535, source);
+					obj.ChangeEventMessage = item535;
 					continue;
 				}
 				case 2:
@@ -1342,6 +1416,34 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SendClientCurrencyStateChangeEventMessage), ((object)obj).GetType());
 			}
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v536 = obj.ChangeEventMessage;
+			if (v536 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token537 = global::ProtoBuf.ProtoWriter.StartSubItem(v536, dest);
+				Write(v536, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token537, dest);
+			}
+			global::System.Collections.Generic.List<global::Belsavel.Currency.GameCurrencyAmountMessage> v538 = obj.currencyAmounts;
+			if (v538 != null)
+			{
+				foreach (global::Belsavel.Currency.GameCurrencyAmountMessage e539 in v538)
+				{
+					if (e539 == null) continue;
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
+					global::ProtoBuf.SubItemToken token540 = global::ProtoBuf.ProtoWriter.StartSubItem(e539, dest);
+					Write(e539, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token540, dest);
+				}
+			}
+			global::Belsavel.Core.Protobuf.IntToIntDictionaryMessage v541 = obj.legacyCurrencies;
+			if (v541 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token542 = global::ProtoBuf.ProtoWriter.StartSubItem(v541, dest);
+				Write(v541, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token542, dest);
+			}
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.SendClientCurrencyStateChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.SendClientCurrencyStateChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1356,6 +1458,36 @@ namespace Belsavel.Core.Protobuf
 				}
 				switch (num)
 				{
+				case 1:
+				{
+					global::ProtoBuf.SubItemToken token543 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item543 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token543, source);
+					obj.ChangeEventMessage = item543;
+					continue;
+				}
+				case 2:
+				{
+					global::System.Collections.Generic.List<global::Belsavel.Currency.GameCurrencyAmountMessage> list544 = obj.currencyAmounts ?? new global::System.Collections.Generic.List<global::Belsavel.Currency.GameCurrencyAmountMessage>();
+					int fieldNumber545 = source.FieldNumber;
+					do
+					{
+						global::ProtoBuf.SubItemToken token546 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Currency.GameCurrencyAmountMessage item546 = Read((global::Belsavel.Currency.GameCurrencyAmountMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token546, source);
+						list544.Add(item546);
+					} while (source.TryReadFieldHeader(fieldNumber545));
+					obj.currencyAmounts = list544;
+					continue;
+				}
+				case 3:
+				{
+					global::ProtoBuf.SubItemToken token547 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToIntDictionaryMessage item547 = Read(obj.legacyCurrencies, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token547, source);
+					obj.legacyCurrencies = item547;
+					continue;
+				}
 				default:
 					source.SkipField();
 					continue;
@@ -1376,6 +1508,14 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SendClientGlobalEventProgressStateChangeEventMessage), ((object)obj).GetType());
 			}
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v548 = obj.ChangeEventMessage;
+			if (v548 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token549 = global::ProtoBuf.ProtoWriter.StartSubItem(v548, dest);
+				Write(v548, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token549, dest);
+			}
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.SendClientGlobalEventProgressStateChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.SendClientGlobalEventProgressStateChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1390,6 +1530,14 @@ namespace Belsavel.Core.Protobuf
 				}
 				switch (num)
 				{
+				case 1:
+				{
+					global::ProtoBuf.SubItemToken token550 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item550 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token550, source);
+					obj.ChangeEventMessage = item550;
+					continue;
+				}
 				default:
 					source.SkipField();
 					continue;
@@ -1410,6 +1558,14 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SendClientPuzzleInventoryStateChangeEventMessage), ((object)obj).GetType());
 			}
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v551 = obj.ChangeEventMessage;
+			if (v551 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token552 = global::ProtoBuf.ProtoWriter.StartSubItem(v551, dest);
+				Write(v551, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token552, dest);
+			}
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.SendClientPuzzleInventoryStateChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.SendClientPuzzleInventoryStateChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1424,6 +1580,14 @@ namespace Belsavel.Core.Protobuf
 				}
 				switch (num)
 				{
+				case 1:
+				{
+					global::ProtoBuf.SubItemToken token553 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item553 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token553, source);
+					obj.ChangeEventMessage = item553;
+					continue;
+				}
 				default:
 					source.SkipField();
 					continue;
@@ -1444,6 +1608,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Social.ChangeEvents.SendGiftChangeEventMessage), ((object)obj).GetType());
 			}
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v554 = obj.ChangeEventMessage;
+			if (v554 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token555 = global::ProtoBuf.ProtoWriter.StartSubItem(v554, dest);
+				Write(v554, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token555, dest);
+			}
+			global::System.Collections.Generic.List<string> v556 = obj.profileIds;
+			if (v556 != null)
+			{
+				foreach (string e557 in v556)
+				{
+					if (e557 == null) continue;
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
+					global::ProtoBuf.ProtoWriter.WriteString(e557, dest);
+				}
+			}
+			int v558 = obj.itemId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v558, dest);
 		}
 
 		private static global::Belsavel.Social.ChangeEvents.SendGiftChangeEventMessage Read(global::Belsavel.Social.ChangeEvents.SendGiftChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1458,6 +1643,30 @@ namespace Belsavel.Core.Protobuf
 				}
 				switch (num)
 				{
+				case 1:
+				{
+					global::ProtoBuf.SubItemToken token559 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item559 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token559, source);
+					obj.ChangeEventMessage = item559;
+					continue;
+				}
+				case 2:
+				{
+					global::System.Collections.Generic.List<string> list560 = obj.profileIds ?? new global::System.Collections.Generic.List<string>();
+					int fieldNumber561 = source.FieldNumber;
+					do
+					{
+						list560.Add(source.ReadString());
+					} while (source.TryReadFieldHeader(fieldNumber561));
+					obj.profileIds = list560;
+					continue;
+				}
+				case 3:
+				{
+					obj.itemId = source.ReadInt32();
+					continue;
+				}
 				default:
 					source.SkipField();
 					continue;
@@ -1478,6 +1687,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Social.ChangeEvents.SendRequestChangeEventMessage), ((object)obj).GetType());
 			}
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v562 = obj.ChangeEventMessage;
+			if (v562 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token563 = global::ProtoBuf.ProtoWriter.StartSubItem(v562, dest);
+				Write(v562, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token563, dest);
+			}
+			global::System.Collections.Generic.List<string> v564 = obj.profileIds;
+			if (v564 != null)
+			{
+				foreach (string e565 in v564)
+				{
+					if (e565 == null) continue;
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
+					global::ProtoBuf.ProtoWriter.WriteString(e565, dest);
+				}
+			}
+			int v566 = obj.itemId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v566, dest);
 		}
 
 		private static global::Belsavel.Social.ChangeEvents.SendRequestChangeEventMessage Read(global::Belsavel.Social.ChangeEvents.SendRequestChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1492,6 +1722,30 @@ namespace Belsavel.Core.Protobuf
 				}
 				switch (num)
 				{
+				case 1:
+				{
+					global::ProtoBuf.SubItemToken token567 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item567 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token567, source);
+					obj.ChangeEventMessage = item567;
+					continue;
+				}
+				case 2:
+				{
+					global::System.Collections.Generic.List<string> list568 = obj.profileIds ?? new global::System.Collections.Generic.List<string>();
+					int fieldNumber569 = source.FieldNumber;
+					do
+					{
+						list568.Add(source.ReadString());
+					} while (source.TryReadFieldHeader(fieldNumber569));
+					obj.profileIds = list568;
+					continue;
+				}
+				case 3:
+				{
+					obj.itemId = source.ReadInt32();
+					continue;
+				}
 				default:
 					source.SkipField();
 					continue;
@@ -1512,15 +1766,15 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.API.SessionMessage), ((object)obj).GetType());
 			}
-			string v388 = obj.token;
-			if (v388 != null)
+			string v570 = obj.token;
+			if (v570 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v388, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v570, dest);
 			}
-			long v389 = obj.userId;
+			long v571 = obj.userId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v389, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v571, dest);
 		}
 
 		private static global::Belsavel.Core.API.SessionMessage Read(global::Belsavel.Core.API.SessionMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1599,20 +1853,20 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.ShownPackChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v390 = obj.ChangeEventMessage;
-			if (v390 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v572 = obj.ChangeEventMessage;
+			if (v572 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token391 = global::ProtoBuf.ProtoWriter.StartSubItem(v390, dest);
-				Write(v390, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token391, dest);
+				global::ProtoBuf.SubItemToken token573 = global::ProtoBuf.ProtoWriter.StartSubItem(v572, dest);
+				Write(v572, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token573, dest);
 			}
-			int v392 = obj.packId;
+			int v574 = obj.packId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v392, dest);
-			long v393 = obj.seenTime;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v574, dest);
+			long v575 = obj.seenTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v393, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v575, dest);
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.ShownPackChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.ShownPackChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1629,10 +1883,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token394 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item394 = Read(obj.ChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token394, source);
-					obj.ChangeEventMessage = item394;
+					global::ProtoBuf.SubItemToken token576 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item576 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token576, source);
+					obj.ChangeEventMessage = item576;
 					continue;
 				}
 				case 2:
@@ -1665,15 +1919,15 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage), ((object)obj).GetType());
 			}
-			int v395 = obj.itemId;
+			int v577 = obj.itemId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v395, dest);
-			int v396 = obj.fulfilledCount;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v577, dest);
+			int v578 = obj.fulfilledCount;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v396, dest);
-			int v397 = obj.requiredCount;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v578, dest);
+			int v579 = obj.requiredCount;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v397, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v579, dest);
 		}
 
 		private static global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage Read(global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1723,15 +1977,15 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.SingleOrderRewardMessage), ((object)obj).GetType());
 			}
-			int v398 = obj.coinCount;
+			int v580 = obj.coinCount;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v398, dest);
-			int v399 = obj.expCount;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v580, dest);
+			int v581 = obj.expCount;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v399, dest);
-			int v400 = obj.favorCount;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v581, dest);
+			int v582 = obj.favorCount;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v400, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v582, dest);
 		}
 
 		private static global::Belsavel.OrderBoard.SingleOrderRewardMessage Read(global::Belsavel.OrderBoard.SingleOrderRewardMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1781,41 +2035,41 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.SingleOrderSlotMessage), ((object)obj).GetType());
 			}
-			int v401 = obj.id;
+			int v583 = obj.id;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v401, dest);
-			global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage[] v402 = obj.ticketInfos;
-			if (v402 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v583, dest);
+			global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage[] v584 = obj.ticketInfos;
+			if (v584 != null)
 			{
-				foreach (global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage e403 in v402)
+				foreach (global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage e585 in v584)
 				{
-					if (e403 == null) continue;
+					if (e585 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token404 = global::ProtoBuf.ProtoWriter.StartSubItem(e403, dest);
-					Write(e403, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token404, dest);
+					global::ProtoBuf.SubItemToken token586 = global::ProtoBuf.ProtoWriter.StartSubItem(e585, dest);
+					Write(e585, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token586, dest);
 				}
 			}
-			global::Belsavel.OrderBoard.SingleOrderRewardMessage v405 = obj.rewards;
-			if (v405 != null)
+			global::Belsavel.OrderBoard.SingleOrderRewardMessage v587 = obj.rewards;
+			if (v587 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token406 = global::ProtoBuf.ProtoWriter.StartSubItem(v405, dest);
-				Write(v405, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token406, dest);
+				global::ProtoBuf.SubItemToken token588 = global::ProtoBuf.ProtoWriter.StartSubItem(v587, dest);
+				Write(v587, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token588, dest);
 			}
-			long v407 = obj.readyTime;
+			long v589 = obj.readyTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v407, dest);
-			string v408 = obj.name;
-			if (v408 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt64(v589, dest);
+			string v590 = obj.name;
+			if (v590 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v408, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v590, dest);
 			}
-			long v409 = obj.startTime;
+			long v591 = obj.startTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v409, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v591, dest);
 		}
 
 		private static global::Belsavel.OrderBoard.SingleOrderSlotMessage Read(global::Belsavel.OrderBoard.SingleOrderSlotMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1837,24 +2091,24 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage> list410 = new global::System.Collections.Generic.List<global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage>();
-					int fieldNumber411 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage> list592 = new global::System.Collections.Generic.List<global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage>();
+					int fieldNumber593 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token412 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage item412 = Read((global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token412, source);
-						list410.Add(item412);
-					} while (source.TryReadFieldHeader(fieldNumber411));
-					obj.ticketInfos = list410.ToArray();
+						global::ProtoBuf.SubItemToken token594 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage item594 = Read((global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token594, source);
+						list592.Add(item594);
+					} while (source.TryReadFieldHeader(fieldNumber593));
+					obj.ticketInfos = list592.ToArray();
 					continue;
 				}
 				case 3:
 				{
-					global::ProtoBuf.SubItemToken token413 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.OrderBoard.SingleOrderRewardMessage item413 = Read(obj.rewards, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token413, source);
-					obj.rewards = item413;
+					global::ProtoBuf.SubItemToken token595 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.OrderBoard.SingleOrderRewardMessage item595 = Read(obj.rewards, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token595, source);
+					obj.rewards = item595;
 					continue;
 				}
 				case 4:
@@ -1892,37 +2146,37 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.SingleOrderTicketMessage), ((object)obj).GetType());
 			}
-			string v414 = obj.id;
-			if (v414 != null)
+			string v596 = obj.id;
+			if (v596 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v414, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v596, dest);
 			}
-			global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage[] v415 = obj.itemRequirements;
-			if (v415 != null)
+			global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage[] v597 = obj.itemRequirements;
+			if (v597 != null)
 			{
-				foreach (global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage e416 in v415)
+				foreach (global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage e598 in v597)
 				{
-					if (e416 == null) continue;
+					if (e598 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token417 = global::ProtoBuf.ProtoWriter.StartSubItem(e416, dest);
-					Write(e416, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token417, dest);
+					global::ProtoBuf.SubItemToken token599 = global::ProtoBuf.ProtoWriter.StartSubItem(e598, dest);
+					Write(e598, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token599, dest);
 				}
 			}
-			global::Belsavel.OrderBoard.SingleOrderRewardMessage v418 = obj.rewards;
-			if (v418 != null)
+			global::Belsavel.OrderBoard.SingleOrderRewardMessage v600 = obj.rewards;
+			if (v600 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token419 = global::ProtoBuf.ProtoWriter.StartSubItem(v418, dest);
-				Write(v418, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token419, dest);
+				global::ProtoBuf.SubItemToken token601 = global::ProtoBuf.ProtoWriter.StartSubItem(v600, dest);
+				Write(v600, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token601, dest);
 			}
-			string v420 = obj.name;
-			if (v420 != null)
+			string v602 = obj.name;
+			if (v602 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v420, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v602, dest);
 			}
 		}
 
@@ -1945,24 +2199,24 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage> list421 = new global::System.Collections.Generic.List<global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage>();
-					int fieldNumber422 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage> list603 = new global::System.Collections.Generic.List<global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage>();
+					int fieldNumber604 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token423 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage item423 = Read((global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token423, source);
-						list421.Add(item423);
-					} while (source.TryReadFieldHeader(fieldNumber422));
-					obj.itemRequirements = list421.ToArray();
+						global::ProtoBuf.SubItemToken token605 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage item605 = Read((global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token605, source);
+						list603.Add(item605);
+					} while (source.TryReadFieldHeader(fieldNumber604));
+					obj.itemRequirements = list603.ToArray();
 					continue;
 				}
 				case 3:
 				{
-					global::ProtoBuf.SubItemToken token424 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.OrderBoard.SingleOrderRewardMessage item424 = Read(obj.rewards, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token424, source);
-					obj.rewards = item424;
+					global::ProtoBuf.SubItemToken token606 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.OrderBoard.SingleOrderRewardMessage item606 = Read(obj.rewards, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token606, source);
+					obj.rewards = item606;
 					continue;
 				}
 				case 4:

@@ -14,23 +14,23 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SkipQuestTaskChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v425 = obj.ChangeEventMessage;
-			if (v425 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v607 = obj.ChangeEventMessage;
+			if (v607 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token426 = global::ProtoBuf.ProtoWriter.StartSubItem(v425, dest);
-				Write(v425, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token426, dest);
+				global::ProtoBuf.SubItemToken token608 = global::ProtoBuf.ProtoWriter.StartSubItem(v607, dest);
+				Write(v607, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token608, dest);
 			}
-			int v427 = obj.questId;
+			int v609 = obj.questId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v427, dest);
-			int v428 = obj.taskIndex;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v609, dest);
+			int v610 = obj.taskIndex;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v428, dest);
-			int v429 = obj.skipCost;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v610, dest);
+			int v611 = obj.skipCost;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v429, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v611, dest);
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.SkipQuestTaskChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.SkipQuestTaskChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -47,10 +47,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token430 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item430 = Read(obj.ChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token430, source);
-					obj.ChangeEventMessage = item430;
+					global::ProtoBuf.SubItemToken token612 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item612 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token612, source);
+					obj.ChangeEventMessage = item612;
 					continue;
 				}
 				case 2:
@@ -122,13 +122,13 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialNetworkSignInParametersMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.SocialSignOn.FacebookSignInParametersMessage v431 = obj.facebook;
-			if (v431 != null)
+			global::Belsavel.Core.SocialSignOn.FacebookSignInParametersMessage v613 = obj.facebook;
+			if (v613 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token432 = global::ProtoBuf.ProtoWriter.StartSubItem(v431, dest);
-				Write(v431, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token432, dest);
+				global::ProtoBuf.SubItemToken token614 = global::ProtoBuf.ProtoWriter.StartSubItem(v613, dest);
+				Write(v613, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token614, dest);
 			}
 		}
 
@@ -146,10 +146,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token433 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.SocialSignOn.FacebookSignInParametersMessage item433 = Read(obj.facebook, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token433, source);
-					obj.facebook = item433;
+					global::ProtoBuf.SubItemToken token615 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.SocialSignOn.FacebookSignInParametersMessage item615 = Read(obj.facebook, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token615, source);
+					obj.facebook = item615;
 					continue;
 				}
 				default:
@@ -172,19 +172,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignInMessage), ((object)obj).GetType());
 			}
-			object v434 = obj.apiVersion;
-			if (v434 != null)
+			global::Belsavel.Core.API.RequestMessage v616 = obj.RequestMessage;
+			if (v616 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v434, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token617 = global::ProtoBuf.ProtoWriter.StartSubItem(v616, dest);
+				Write(v616, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token617, dest);
 			}
-			global::Belsavel.Core.API.LoginMessage v435 = obj.loginMessage;
-			if (v435 != null)
+			global::Belsavel.Core.API.LoginMessage v618 = obj.loginMessage;
+			if (v618 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token436 = global::ProtoBuf.ProtoWriter.StartSubItem(v435, dest);
-				Write(v435, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token436, dest);
+				global::ProtoBuf.SubItemToken token619 = global::ProtoBuf.ProtoWriter.StartSubItem(v618, dest);
+				Write(v618, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token619, dest);
+			}
+			string v620 = obj.apiVersion;
+			if (v620 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v620, dest);
 			}
 		}
 
@@ -202,15 +210,23 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.apiVersion = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.apiVersion, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token621 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.API.RequestMessage item621 = Read(obj.RequestMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token621, source);
+					obj.RequestMessage = item621;
 					continue;
 				}
 				case 2:
 				{
-					global::ProtoBuf.SubItemToken token437 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.API.LoginMessage item437 = Read(obj.loginMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token437, source);
-					obj.loginMessage = item437;
+					global::ProtoBuf.SubItemToken token622 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.API.LoginMessage item622 = Read(obj.loginMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token622, source);
+					obj.loginMessage = item622;
+					continue;
+				}
+				case 3:
+				{
+					obj.apiVersion = source.ReadString();
 					continue;
 				}
 				default:
@@ -233,13 +249,13 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignInResponseMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v438 = obj.socialIdsWithSocialAccount;
-			if (v438 != null)
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v623 = obj.socialIdsWithSocialAccount;
+			if (v623 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token439 = global::ProtoBuf.ProtoWriter.StartSubItem(v438, dest);
-				Write(v438, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token439, dest);
+				global::ProtoBuf.SubItemToken token624 = global::ProtoBuf.ProtoWriter.StartSubItem(v623, dest);
+				Write(v623, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token624, dest);
 			}
 		}
 
@@ -257,10 +273,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token440 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage item440 = Read(obj.socialIdsWithSocialAccount, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token440, source);
-					obj.socialIdsWithSocialAccount = item440;
+					global::ProtoBuf.SubItemToken token625 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage item625 = Read(obj.socialIdsWithSocialAccount, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token625, source);
+					obj.socialIdsWithSocialAccount = item625;
 					continue;
 				}
 				default:
@@ -283,19 +299,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptRequestMessage), ((object)obj).GetType());
 			}
-			object v441 = obj.apiVersion;
-			if (v441 != null)
+			global::Belsavel.Core.API.RequestMessage v626 = obj.RequestMessage;
+			if (v626 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v441, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token627 = global::ProtoBuf.ProtoWriter.StartSubItem(v626, dest);
+				Write(v626, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token627, dest);
 			}
-			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v442 = obj.socialIds;
-			if (v442 != null)
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v628 = obj.socialIds;
+			if (v628 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token443 = global::ProtoBuf.ProtoWriter.StartSubItem(v442, dest);
-				Write(v442, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token443, dest);
+				global::ProtoBuf.SubItemToken token629 = global::ProtoBuf.ProtoWriter.StartSubItem(v628, dest);
+				Write(v628, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token629, dest);
+			}
+			string v630 = obj.apiVersion;
+			if (v630 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v630, dest);
 			}
 		}
 
@@ -313,15 +337,23 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.apiVersion = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.apiVersion, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token631 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.API.RequestMessage item631 = Read(obj.RequestMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token631, source);
+					obj.RequestMessage = item631;
 					continue;
 				}
 				case 2:
 				{
-					global::ProtoBuf.SubItemToken token444 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage item444 = Read(obj.socialIds, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token444, source);
-					obj.socialIds = item444;
+					global::ProtoBuf.SubItemToken token632 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage item632 = Read(obj.socialIds, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token632, source);
+					obj.socialIds = item632;
+					continue;
+				}
+				case 3:
+				{
+					obj.apiVersion = source.ReadString();
 					continue;
 				}
 				default:
@@ -344,17 +376,16 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptResponseMessage), ((object)obj).GetType());
 			}
-			object v445 = obj.guestUserProfile;
-			if (v445 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v445, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v446 = obj.userWillGetTransferred;
-			if (v446 != null)
+			bool v633 = obj.userWillGetTransferred;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(v633, dest);
+			global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage v634 = obj.guestUserProfile;
+			if (v634 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v446, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token635 = global::ProtoBuf.ProtoWriter.StartSubItem(v634, dest);
+				Write(v634, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token635, dest);
 			}
 		}
 
@@ -372,12 +403,15 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.guestUserProfile = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.guestUserProfile, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.userWillGetTransferred = source.ReadBoolean();
 					continue;
 				}
 				case 2:
 				{
-					obj.userWillGetTransferred = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.userWillGetTransferred, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token636 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage item636 = Read(obj.guestUserProfile, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token636, source);
+					obj.guestUserProfile = item636;
 					continue;
 				}
 				default:
@@ -400,19 +434,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutMessage), ((object)obj).GetType());
 			}
-			object v447 = obj.apiVersion;
-			if (v447 != null)
+			global::Belsavel.Core.API.RequestMessage v637 = obj.RequestMessage;
+			if (v637 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v447, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+				global::ProtoBuf.SubItemToken token638 = global::ProtoBuf.ProtoWriter.StartSubItem(v637, dest);
+				Write(v637, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token638, dest);
 			}
-			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v448 = obj.socialIds;
-			if (v448 != null)
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v639 = obj.socialIds;
+			if (v639 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token449 = global::ProtoBuf.ProtoWriter.StartSubItem(v448, dest);
-				Write(v448, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token449, dest);
+				global::ProtoBuf.SubItemToken token640 = global::ProtoBuf.ProtoWriter.StartSubItem(v639, dest);
+				Write(v639, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token640, dest);
+			}
+			string v641 = obj.apiVersion;
+			if (v641 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v641, dest);
 			}
 		}
 
@@ -430,15 +472,23 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.apiVersion = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.apiVersion, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					global::ProtoBuf.SubItemToken token642 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.API.RequestMessage item642 = Read(obj.RequestMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token642, source);
+					obj.RequestMessage = item642;
 					continue;
 				}
 				case 2:
 				{
-					global::ProtoBuf.SubItemToken token450 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage item450 = Read(obj.socialIds, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token450, source);
-					obj.socialIds = item450;
+					global::ProtoBuf.SubItemToken token643 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage item643 = Read(obj.socialIds, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token643, source);
+					obj.socialIds = item643;
+					continue;
+				}
+				case 3:
+				{
+					obj.apiVersion = source.ReadString();
 					continue;
 				}
 				default:
@@ -461,9 +511,9 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutResponseMessage), ((object)obj).GetType());
 			}
-			bool v451 = obj.userReloaded;
+			bool v644 = obj.userReloaded;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(v451, dest);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(v644, dest);
 		}
 
 		private static global::Belsavel.Core.SocialSignOn.SocialSignOutResponseMessage Read(global::Belsavel.Core.SocialSignOn.SocialSignOutResponseMessage obj, global::ProtoBuf.ProtoReader source)
@@ -503,17 +553,17 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.CellBoard.UserItemMessage), ((object)obj).GetType());
 			}
-			int v452 = obj.itemId;
+			int v645 = obj.itemId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v452, dest);
-			int v453 = obj.count;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v645, dest);
+			int v646 = obj.count;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v453, dest);
-			string v454 = obj.lastGiftedName;
-			if (v454 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v646, dest);
+			string v647 = obj.lastGiftedName;
+			if (v647 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v454, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v647, dest);
 			}
 		}
 
@@ -564,12 +614,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Loot.UserLootTrackingMessage), ((object)obj).GetType());
 			}
-			int v455 = obj.dropId;
+			int v648 = obj.dropId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v455, dest);
-			int v456 = obj.numRolled;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v648, dest);
+			int v649 = obj.numRolled;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v456, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v649, dest);
 		}
 
 		private static global::Belsavel.Loot.UserLootTrackingMessage Read(global::Belsavel.Loot.UserLootTrackingMessage obj, global::ProtoBuf.ProtoReader source)
@@ -614,30 +664,18 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Membership.UserMembershipMessage), ((object)obj).GetType());
 			}
-			object v457 = obj.lastCollectedTime;
-			if (v457 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v457, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v458 = obj.endTime;
-			if (v458 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v458, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v459 = obj.startTime;
-			if (v459 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v459, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
-			object v460 = obj.membershipId;
-			if (v460 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v460, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
+			int v650 = obj.membershipId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v650, dest);
+			long v651 = obj.startTime;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v651, dest);
+			long v652 = obj.endTime;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v652, dest);
+			long v653 = obj.lastCollectedTime;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v653, dest);
 		}
 
 		private static global::Belsavel.Membership.UserMembershipMessage Read(global::Belsavel.Membership.UserMembershipMessage obj, global::ProtoBuf.ProtoReader source)
@@ -654,22 +692,22 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.lastCollectedTime = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.lastCollectedTime, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.membershipId = source.ReadInt32();
 					continue;
 				}
 				case 2:
 				{
-					obj.endTime = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.endTime, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.startTime = source.ReadInt64();
 					continue;
 				}
 				case 3:
 				{
-					obj.startTime = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.startTime, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.endTime = source.ReadInt64();
 					continue;
 				}
 				case 4:
 				{
-					obj.membershipId = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.membershipId, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.lastCollectedTime = source.ReadInt64();
 					continue;
 				}
 				default:
@@ -726,12 +764,9 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.UserReplayEventLeaderboardInfoMessage), ((object)obj).GetType());
 			}
-			object v461 = obj.league;
-			if (v461 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.BclHelpers.WriteNetObject(v461, dest, -1, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
-			}
+			int v654 = obj.league;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v654, dest);
 		}
 
 		private static global::Belsavel.ReplayEvent.UserReplayEventLeaderboardInfoMessage Read(global::Belsavel.ReplayEvent.UserReplayEventLeaderboardInfoMessage obj, global::ProtoBuf.ProtoReader source)
@@ -748,7 +783,7 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					obj.league = (object)global::ProtoBuf.BclHelpers.ReadNetObject(obj.league, source, -1, null, global::ProtoBuf.BclHelpers.NetObjectOptions.DynamicType);
+					obj.league = source.ReadInt32();
 					continue;
 				}
 				default:
@@ -771,21 +806,21 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.ChainLockMessage), ((object)obj).GetType());
 			}
-			int v462 = obj.x;
+			int v655 = obj.x;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v462, dest);
-			int v463 = obj.y;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v655, dest);
+			int v656 = obj.y;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v463, dest);
-			int v464 = obj.region;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v656, dest);
+			int v657 = obj.region;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v464, dest);
-			global::Belsavel.Game.Tile.Color v465 = obj.color;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v657, dest);
+			global::Belsavel.Game.Tile.Color v658 = obj.color;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32((int)v465, dest);
-			int v466 = obj.count;
+			global::ProtoBuf.ProtoWriter.WriteInt32((int)v658, dest);
+			int v659 = obj.count;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v466, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v659, dest);
 		}
 
 		private static global::Belsavel.Game.ChainLockMessage Read(global::Belsavel.Game.ChainLockMessage obj, global::ProtoBuf.ProtoReader source)
@@ -845,19 +880,19 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.ConveyorBeltMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Game.ConveyorBeltType v467 = obj.conveyorBeltType;
+			global::Belsavel.Game.ConveyorBeltType v660 = obj.conveyorBeltType;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32((int)v467, dest);
-			global::System.Collections.Generic.List<global::Belsavel.Game.ConveyorBeltSectionMessage> v468 = obj.sections;
-			if (v468 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32((int)v660, dest);
+			global::System.Collections.Generic.List<global::Belsavel.Game.ConveyorBeltSectionMessage> v661 = obj.sections;
+			if (v661 != null)
 			{
-				foreach (global::Belsavel.Game.ConveyorBeltSectionMessage e469 in v468)
+				foreach (global::Belsavel.Game.ConveyorBeltSectionMessage e662 in v661)
 				{
-					if (e469 == null) continue;
+					if (e662 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token470 = global::ProtoBuf.ProtoWriter.StartSubItem(e469, dest);
-					Write(e469, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token470, dest);
+					global::ProtoBuf.SubItemToken token663 = global::ProtoBuf.ProtoWriter.StartSubItem(e662, dest);
+					Write(e662, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token663, dest);
 				}
 			}
 		}
@@ -881,16 +916,16 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Game.ConveyorBeltSectionMessage> list471 = obj.sections ?? new global::System.Collections.Generic.List<global::Belsavel.Game.ConveyorBeltSectionMessage>();
-					int fieldNumber472 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Game.ConveyorBeltSectionMessage> list664 = obj.sections ?? new global::System.Collections.Generic.List<global::Belsavel.Game.ConveyorBeltSectionMessage>();
+					int fieldNumber665 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token473 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Game.ConveyorBeltSectionMessage item473 = Read((global::Belsavel.Game.ConveyorBeltSectionMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token473, source);
-						list471.Add(item473);
-					} while (source.TryReadFieldHeader(fieldNumber472));
-					obj.sections = list471;
+						global::ProtoBuf.SubItemToken token666 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Game.ConveyorBeltSectionMessage item666 = Read((global::Belsavel.Game.ConveyorBeltSectionMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token666, source);
+						list664.Add(item666);
+					} while (source.TryReadFieldHeader(fieldNumber665));
+					obj.sections = list664;
 					continue;
 				}
 				default:
@@ -913,15 +948,15 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.ConveyorBeltSectionMessage), ((object)obj).GetType());
 			}
-			int v474 = obj.x;
+			int v667 = obj.x;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v474, dest);
-			int v475 = obj.y;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v667, dest);
+			int v668 = obj.y;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v475, dest);
-			global::Belsavel.Game.ConveyorBeltDirection v476 = obj.direction;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v668, dest);
+			global::Belsavel.Game.ConveyorBeltDirection v669 = obj.direction;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32((int)v476, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32((int)v669, dest);
 		}
 
 		private static global::Belsavel.Game.ConveyorBeltSectionMessage Read(global::Belsavel.Game.ConveyorBeltSectionMessage obj, global::ProtoBuf.ProtoReader source)
@@ -971,13 +1006,13 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.ChangeEvents.DeclinedFBConnectChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v477 = obj.ChangeEventMessage;
-			if (v477 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v670 = obj.ChangeEventMessage;
+			if (v670 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token478 = global::ProtoBuf.ProtoWriter.StartSubItem(v477, dest);
-				Write(v477, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token478, dest);
+				global::ProtoBuf.SubItemToken token671 = global::ProtoBuf.ProtoWriter.StartSubItem(v670, dest);
+				Write(v670, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token671, dest);
 			}
 		}
 
@@ -995,10 +1030,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token479 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item479 = Read(obj.ChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token479, source);
-					obj.ChangeEventMessage = item479;
+					global::ProtoBuf.SubItemToken token672 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item672 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token672, source);
+					obj.ChangeEventMessage = item672;
 					continue;
 				}
 				default:
@@ -1021,17 +1056,17 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.EditorLevelMessage), ((object)obj).GetType());
 			}
-			string v480 = obj.name;
-			if (v480 != null)
+			string v673 = obj.name;
+			if (v673 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v480, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v673, dest);
 			}
-			string v481 = obj.comments;
-			if (v481 != null)
+			string v674 = obj.comments;
+			if (v674 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v481, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v674, dest);
 			}
 		}
 
@@ -1077,27 +1112,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.FacebookDialogConstantsMessage), ((object)obj).GetType());
 			}
-			int v482 = obj.incentivizationThreshold;
+			int v675 = obj.incentivizationThreshold;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v482, dest);
-			int v483 = obj.connectDialogInterval;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v675, dest);
+			int v676 = obj.connectDialogInterval;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v483, dest);
-			int v484 = obj.appStartPopupInterval;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v676, dest);
+			int v677 = obj.appStartPopupInterval;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v484, dest);
-			int v485 = obj.appStartPopupTime;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v677, dest);
+			int v678 = obj.appStartPopupTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v485, dest);
-			int v486 = obj.appStartInboxInterval;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v678, dest);
+			int v679 = obj.appStartInboxInterval;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v486, dest);
-			int v487 = obj.appStartInboxMinMessages;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v679, dest);
+			int v680 = obj.appStartInboxMinMessages;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v487, dest);
-			int v488 = obj.maxInboxMessages;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v680, dest);
+			int v681 = obj.maxInboxMessages;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v488, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v681, dest);
 		}
 
 		private static global::Belsavel.Game.FacebookDialogConstantsMessage Read(global::Belsavel.Game.FacebookDialogConstantsMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1167,24 +1202,24 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TutorialActionMessage), ((object)obj).GetType());
 			}
-			int v489 = obj.actionType;
+			int v682 = obj.actionType;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v489, dest);
-			global::Belsavel.Game.TutorialActionSwapMessage v490 = obj.swap;
-			if (v490 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v682, dest);
+			global::Belsavel.Game.TutorialActionSwapMessage v683 = obj.swap;
+			if (v683 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token491 = global::ProtoBuf.ProtoWriter.StartSubItem(v490, dest);
-				Write(v490, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token491, dest);
+				global::ProtoBuf.SubItemToken token684 = global::ProtoBuf.ProtoWriter.StartSubItem(v683, dest);
+				Write(v683, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token684, dest);
 			}
-			global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage v492 = obj.useBoostOnSlot;
-			if (v492 != null)
+			global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage v685 = obj.useBoostOnSlot;
+			if (v685 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token493 = global::ProtoBuf.ProtoWriter.StartSubItem(v492, dest);
-				Write(v492, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token493, dest);
+				global::ProtoBuf.SubItemToken token686 = global::ProtoBuf.ProtoWriter.StartSubItem(v685, dest);
+				Write(v685, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token686, dest);
 			}
 		}
 
@@ -1207,18 +1242,18 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 2:
 				{
-					global::ProtoBuf.SubItemToken token494 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Game.TutorialActionSwapMessage item494 = Read(obj.swap, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token494, source);
-					obj.swap = item494;
+					global::ProtoBuf.SubItemToken token687 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Game.TutorialActionSwapMessage item687 = Read(obj.swap, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token687, source);
+					obj.swap = item687;
 					continue;
 				}
 				case 3:
 				{
-					global::ProtoBuf.SubItemToken token495 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage item495 = Read(obj.useBoostOnSlot, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token495, source);
-					obj.useBoostOnSlot = item495;
+					global::ProtoBuf.SubItemToken token688 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage item688 = Read(obj.useBoostOnSlot, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token688, source);
+					obj.useBoostOnSlot = item688;
 					continue;
 				}
 				default:
@@ -1241,18 +1276,18 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TutorialActionSwapMessage), ((object)obj).GetType());
 			}
-			int v496 = obj.slot1X;
+			int v689 = obj.slot1X;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v496, dest);
-			int v497 = obj.slot1Y;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v689, dest);
+			int v690 = obj.slot1Y;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v497, dest);
-			int v498 = obj.slot2X;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v690, dest);
+			int v691 = obj.slot2X;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v498, dest);
-			int v499 = obj.slot2Y;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v691, dest);
+			int v692 = obj.slot2Y;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v499, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v692, dest);
 		}
 
 		private static global::Belsavel.Game.TutorialActionSwapMessage Read(global::Belsavel.Game.TutorialActionSwapMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1307,12 +1342,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage), ((object)obj).GetType());
 			}
-			int v500 = obj.slotX;
+			int v693 = obj.slotX;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v500, dest);
-			int v501 = obj.slotY;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v693, dest);
+			int v694 = obj.slotY;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v501, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v694, dest);
 		}
 
 		private static global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage Read(global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1357,26 +1392,26 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TutorialComponentArrowMessage), ((object)obj).GetType());
 			}
-			global::System.Collections.Generic.List<global::Belsavel.Puzzle.TileSlotMessage> v502 = obj.keyPoints;
-			if (v502 != null)
+			global::System.Collections.Generic.List<global::Belsavel.Puzzle.TileSlotMessage> v695 = obj.keyPoints;
+			if (v695 != null)
 			{
-				foreach (global::Belsavel.Puzzle.TileSlotMessage e503 in v502)
+				foreach (global::Belsavel.Puzzle.TileSlotMessage e696 in v695)
 				{
-					if (e503 == null) continue;
+					if (e696 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token504 = global::ProtoBuf.ProtoWriter.StartSubItem(e503, dest);
-					Write(e503, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token504, dest);
+					global::ProtoBuf.SubItemToken token697 = global::ProtoBuf.ProtoWriter.StartSubItem(e696, dest);
+					Write(e696, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token697, dest);
 				}
 			}
-			global::Belsavel.Game.TutorialPointerAction v505 = obj.pointerAction;
+			global::Belsavel.Game.TutorialPointerAction v698 = obj.pointerAction;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32((int)v505, dest);
-			string v506 = obj.imageName;
-			if (v506 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32((int)v698, dest);
+			string v699 = obj.imageName;
+			if (v699 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v506, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v699, dest);
 			}
 		}
 
@@ -1394,16 +1429,16 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Puzzle.TileSlotMessage> list507 = obj.keyPoints ?? new global::System.Collections.Generic.List<global::Belsavel.Puzzle.TileSlotMessage>();
-					int fieldNumber508 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Puzzle.TileSlotMessage> list700 = obj.keyPoints ?? new global::System.Collections.Generic.List<global::Belsavel.Puzzle.TileSlotMessage>();
+					int fieldNumber701 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token509 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Puzzle.TileSlotMessage item509 = Read((global::Belsavel.Puzzle.TileSlotMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token509, source);
-						list507.Add(item509);
-					} while (source.TryReadFieldHeader(fieldNumber508));
-					obj.keyPoints = list507;
+						global::ProtoBuf.SubItemToken token702 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Puzzle.TileSlotMessage item702 = Read((global::Belsavel.Puzzle.TileSlotMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token702, source);
+						list700.Add(item702);
+					} while (source.TryReadFieldHeader(fieldNumber701));
+					obj.keyPoints = list700;
 					continue;
 				}
 				case 2:
@@ -1444,27 +1479,27 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::System.Collections.Generic.List<string> list510 = new global::System.Collections.Generic.List<string>();
-					int fieldNumber511 = source.FieldNumber;
+					global::System.Collections.Generic.List<string> list703 = new global::System.Collections.Generic.List<string>();
+					int fieldNumber704 = source.FieldNumber;
 					do
 					{
-						list510.Add(source.ReadString());
-					} while (source.TryReadFieldHeader(fieldNumber511));
-					obj.keys = list510.ToArray();
+						list703.Add(source.ReadString());
+					} while (source.TryReadFieldHeader(fieldNumber704));
+					obj.keys = list703.ToArray();
 					continue;
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Core.Initialization.PrefabPreloadInfoMessage> list512 = new global::System.Collections.Generic.List<global::Belsavel.Core.Initialization.PrefabPreloadInfoMessage>();
-					int fieldNumber513 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Core.Initialization.PrefabPreloadInfoMessage> list705 = new global::System.Collections.Generic.List<global::Belsavel.Core.Initialization.PrefabPreloadInfoMessage>();
+					int fieldNumber706 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token514 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Core.Initialization.PrefabPreloadInfoMessage item514 = Read((global::Belsavel.Core.Initialization.PrefabPreloadInfoMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token514, source);
-						list512.Add(item514);
-					} while (source.TryReadFieldHeader(fieldNumber513));
-					obj.values = list512.ToArray();
+						global::ProtoBuf.SubItemToken token707 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Core.Initialization.PrefabPreloadInfoMessage item707 = Read((global::Belsavel.Core.Initialization.PrefabPreloadInfoMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token707, source);
+						list705.Add(item707);
+					} while (source.TryReadFieldHeader(fieldNumber706));
+					obj.values = list705.ToArray();
 					continue;
 				}
 				default:
@@ -1496,10 +1531,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token515 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.API.RequestMessage item515 = Read(obj.RequestMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token515, source);
-					obj.RequestMessage = item515;
+					global::ProtoBuf.SubItemToken token708 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.API.RequestMessage item708 = Read(obj.RequestMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token708, source);
+					obj.RequestMessage = item708;
 					continue;
 				}
 				default:
@@ -1621,10 +1656,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token516 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item516 = Read(obj.ChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token516, source);
-					obj.ChangeEventMessage = item516;
+					global::ProtoBuf.SubItemToken token709 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item709 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token709, source);
+					obj.ChangeEventMessage = item709;
 					continue;
 				}
 				case 2:
@@ -1639,10 +1674,10 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 4:
 				{
-					global::ProtoBuf.SubItemToken token517 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Gate.GatePassOptionsMessage item517 = Read(obj.optionsMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token517, source);
-					obj.optionsMessage = item517;
+					global::ProtoBuf.SubItemToken token710 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Gate.GatePassOptionsMessage item710 = Read(obj.optionsMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token710, source);
+					obj.optionsMessage = item710;
 					continue;
 				}
 				default:
@@ -1814,48 +1849,48 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 3:
 				{
-					global::System.Collections.Generic.List<int> list518 = new global::System.Collections.Generic.List<int>();
+					global::System.Collections.Generic.List<int> list711 = new global::System.Collections.Generic.List<int>();
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
-						global::ProtoBuf.SubItemToken token519 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::ProtoBuf.SubItemToken token712 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
-							list518.Add(source.ReadInt32());
+							list711.Add(source.ReadInt32());
 						}
-						global::ProtoBuf.ProtoReader.EndSubItem(token519, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token712, source);
 					}
 					else
 					{
-						int fieldNumber520 = source.FieldNumber;
+						int fieldNumber713 = source.FieldNumber;
 						do
 						{
-							list518.Add(source.ReadInt32());
-						} while (source.TryReadFieldHeader(fieldNumber520));
+							list711.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber713));
 					}
-					obj.parentIds = list518.ToArray();
+					obj.parentIds = list711.ToArray();
 					continue;
 				}
 				case 4:
 				{
-					global::System.Collections.Generic.List<int> list521 = new global::System.Collections.Generic.List<int>();
+					global::System.Collections.Generic.List<int> list714 = new global::System.Collections.Generic.List<int>();
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
-						global::ProtoBuf.SubItemToken token522 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::ProtoBuf.SubItemToken token715 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
-							list521.Add(source.ReadInt32());
+							list714.Add(source.ReadInt32());
 						}
-						global::ProtoBuf.ProtoReader.EndSubItem(token522, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token715, source);
 					}
 					else
 					{
-						int fieldNumber523 = source.FieldNumber;
+						int fieldNumber716 = source.FieldNumber;
 						do
 						{
-							list521.Add(source.ReadInt32());
-						} while (source.TryReadFieldHeader(fieldNumber523));
+							list714.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber716));
 					}
-					obj.orParentIds = list521.ToArray();
+					obj.orParentIds = list714.ToArray();
 					continue;
 				}
 				case 5:
@@ -1995,16 +2030,16 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 32:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Core.GameContext.QuestTaskMessage> list524 = new global::System.Collections.Generic.List<global::Belsavel.Core.GameContext.QuestTaskMessage>();
-					int fieldNumber525 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Core.GameContext.QuestTaskMessage> list717 = new global::System.Collections.Generic.List<global::Belsavel.Core.GameContext.QuestTaskMessage>();
+					int fieldNumber718 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token526 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Core.GameContext.QuestTaskMessage item526 = Read((global::Belsavel.Core.GameContext.QuestTaskMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token526, source);
-						list524.Add(item526);
-					} while (source.TryReadFieldHeader(fieldNumber525));
-					obj.tasks = list524.ToArray();
+						global::ProtoBuf.SubItemToken token719 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Core.GameContext.QuestTaskMessage item719 = Read((global::Belsavel.Core.GameContext.QuestTaskMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token719, source);
+						list717.Add(item719);
+					} while (source.TryReadFieldHeader(fieldNumber718));
+					obj.tasks = list717.ToArray();
 					continue;
 				}
 				case 33:
@@ -2014,71 +2049,71 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 34:
 				{
-					global::ProtoBuf.SubItemToken token527 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::DetailsViewMessage item527 = Read(obj.detailsView, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token527, source);
-					obj.detailsView = item527;
+					global::ProtoBuf.SubItemToken token720 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::DetailsViewMessage item720 = Read(obj.detailsView, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token720, source);
+					obj.detailsView = item720;
 					continue;
 				}
 				case 35:
 				{
-					global::ProtoBuf.SubItemToken token528 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::RewardViewMessage item528 = Read(obj.rewardView, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token528, source);
-					obj.rewardView = item528;
+					global::ProtoBuf.SubItemToken token721 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::RewardViewMessage item721 = Read(obj.rewardView, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token721, source);
+					obj.rewardView = item721;
 					continue;
 				}
 				case 36:
 				{
-					global::ProtoBuf.SubItemToken token529 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::IntroViewMessage item529 = Read(obj.introView, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token529, source);
-					obj.introView = item529;
+					global::ProtoBuf.SubItemToken token722 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::IntroViewMessage item722 = Read(obj.introView, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token722, source);
+					obj.introView = item722;
 					continue;
 				}
 				case 37:
 				{
-					global::ProtoBuf.SubItemToken token530 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::ExpirationViewMessage item530 = Read(obj.expirationView, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token530, source);
-					obj.expirationView = item530;
+					global::ProtoBuf.SubItemToken token723 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ExpirationViewMessage item723 = Read(obj.expirationView, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token723, source);
+					obj.expirationView = item723;
 					continue;
 				}
 				case 38:
 				{
-					global::System.Collections.Generic.List<global::IllustrationViewMessage> list531 = new global::System.Collections.Generic.List<global::IllustrationViewMessage>();
-					int fieldNumber532 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::IllustrationViewMessage> list724 = new global::System.Collections.Generic.List<global::IllustrationViewMessage>();
+					int fieldNumber725 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token533 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::IllustrationViewMessage item533 = Read((global::IllustrationViewMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token533, source);
-						list531.Add(item533);
-					} while (source.TryReadFieldHeader(fieldNumber532));
-					obj.illustrationViews = list531.ToArray();
+						global::ProtoBuf.SubItemToken token726 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::IllustrationViewMessage item726 = Read((global::IllustrationViewMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token726, source);
+						list724.Add(item726);
+					} while (source.TryReadFieldHeader(fieldNumber725));
+					obj.illustrationViews = list724.ToArray();
 					continue;
 				}
 				case 39:
 				{
-					global::System.Collections.Generic.List<int> list534 = new global::System.Collections.Generic.List<int>();
+					global::System.Collections.Generic.List<int> list727 = new global::System.Collections.Generic.List<int>();
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
-						global::ProtoBuf.SubItemToken token535 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::ProtoBuf.SubItemToken token728 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
-							list534.Add(source.ReadInt32());
+							list727.Add(source.ReadInt32());
 						}
-						global::ProtoBuf.ProtoReader.EndSubItem(token535, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token728, source);
 					}
 					else
 					{
-						int fieldNumber536 = source.FieldNumber;
+						int fieldNumber729 = source.FieldNumber;
 						do
 						{
-							list534.Add(source.ReadInt32());
-						} while (source.TryReadFieldHeader(fieldNumber536));
+							list727.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber729));
 					}
-					obj.childIds = list534.ToArray();
+					obj.childIds = list727.ToArray();
 					continue;
 				}
 				case 40:
@@ -2098,10 +2133,10 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 43:
 				{
-					global::ProtoBuf.SubItemToken token537 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Currency.GameCurrencyAmountGroupMessage item537 = Read(obj.rewardCurrencyGroup, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token537, source);
-					obj.rewardCurrencyGroup = item537;
+					global::ProtoBuf.SubItemToken token730 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Currency.GameCurrencyAmountGroupMessage item730 = Read(obj.rewardCurrencyGroup, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token730, source);
+					obj.rewardCurrencyGroup = item730;
 					continue;
 				}
 				default:

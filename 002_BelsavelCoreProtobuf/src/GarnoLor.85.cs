@@ -22,10 +22,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token538 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.API.RequestMessage item538 = Read(obj.RequestMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token538, source);
-					obj.RequestMessage = item538;
+					global::ProtoBuf.SubItemToken token731 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.API.RequestMessage item731 = Read(obj.RequestMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token731, source);
+					obj.RequestMessage = item731;
 					continue;
 				}
 				case 2:
@@ -146,18 +146,18 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 14:
 				{
-					global::ProtoBuf.SubItemToken token539 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.GameContext.UserProgressMessage item539 = Read(obj.progress, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token539, source);
-					obj.progress = item539;
+					global::ProtoBuf.SubItemToken token732 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.GameContext.UserProgressMessage item732 = Read(obj.progress, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token732, source);
+					obj.progress = item732;
 					continue;
 				}
 				case 15:
 				{
-					global::ProtoBuf.SubItemToken token540 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.GameContext.UserSettingsMessage item540 = Read(obj.settings, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token540, source);
-					obj.settings = item540;
+					global::ProtoBuf.SubItemToken token733 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.GameContext.UserSettingsMessage item733 = Read(obj.settings, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token733, source);
+					obj.settings = item733;
 					continue;
 				}
 				case 16:
@@ -177,13 +177,13 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 19:
 				{
-					global::System.Collections.Generic.List<string> list541 = obj.unlockedItemIds ?? new global::System.Collections.Generic.List<string>();
-					int fieldNumber542 = source.FieldNumber;
+					global::System.Collections.Generic.List<string> list734 = obj.unlockedItemIds ?? new global::System.Collections.Generic.List<string>();
+					int fieldNumber735 = source.FieldNumber;
 					do
 					{
-						list541.Add(source.ReadString());
-					} while (source.TryReadFieldHeader(fieldNumber542));
-					obj.unlockedItemIds = list541;
+						list734.Add(source.ReadString());
+					} while (source.TryReadFieldHeader(fieldNumber735));
+					obj.unlockedItemIds = list734;
 					continue;
 				}
 				case 20:
@@ -274,18 +274,18 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token543 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.GameContext.UserInfoMessage item543 = Read(obj.userInfo, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token543, source);
-					obj.userInfo = item543;
+					global::ProtoBuf.SubItemToken token736 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.GameContext.UserInfoMessage item736 = Read(obj.userInfo, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token736, source);
+					obj.userInfo = item736;
 					continue;
 				}
 				case 2:
 				{
-					global::ProtoBuf.SubItemToken token544 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.GameContext.PuzzleUserInfoMessage item544 = Read(obj.puzzleUserInfo, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token544, source);
-					obj.puzzleUserInfo = item544;
+					global::ProtoBuf.SubItemToken token737 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.GameContext.PuzzleUserInfoMessage item737 = Read(obj.puzzleUserInfo, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token737, source);
+					obj.puzzleUserInfo = item737;
 					continue;
 				}
 				case 3:
@@ -295,10 +295,10 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 4:
 				{
-					global::ProtoBuf.SubItemToken token545 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Game.ThirdPartyUserDataMessage item545 = Read(obj.thirdPartyUserData, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token545, source);
-					obj.thirdPartyUserData = item545;
+					global::ProtoBuf.SubItemToken token738 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Game.ThirdPartyUserDataMessage item738 = Read(obj.thirdPartyUserData, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token738, source);
+					obj.thirdPartyUserData = item738;
 					continue;
 				}
 				default:
@@ -329,42 +329,42 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token546 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item546 = Read(obj.normalTiles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token546, source);
-					obj.normalTiles = item546;
+					global::ProtoBuf.SubItemToken token739 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item739 = Read(obj.normalTiles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token739, source);
+					obj.normalTiles = item739;
 					continue;
 				}
 				case 2:
 				{
-					global::ProtoBuf.SubItemToken token547 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item547 = Read(obj.rowBlasterTiles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token547, source);
-					obj.rowBlasterTiles = item547;
+					global::ProtoBuf.SubItemToken token740 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item740 = Read(obj.rowBlasterTiles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token740, source);
+					obj.rowBlasterTiles = item740;
 					continue;
 				}
 				case 3:
 				{
-					global::ProtoBuf.SubItemToken token548 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item548 = Read(obj.columnBlasterTiles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token548, source);
-					obj.columnBlasterTiles = item548;
+					global::ProtoBuf.SubItemToken token741 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item741 = Read(obj.columnBlasterTiles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token741, source);
+					obj.columnBlasterTiles = item741;
 					continue;
 				}
 				case 4:
 				{
-					global::ProtoBuf.SubItemToken token549 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item549 = Read(obj.crossBlasterTiles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token549, source);
-					obj.crossBlasterTiles = item549;
+					global::ProtoBuf.SubItemToken token742 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item742 = Read(obj.crossBlasterTiles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token742, source);
+					obj.crossBlasterTiles = item742;
 					continue;
 				}
 				case 5:
 				{
-					global::ProtoBuf.SubItemToken token550 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item550 = Read(obj.bombTiles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token550, source);
-					obj.bombTiles = item550;
+					global::ProtoBuf.SubItemToken token743 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item743 = Read(obj.bombTiles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token743, source);
+					obj.bombTiles = item743;
 					continue;
 				}
 				case 6:
@@ -374,66 +374,66 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 7:
 				{
-					global::ProtoBuf.SubItemToken token551 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item551 = Read(obj.propertyTiles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token551, source);
-					obj.propertyTiles = item551;
+					global::ProtoBuf.SubItemToken token744 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item744 = Read(obj.propertyTiles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token744, source);
+					obj.propertyTiles = item744;
 					continue;
 				}
 				case 8:
 				{
-					global::ProtoBuf.SubItemToken token552 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item552 = Read(obj.blasterExplodeArmParticles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token552, source);
-					obj.blasterExplodeArmParticles = item552;
+					global::ProtoBuf.SubItemToken token745 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item745 = Read(obj.blasterExplodeArmParticles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token745, source);
+					obj.blasterExplodeArmParticles = item745;
 					continue;
 				}
 				case 9:
 				{
-					global::ProtoBuf.SubItemToken token553 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item553 = Read(obj.blasterExplodeCenterParticles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token553, source);
-					obj.blasterExplodeCenterParticles = item553;
+					global::ProtoBuf.SubItemToken token746 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item746 = Read(obj.blasterExplodeCenterParticles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token746, source);
+					obj.blasterExplodeCenterParticles = item746;
 					continue;
 				}
 				case 10:
 				{
-					global::ProtoBuf.SubItemToken token554 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item554 = Read(obj.bombExplodeParticles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token554, source);
-					obj.bombExplodeParticles = item554;
+					global::ProtoBuf.SubItemToken token747 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item747 = Read(obj.bombExplodeParticles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token747, source);
+					obj.bombExplodeParticles = item747;
 					continue;
 				}
 				case 11:
 				{
-					global::ProtoBuf.SubItemToken token555 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item555 = Read(obj.blasterSquishCenterParticles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token555, source);
-					obj.blasterSquishCenterParticles = item555;
+					global::ProtoBuf.SubItemToken token748 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item748 = Read(obj.blasterSquishCenterParticles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token748, source);
+					obj.blasterSquishCenterParticles = item748;
 					continue;
 				}
 				case 12:
 				{
-					global::ProtoBuf.SubItemToken token556 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item556 = Read(obj.vortexColoredTiles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token556, source);
-					obj.vortexColoredTiles = item556;
+					global::ProtoBuf.SubItemToken token749 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item749 = Read(obj.vortexColoredTiles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token749, source);
+					obj.vortexColoredTiles = item749;
 					continue;
 				}
 				case 13:
 				{
-					global::ProtoBuf.SubItemToken token557 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item557 = Read(obj.vortexTileSlotPropertyTiles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token557, source);
-					obj.vortexTileSlotPropertyTiles = item557;
+					global::ProtoBuf.SubItemToken token750 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item750 = Read(obj.vortexTileSlotPropertyTiles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token750, source);
+					obj.vortexTileSlotPropertyTiles = item750;
 					continue;
 				}
 				case 14:
 				{
-					global::ProtoBuf.SubItemToken token558 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item558 = Read(obj.blasterTileMaterial, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token558, source);
-					obj.blasterTileMaterial = item558;
+					global::ProtoBuf.SubItemToken token751 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item751 = Read(obj.blasterTileMaterial, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token751, source);
+					obj.blasterTileMaterial = item751;
 					continue;
 				}
 				case 15:
@@ -443,10 +443,10 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 16:
 				{
-					global::ProtoBuf.SubItemToken token559 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item559 = Read(obj.bombTileMaterial, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token559, source);
-					obj.bombTileMaterial = item559;
+					global::ProtoBuf.SubItemToken token752 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item752 = Read(obj.bombTileMaterial, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token752, source);
+					obj.bombTileMaterial = item752;
 					continue;
 				}
 				case 17:
@@ -474,55 +474,55 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Test.PerformanceTestResultsMessage), ((object)obj).GetType());
 			}
-			string v560 = obj.testCaseId;
-			if (v560 != null)
+			string v753 = obj.testCaseId;
+			if (v753 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v560, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v753, dest);
 			}
-			global::Belsavel.PerformanceTracking.ChangeEvents.LoadTimeEventMessage v561 = obj.loadTimeMessage;
-			if (v561 != null)
+			global::Belsavel.PerformanceTracking.ChangeEvents.LoadTimeEventMessage v754 = obj.loadTimeMessage;
+			if (v754 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token562 = global::ProtoBuf.ProtoWriter.StartSubItem(v561, dest);
-				Write(v561, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token562, dest);
+				global::ProtoBuf.SubItemToken token755 = global::ProtoBuf.ProtoWriter.StartSubItem(v754, dest);
+				Write(v754, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token755, dest);
 			}
-			global::Belsavel.Test.ObjectLoggerResultsMessage v563 = obj.objectLoggerResultsMessage;
-			if (v563 != null)
+			global::Belsavel.Test.ObjectLoggerResultsMessage v756 = obj.objectLoggerResultsMessage;
+			if (v756 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token564 = global::ProtoBuf.ProtoWriter.StartSubItem(v563, dest);
-				Write(v563, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token564, dest);
+				global::ProtoBuf.SubItemToken token757 = global::ProtoBuf.ProtoWriter.StartSubItem(v756, dest);
+				Write(v756, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token757, dest);
 			}
-			global::Belsavel.PerformanceTracking.ChangeEvents.FPSSampleMessage v565 = obj.fpsMessage;
-			if (v565 != null)
+			global::Belsavel.PerformanceTracking.ChangeEvents.FPSSampleMessage v758 = obj.fpsMessage;
+			if (v758 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token566 = global::ProtoBuf.ProtoWriter.StartSubItem(v565, dest);
-				Write(v565, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token566, dest);
+				global::ProtoBuf.SubItemToken token759 = global::ProtoBuf.ProtoWriter.StartSubItem(v758, dest);
+				Write(v758, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token759, dest);
 			}
-			global::Belsavel.PerformanceTracking.ChangeEvents.StallSampleMessage v567 = obj.stallsMessage;
-			if (v567 != null)
+			global::Belsavel.PerformanceTracking.ChangeEvents.StallSampleMessage v760 = obj.stallsMessage;
+			if (v760 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token568 = global::ProtoBuf.ProtoWriter.StartSubItem(v567, dest);
-				Write(v567, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token568, dest);
+				global::ProtoBuf.SubItemToken token761 = global::ProtoBuf.ProtoWriter.StartSubItem(v760, dest);
+				Write(v760, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token761, dest);
 			}
-			global::Belsavel.PerformanceTracking.ChangeEvents.DialogShowTimeMessage v569 = obj.dialogShowTimeMessage;
-			if (v569 != null)
+			global::Belsavel.PerformanceTracking.ChangeEvents.DialogShowTimeMessage v762 = obj.dialogShowTimeMessage;
+			if (v762 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token570 = global::ProtoBuf.ProtoWriter.StartSubItem(v569, dest);
-				Write(v569, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token570, dest);
+				global::ProtoBuf.SubItemToken token763 = global::ProtoBuf.ProtoWriter.StartSubItem(v762, dest);
+				Write(v762, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token763, dest);
 			}
-			double v571 = obj.memoryUseDelta;
+			double v764 = obj.memoryUseDelta;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Fixed64, dest);
-			global::ProtoBuf.ProtoWriter.WriteDouble(v571, dest);
+			global::ProtoBuf.ProtoWriter.WriteDouble(v764, dest);
 		}
 
 		// Key 343: Belsavel.Ads.PromotionAdMenuMessage.
@@ -532,32 +532,32 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Ads.PromotionAdMenuMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Ads.PromotionAdMenuItemMessage[] v572 = obj.ads;
-			if (v572 != null)
+			global::Belsavel.Ads.PromotionAdMenuItemMessage[] v765 = obj.ads;
+			if (v765 != null)
 			{
-				foreach (global::Belsavel.Ads.PromotionAdMenuItemMessage e573 in v572)
+				foreach (global::Belsavel.Ads.PromotionAdMenuItemMessage e766 in v765)
 				{
-					if (e573 == null) continue;
+					if (e766 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token574 = global::ProtoBuf.ProtoWriter.StartSubItem(e573, dest);
-					Write(e573, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token574, dest);
+					global::ProtoBuf.SubItemToken token767 = global::ProtoBuf.ProtoWriter.StartSubItem(e766, dest);
+					Write(e766, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token767, dest);
 				}
 			}
-			int v575 = obj.animationRepeatDelay;
+			int v768 = obj.animationRepeatDelay;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v575, dest);
-			float v576 = obj.nextFrameInterval;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v768, dest);
+			float v769 = obj.nextFrameInterval;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, dest);
-			global::ProtoBuf.ProtoWriter.WriteSingle(v576, dest);
-			string[] v577 = obj.animationFrames;
-			if (v577 != null)
+			global::ProtoBuf.ProtoWriter.WriteSingle(v769, dest);
+			string[] v770 = obj.animationFrames;
+			if (v770 != null)
 			{
-				foreach (string e578 in v577)
+				foreach (string e771 in v770)
 				{
-					if (e578 == null) continue;
+					if (e771 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.ProtoWriter.WriteString(e578, dest);
+					global::ProtoBuf.ProtoWriter.WriteString(e771, dest);
 				}
 			}
 		}
@@ -569,57 +569,57 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.RewardedVideoAds.RewardedVideoAdsConfigMessage), ((object)obj).GetType());
 			}
-			string v579 = obj.appId;
-			if (v579 != null)
+			string v772 = obj.appId;
+			if (v772 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v579, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v772, dest);
 			}
-			string v580 = obj.clientSecurityToken;
-			if (v580 != null)
+			string v773 = obj.clientSecurityToken;
+			if (v773 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v580, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v773, dest);
 			}
-			string v581 = obj.userId;
-			if (v581 != null)
+			string v774 = obj.userId;
+			if (v774 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v581, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v774, dest);
 			}
-			int v582 = obj.bucketId;
+			int v775 = obj.bucketId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v582, dest);
-			int v583 = obj.conditionGroupId;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v775, dest);
+			int v776 = obj.conditionGroupId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v583, dest);
-			global::System.Collections.Generic.List<global::Belsavel.RewardedVideoAds.RewardedVideoAdsLimiterMessage> v584 = obj.limiter;
-			if (v584 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v776, dest);
+			global::System.Collections.Generic.List<global::Belsavel.RewardedVideoAds.RewardedVideoAdsLimiterMessage> v777 = obj.limiter;
+			if (v777 != null)
 			{
-				foreach (global::Belsavel.RewardedVideoAds.RewardedVideoAdsLimiterMessage e585 in v584)
+				foreach (global::Belsavel.RewardedVideoAds.RewardedVideoAdsLimiterMessage e778 in v777)
 				{
-					if (e585 == null) continue;
+					if (e778 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token586 = global::ProtoBuf.ProtoWriter.StartSubItem(e585, dest);
-					Write(e585, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token586, dest);
+					global::ProtoBuf.SubItemToken token779 = global::ProtoBuf.ProtoWriter.StartSubItem(e778, dest);
+					Write(e778, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token779, dest);
 				}
 			}
-			global::Belsavel.RewardedVideoAds.RewardedVideoAdsRewardSequenceIdToSequenceDictionaryMessage v587 = obj.sequences;
-			if (v587 != null)
+			global::Belsavel.RewardedVideoAds.RewardedVideoAdsRewardSequenceIdToSequenceDictionaryMessage v780 = obj.sequences;
+			if (v780 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token588 = global::ProtoBuf.ProtoWriter.StartSubItem(v587, dest);
-				Write(v587, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token588, dest);
+				global::ProtoBuf.SubItemToken token781 = global::ProtoBuf.ProtoWriter.StartSubItem(v780, dest);
+				Write(v780, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token781, dest);
 			}
-			global::Belsavel.RewardedVideoAds.RewardedVideoAdsRewardPlacementToSequenceDictionaryMessage v589 = obj.placements;
-			if (v589 != null)
+			global::Belsavel.RewardedVideoAds.RewardedVideoAdsRewardPlacementToSequenceDictionaryMessage v782 = obj.placements;
+			if (v782 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token590 = global::ProtoBuf.ProtoWriter.StartSubItem(v589, dest);
-				Write(v589, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token590, dest);
+				global::ProtoBuf.SubItemToken token783 = global::ProtoBuf.ProtoWriter.StartSubItem(v782, dest);
+				Write(v782, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token783, dest);
 			}
 		}
 
@@ -630,27 +630,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialUserProfileRequestMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.API.RequestMessage v591 = obj.RequestMessage;
-			if (v591 != null)
+			global::Belsavel.Core.API.RequestMessage v784 = obj.RequestMessage;
+			if (v784 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token592 = global::ProtoBuf.ProtoWriter.StartSubItem(v591, dest);
-				Write(v591, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token592, dest);
+				global::ProtoBuf.SubItemToken token785 = global::ProtoBuf.ProtoWriter.StartSubItem(v784, dest);
+				Write(v784, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token785, dest);
 			}
-			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v593 = obj.socialIds;
-			if (v593 != null)
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v786 = obj.socialIds;
+			if (v786 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token594 = global::ProtoBuf.ProtoWriter.StartSubItem(v593, dest);
-				Write(v593, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token594, dest);
+				global::ProtoBuf.SubItemToken token787 = global::ProtoBuf.ProtoWriter.StartSubItem(v786, dest);
+				Write(v786, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token787, dest);
 			}
-			string v595 = obj.apiVersion;
-			if (v595 != null)
+			string v788 = obj.apiVersion;
+			if (v788 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v595, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v788, dest);
 			}
 		}
 
@@ -661,12 +661,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.RewardedVideoAds.UserRewardedVideoAdsRewardPlacementDataMessage), ((object)obj).GetType());
 			}
-			int v596 = obj.placementId;
+			int v789 = obj.placementId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v596, dest);
-			int v597 = obj.balance;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v789, dest);
+			int v790 = obj.balance;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v597, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v790, dest);
 		}
 
 		// Key 566: Belsavel.Game.TutorialComponentDialogMessage.
@@ -676,59 +676,59 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TutorialComponentDialogMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Game.TutorialContentType v598 = obj.contentType;
+			global::Belsavel.Game.TutorialContentType v791 = obj.contentType;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32((int)v598, dest);
-			int v599 = obj.portraitX;
+			global::ProtoBuf.ProtoWriter.WriteInt32((int)v791, dest);
+			int v792 = obj.portraitX;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v599, dest);
-			int v600 = obj.portraitY;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v792, dest);
+			int v793 = obj.portraitY;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v600, dest);
-			int v601 = obj.retinaPortraitX;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v793, dest);
+			int v794 = obj.retinaPortraitX;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v601, dest);
-			int v602 = obj.retinaPortraitY;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v794, dest);
+			int v795 = obj.retinaPortraitY;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v602, dest);
-			int v603 = obj.tabletLandscapeX;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v795, dest);
+			int v796 = obj.tabletLandscapeX;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v603, dest);
-			int v604 = obj.tabletLandscapeY;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v796, dest);
+			int v797 = obj.tabletLandscapeY;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v604, dest);
-			int v605 = obj.tabletPortraitX;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v797, dest);
+			int v798 = obj.tabletPortraitX;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v605, dest);
-			int v606 = obj.tabletPortraitY;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v798, dest);
+			int v799 = obj.tabletPortraitY;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v606, dest);
-			string v607 = obj.text;
-			if (v607 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v799, dest);
+			string v800 = obj.text;
+			if (v800 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v607, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v800, dest);
 			}
-			string v608 = obj.headerText;
-			if (v608 != null)
+			string v801 = obj.headerText;
+			if (v801 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v608, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v801, dest);
 			}
-			string v609 = obj.dialogVideo;
-			if (v609 != null)
+			string v802 = obj.dialogVideo;
+			if (v802 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v609, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v802, dest);
 			}
-			global::System.Collections.Generic.List<string> v610 = obj.dialogSequenceImages;
-			if (v610 != null)
+			global::System.Collections.Generic.List<string> v803 = obj.dialogSequenceImages;
+			if (v803 != null)
 			{
-				foreach (string e611 in v610)
+				foreach (string e804 in v803)
 				{
-					if (e611 == null) continue;
+					if (e804 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.ProtoWriter.WriteString(e611, dest);
+					global::ProtoBuf.ProtoWriter.WriteString(e804, dest);
 				}
 			}
 		}

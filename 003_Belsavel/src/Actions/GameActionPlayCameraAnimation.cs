@@ -1,4 +1,3 @@
-using Belsavel.Core.GameActions;
 using Belsavel.CameraTools;
 using UnityEngine;
 

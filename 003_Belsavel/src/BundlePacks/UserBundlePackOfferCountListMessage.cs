@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.BundlePacks
 {
     [Serializable]
-    [ProtoContract]
+    [ProtoContractTemplate]
     public class UserBundlePackOfferCountListMessage : ProtobufList<UserBundlePackOfferCountMessage>
     {
     }

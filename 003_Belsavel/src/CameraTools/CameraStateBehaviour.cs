@@ -13,7 +13,8 @@ namespace Belsavel.CameraTools
             AnimateToPosition,
             CenterPosition,
             DragScroll,
-            FocusZoom
+            FocusZoom,
+            PlayAnimation
         }
 
         public CameraState StateID

@@ -1,4 +1,3 @@
-using Belsavel.CardLab;
 using Belsavel.Core;
 using Belsavel.Currency;
 using Belsavel.Items;

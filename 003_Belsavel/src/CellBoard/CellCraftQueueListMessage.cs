@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.CellBoard
 {
     [Serializable]
-    [ProtoContract]
+    [ProtoContractTemplate]
     public class CellCraftQueueListMessage : ProtobufList<CellCraftQueueMessage>
     {
     }

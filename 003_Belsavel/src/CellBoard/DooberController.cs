@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Belsavel.Core;
-using Belsavel.SimpleAL.Utility;
 
 using UnityEngine;
 

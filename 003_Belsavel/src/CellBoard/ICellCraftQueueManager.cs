@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Belsavel.Core;
 using Belsavel.Core.ChangeEvents;
-using Belsavel.Core.DependencyInjection;
 using Belsavel.CraftQueue;
 using Belsavel.Currency;
 

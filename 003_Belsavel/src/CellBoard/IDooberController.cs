@@ -1,5 +1,4 @@
 using Belsavel.Core;
-using Belsavel.Core.DependencyInjection;
 using UnityEngine;
 
 namespace Belsavel.CellBoard

@@ -1,5 +1,4 @@
 using Belsavel.Core;
-using Belsavel.Core.ChangeEvents.UserData;
 using Belsavel.CraftQueue;
 
 namespace Belsavel.CellBoard

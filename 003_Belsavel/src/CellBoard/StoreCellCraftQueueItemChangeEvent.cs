@@ -1,10 +1,8 @@
 using Belsavel.CraftQueue;
 using Belsavel.Core.ChangeEvents;
 using Belsavel.Core;
-using Belsavel.Core.MessageProcessors;
 using Belsavel.Loot;
 using Belsavel.Items;
-using Belsavel.DynEnum;
 using Belsavel.Core.Protobuf;
 
 using UnityEngine;

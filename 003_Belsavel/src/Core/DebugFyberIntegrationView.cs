@@ -131,7 +131,7 @@ namespace Belsavel.Core
         /// Output reads "Interstitial available: Unavailable for ", followed by time as formatted
         /// by TimeUtils, with Unavailable in red.
         /// </summary>
-        static string TimeFormatter(int time)
+        static string TimeFormatter(long time)
         {
             return string.Format("{0}: <color=red>Unavailable</color> for {1}", kInterstitialAvailableString, TimeUtils.FormatDayOrHMSString(time));
         }

@@ -31,5 +31,7 @@ namespace Belsavel.Core
 		/// </summary>
 		/// <value>The minimum level.</value>
 		int MinLevel { get; }
+
+		bool RequiresForceDownload { get; }
 	}
 }

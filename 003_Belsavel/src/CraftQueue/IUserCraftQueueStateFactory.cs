@@ -1,4 +1,3 @@
-using Belsavel.Core.DependencyInjection;
 
 namespace Belsavel.CraftQueue
 {

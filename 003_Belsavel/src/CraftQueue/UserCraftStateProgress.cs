@@ -1,4 +1,3 @@
-using Belsavel.Core.ChangeEvents.UserData;
 
 namespace Belsavel.CraftQueue
 {

@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.Currency
 {
     [Serializable]
-    [ProtoContract]
+    [ProtoContractTemplate]
     public class IntToCostMessageDictionaryMessage : ProtobufDictionary<int, CostMessage>
     {
     }

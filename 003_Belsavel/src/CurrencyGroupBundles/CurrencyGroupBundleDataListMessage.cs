@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.CurrencyGroupBundles
 {
 	[Serializable]
-	[ProtoContract]
+	[ProtoContractTemplate]
 	public class CurrencyGroupBundleDataListMessage : ProtobufList<CurrencyGroupBundleDataMessage>
 	{
 	}

@@ -11,7 +11,7 @@ namespace Belsavel.CurrencyShop
         /// <summary>
         /// The predicate captures amount and type, so each call yields an independent filter.
         /// </summary>
-        public CurrencyPackageFactory.ICurrencyShopItemsPredicate CreateStandardUpsellPredicate(int amount, CurrencyManager.CurrencyType type)
+        public CurrencyPackageFactory.ICurrencyShopItemsPredicate CreateStandardUpsellPredicate(int amount, CurrencyType type)
         {
             return delegate(ICurrencyShopItem item)
             {

@@ -6,7 +6,7 @@ using ProtoBuf;
 namespace Belsavel.CurrencyShop
 {
     [Serializable]
-    [ProtoContract]
+    [ProtoContractTemplate]
     public class GrantsItemForIapMessage : ProtobufDictionary<string, ItemQuantityListMessage>
     {
     }

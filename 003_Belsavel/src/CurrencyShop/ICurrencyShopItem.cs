@@ -19,7 +19,7 @@ public interface ICurrencyShopItem
 	/// <summary>
 	/// The currency the player gets and how much.
 	/// </summary>
-	CurrencyManager.CurrencyType RewardType	{ get; }
+	CurrencyType RewardType	{ get; }
 	/// <summary>
 	/// The item id of this shop item.
 	/// </summary>

@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.EndGameBundles
 {
 	[Serializable]
-	[ProtoContract]
+	[ProtoContractTemplate]
 	public class EndGameBundleDictionaryMessage : ProtobufDictionary<int, EndGameBundleInfoMessage>
 	{
 	}

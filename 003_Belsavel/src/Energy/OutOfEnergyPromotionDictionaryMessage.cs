@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.Energy
 {
 	[Serializable]
-	[ProtoContract]
+	[ProtoContractTemplate]
 	public class OutOfEnergyPromotionDictionaryMessage : ProtobufDictionary<string, OutOfEnergyPromotionMessage>
 	{
 	}

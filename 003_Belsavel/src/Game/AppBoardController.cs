@@ -537,6 +537,16 @@ namespace Belsavel.Game
 			return _board.NearestVortexForRecipeIngredient(startingGameObject, recipeIngredient);
 		}
 		
+		public void UpdateVisibleRecipes()
+		{
+			_gameController.UpdateVisibleRecipes();
+		}
+
+		public bool UpdateOrangutanStateFromCandyBars()
+		{
+			return _gameController.UpdateOrangutanStateFromCandyBars();
+		}
+
 		public void UpdateBoardForRotation()
 		{
 			_board.SetupDiggingRope(_gameController.PuzzleGame.GetLevelType());

@@ -42,5 +42,6 @@ namespace Belsavel.Game
         public bool hasActivatedConveyorBelts;
         public bool stunnedGopherThisTurn;
         public bool playerMadeMoveThisTurn;
+        public bool removedSpreadableThisTurn;
     }
 }

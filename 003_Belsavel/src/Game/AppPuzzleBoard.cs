@@ -70,6 +70,30 @@ namespace Belsavel.Game
 		}
 
 
+		public List<Butterfly> Butterflies = new List<Butterfly>();
+
+		public List<TileSlot> VisibleTileSlotsWithVortices
+		{
+			get
+			{
+				List<TileSlot> slots = new List<TileSlot>();
+				var itr = this.SlotWithTileEnumerator<TileSlot>();
+				while (itr.MoveNext())
+				{
+					if (RowIsInteractable(itr.Current.Y) && itr.Current.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.Vortex)
+					{
+						slots.Add(itr.Current);
+					}
+				}
+				return slots;
+			}
+		}
+
+		public void HandleDelayedOrangutanExit()
+		{
+			AppGameController.Instance.hasDelayedOrangutanExit = false;
+		}
+
 		public override void SetupForLevel(ILevelDataMessage levelData)
 		{
 			// Order matters. Height is set before the slots initialize, and the slots initialize

@@ -69,6 +69,7 @@ namespace Belsavel.Game {
     public bool GameWon { get; set; }
 
     public bool preGameStarted = false;
+    public int upsellsPurchased;
     bool _encoreStarted = false;
 
     void OnDisable () {

@@ -57,7 +57,7 @@ namespace Belsavel.Game {
         /// The label shows one less than the remaining count, so it reads 0 during the final
         /// second; e.g. 3 shows "2".
         /// </summary>
-        private string FormatInSeconds(int remainingSeconds) {
+        private string FormatInSeconds(long remainingSeconds) {
             return (remainingSeconds - 1).ToString();
         }
 

@@ -1,5 +1,4 @@
 using Belsavel.Game;
-using Belsavel.ProtobufMessages;
 using UnityEngine;
 using UnityEngine.UI;
 

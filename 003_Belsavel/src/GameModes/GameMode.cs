@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 
 using Belsavel.Core;
-using Belsavel.Core.Util;
 
 
 namespace Belsavel.GameModes

@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.Gate
 {
 	[Serializable]
-	[ProtoContract]
+	[ProtoContractTemplate]
 	public class GateProgressListMessage : ProtobufList<GateProgressMessage>
 	{
 	}

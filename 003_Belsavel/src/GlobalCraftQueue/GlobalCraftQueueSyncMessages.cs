@@ -2,7 +2,6 @@ using ProtoBuf;
 
 using Belsavel.Core;
 using Belsavel.Core.ChangeEvents;
-using Belsavel.Core.ChangeEvents.Processor;
 using Belsavel.Core.Protobuf;
 
 

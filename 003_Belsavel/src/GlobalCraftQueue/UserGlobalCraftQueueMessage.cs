@@ -49,5 +49,7 @@ namespace Belsavel.GlobalCraftQueue {
 			}
 			return queueCrafts[slotIndex];
 		}
+
+		public List<UserGlobalCraftStateMessage> QueuedCrafts { get { return queueCrafts; } }
  	}
 }

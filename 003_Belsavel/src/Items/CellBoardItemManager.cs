@@ -2,7 +2,6 @@ using Belsavel.CellBoard;
 using Belsavel.Core;
 using System;
 using System.Collections.Generic;
-using Belsavel.Unity;
 using Belsavel.Items;
 using Belsavel.Items.Internal;
 using Belsavel.S8Linq;

@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.Items
 {
 	[Serializable]
-	[ProtoContract]
+	[ProtoContractTemplate]
 	public class ItemQuantityListMessage : ProtobufList<ItemQuantityMessage>
 	{
 	}

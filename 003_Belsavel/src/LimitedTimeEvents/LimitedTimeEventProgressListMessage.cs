@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.LimitedTimeEvents
 {
     [Serializable]
-    [ProtoContract]
+    [ProtoContractTemplate]
     public class LimitedTimeEventProgressListMessage : ProtobufList<LimitedTimeEventProgressMessage>
     {
     }

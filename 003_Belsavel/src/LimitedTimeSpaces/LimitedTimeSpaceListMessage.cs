@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.LimitedTimeSpaces
 {
     [Serializable]
-    [ProtoContract]
+    [ProtoContractTemplate]
     public class LimitedTimeSpaceListMessage : ProtobufList<LimitedTimeSpaceMessage>
     {
     }

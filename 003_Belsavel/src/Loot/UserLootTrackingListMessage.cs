@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.Loot
 {
 	[Serializable]
-	[ProtoContract]
+	[ProtoContractTemplate]
 	public class UserLootTrackingListMessage : ProtobufList<UserLootTrackingMessage>
 	{
 	}

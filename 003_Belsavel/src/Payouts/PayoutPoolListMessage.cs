@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.Payouts
 {
     [Serializable]
-    [ProtoContract]
+    [ProtoContractTemplate]
     public class PayoutPoolListMessage : ProtobufList<PayoutPoolMessage>
     {
     }

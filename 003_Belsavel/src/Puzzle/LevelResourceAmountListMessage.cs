@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.Puzzle
 {
 	[Serializable]
-	[ProtoContract]
+	[ProtoContractTemplate]
 	public class LevelResourceAmountListMessage : ProtobufList<LevelResourceAmountMessage>
 	{
 	}

@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.Puzzle
 {
 	[Serializable]
-	[ProtoContract]
+	[ProtoContractTemplate]
 	public class PuzzleItemRewardListMessage : ProtobufList<PuzzleItemRewardMessage>
 	{
 	}

@@ -12,7 +12,7 @@ namespace Belsavel.Puzzle
 		public int x;
 		[ProtoMember(2)]
 		public int y;
-		[ProtoMember(3)]
+		[ProtoMember(3, DynamicType = true)]
 		public object tile;
 	}
 }

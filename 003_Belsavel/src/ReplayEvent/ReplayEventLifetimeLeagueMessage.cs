@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.ReplayEvent
 {
     [Serializable]
-    [ProtoContract]
+    [ProtoContractTemplate]
     public class ReplayEventLifetimeLeagueMessage : ProtobufDictionary<int, int>
     {
     }

@@ -6,7 +6,7 @@ using ProtoBuf;
 namespace Belsavel.ReplayEvent
 {
     [Serializable]
-    [ProtoContract]
+    [ProtoContractTemplate]
     public class ReplayEventRewardTierDictionaryMessage : ProtobufDictionary<string, PuzzleItemRewardListMessage>
     {
     }

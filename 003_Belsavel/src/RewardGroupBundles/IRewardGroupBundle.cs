@@ -1,5 +1,4 @@
 using Belsavel.CurrencyShop;
-using Belsavel.DataMessages;
 using Belsavel.Rewards;
 
 namespace Belsavel.RewardGroupBundles

@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.RewardGroupBundles
 {
     [Serializable]
-    [ProtoContract]
+    [ProtoContractTemplate]
     public class RewardGroupBundleListMessage : ProtobufList<RewardGroupBundleMessage>
     {
     }

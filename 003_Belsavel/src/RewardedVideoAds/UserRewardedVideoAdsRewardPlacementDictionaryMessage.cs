@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.RewardedVideoAds
 {
     [Serializable]
-    [ProtoContract]
+    [ProtoContractTemplate]
     public class UserRewardedVideoAdsRewardPlacementDictionaryMessage : ProtobufDictionary<int, UserRewardedVideoAdsRewardPlacementDataMessage>
     {
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Belsavel.Audio;
-using Belsavel.CellBoard.View;
 using Belsavel.Core;
 using Belsavel.Currency;
 using Belsavel.Events;

@@ -1,4 +1,3 @@
-using Belsavel.Framework;
 using UnityEngine;
 
 namespace Belsavel.Rewards

@@ -5,10 +5,6 @@ using System.Collections.Generic;
 
 
 using Belsavel.CellBoard;
-using Belsavel.CellBoard.Orders.InGame;
-using Belsavel.CellBoard.Random;
-using Belsavel.Quest;
-using Belsavel.Orders;
 
 namespace Belsavel.Rewards
 {

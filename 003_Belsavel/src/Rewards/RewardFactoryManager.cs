@@ -1,4 +1,3 @@
-using Belsavel.Framework;
 
 namespace Belsavel.Rewards
 {

@@ -1,9 +1,7 @@
 using System;
 using Belsavel.CellBoard;
-using Belsavel.CellBoard.BoardBlocks;
 using Belsavel.Core;
 using Belsavel.Events;
-using Belsavel.Random;
 using Belsavel.Crafting;
 using Belsavel.Items;
 

@@ -1,7 +1,6 @@
 using Belsavel.CellBoard;
 using Belsavel.Core;
 using Belsavel.Events;
-using Belsavel.Random;
 
 namespace Belsavel.Rewards
 {

@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.Tutorials
 {
 	[Serializable]
-	[ProtoContract]
+	[ProtoContractTemplate]
 	public class TutorialListMessage : ProtobufList<TutorialMessage>
 	{
 	}

@@ -11,12 +11,10 @@ namespace Belsavel.UI
     {
         public delegate string TimeFormatDelegate(long seconds);
 
-        public delegate string SecondsFormatDelegate(int seconds);
-
         [SerializeField]
         private FontController _label;
 
-        private Func<long, string> _format;
+        private TimeFormatDelegate _format;
         private Action<long> _onTick;
         private Action _onComplete;
         private long _duration;
@@ -26,12 +24,11 @@ namespace Belsavel.UI
 
         public void SetupCountdown(long seconds, TimeFormatDelegate format, Action<long> onTick = null, Action onComplete = null)
         {
-            Setup(seconds, format == null ? (Func<long, string>)null : s => format(s), onTick, onComplete);
-        }
-
-        public void SetupCountdown(long seconds, SecondsFormatDelegate format, Action<long> onTick = null, Action onComplete = null)
-        {
-            Setup(seconds, format == null ? (Func<long, string>)null : s => format((int)s), onTick, onComplete);
+            _format = format;
+            _onTick = onTick;
+            _onComplete = onComplete;
+            _duration = Math.Max(0L, seconds);
+            RestartCountdown();
         }
 
         /// <summary>
@@ -48,15 +45,6 @@ namespace Belsavel.UI
         public void StopCountdown()
         {
             _running = false;
-        }
-
-        private void Setup(long seconds, Func<long, string> format, Action<long> onTick, Action onComplete)
-        {
-            _format = format;
-            _onTick = onTick;
-            _onComplete = onComplete;
-            _duration = Math.Max(0L, seconds);
-            RestartCountdown();
         }
 
         private void Update()

@@ -3,9 +3,11 @@ using UnityEngine;
 namespace Belsavel.UI
 {
     /// <summary>
-    /// Marker: the ViewShowHideHelper on this object hides at once, skipping its hide animation.
+    /// The ViewShowHideHelper on this object skips its hide animation: the hide ends (and a
+    /// dialog is destroyed) destructionDelay seconds after it begins.
     /// </summary>
     public class DialogHideWithoutAnimation : MonoBehaviour
     {
+        public float destructionDelay;
     }
 }

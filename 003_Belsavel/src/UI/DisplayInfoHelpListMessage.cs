@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.UI
 {
     [Serializable]
-    [ProtoContract]
+    [ProtoContractTemplate]
     public class DisplayInfoHelpListMessage : ProtobufList<StringToStringDictionaryMessage>
     {
     }

@@ -34,7 +34,7 @@ namespace Belsavel.UI
             // Get view from view manager
             ViewManagerRegistry.MainViewManager.ReuseOrCreateAtWorldPoint(
                 prefabName: _prefabName,
-                position: _targetTransform.position,
+                worldPoint: _targetTransform.position,
             (ReusableView reusableView) =>
             {
                 // _view is only set inside this callback, and DismissFloatingText and

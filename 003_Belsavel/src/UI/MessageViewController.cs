@@ -43,10 +43,5 @@ namespace Belsavel.UI
         {
             AppMessageViewController.Present(controller._controller, type);
         }
-
-        public void Dismiss()
-        {
-            _controller.Dismiss();
-        }
     }
 }

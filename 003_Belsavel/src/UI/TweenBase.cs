@@ -32,7 +32,9 @@ namespace Belsavel.UI
                 _parentController.UnregisterChild(this);
         }
 
-        public abstract void UpdateTween(float clipTime);
+        public virtual void UpdateTween(float clipTime)
+        {
+        }
 
         protected static float LerpUnclamped(float from, float to, float t)
         {

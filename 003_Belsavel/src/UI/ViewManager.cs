@@ -63,15 +63,18 @@ namespace Belsavel.UI
             return null;
         }
 
+        /// <summary>
+        /// Draws the view (any object under this manager) above its siblings.
+        /// </summary>
         public void MoveToTop(GameObject view)
         {
-            if (view != null && view.transform.parent == transform)
+            if (IsUnderManager(view))
                 view.transform.SetAsLastSibling();
         }
 
         public void MoveToBottom(GameObject view)
         {
-            if (view != null && view.transform.parent == transform)
+            if (IsUnderManager(view))
                 view.transform.SetSiblingIndex(0);
         }
 
@@ -89,7 +92,8 @@ namespace Belsavel.UI
         }
 
         /// <summary>
-        /// Components of type T on the active views, topmost view first.
+        /// Components of type T on the views that are showing or shown, topmost view first. Views
+        /// not yet shown, or hidden or hiding, are left out.
         /// </summary>
         public T[] GetViewComponents<T>()
         {
@@ -99,11 +103,20 @@ namespace Belsavel.UI
                 var child = transform.GetChild(i);
                 if (!child.gameObject.activeSelf)
                     continue;
+                var helper = child.GetComponent<ViewShowHideHelper>();
+                if (helper != null && (helper.CurrentState == ViewShowHideHelper.ViewState.ViewStateHidden
+                    || helper.CurrentState == ViewShowHideHelper.ViewState.ViewStateHiding))
+                    continue;
                 var component = child.GetComponent<T>();
                 if (component != null)
                     found.Add(component);
             }
             return found.ToArray();
+        }
+
+        private bool IsUnderManager(GameObject view)
+        {
+            return view != null && view.transform != transform && view.transform.IsChildOf(transform);
         }
 
         /// <summary>

@@ -17,17 +17,17 @@ namespace Belsavel.UI {
 
     // <CREATION> --------------------
 
-    public static void Create<ComponentType>(
+    public static ViewLoadRequest Create<ComponentType>(
         this ViewManager viewManager,
         string prefabName,
         PostViewCreationCallback<ComponentType> callback)
         where ComponentType : MonoBehaviour {
       // If the loader yields null, ManageInstantiation does nothing and the callback is never
       // called.
-      PrefabLoader.InstantiateOnObject(viewManager.gameObject, prefabName,
+      return new ViewLoadRequest { PrefabLoadRequest = PrefabLoader.InstantiateOnObject(viewManager.gameObject, prefabName,
           (viewInstance) => {
             ManageInstantiation(viewManager, viewInstance, prefabName, callback);
-          });
+          }) };
     }
 
     public static void Create(
@@ -113,18 +113,18 @@ namespace Belsavel.UI {
 
     // <REUSING> --------------------
 
-    public static void ReuseOrCreate<ComponentType>(
+    public static ViewLoadRequest ReuseOrCreate<ComponentType>(
         this ViewManager viewManager,
         string prefabName,
         PostViewCreationCallback<ComponentType> callback)
         where ComponentType : MonoBehaviour {
       // The prefab name doubles as the reuse identifier, so only views stored under that same name
       // are picked up.
-      ReuseOrCreate(viewManager, prefabName,
+      return ReuseOrCreate(viewManager, prefabName,
           prefabName, callback);
     }
 
-    public static void ReuseOrCreate<ComponentType>(
+    public static ViewLoadRequest ReuseOrCreate<ComponentType>(
         this ViewManager viewManager,
         string prefabName,
         string reuseIdentifier,
@@ -135,11 +135,12 @@ namespace Belsavel.UI {
       // one, so callers see identical timing either way.
       GameObject reusableElement = recycler.GetReusableElement(reuseIdentifier);
       if (reusableElement == null) {
-        viewManager.Create(prefabName, callback);
+        return viewManager.Create(prefabName, callback);
       } else {
         viewManager.ManageInstantiation(reusableElement, prefabName,
             callback);
       }
+      return new ViewLoadRequest();
     }
 
     public static void ReuseOrCreateAtWorldPoint<ComponentType>(

@@ -9,5 +9,6 @@ namespace Belsavel.UI
 		/// </summary>
 		Immediate = 0,
 		Background,
+		ForceDisplay,
 	}
 }

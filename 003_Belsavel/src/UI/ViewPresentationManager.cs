@@ -6,18 +6,28 @@ using UnityEngine;
 namespace Belsavel.UI
 {
     /// <summary>
-    /// Queues view presentations and shows them one at a time, in priority order. The action at the
-    /// head of a queue is processed and stays there, blocking the others, until it is removed
-    /// (normally when its view is dismissed). Background actions wait for the immediate queue to
-    /// empty, for their delay and for background presentation not to be paused.
+    /// Queues view presentations. Immediate actions are presented as soon as their delay is over,
+    /// on top of whatever is showing. Background actions are presented one at a time, in priority
+    /// order, and only while no immediate action is queued and background presentation is not
+    /// paused. An action stays queued (blocking the background queue) until it is removed,
+    /// normally when its view is dismissed.
     /// </summary>
     public class ViewPresentationManager : Singleton<ViewPresentationManager>, IViewPresentationManager
     {
         private readonly List<IPresentationAction> _immediate = new List<IPresentationAction>();
         private readonly List<IPresentationAction> _background = new List<IPresentationAction>();
-        private IPresentationAction _current;
+        // Actions compare equal by kind (see IPresentationAction), so bookkeeping goes by identity.
+        private sealed class SameAction : IEqualityComparer<IPresentationAction>
+        {
+            public bool Equals(IPresentationAction x, IPresentationAction y) { return ReferenceEquals(x, y); }
+            public int GetHashCode(IPresentationAction action) { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(action); }
+        }
+
+        private static readonly SameAction Same = new SameAction();
+        private readonly HashSet<IPresentationAction> _started = new HashSet<IPresentationAction>(Same);
+        private readonly Dictionary<IPresentationAction, float> _dueTimes = new Dictionary<IPresentationAction, float>(Same);
+        private IPresentationAction _currentBackground;
         private bool _backgroundPaused;
-        private float _backgroundDueTime = -1f;
 
         public void Initialize()
         {
@@ -51,10 +61,11 @@ namespace Belsavel.UI
                     otherSubscriber.OnWillPushOtherAction(this, action);
             }
 
-            // Stable insert: after every queued action that does not sort after the new one.
+            // Stable insert: after every queued action that does not sort after the new one, and
+            // never ahead of one already presented.
             var queue = Queue(type);
             int index = 0;
-            while (index < queue.Count && (queue[index] == _current || queue[index].CompareTo(action) <= 0))
+            while (index < queue.Count && (_started.Contains(queue[index]) || queue[index].CompareTo(action) <= 0))
                 index++;
             queue.Insert(index, action);
 
@@ -70,8 +81,10 @@ namespace Belsavel.UI
             if (removed == null)
                 return null;
 
-            if (removed == _current)
-                _current = null;
+            _started.Remove(removed);
+            _dueTimes.Remove(removed);
+            if (removed == _currentBackground)
+                _currentBackground = null;
 
             var subscriber = removed as IPresentationEventSubscriber;
             if (subscriber != null)
@@ -110,19 +123,18 @@ namespace Belsavel.UI
         public override string ToString()
         {
             var text = new StringBuilder();
-            text.Append("Current: ").Append(Describe(_current)).Append('\n');
             text.Append("Immediate:\n");
             foreach (var action in _immediate)
-                text.Append("  ").Append(Describe(action)).Append('\n');
+                text.Append(_started.Contains(action) ? "  * " : "    ").Append(Describe(action)).Append('\n');
             text.Append(_backgroundPaused ? "Background (paused):\n" : "Background:\n");
             foreach (var action in _background)
-                text.Append("  ").Append(Describe(action)).Append('\n');
+                text.Append(_started.Contains(action) ? "  * " : "    ").Append(Describe(action)).Append('\n');
             return text.ToString();
         }
 
         private void Update()
         {
-            if (_current == null && _immediate.Count == 0 && _background.Count > 0)
+            if (_immediate.Exists(action => !_started.Contains(action)) || (_currentBackground == null && _background.Count > 0))
                 ProcessNext();
         }
 
@@ -130,41 +142,46 @@ namespace Belsavel.UI
         {
             _immediate.Clear();
             _background.Clear();
-            _current = null;
+            _started.Clear();
+            _dueTimes.Clear();
+            _currentBackground = null;
             _backgroundPaused = false;
-            _backgroundDueTime = -1f;
         }
 
         private void ProcessNext()
         {
-            if (_current != null)
-                return;
-
-            if (_immediate.Count > 0)
+            foreach (var action in _immediate.ToArray())
             {
-                _backgroundDueTime = -1f;
-                Present(_immediate[0]);
-                return;
+                if (!_started.Contains(action) && _immediate.Exists(queued => ReferenceEquals(queued, action)) && IsDue(action))
+                    Present(action);
             }
 
-            if (_background.Count == 0 || _backgroundPaused)
-            {
-                _backgroundDueTime = -1f;
+            if (_immediate.Count > 0 || _backgroundPaused || _background.Count == 0 || _currentBackground != null)
                 return;
-            }
 
-            if (_backgroundDueTime < 0f)
-                _backgroundDueTime = Time.time + Mathf.Max(0f, _background[0].BackgroundDelay);
-            if (Time.time >= _backgroundDueTime)
+            var head = _background[0];
+            if (IsDue(head))
             {
-                _backgroundDueTime = -1f;
-                Present(_background[0]);
+                _currentBackground = head;
+                Present(head);
             }
+        }
+
+        // The delay counts from the first time the action could have been presented.
+        private bool IsDue(IPresentationAction action)
+        {
+            float due;
+            if (!_dueTimes.TryGetValue(action, out due))
+            {
+                due = Time.time + Mathf.Max(0f, action.BackgroundDelay);
+                _dueTimes[action] = due;
+            }
+            return Time.time >= due;
         }
 
         private void Present(IPresentationAction action)
         {
-            _current = action;
+            _started.Add(action);
             try
             {
                 action.Process();
@@ -203,8 +220,6 @@ namespace Belsavel.UI
 
         private static string Describe(IPresentationAction action)
         {
-            if (action == null)
-                return "-";
             var target = action.PresentationAction;
             return target == null ? action.ToString()
                 : (target.Target != null ? target.Target.GetType().Name : "static") + "." + target.Method.Name;

@@ -69,8 +69,19 @@ namespace Belsavel.UI
             _state = ViewState.ViewStateHiding;
             _subscriptions.BroadcastEvent<IViewHideBeginSubscriber>(gameObject);
 
+            var withoutAnimation = GetComponent<DialogHideWithoutAnimation>();
+            if (withoutAnimation != null && withoutAnimation.destructionDelay > 0f)
+            {
+                CoroutineHelper.DoAfterDelay(withoutAnimation.destructionDelay, finished =>
+                {
+                    if (this != null)
+                        HideComplete();
+                });
+                return;
+            }
+
             var showHideDelegate = GetComponent<IViewShowHideDelegate>();
-            if (showHideDelegate == null || GetComponent<DialogHideWithoutAnimation>() != null || !gameObject.activeInHierarchy)
+            if (showHideDelegate == null || withoutAnimation != null || !gameObject.activeInHierarchy)
             {
                 HideComplete();
                 return;

@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.UserStat
 {
 	[Serializable]
-	[ProtoContract]
+	[ProtoContractTemplate]
 	public class SharedUserStatDictionaryMessage : ProtobufDictionary<string, UserStatSubkeyDictionaryMessage>
 	{
 	}

@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.Core.GameContext
 {
     [Serializable]
-    [ProtoContract]
+    [ProtoContractTemplate]
     public class QuestListMessage : ProtobufList<QuestMessage>
     {
     }

@@ -21,10 +21,10 @@ namespace Belsavel.Game.UI {
     /// </summary>
     public IEnumerator Fly(float delay, Vector3 position) {
       this._tweenController.DurationInSeconds = delay;
-      this._tweenController.Play = true;
+      this._tweenController.Play();
 
       this._starBurstTweenController.DurationInSeconds = delay;
-      this._starBurstTweenController.Play = true;
+      this._starBurstTweenController.Play();
 
       yield return new WaitForSeconds(delay);
 

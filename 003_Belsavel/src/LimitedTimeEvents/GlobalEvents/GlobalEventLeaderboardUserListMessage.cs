@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.LimitedTimeEvents.GlobalEvents
 {
     [Serializable]
-    [ProtoContract]
+    [ProtoContractTemplate]
     public class GlobalEventLeaderboardUserListMessage : ProtobufList<GlobalEventLeaderboardUserMessage>
     {
     }

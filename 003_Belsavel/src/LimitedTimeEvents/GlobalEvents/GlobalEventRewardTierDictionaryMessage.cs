@@ -6,7 +6,7 @@ using ProtoBuf;
 namespace Belsavel.LimitedTimeEvents.GlobalEvents
 {
     [Serializable]
-    [ProtoContract]
+    [ProtoContractTemplate]
     public class GlobalEventRewardTierDictionaryMessage : ProtobufDictionary<int, ItemQuantityListMessage>
     {
     }

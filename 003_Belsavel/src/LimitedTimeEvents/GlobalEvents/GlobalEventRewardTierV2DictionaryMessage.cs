@@ -6,7 +6,7 @@ using ProtoBuf;
 namespace Belsavel.LimitedTimeEvents.GlobalEvents
 {
     [Serializable]
-    [ProtoContract]
+    [ProtoContractTemplate]
     public class GlobalEventRewardTierV2DictionaryMessage : ProtobufDictionary<int, RewardGroupMessage>
     {
     }

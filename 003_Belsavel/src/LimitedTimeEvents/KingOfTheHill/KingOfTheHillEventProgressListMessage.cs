@@ -5,7 +5,7 @@ using ProtoBuf;
 namespace Belsavel.LimitedTimeEvents.KingOfTheHill
 {
     [Serializable]
-    [ProtoContract]
+    [ProtoContractTemplate]
     public class KingOfTheHillEventProgressListMessage : ProtobufList<KingOfTheHillEventProgressMessage>
     {
     }

@@ -6,7 +6,7 @@ using ProtoBuf;
 namespace Belsavel.LimitedTimeEvents.KingOfTheHill
 {
     [Serializable]
-    [ProtoContract]
+    [ProtoContractTemplate]
     public class KingOfTheHillLeaderboardRewardDictionaryMessage : ProtobufDictionary<int, PuzzleItemRewardListMessage>
     {
     }
