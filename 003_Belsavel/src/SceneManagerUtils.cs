@@ -11,6 +11,7 @@ namespace Belsavel
         public static void LoadScene(string sceneName)
         {
             Debug.Log("[Scene] loading " + sceneName);
+            Belsavel.Core.SceneChangeResettableManager.ResetAll();
             SceneManager.LoadScene(sceneName);
         }
 

@@ -23,5 +23,18 @@ namespace Belsavel
         {
             return collection != null && index >= 0 && index < collection.Count;
         }
+
+        /// <summary>
+        /// The element at index, or the default value when index is outside the list.
+        /// </summary>
+        public static T GetValueOrDefault<T>(this IList<T> list, int index)
+        {
+            return list != null && index >= 0 && index < list.Count ? list[index] : default(T);
+        }
+
+        public static T GetValueOrDefault<T>(this IList<T> list, int index, T defaultValue)
+        {
+            return list != null && index >= 0 && index < list.Count ? list[index] : defaultValue;
+        }
     }
 }

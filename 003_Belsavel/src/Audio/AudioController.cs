@@ -34,6 +34,7 @@ namespace Belsavel.Audio
 		private readonly Dictionary<string, TextAsset> _sounds = new Dictionary<string, TextAsset>();
 		private readonly Dictionary<string, int> _lastPlayedFrame = new Dictionary<string, int>();
 		private readonly List<AudioNode> _playing = new List<AudioNode>();
+		private readonly HashSet<string> _missingReported = new HashSet<string>();
 
 		public float MasterVolumeMusic { get; private set; } = 1f;
 
@@ -168,7 +169,7 @@ namespace Belsavel.Audio
 			{
 				yield break;
 			}
-			if (!loaded)
+			if (!loaded && _missingReported.Add(node.Filename))
 			{
 				Debug.LogWarning("AudioController: no sound data for " + node.Filename);
 			}

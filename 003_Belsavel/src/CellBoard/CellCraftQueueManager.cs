@@ -234,7 +234,7 @@ namespace Belsavel.CellBoard
             _cellCraftQueueMap.InitGameContextModel(
                 gcController, 
                 CellCraftQueueMap.kCellCraftQueuePropertyName, 
-                GameContext.CacheDataType.SDV, 
+                Belsavel.Core.GameContext.CacheDataType.SDV, 
                 true);
         }
         #endregion

@@ -10,7 +10,7 @@ namespace Belsavel.CellBoard
 		public IUserCraftQueueState MakeState(int craftId)
 		{
 			var message = new UserCellCraftQueueStateMessage();
-			message.Initialize(craftId: craftId, progress: UserCraftStateProgress.None);
+			message.Initialize(craftId: craftId, state: UserCraftStateProgress.None);
 			return new UserCellCraftQueueState(message);
 		}
 	}

@@ -34,6 +34,8 @@ public interface IGrid
 
     //get the index at a position in the grid
     IGridSlot GetSlotAtPosition(IntVector2 position);
+
+    bool IsObjectPlacementValid(IGridObject gridObject);
  }
 
 /// <summary>

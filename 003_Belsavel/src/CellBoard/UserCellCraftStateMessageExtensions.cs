@@ -8,7 +8,7 @@ public static class UserCellCraftStateMessageExtensions
     /// <summary>
     /// The state is stored as an int on the message. These helpers keep the enum cast in one place.
     /// </summary>
-    public static void Initialize(this UserCellCraftQueueStateMessage message, int craftId, UserCraftStateProgress state = UserCraftStateProgress.Active)
+    public static void Initialize(this UserCellCraftQueueStateMessage message, int craftId, UserCraftStateProgress state = UserCraftStateProgress.None)
     {
         message.craftId = craftId;
         SetState(message, state);

@@ -277,7 +277,8 @@ namespace Belsavel.Core
 		/// <summary>
 		/// Opens the bundle; with keepLoaded its loader is kept for later loads, otherwise the bundle
 		/// is closed again once read. The returned request is finished once the bundle is open, or
-		/// carries an error when it cannot be opened.
+		/// carries an error when it cannot be opened. A bundle the manifest does not list is done at
+		/// once, without a loader.
 		/// </summary>
 		public IAsyncRequest CacheLoader(string bundleName, bool async, bool keepLoaded)
 		{
@@ -288,7 +289,9 @@ namespace Belsavel.Core
 			string location = GetAssetBundleLocation(bundleName);
 			if (location == null)
 			{
-				return new AssetLoadRequestError("Asset bundle " + bundleName + " is not in the manifest");
+				// Not shipped here: with no content server there is nothing to fetch, so it counts
+				// as cached, and no loader is kept for it.
+				return new AssetBundleLoadRequest(null);
 			}
 			var download = new AssetBundleDownload(location, GetAssetBundleHash(bundleName));
 			var request = new BundleCacheRequest(new DownloadRequest<AssetBundle>(download), bundle =>

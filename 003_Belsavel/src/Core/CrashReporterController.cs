@@ -1,5 +1,6 @@
 using Belsavel.Core.GameContext;
 using Belsavel.Core.Initialization;
+using BuildEnvironment = Belsavel.Core.Initialization.AppConfig.BuildEnvironment;
 using System.Collections.Generic;
 using System;
 
@@ -145,7 +146,7 @@ namespace Belsavel.Core
                 BuildEnvironment buildEnvironment = AppConfig.Instance.Environment;
                 // Outside production the environment is prefixed, so user 42 is reported as
                 // "<environment>-42". This keeps test users apart from live ones.
-                if(buildEnvironment != BuildEnvironment.Production)
+                if(buildEnvironment != BuildEnvironment.PROD)
                 {
                     userIdentifier = string.Format("{0}-{1}", buildEnvironment, userIdentifier);
                 }

@@ -75,7 +75,7 @@ namespace Belsavel.Core
 
     public void HandleGiveAllTheThingsPressed()
     {
-      IList<ICurrency> currencies = CurrencyManagerFactory.GetCurrencyManager().GetAvailableCurrencies();
+      IList<ICurrency> currencies = CurrencyManagerFactory.GetCurrencyManager().GetAvailableCurrencies().ToList();
       foreach (ICurrency currency in currencies)
       {
         // Sets each currency to 2147483647 rather than adding that much.

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Belsavel.Core.Initialization;
+using BuildEnvironment = Belsavel.Core.Initialization.AppConfig.BuildEnvironment;
 using TMPro;
 using UnityEngine;
 
@@ -83,13 +84,13 @@ namespace Belsavel.Core
       if (kAllBuildEnvironments == null)
       {
         UnityEngine.Debug.LogWarning("No valid BuildEnvironments!");
-        return BuildEnvironment.Debug;
+        return BuildEnvironment.LOCAL;
       }
 
       if (kAllBuildEnvironments.Length <= 0)
       {
         UnityEngine.Debug.LogWarning("No valid BuildEnvironments!");
-        return BuildEnvironment.Debug;
+        return BuildEnvironment.LOCAL;
       }
 
       int index = _environmentDropdown.value;

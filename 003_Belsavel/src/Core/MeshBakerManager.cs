@@ -24,6 +24,22 @@ namespace Belsavel.Core {
 
         public MB3_MeshBaker meshbaker;
         public MB2_UpdateSkinnedMeshBoundsFromBounds boundsScript;
+        public SkinnedMeshRenderer skinnedMesh;   // shows the combined mesh
+
+        private bool _bakingPaused;
+        private bool _meshChangedWhilePaused;
+
+        // While paused, changes are collected and applied once on ResumeBaking.
+        public void PauseBaking() {
+            _bakingPaused = true;
+        }
+
+        public void ResumeBaking() {
+            _bakingPaused = false;
+            if (_meshChangedWhilePaused) {
+                UpdateMesh();
+            }
+        }
 
         void Awake() {
             // Starts from an empty bake and bounds list so nothing from an earlier scene remains.
@@ -100,6 +116,8 @@ namespace Belsavel.Core {
         }
 
         void UpdateMesh() {
+            _meshChangedWhilePaused = _bakingPaused;
+            if (_bakingPaused) return;
             // The combined mesh is applied before listeners are told it changed.
             meshbaker.Apply();
             MeshUpdated();

@@ -9,9 +9,10 @@ namespace Belsavel.Core
 	/// Instantiates prefabs by name onto a parent object. An object pool is asked first; otherwise
 	/// the prefab "name.prefab" is loaded through the asset manager (its bundle when a local bundle
 	/// holds it, else Resources) and, failing that, the fallback prefab is used. DestroyObject gives
-	/// an instance back to its pool when the pool has room.
+	/// an instance back to its pool when the pool has room. As a component it loads onto its own
+	/// object with its own coroutines, so StopAllCoroutines drops the loads in progress.
 	/// </summary>
-	public static class PrefabLoader
+	public class PrefabLoader : MonoBehaviour
 	{
 		public static event PrefabLoaderFailureEventHandler LoadFailed;
 
@@ -36,7 +37,7 @@ namespace Belsavel.Core
 			{
 				if (_instantiator == null)
 				{
-					_instantiator = new CoroutineObjectInstantiator(InstantiateObject);
+					_instantiator = new CoroutineObjectInstantiator(LoadPrefab);
 				}
 				return _instantiator;
 			}
@@ -56,7 +57,29 @@ namespace Belsavel.Core
 			return Instantiator.CreateLoadRequest(GCManager, parentObject, prefabName, fallbackPrefab, callback, failedCallback, poolConfig, worldPositionStays);
 		}
 
-		private static IEnumerator InstantiateObject(GameObject parentObject, string prefabName, GameObject fallbackPrefab, Action<GameObject> callback, Action failedCallback, bool worldPositionStays)
+		/// <summary>
+		/// Loads the prefab onto this object; a pooled instance is handed over at once.
+		/// </summary>
+		public IPrefabLoadRequest InstantiateObject(string prefabName, Action<GameObject> callback)
+		{
+			if (string.IsNullOrEmpty(prefabName))
+			{
+				return NullPrefabLoadRequest.Instance;
+			}
+			var pooled = ObjectPoolFactory.GetObjectPool(string.Empty).InstantiateOnObject(gameObject, prefabName);
+			if (pooled != null)
+			{
+				if (callback != null)
+				{
+					callback(pooled);
+				}
+				return NullPrefabLoadRequest.Instance;
+			}
+			var helper = CoroutineHelper.StartCoroutineWithBehaviour(LoadPrefab(gameObject, prefabName, null, callback, null, false), this);
+			return new PrefabLoadRequest(helper);
+		}
+
+		private static IEnumerator LoadPrefab(GameObject parentObject, string prefabName, GameObject fallbackPrefab, Action<GameObject> callback, Action failedCallback, bool worldPositionStays)
 		{
 			var request = AssetManager.Instance.LoadAsset(prefabName + ".prefab", typeof(GameObject), true);
 			while (!request.IsFinished)

@@ -9,6 +9,6 @@ namespace Belsavel.Core
 		protected override long Sum( long a, long b ) { return a + b; }
 
 		//! @copydoc SummatedHookList<TObject, long>.Subtract( long, long )
-		protected override long Subtract( long a, long b ) { return a - b; }
+		protected override long Substract( long a, long b ) { return a - b; }
 	}
 }

@@ -33,7 +33,7 @@ namespace Belsavel.Game {
                     if (!slot.HasTile()) {
                         continue;
                     }
-                    if (slot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.TilePrimaryPropertySpecial) {
+                    if (slot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.Special) {
                         var specialProperty = (TilePrimaryPropertySpecial)slot.TileObject.PrimaryProperty;
                         switch (specialProperty.specialTile.Type) {
                         case SpecialTileType.ColumnBlaster:

@@ -91,7 +91,7 @@ namespace Belsavel.Game
                     // Plain and destroyer swaps are scored once per pair, from the side whose
                     // CompareTo is not positive. Every other special swap is scored from both
                     // sides.
-                    if ((specialSwapType == SpecialSwapType.TypeNone || specialSwapType == SpecialSwapType.TypeDestroyer)
+                    if ((specialSwapType == SpecialSwapType.None || specialSwapType == SpecialSwapType.TypeDestroyer)
                         && slot.CompareTo(neighborSlot) > 0)
                         continue;
 
@@ -105,7 +105,7 @@ namespace Belsavel.Game
 
                     // If neither slot forms a run of three and there is no special swap, the pair
                     // is not a candidate and is only undone.
-                    if (specialSwapType == SpecialSwapType.TypeNone
+                    if (specialSwapType == SpecialSwapType.None
                         && matchedTiles.TileSlots.Count < 3
                         && secondaryMatchedTiles.TileSlots.Count < 3)
                     {
@@ -128,7 +128,7 @@ namespace Belsavel.Game
 
                                 // Special tiles are applied before levelState.matchedTiles is
                                 // read, so their effects count toward the score.
-                                if (tileSlot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.TypeSpecial)
+                                if (tileSlot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.Special)
                                 {
                                     var primaryProperty = (TilePrimaryPropertySpecial)tileSlot.TileObject.PrimaryProperty;
                                     primaryProperty.specialTile.Apply(tileSlot, appBoardController, matchedTilesInMatchedTilesList.activatingSpecial);

@@ -57,9 +57,9 @@ namespace Belsavel.Game
               continue;
             }
             AppTileMessage tileMessage = (AppTileMessage)slotMessage.tileSlot.tile;
-            if (tileMessage != null && tileMessage.primary.type != TilePrimaryPropertyType.Empty)
+            if (tileMessage != null && tileMessage.primary.type != TilePrimaryPropertyType.None)
             {
-              if (tileMessage.primary.type == TilePrimaryPropertyType.Special && tileMessage.primary.special.tileColor == TileColor.Computed)
+              if (tileMessage.primary.type == TilePrimaryPropertyType.Special && tileMessage.primary.special.tileColor == Tile.Color.None)
               {
                 AppTileMessage randomTileMessage = ((ColorPicker)board.TilePicker).NextFillingAppTileMessage<AppTileMessage>(board);
                 // Draws are repeated until one is Colored, because only a colored draw carries a

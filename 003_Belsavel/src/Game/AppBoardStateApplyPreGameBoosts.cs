@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Belsavel.Core;
-using Belsavel.Debug;
 
 namespace Belsavel.Game
 {

@@ -15,7 +15,7 @@ namespace Belsavel.Game
 			{				
 				TileSlot slot = slotEnumerator.Current;
 
-				TileObject tileObject = slot.TileObject;
+				Tile tileObject = slot.TileObject;
 				if(tileObject.PrimaryProperty.PropertyType() != TilePrimaryPropertyType.Special)
 					continue;
 

@@ -218,18 +218,18 @@ namespace Belsavel.Game
 					continue;
 				}
 
-				if (slot.properties.ContainsKey(TileSlotPropertyType.Frozen))
+				if (slot.properties.ContainsKey(TileSlotPropertyType.Trapped))
 				{
 					continue;
 				}
 
-				if (slot.TileObject.PrimaryProperty.PropertyType() != TilePrimaryPropertyType.regular &&
-				    slot.TileObject.PrimaryProperty.PropertyType() != TilePrimaryPropertyType.recipeAssetStorm)
+				if (slot.TileObject.PrimaryProperty.PropertyType() != TilePrimaryPropertyType.Colored &&
+				    slot.TileObject.PrimaryProperty.PropertyType() != TilePrimaryPropertyType.Special)
 				{
 					continue;
 				}
 
-				if (slot.TileObject.TileColor == Tile.Color.Any ||
+				if (slot.TileObject.TileColor == Tile.Color.None ||
 				    slot.TileObject.TileColor == Tile.Color.None)
 				{
 					continue;
@@ -251,7 +251,7 @@ namespace Belsavel.Game
 					TileSlot slot = Board.SlotAtPosition<TileSlot>(tile.SlotX, tile.SlotY);
 					if (slot != null)
 					{
-						currentTileFrozen = slot.properties.ContainsKey(TileSlotPropertyType.Frozen);
+						currentTileFrozen = slot.properties.ContainsKey(TileSlotPropertyType.Trapped);
 					}
 				}
 

@@ -457,7 +457,7 @@ public class AppBoardStateFalling : AppBoardStateBehaviour {
     } else {
       // Handle random special tile color
       if (tileMessage.primary.type == TilePrimaryPropertyType.Special &&
-        tileMessage.primary.special.tileColor == SpecialTileMessage.TileColor.Random) {
+        tileMessage.primary.special.tileColor == Tile.Color.None) {
         // Mutates the queued message in place to give the special tile a concrete colour.
         AppTileMessage colorMessage = picker.NextFallingAppTileColoredMessage(board);
         tileMessage.primary.special.tileColor = colorMessage.primary.colored.color;

@@ -78,7 +78,7 @@ public class AppBoardStateMatching : AppBoardStateBehaviour {
 	private void FindSpecialTiles(List<MatchedTiles> matchedTiles) {
 		foreach(MatchedTiles match in matchedTiles) {
 			SpecialTileDescriptor desciptor = match.specialToCreate;
-			if (desciptor.specialTileType == Tile.TileType.TileTypeNone) {
+			if (desciptor.specialTileType == SpecialTileType.None) {
 				continue;
 			}
 			if (!AppBoardControllerObject.CanCreateSpecialTile(desciptor.specialTileType)) {

@@ -34,9 +34,16 @@ namespace Belsavel.Game
 			}
 			levelState.matchedTiles.Clear();
 
+			PuzzleBoard board = BoardAsType<PuzzleBoard>();
 			foreach (MatchedTiles match in resolved)
 			{
 				CreateSpecialTile(match.specialToCreate);
+				// Adding a special swap's neighbours to its match empties the first swapped slot's
+				// neighbour list (AppPuzzleBoard.AddAdjacentTilesToMatch); it is rebuilt here.
+				if (match.isSpecialSwap && match.slot1ToSwap != null)
+				{
+					board.SetupNeighbors(match.slot1ToSwap);
+				}
 			}
 
 			ResetDamage(levelState);
@@ -76,6 +83,12 @@ namespace Belsavel.Game
 				}
 			}
 
+			Dictionary<MatchedTiles, Tile.Color> matchColors = new Dictionary<MatchedTiles, Tile.Color>();
+			foreach (MatchedTiles match in batch)
+			{
+				matchColors[match] = MatchColor(match);
+			}
+
 			foreach (TileSlot slot in slots)
 			{
 				slot.UpdateWithMatches(boardController, matchesForSlot[slot]);
@@ -90,7 +103,7 @@ namespace Belsavel.Game
 					{
 						continue;
 					}
-					UpdateWithAdjacentMatch(boardController, neighbor, match);
+					UpdateWithAdjacentMatch(boardController, neighbor, match, matchColors[match]);
 				}
 			}
 		}
@@ -99,12 +112,16 @@ namespace Belsavel.Game
 		/// A layered tile reports each layer it loses as a removal; a tile left with nothing is
 		/// removed.
 		/// </summary>
-		void UpdateWithAdjacentMatch(AppBoardController boardController, TileSlot slot, MatchedTiles match)
+		void UpdateWithAdjacentMatch(AppBoardController boardController, TileSlot slot, MatchedTiles match, Tile.Color matchColor)
 		{
 			Tile tile = slot.TileObject;
 			if (tile == null || !slot.AffectedByAdjacentMatch())
 			{
 				return;
+			}
+			if (matchColor != Tile.Color.None)
+			{
+				tile.AdjacentMatchColor = matchColor;
 			}
 			bool losesLayer = tile.CanRemoveLayerFromAdjacentMatch();
 			tile.UpdatePropertiesWithAdjacentMatch(boardController, match.RemovalDelay);
@@ -117,6 +134,22 @@ namespace Belsavel.Game
 			{
 				boardController.UpdateGameWithTileRemovalAtSlot(slot, match, tile.PrimaryProperty);
 			}
+		}
+
+		/// <summary>
+		/// The colour of the match's tiles, None when it has no coloured tile.
+		/// </summary>
+		static Tile.Color MatchColor(MatchedTiles match)
+		{
+			foreach (ITileSlot itr in match.TileSlots)
+			{
+				TileSlot slot = itr as TileSlot;
+				if (slot != null && slot.TileObject != null && slot.TileObject.TileColor != Tile.Color.None)
+				{
+					return slot.TileObject.TileColor;
+				}
+			}
+			return Tile.Color.None;
 		}
 
 		/// <summary>

@@ -70,12 +70,12 @@ namespace Belsavel.Game
 			while(enumerator.MoveNext())
 			{
 				TileSlot slot = enumerator.Current;
-				if (slot.TileObject.PrimaryProperty.PropertyType() != TilePrimaryPropertyType.spreadable)
+				if (slot.TileObject.PrimaryProperty.PropertyType() != TilePrimaryPropertyType.Spreadable)
 				{
 					continue;
 				}
 
-				if (slot.properties.ContainsKey(TileSlotPropertyType.Frozen))
+				if (slot.properties.ContainsKey(TileSlotPropertyType.Trapped))
 				{
 					continue;
 				}
@@ -151,7 +151,7 @@ namespace Belsavel.Game
 			if (destinationSlot.TileObject == null)
 			{
 				AppTileMessage msg = new AppTileMessage();
-				msg.primary.type = (int)TilePrimaryPropertyType.spreadable;
+				msg.primary.type = TilePrimaryPropertyType.Spreadable;
 
 				AppBoardControllerObject.Board.TileFactory.MakeFallingTileForSlot(msg, destinationSlot, AppBoardControllerObject.Board.WorldPositionFromGamePosition(destinationSlot.X, destinationSlot.Y), AppBoardControllerObject.Board);
 			}

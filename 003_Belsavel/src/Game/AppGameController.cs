@@ -66,6 +66,12 @@ namespace Belsavel.Game
 
 		void Awake()
 		{
+			// Claims the singleton while this object is active, so a later lookup while the game
+			// is hidden finds this controller rather than making a new one.
+			if (Instance != this)
+			{
+				Debug.LogWarning("AppGameController: a second controller is active.");
+			}
 			FindParts();
 		}
 
@@ -211,11 +217,6 @@ namespace Belsavel.Game
 			{
 				yield break;
 			}
-			if (_puzzleGame.WinCondition != null)
-			{
-				yield return StartCoroutine(_puzzleGame.WinCondition.WaitForInitialization(this));
-			}
-
 			StartLevel();
 
 			_puzzleViewController = new PuzzleViewController { puzzleGame = _puzzleGame };
@@ -725,7 +726,7 @@ namespace Belsavel.Game
 			SlotWithTileEnumerator<TileSlot> slots = Board.SlotWithTileEnumerator<TileSlot>();
 			while (slots.MoveNext())
 			{
-				if (slots.Current.TileObject.PrimaryProperty is TilePrimaryPropertyBreakableOrangutan)
+				if (slots.Current.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.BreakableOrangutan)
 				{
 					count++;
 				}

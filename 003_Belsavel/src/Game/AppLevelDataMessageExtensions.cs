@@ -6,7 +6,7 @@ namespace Belsavel.Game
 	{
 		public static WinConditionRecipe MakeWinCondition(this AppLevelDataMessage appLevelDataMessage, Belsavel.Puzzle.IPuzzleBoard board)
 		{
-			return new WinConditionRecipe(appLevelDataMessage, (AppPuzzleBoard)board);
+			return new WinConditionRecipe(appLevelDataMessage);
 		}
 
 		/// <summary>

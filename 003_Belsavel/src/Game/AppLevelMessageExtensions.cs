@@ -19,7 +19,7 @@ namespace Belsavel.Game {
         }
 
         TilePrimaryPropertyMessage primary = tile.primary;
-        if(primary.type != (int)TilePrimaryPropertyType.Vortex) {
+        if(primary.type != TilePrimaryPropertyType.Vortex) {
           continue;
         }
           

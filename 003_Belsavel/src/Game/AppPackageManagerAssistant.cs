@@ -4,7 +4,6 @@ using Belsavel.Core.Protobuf;
 using System.Linq;
 using Belsavel.Items;
 using Belsavel.Game.Items;
-using Belsavel.Debug;
 using Belsavel.Puzzle;
 using Belsavel.Levels;
 

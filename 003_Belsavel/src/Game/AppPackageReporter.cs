@@ -20,7 +20,7 @@ namespace Belsavel.Game
         public AppPackageReporter()
         {
             // Lets a ContentPackages context update drop the cached packages.
-            GameContext.GameContextController.OnGameContextUpdated += HandleOnGameContextUpdated;
+            Core.GameContext.GameContextController.OnGameContextUpdated += HandleOnGameContextUpdated;
         }
 
         // IPackageReporter

@@ -471,9 +471,9 @@ namespace Belsavel.Game
             
             if (_controller.recipe.HasState(Recipe.RecipeState.RecipeStateBlockedByVortex)) {
                 string blockedRecipeSpriteName = null;
-                if (_controller.recipe.recipeType >= Recipe.RecipeType.RecipeTypeApple &&
-                    _controller.recipe.recipeType <= Recipe.RecipeType.RecipeTypeSausage) {
-                    int suffix = (int)_controller.recipe.recipeType - (int)Recipe.RecipeType.RecipeTypeApple + 1;
+                if (_controller.recipe.recipeType >= Recipe.RecipeType.RecipeTypeTile1 &&
+                    _controller.recipe.recipeType <= Recipe.RecipeType.RecipeTypeTile6) {
+                    int suffix = (int)_controller.recipe.recipeType - (int)Recipe.RecipeType.RecipeTypeTile1 + 1;
                     blockedRecipeSpriteName = string.Format("gopherkid_x_{0}.png", suffix);
                 }
                 else {

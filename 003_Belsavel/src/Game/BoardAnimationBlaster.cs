@@ -166,7 +166,7 @@ namespace Belsavel.Game
 
 
 			// The squish distance particle effect
-			if(obj.tileColor != Tile.Color.NONE && obj._playCenterSquishParticle)
+			if(obj.tileColor != Tile.Color.None && obj._playCenterSquishParticle)
 			{
 				string centerSquishPrefabName = null;
 				tilePrefabs.blasterSquishCenterParticles.data.TryGetValue((int)obj.tileColor, out centerSquishPrefabName);

@@ -87,7 +87,7 @@ namespace Belsavel.Game
 			
 			// With type none the piece only flies. No tile change, sound, score or move update
 			// happens.
-			if (_specialTileType != SpecialTileType.none)
+			if (_specialTileType != SpecialTileType.None)
 			{
 				TilePrimaryPropertySpecialMessage specialMessage = new TilePrimaryPropertySpecialMessage();
 				// Keeps the destination tile's colour, so the slot must hold a tile when the

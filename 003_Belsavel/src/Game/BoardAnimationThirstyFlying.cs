@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using Belsavel.Core;
-using Belsavel.Debug;
 
 namespace Belsavel.Game
 {

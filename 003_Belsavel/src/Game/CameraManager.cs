@@ -40,6 +40,26 @@ namespace Belsavel.Game
 			}
 		}
 
+		private Camera _uiCamera;
+		private string kUICameraName = "UICamera";
+
+		public Camera UICamera
+		{
+			get
+			{
+				if(_uiCamera == null)
+				{
+					_uiCamera = CameraFromObject(kUICameraName);
+				}
+				return _uiCamera;
+			}
+		}
+
+		public static Vector3 CameraPointToCameraPoint(Camera source, Camera destination, Vector3 position)
+		{
+			return BoardAnimationRecipe.CameraPointToCameraPoint(source, destination, position);
+		}
+
 		private Camera CameraFromObject(string name)
 		{
 			// GameObject.Find matches active objects only, by exact name.

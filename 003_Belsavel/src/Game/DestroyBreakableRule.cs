@@ -38,7 +38,7 @@ namespace Belsavel.Game {
             // Go through all the board slots and find breakables
             var enumerator = board.SlotWithTileEnumerator<TileSlot>();
             while (enumerator.MoveNext()) {
-                if (enumerator.Current.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.TilePrimaryPropertyBreakable) {
+                if (enumerator.Current.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.Breakable) {
                     breakables.Add(enumerator.Current);
                 }
             }
@@ -50,7 +50,7 @@ namespace Belsavel.Game {
                     if (!slot.HasTile()) {
                         continue;
                     }
-                    if (slot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.TilePrimaryPropertyBreakable) {
+                    if (slot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.Breakable) {
                         destroysOneBreakable = true;
                         score += destroyOneBreakableWeight;
                     }
@@ -59,7 +59,7 @@ namespace Belsavel.Game {
                     if (!slot.HasTile()) {
                         continue;
                     }
-                    if (slot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.TilePrimaryPropertyBreakable) {
+                    if (slot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.Breakable) {
                         destroysOneBreakable = true;
                         score += destroyOneBreakableWeight;
                     }

@@ -53,7 +53,7 @@ namespace Belsavel.Game {
                     if (!slot.HasTile()) {
                         continue;
                     }
-                    if (slot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.TilePrimaryPropertyBreakableSpillable) {
+                    if (slot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.BreakableSpillable) {
                         score += destroyOneBreakableSpillableWeight;
                     }
                 }
@@ -61,7 +61,7 @@ namespace Belsavel.Game {
                     if (!slot.HasTile()) {
                         continue;
                     }
-                    if (slot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.TilePrimaryPropertyBreakableSpillable) {
+                    if (slot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.BreakableSpillable) {
                         score += destroyOneBreakableSpillableWeight;
                     }
                 }

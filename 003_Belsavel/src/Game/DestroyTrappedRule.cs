@@ -25,7 +25,7 @@ namespace Belsavel.Game {
                         continue;
                     }
                     foreach (TileSlotProperty tileSlotProperty in slot.properties.Values) {
-                        if (tileSlotProperty.PropertyType == TileSlotPropertyType.TileSlotPropertyTrap) {
+                        if (tileSlotProperty.PropertyType == TileSlotPropertyType.Trapped) {
                             score += destroyOneTrappedWeight;
                         }
                     }

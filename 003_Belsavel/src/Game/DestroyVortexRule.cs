@@ -51,11 +51,11 @@ namespace Belsavel.Game {
                     if (!slot.HasTile()) {
                         continue;
                     }
-                    if (slot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.TilePrimaryPropertyVortex) {
+                    if (slot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.Vortex) {
                         var vortex = ((TilePrimaryPropertyVortex)slot.TileObject.PrimaryProperty);
                         var matchesRecipe = vortexesMatchingRecipeOnBoard.Contains(slot);
                         // destroy it, otherwise just damage it
-                        if (vortex.GetCount() == 1) {
+                        if (vortex.message.count == 1) {
                             score += matchesRecipe ? destroyOneVortexMatchingRecipeWeight : destroyOneVortexNotMatchingRecipeWeight;
                         } else {
                             score += matchesRecipe ? damageOneVortexMatchingRecipeWeight : damageOneVortexNotMatchingRecipeWeight;
@@ -69,11 +69,11 @@ namespace Belsavel.Game {
                     if (!slot.HasTile()) {
                         continue;
                     }
-                    if (slot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.TilePrimaryPropertyVortex) {
+                    if (slot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.Vortex) {
                         var vortex = ((TilePrimaryPropertyVortex)slot.TileObject.PrimaryProperty);
                         var matchesRecipe = vortexesMatchingRecipeOnBoard.Contains(slot);
                         // destroy it, otherwise just damage it
-                        if (vortex.GetCount() == 1) {
+                        if (vortex.message.count == 1) {
                             score += matchesRecipe ? destroyOneVortexMatchingRecipeWeight : destroyOneVortexNotMatchingRecipeWeight;
                         } else {
                             score += matchesRecipe ? damageOneVortexMatchingRecipeWeight : damageOneVortexNotMatchingRecipeWeight;

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using Belsavel.Core;
 
-using AnimationState = TilePrimaryPropertyGopher.AnimationState;
+using AnimationState = Belsavel.Game.TilePrimaryPropertyGopher.AnimationState;
 
 namespace Belsavel.Game
 {

@@ -53,8 +53,8 @@ namespace Belsavel.Game
 				return;
 			}
 			MessageViewController confirmation = new MessageViewController(
-				AppStrings.Instance.StringForKey("PAUSE:QUIT_TITLE"),
-				AppStrings.Instance.StringForKey("PAUSE:QUIT_BODY"),
+				AppStrings.Instance.StringForKey("PAUSE:HEADER:QUIT_LEVEL"),
+				AppStrings.Instance.StringForKey("PAUSE:BODY:QUIT_LEVEL"),
 				"MessageDialog", null, null, DoQuit, null);
 			MessageViewController.Present(confirmation, ViewPresentation.Immediate);
 		}

@@ -97,6 +97,7 @@ namespace Belsavel.Game {
 			RecipeStateThirsty = (1<<2),
             RecipeStateGopher = (1<<3),
             RecipeStateBlockedByVortex = (1 << 4),
+            CollectingAnimation = (1 << 5),
 		}
 		public enum RecipeStateSet
 		{

@@ -16,7 +16,7 @@ namespace Belsavel.Game {
     /// </summary>
     public static bool HasStateSet(this RecipeAmountMessage message, Recipe.RecipeStateSet state) {
       Recipe.RecipeStateSet set = (Recipe.RecipeStateSet) message.recipeStateSet;
-      if(set == Recipe.RecipeStateSet.None && state == Recipe.RecipeStateSet.None) {
+      if(set == Recipe.RecipeStateSet.RecipeStateSetNone && state == Recipe.RecipeStateSet.RecipeStateSetNone) {
         return true;
       }
       return (set & state) != 0;

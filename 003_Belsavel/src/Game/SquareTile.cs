@@ -9,7 +9,9 @@ namespace Belsavel.Game
 	/// </summary>
 	public enum TileSecondaryPropertyType
 	{
-		None
+		None,
+		Butterfly,
+		ReplayEventToken
 	}
 
 	/// <summary>

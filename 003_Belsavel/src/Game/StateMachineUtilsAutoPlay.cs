@@ -90,7 +90,7 @@ namespace Belsavel.Game
 			}
 			if(count >= maxLoopCount)
 			{
-				JalneLio.Error("Running a loop cycle that exceeded max count: " + maxLoopCount);
+				UnityEngine.Debug.LogError("Running a loop cycle that exceeded max count: " + maxLoopCount);
 			}
 		}
 	}

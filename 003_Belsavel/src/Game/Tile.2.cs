@@ -161,6 +161,8 @@ namespace Belsavel.Game
         /// Colour comes from whichever primary property type is present. Property types without a
         /// colour give None. A null PrimaryProperty throws.
         /// </summary>
+        public Tile.Color AdjacentMatchColor { get; set; }
+
         public Tile.Color TileColor
         {
             get

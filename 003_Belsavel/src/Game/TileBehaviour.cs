@@ -1,5 +1,4 @@
 using UnityEngine;
-using Belsavel.Game.Board;
 using Belsavel.Audio;
 
 namespace Belsavel.Game
@@ -18,7 +17,17 @@ public class TileBehaviour : MonoBehaviour
     private Tile.State _previousState;
     
     private float _pulseStartTime;
-    private void Update()
+    public Vector3 Position
+    {
+        get { return transform.position; }
+    }
+
+    public void AddChild(Transform child, bool worldPositionStays = true)
+    {
+        child.SetParent(transform, worldPositionStays);
+    }
+
+    public void Update()
     {
         var tileState = this.tile.TileState;
         

@@ -37,7 +37,7 @@ namespace Belsavel.Game
         /// </summary>
         public static string IngredientImage(Tile.Color tileColor)
         {
-            return tileColor == Tile.Color.Color0
+            return tileColor == Tile.Color.None
                 ? "breakable1_ui.png"
                 : string.Format("colbreakable_col{0}_ui.png", (int)tileColor);
         }
@@ -345,7 +345,7 @@ namespace Belsavel.Game
             {
                 return true;
             }
-            return message.color == Tile.Color.Color0 || slot.TileObject.TileColor == message.color;
+            return message.color == Tile.Color.None || slot.TileObject.TileColor == message.color;
         }
 
         /// <summary>
@@ -492,7 +492,7 @@ namespace Belsavel.Game
             // Color0 with count 2 gives "breakable2_material". A colour with integer value n and
             // count 2 gives "colbreakable_col" + n + "2_material".
             return string.Format("{0}{1}_material",
-                message.color == Tile.Color.Color0 ? "breakable" : "colbreakable_col" + (int)message.color,
+                message.color == Tile.Color.None ? "breakable" : "colbreakable_col" + (int)message.color,
                 message.count);
         }
 

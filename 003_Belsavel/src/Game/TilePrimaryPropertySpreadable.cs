@@ -115,7 +115,7 @@ namespace Belsavel.Game
             gameObject = GameObjectUtil.GetGameObject();
             parent.tileBehaviour.AddChild(gameObject.transform);
 
-            var config = GameContext.Instance.TilePrefabs;
+            var config = AppConstants.Instance.TilePrefabs;
             _prefabName = config.propertyTiles.data[(int)TilePrimaryPropertyType.Spreadable];
             _prefabLoader = AppPrefabLoader.InstantiateOnObject(gameObject, _prefabName, delegate(GameObject loadedObject)
             {
@@ -145,7 +145,7 @@ namespace Belsavel.Game
             {
                 // The start trigger is skipped if the animator is already in that state, so
                 // re-spawning does not restart it.
-                if (!_animator.IsCurrentState("popcorn_start"))
+                if (!StateMachineUtils.IsCurrentState(_animator, "popcorn_start"))
                 {
                     _animator.SetTrigger("popcorn_start");
                 }
@@ -173,7 +173,7 @@ namespace Belsavel.Game
                 _prefabLoader.Cancel();
             }
             
-            PrefabLoader.DestroyObject(_tileGameObject, _prefabName, GameContext.Instance.ObjectPoolLimits);
+            PrefabLoader.DestroyObject(_tileGameObject, _prefabName, AppConstants.Instance.ObjectPoolLimits);
             _tileGameObject = null;
 
             GameObjectUtil.DestroyOrAddToObjectPool(gameObject);
@@ -333,7 +333,7 @@ namespace Belsavel.Game
                 get { return Recipe.RecipeType.RecipeTypeSpreader; }
             }
 
-            public bool FulfillsRecipe(Recipe.RecipeType recipeType, bool forGlobalEvent = false)
+            public bool FulfillsRecipe(Recipe.RecipeType recipeType)
             {
                 if (recipeType == Recipe.RecipeType.RecipeTypeSpreader)
                 {

@@ -95,7 +95,7 @@ namespace Belsavel.Game
                 }
             }
 
-            public bool FulfillsRecipe(Recipe.RecipeType recipeType, bool forGlobalEvent = false)
+            public bool FulfillsRecipe(Recipe.RecipeType recipeType)
             {
                 // Fulfils the recipe only once the count reaches zero, that is, after every layer
                 // is cleared.

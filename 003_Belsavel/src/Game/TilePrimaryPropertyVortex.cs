@@ -51,27 +51,27 @@ public class TilePrimaryPropertyVortex : ITilePrimaryProperty {
                 
                 switch(message.color) {
                     case TileColorType.TileColorTypeBlue: {
-                        _consumableRecipeTypes.Add(Recipe.RecipeType.RecipeTypeTileBlue);
+                        _consumableRecipeTypes.Add(Recipe.RecipeType.RecipeTypeTile3);
                         break;
                     }
                     
                     case TileColorType.TileColorTypeRed: {
-                        _consumableRecipeTypes.Add(Recipe.RecipeType.RecipeTypeTileRed);
+                        _consumableRecipeTypes.Add(Recipe.RecipeType.RecipeTypeTile1);
                         break;
                     }
                     
                     case TileColorType.TileColorTypeGreen: {
-                        _consumableRecipeTypes.Add(Recipe.RecipeType.RecipeTypeTileGreen);
+                        _consumableRecipeTypes.Add(Recipe.RecipeType.RecipeTypeTile5);
                         break;
                     }
                     
                     case TileColorType.TileColorTypeYellow: {
-                        _consumableRecipeTypes.Add(Recipe.RecipeType.RecipeTypeTileYellow);
+                        _consumableRecipeTypes.Add(Recipe.RecipeType.RecipeTypeTile2);
                         break;
                     }
                     
                     case TileColorType.TileColorTypePurple: {
-                        _consumableRecipeTypes.Add(Recipe.RecipeType.RecipeTypeTilePurple);
+                        _consumableRecipeTypes.Add(Recipe.RecipeType.RecipeTypeTile6);
                         break;
                     }
                 }

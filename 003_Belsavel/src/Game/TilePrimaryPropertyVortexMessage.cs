@@ -80,7 +80,7 @@ namespace Belsavel.Game
 					return true;
 				}
 			}
-			else if (recipeType >= Recipe.RecipeType.RecipeTypeTileColorBlue && recipeType <= Recipe.RecipeType.RecipeTypeTileColorPurple)
+			else if (recipeType >= Recipe.RecipeType.RecipeTypeTile1 && recipeType <= Recipe.RecipeType.RecipeTypeNormalTileMax)
 			{
 				// This cast relies on the color recipe values equal to the matching Tile.Color
 				// values. Renumbering either enum would break matching.

@@ -382,6 +382,28 @@ namespace Belsavel.Game
 						this.SetTileObjectPointer (tileObject);
 				}
 
+				/// <summary>
+				/// How readily a spreadable takes this slot over: 1 for a plain coloured tile, 2 for
+				/// a special, 0 (never) for anything else or a slot that is locked or marked not to
+				/// spread.
+				/// </summary>
+				public int AffectedBySpreadableWithPriority ()
+				{
+						if (this.DontSpread || this.TileObject == null || !this.IsNormalType ()) {
+								return 0;
+						}
+						if (this.properties.ContainsKey (TileSlotPropertyType.Trapped) || this.properties.ContainsKey (TileSlotPropertyType.Chain)) {
+								return 0;
+						}
+						switch (this.TileObject.PrimaryProperty.PropertyType ()) {
+						case TilePrimaryPropertyType.Colored:
+								return 1;
+						case TilePrimaryPropertyType.Special:
+								return 2;
+						}
+						return 0;
+				}
+
 				public bool Reshufflable ()
 				{
 						if (this.TileObject == null) {
@@ -547,7 +569,7 @@ namespace Belsavel.Game
 								using (Dictionary<TileSlotPropertyType, TileSlotProperty>.Enumerator enumerator = this.properties.GetEnumerator ()) {
 										while (enumerator.MoveNext ()) {
 												if (enumerator.Current.Value.BlockedTileSlotPropertyTypes != null) {
-														using (HashSet<TileSlotPropertyType>.Enumerator enumerator2 = enumerator.Current.Value.BlockedTileSlotPropertyTypes.GetEnumerator ()) {
+														using (List<TileSlotPropertyType>.Enumerator enumerator2 = enumerator.Current.Value.BlockedTileSlotPropertyTypes.GetEnumerator ()) {
 																while (enumerator2.MoveNext ()) {
 																		this._blockedProperties.Add (enumerator2.Current);
 																}
@@ -733,7 +755,7 @@ namespace Belsavel.Game
 						// property leaves the dictionary at once, while its visuals wait for the
 						// delay.
 						Tile.TileType tileType = tileSlotProperty.TypeForQuestCounts ();
-						if (tileType != Tile.TileType.Default) {
+						if (tileType != Tile.TileType.TileTypeNone) {
 								int valueOrDefault = boardController.levelState.tileCounterCurrentMove.GetValueOrDefault (tileType);
 								boardController.levelState.tileCounterCurrentMove [tileType] = valueOrDefault + 1;
 								valueOrDefault = boardController.levelState.tileCounterGame.GetValueOrDefault (tileType);
@@ -746,7 +768,7 @@ namespace Belsavel.Game
 				{
 						yield return new WaitForSeconds (delay);
 						property.PlayRemovalParticles (base.gameObject);
-						property.DestroyGameObject (isRecipe, false, false);
+						property.DestroyGameObject (isRecipe);
 						yield break;
 				}
 
@@ -836,7 +858,7 @@ namespace Belsavel.Game
 								}
 								// The type destroyer needs a colored tile, so tiles with the
 								// Default color are excluded.
-								if (this.TileObject.TileColor == Tile.TileColor.Default) {
+								if (this.TileObject.TileColor == Tile.Color.None) {
 										return false;
 								}
 								break;

@@ -14,7 +14,14 @@ public enum TutorialActionType {
 	TutorialActionTypeShowUnlockStarGateDialog,
 	TutorialActionTypePlayCollectionsAnimation,
 	TutorialActionTypeAutoCloseDialog,
-    TutorialActionTypeTapCollectionsButton
+    TutorialActionTypeTapCollectionsButton,
+    TutorialActionTypeTapLevelNode,
+    TutorialActionTypeGiveReplayTokens,
+    TutorialActionTypeShowReplayEventNameChangeView,
+    TutorialActionTypeTapReplayTokensButton,
+    TutorialActionTypeTapReplayEventLeaderboardButton,
+    TutorialActionTypeTapKingOfTheHillWorldHUDButton,
+    TutorialActionTypeShowKingOfTheHillEventNameChangeAndLeaderboardDialogView
 }
 
 /// <summary>

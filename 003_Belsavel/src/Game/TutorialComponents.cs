@@ -8,7 +8,6 @@ using Belsavel.Game.Common;
 using Belsavel.UI.Logging;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using Wire = global::Wire;
 using Belsavel.Game.UI;
 
 namespace Belsavel.Game

@@ -224,5 +224,10 @@ namespace Belsavel.Game
       // Coming soon world ids are in the range 1001-1999
       return (worldId > 1000 && worldId < 2000);
     }
+
+    public static string PackageWorldKey( int worldId )
+    {
+      return String.Format( "world_{0}", worldId.ToString( "00" ) );
+    }
   }
 }

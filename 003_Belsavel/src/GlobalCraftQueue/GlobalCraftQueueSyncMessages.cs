@@ -118,6 +118,12 @@ namespace Belsavel.GlobalCraftQueue
 			this.slotIndex = slotIndex;
 		}
 
+		public UnlockGlobalCraftSlotChangeEventMessage(int craftQueueId, int slotIndex, int clientFavorCost)
+			: this(craftQueueId, slotIndex)
+		{
+			this.clientFavorCost = clientFavorCost;
+		}
+
 		[ProtoMember(4)]
 		public int clientFavorCost;
 	}

@@ -36,5 +36,7 @@ namespace Belsavel.GlobalCraftQueue
 		bool IsGlobalCraftQueueFull( int globalCraftQueueId );
 
 		bool IsGlobalCraftQueueLocked( int globalCraftQueueId );
+
+		ulong GetCellIdForGlobalCraftQueueId( int globalCraftQueueId );
 	}
 }

@@ -139,17 +139,17 @@ namespace Belsavel.Items
 		public bool IsLootCash 
 		{
 			// Requires RewardItem to be non-null; the same applies to the other IsLoot* checks.
-			get { return RewardItem.rewardType == RewardItemMessage.ItemRewardType.CASH; }
+			get { return RewardItem.rewardType == RewardItemMessage.ItemRewardType.ITEM_REWARD_TYPE_LOOT_CASH; }
 		}
 
 		public bool IsLootExp
 		{
-			get { return RewardItem.rewardType == RewardItemMessage.ItemRewardType.EXP; }
+			get { return RewardItem.rewardType == RewardItemMessage.ItemRewardType.ITEM_REWARD_TYPE_LOOT_EXP; }
 		}
 
 		public bool IsLootFavor
 		{
-			get { return RewardItem.rewardType == RewardItemMessage.ItemRewardType.FAVOR; }
+			get { return RewardItem.rewardType == RewardItemMessage.ItemRewardType.ITEM_REWARD_TYPE_LOOT_FAVOR; }
 		}
 
 		public bool IsCashItem

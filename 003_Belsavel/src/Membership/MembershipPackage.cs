@@ -2,6 +2,7 @@ using System;
 using System.Text;
 
 using Belsavel.Items;
+using Belsavel.Core;
 
 namespace Belsavel.Membership
 {

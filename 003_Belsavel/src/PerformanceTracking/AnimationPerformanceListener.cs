@@ -150,7 +150,7 @@ namespace Belsavel.PerformanceTracking
 			return _trackingPriority;
 		}
 
-		public IEnumerable<PerformanceTier> GetTiers()
+		public PerformanceTier[] GetTiers()
 		{
 			return _trackingTiers;
 		}

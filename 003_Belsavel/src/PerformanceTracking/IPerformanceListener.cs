@@ -11,8 +11,8 @@ namespace Belsavel.PerformanceTracking
 		/// </summary>
 		void UpdateOnTierChange( PerformanceTier lastTier, PerformanceTier newTier);
 
-		float TrackingPriority();
+		int TrackingPriority();
 
-		IEnumerable<PerformanceTier> GetTiers();
+		PerformanceTier[] GetTiers();
 	}
 }

@@ -5,5 +5,5 @@ namespace Belsavel.Puzzle
     /// <summary>
     /// Returns true when the received request counts as gate help.
     /// </summary>
-    public delegate bool IsGateHelp(GameContext.ReceivedRequestMessage message);
+    public delegate bool IsGateHelp(Belsavel.Core.GameContext.ReceivedRequestMessage message);
 }

@@ -80,7 +80,7 @@ namespace Belsavel.Quests
 			get { return _criteria; }
 		}
 	
-		public QuestTaskType GetTaskType()
+		public virtual QuestTaskType GetTaskType()
 		{
 			return _taskType;
 		}

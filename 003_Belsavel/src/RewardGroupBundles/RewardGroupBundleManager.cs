@@ -47,7 +47,7 @@ namespace Belsavel.RewardGroupBundles
         public void InitGameContextModel(IGameContextController gcController)
         {
             _bundleList = new RewardGroupBundleList();
-            _bundleList.InitGameContextModel(gcController, "RewardGroupBundleList", GameContext.CacheDataType.SDV, true);
+            _bundleList.InitGameContextModel(gcController, "RewardGroupBundleList", Belsavel.Core.GameContext.CacheDataType.SDV, true);
         }
 
         public void Dispose()

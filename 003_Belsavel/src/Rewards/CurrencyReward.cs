@@ -110,6 +110,19 @@ namespace Belsavel.Rewards
 			return DisplayValueRegistryExtensions.GetKeyForCurrencyId(CurrencyId);
 		}
 
+		public int RewardPositionCategory()
+		{
+			switch ((CurrencyType)CurrencyId)
+			{
+				case CurrencyType.Cash: return (int)CategoryType.Cash;
+				case CurrencyType.Favor: return (int)CategoryType.Favor;
+				case CurrencyType.Cash2: return (int)CategoryType.Cash2;
+				case CurrencyType.Food: return (int)CategoryType.Food;
+				case CurrencyType.LevelExperience: return (int)CategoryType.Exp;
+				default: return (int)CategoryType.None;
+			}
+		}
+
 		public string InteractiveSoundName { get; set; }
 
 		public string DisplaySpriteNameLarge { get; set; }

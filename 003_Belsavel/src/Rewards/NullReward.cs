@@ -45,6 +45,11 @@ namespace Belsavel.Rewards
             return String.Empty;
         }
 
+        public int RewardPositionCategory()
+        {
+            return (int)CategoryType.None;
+        }
+
         public string DisplayText()
         {
             S8Debug.LogMethod();

@@ -72,6 +72,7 @@ namespace Belsavel.Rewards
 	    public int UnlockItemId { get; set; }
         public int UnlockCraftId { get; set; }
         public int UnlockExpansionId { get; set; }
+        public Belsavel.Currency.ICurrencyReward CurrencyReward { get; set; }
 
 	}
 }

@@ -54,8 +54,8 @@ namespace Belsavel.Social
 
         void RegisterForEvents()
         {
-            FBLoginLinker.OnServerFBLoginSuccess += HandleServerLoginSuccess;
-            FBLoginLinker.OnServerFBLoginFailed += HandleServerLoginFailed;
+            FBLoginLinker.OnServerFBLoginSuccess += appRequestIds => HandleServerLoginSuccess();
+            FBLoginLinker.OnServerFBLoginFailed += message => HandleServerLoginFailed(message, false);
             FBLogoutLinker.OnServerFBLogoutSuccess += HandleServerLogoutSuccess;
             FBLogoutLinker.OnServerFBLogoutFailed += HandleServerLogoutFailed;
         }

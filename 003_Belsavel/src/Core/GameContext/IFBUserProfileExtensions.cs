@@ -16,7 +16,7 @@ namespace Belsavel.Core.GameContext
             }
             else
             {
-                return userProfile.ProfileImageLink;
+                return userProfile.PictureLink;
             }
         }
 

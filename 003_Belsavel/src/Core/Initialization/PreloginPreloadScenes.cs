@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using Belsavel.Core.AssetBundleCachePrimer;
+using static Belsavel.Core.AssetBundleCachePrimer;
 
 namespace Belsavel.Core.Initialization
 {

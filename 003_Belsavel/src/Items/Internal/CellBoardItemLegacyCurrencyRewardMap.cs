@@ -30,7 +30,7 @@ namespace Belsavel.Items.Internal
                     {
                         switch (message.rewardType)
                         {
-                            case RewardItemMessage.ItemRewardType.CASH:
+                            case RewardItemMessage.ItemRewardType.ITEM_REWARD_TYPE_LOOT_CASH:
                                 RegisterCurrency(CurrencyType.Cash, items[i].ItemId);
                                 break;
                         }

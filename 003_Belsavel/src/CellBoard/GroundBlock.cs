@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Belsavel.CellBoard
+{
+    /// <summary>
+    /// One tile of the board's ground.
+    /// </summary>
+    public class GroundBlock : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Belsavel.CellBoard
+{
+    /// <summary>
+    /// One tile of the board's wall; wall decorations are parented to it.
+    /// </summary>
+    public class WallBlock : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,25 @@
+namespace Belsavel.Core
+{
+    // Local and remote notifications of the device; each platform provides its own.
+    public abstract class DeviceNotifications
+    {
+        public abstract string NotificationToken { get; }
+
+        public abstract string RegistrationError { get; }
+
+        // The token is sent to functionName on the game object named returnGameObject.
+        public abstract void GetNotificationTokenAsync(string returnGameObject, string functionName);
+
+        public abstract void RegisterForRemoteNotification();
+
+        public abstract void UnregisterForRemoteNotification();
+
+        public abstract void ScheduleNotification(int seconds, string message, string header, int category, string summaryText);
+
+        public abstract void CancelAllLocalNotifications();
+
+        public abstract void ClearAllLocalNotifications();
+
+        public abstract void ClearAllRemoteNotifications();
+    }
+}

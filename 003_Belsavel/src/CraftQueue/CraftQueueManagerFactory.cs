@@ -1,0 +1,17 @@
+namespace Belsavel.CraftQueue
+{
+    public static class CraftQueueManagerFactory
+    {
+        private static CraftQueueManager _craftQueueManager;
+
+        public static CraftQueueManager GetCraftQueueManager()
+        {
+            return _craftQueueManager ?? (_craftQueueManager = new CraftQueueManager());
+        }
+
+        public static void SetCraftQueueManager(CraftQueueManager manager)
+        {
+            _craftQueueManager = manager;
+        }
+    }
+}
