@@ -9,6 +9,11 @@ namespace Belsavel.Core
             return array == null || array.Length == 0;
         }
 
+        public static int Count<T>(this ICollection<T> collection)
+        {
+            return collection.Count;
+        }
+
         public static bool AddIfNotNull<T>(this List<T> list, T element)
         {
             if (element == null)

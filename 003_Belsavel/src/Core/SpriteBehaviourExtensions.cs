@@ -16,11 +16,6 @@ namespace Belsavel.Core
             Load(image, assetName, false, onLoaded, clearCurrentSprite, hideOnFailure);
         }
 
-        public static void AsyncLoadSpriteFromURL(this Image image, string url, Action<bool> onLoaded = null)
-        {
-            Load(image, url, true, onLoaded, false, false);
-        }
-
         public static void AsyncLoadSprite(this SpriteRenderer renderer, string assetName, Action<bool> onLoaded = null)
         {
             if (renderer == null || string.IsNullOrEmpty(assetName))
@@ -41,7 +36,7 @@ namespace Belsavel.Core
             button.gameObject.GetOrAddComponent<ButtonSpriteStateLoadingBehaviour>().LoadButtonSpritesWhenActive(pressedSpriteName, disabledSpriteName);
         }
 
-        private static void Load(Image image, string nameOrUrl, bool isURL, Action<bool> onLoaded, bool clearCurrentSprite, bool hideOnFailure)
+        internal static void Load(Image image, string nameOrUrl, bool isURL, Action<bool> onLoaded, bool clearCurrentSprite, bool hideOnFailure)
         {
             if (image == null || string.IsNullOrEmpty(nameOrUrl))
             {

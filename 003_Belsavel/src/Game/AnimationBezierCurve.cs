@@ -152,6 +152,16 @@ namespace Belsavel.Game
             _delay = delay;
         }
 
+        /// <summary>
+        /// Stops any flight; the next StartAnimation begins a new curve from where the object is.
+        /// </summary>
+        public void Reset()
+        {
+            _animating = false;
+            _bezierParameter = 0;
+            _callback = null;
+        }
+
         public void StartAnimation(Vector3 endPosition, float animationDuration, float curveFactor, int numberOfControlPoints, float rotation)
         {
             StartAnimation(endPosition, animationDuration, curveFactor, numberOfControlPoints, rotation, Vector3.one);

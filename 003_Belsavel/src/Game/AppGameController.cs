@@ -304,11 +304,14 @@ namespace Belsavel.Game
 				}
 				_stateBeforePause = current;
 				_paused = true;
+				_animator.ResetTrigger(current);
 				StateMachineUtils.TransitionToState(_animator, AppGameStatePaused.stateName);
 			}
 			else
 			{
 				_paused = false;
+				// A pause and unpause in the same frame must not leave the Paused trigger behind.
+				_animator.ResetTrigger(AppGameStatePaused.stateName);
 				StateMachineUtils.TransitionToState(_animator, _stateBeforePause ?? AppGameStatePlaying.stateName);
 			}
 		}

@@ -152,7 +152,7 @@ public class Butterfly {
 			// asset key "BUTTERFLY_COLORIZE_3".
 			SetAnimatorTrigger("Color" + (int)_tileColor);
 			string colorParticleName = AssetRegistry.Instance.GetAssetName("BUTTERFLY_COLORIZE_" + (int) _tileColor);
-			AppPrefabLoader.InstantiateOnObject(_gameObject, colorParticleName);
+			AppPrefabLoader.InstantiateOnObject(_gameObject, colorParticleName, null);
 		}
 	}
 
@@ -343,7 +343,7 @@ public class Butterfly {
 
 		PoolParticleEffect(_idleParticleEffect, _idleParticleName, 16);
 		// Must come before SetParent(null), which drops the parent chain this effect is placed on.
-		AppPrefabLoader.InstantiateOnObject(_baseGameObject.transform.parent.parent.gameObject, _clearParticleName);
+		AppPrefabLoader.InstantiateOnObject(_baseGameObject.transform.parent.parent.gameObject, _clearParticleName, null);
 
 		_baseGameObject.transform.SetParent(null);
 		ChangeLayerFromGameBoardLayerToUILayer();
@@ -376,7 +376,7 @@ public class Butterfly {
 			ChangeLayerFromForegroundToGameBoardLayer();
 			_flyingFromRecipe = false;
 			SetAnimatorTrigger("Idle");
-			AppPrefabLoader.InstantiateOnObject(_baseGameObject, _landParticleName);
+			AppPrefabLoader.InstantiateOnObject(_baseGameObject, _landParticleName, null);
 		}
 		ResetPositionAndAnimation(slot.TileObject.tileBehaviour.Position);
 		

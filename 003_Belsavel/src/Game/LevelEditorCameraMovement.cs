@@ -30,7 +30,7 @@ namespace Belsavel.Game {
 			switch (TouchInput.Phase) 
 			{
 			case TouchPhase.Began:
-				if(Singleton<EditorBoardController>.Instance.editedLevel.goal.levelType == LevelType.Deep &&
+				if(Singleton<EditorBoardController>.Instance.editedLevel.goal.levelType == LevelType.Mining &&
 					!Singleton<EditorBoardController>.Instance.disabled &&
 			    	TouchInput.IsTouching)
 			  	{

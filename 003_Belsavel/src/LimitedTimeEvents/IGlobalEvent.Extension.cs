@@ -9,7 +9,7 @@ namespace Belsavel.LimitedTimeEvents
         /// subclass of NullLimitedTimeEvent counts as valid. This is a plain static method, not an
         /// extension.
         /// </summary>
-        public static bool IsValid(ILimitedTimeEvent limitedTimeEvent)
+        public static bool IsValid(this ILimitedTimeEvent limitedTimeEvent)
         {
             if (limitedTimeEvent == null) {
                 return false;

@@ -6,7 +6,7 @@ namespace Belsavel.LimitedTimeEvents
         /// Null, or exactly NullLimitedTimeEventTask, counts as invalid. This is a plain static
         /// method, not an extension.
         /// </summary>
-        public static bool IsValid(ILimitedTimeEventTask timeEventTask)
+        public static bool IsValid(this ILimitedTimeEventTask timeEventTask)
         {
             if (timeEventTask == null) {
                 return false;

@@ -44,7 +44,7 @@ namespace Belsavel.Payouts
                 return NullPayout.Instance;
             }
 
-            int hash = _hashProvider.ComputeHash();
+            int hash = _hashProvider.RandomSeed;
             _randomProvider.SetSeed(hash);
             IPayout payout = WeightedSelection.SelectRandomElement(_payouts, _randomProvider);
             // When the weighted selection gives nothing, callers still receive NullPayout rather

@@ -150,7 +150,7 @@ namespace Belsavel.PerformanceTracking
 			return _trackingPriority;
 		}
 
-		public PerformanceTier[] GetTiers()
+		public IEnumerable<PerformanceTier> GetTiers()
 		{
 			return _trackingTiers;
 		}

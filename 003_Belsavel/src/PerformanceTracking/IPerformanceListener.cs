@@ -13,6 +13,6 @@ namespace Belsavel.PerformanceTracking
 
 		int TrackingPriority();
 
-		PerformanceTier[] GetTiers();
+		IEnumerable<PerformanceTier> GetTiers();
 	}
 }

@@ -128,7 +128,7 @@ namespace Belsavel.PerformanceTracking
                 // The first registration fixes the order; re-adding keeps the original position.
                 this._insertionOrder[listener] = this._insertionOrder.Count;
             }
-            var tiers = listener.GetTiers();
+            var tiers = System.Linq.Enumerable.ToArray(listener.GetTiers());
             for (int i = 0; i < tiers.Length; i++)
             {
                 PerformanceTier pt = tiers[i];
@@ -144,7 +144,7 @@ namespace Belsavel.PerformanceTracking
 
         public void RemoveListener(IPerformanceListener listener)
         {
-            var tiers = listener.GetTiers();
+            var tiers = System.Linq.Enumerable.ToArray(listener.GetTiers());
             for (int i = 0; i < tiers.Length; i++)
             {
                 PerformanceTier pt = tiers[i];

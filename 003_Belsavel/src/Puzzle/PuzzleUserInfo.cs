@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Belsavel.Core;
 using Belsavel.Core.GameContext;
+using Belsavel.Core.Protobuf;
 
 namespace Belsavel.Puzzle
 {

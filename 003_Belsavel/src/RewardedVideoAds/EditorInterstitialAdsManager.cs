@@ -61,7 +61,7 @@ namespace Belsavel.RewardedVideoAds
 
             // The Default placement always passes. Any other placement must equal the configured
             // one.
-            if (placement != InterstitialAdsPlacement.Default && placement != InterstitialAdsConfig.InterstitialAdsPlacement)
+            if (placement != InterstitialAdsPlacement.Generic && placement != InterstitialAdsConfig.InterstitialAdsPlacement)
             {
                 return false;
             }
@@ -92,7 +92,7 @@ namespace Belsavel.RewardedVideoAds
 			return true;
 		}
 
-        public void ShowInterstitialAd(InterstitialAdsPlacement placement = InterstitialAdsPlacement.Default)
+        public void ShowInterstitialAd(InterstitialAdsPlacement placement = InterstitialAdsPlacement.Generic)
         {
             // Failure is reported right away with false, through both the delegate and the event.
             if (!IsInterstitialAdsAvaliableForPlacement(placement) || !HasPassedTimePeriod())
@@ -110,7 +110,7 @@ namespace Belsavel.RewardedVideoAds
             ShowInterstitialMessage();
         }
 
-        public void ShowInterstitialAdWithDelegate(IInterstitialAdsManagerDelegate delegate_, InterstitialAdsPlacement placement = InterstitialAdsPlacement.Default)
+        public void ShowInterstitialAdWithDelegate(IInterstitialAdsManagerDelegate delegate_, InterstitialAdsPlacement placement = InterstitialAdsPlacement.Generic)
         {
             // Replaces any delegate still waiting for a result.
             this.Delegate = delegate_;

@@ -110,8 +110,8 @@ namespace Belsavel.RewardedVideoAds
                 return false;
             }
             
-            // InterstitialAdsPlacement.All excludes legacy InterstitialAdsConfig.InterstitialAdsPlacement
-            if ((placement != InterstitialAdsPlacement.All) &&
+            // InterstitialAdsPlacement.Generic excludes legacy InterstitialAdsConfig.InterstitialAdsPlacement
+            if ((placement != InterstitialAdsPlacement.Generic) &&
                 (placement != InterstitialAdsConfig.InterstitialAdsPlacement))
             {
                 return false;
@@ -210,7 +210,7 @@ namespace Belsavel.RewardedVideoAds
             }
         }
 
-        public void ShowInterstitialAd(InterstitialAdsPlacement placement = InterstitialAdsPlacement.All)
+        public void ShowInterstitialAd(InterstitialAdsPlacement placement = InterstitialAdsPlacement.Generic)
         {
             if(!IsInterstitialAdsAvaliableForPlacement(placement) || !HasPassedTimePeriod())
             {
@@ -242,7 +242,7 @@ namespace Belsavel.RewardedVideoAds
             }
         }
 
-        public void ShowInterstitialAdWithDelegate(IInterstitialAdsManagerDelegate delegate_, InterstitialAdsPlacement placement = InterstitialAdsPlacement.All)
+        public void ShowInterstitialAdWithDelegate(IInterstitialAdsManagerDelegate delegate_, InterstitialAdsPlacement placement = InterstitialAdsPlacement.Generic)
         {
             Delegate = delegate_;
             ShowInterstitialAd(placement);

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using Belsavel.Game.Items;
 
 namespace Belsavel.Game.UI
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using Belsavel.Core;
-using Belsavel.Core.UI;
 using Belsavel.Social;
 using Belsavel.UI;
 

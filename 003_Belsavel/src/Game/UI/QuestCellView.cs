@@ -1,6 +1,7 @@
 using Belsavel.Core;
 using Belsavel.Core.GameContext;
 using Belsavel.Quests;
+using Belsavel.Game.Quests;
 using Belsavel.UI;
 using UnityEngine;
 using UnityEngine.UI;

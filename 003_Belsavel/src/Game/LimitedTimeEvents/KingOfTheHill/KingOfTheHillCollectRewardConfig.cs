@@ -7,7 +7,6 @@ using Belsavel.Rewards;
 using Belsavel.Unity;
 using Belsavel.LimitedTimeEvents.KingOfTheHill;
 using Belsavel.Levels;
-using Debug = Belsavel.Core.Debug;
 using Belsavel.LimitedTimeEvents;
 using Belsavel.Game.LimitedTimeEvents;
 using UnityEngine.SocialPlatforms;
