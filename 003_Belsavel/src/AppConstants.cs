@@ -32,6 +32,7 @@ public class AppConstants : GameContextModel<AppConstantsMessage, AppConstants>
 
     public int EnergyRecoveryTime { get { return M.energyRecoveryTime; } }
     public int EnergyIncrement { get { return M.energyIncrement; } }
+    public int EnergyRefillItemId { get { return M.energyRefillItemId; } }
     public bool LimitedTimeEventsEnabled { get { return M.eventsEnabled; } }
 
     public int ScoreForScoreType(ScoreCalculator.ScoreType scoreType)

@@ -1,4 +1,6 @@
 // Namespaces that first-commit files import with 'using' but that hold no types of their own in this build.
+// Not declared here because they would hide a type of the same name (drop the using line instead):
+// Message, Belsavel.Debug, Belsavel.Core.UI, Belsavel.Game.Data, Belsavel.Game.Model.
 namespace Belsavel.Agg { }
 namespace Belsavel.Agg.Enum { }
 namespace Belsavel.Analytics { }

@@ -33,6 +33,7 @@ namespace Belsavel.Audio
 
 		private readonly Dictionary<string, TextAsset> _sounds = new Dictionary<string, TextAsset>();
 		private readonly Dictionary<string, int> _lastPlayedFrame = new Dictionary<string, int>();
+		private readonly Dictionary<string, List<float>> _recentStarts = new Dictionary<string, List<float>>();
 		private readonly List<AudioNode> _playing = new List<AudioNode>();
 		private readonly HashSet<string> _missingReported = new HashSet<string>();
 
@@ -79,14 +80,29 @@ namespace Belsavel.Audio
 		}
 
 		/// <summary>
-		/// Skipped when the same sound started fewer than period frames ago.
+		/// Skipped when the same sound started fewer than period frames ago, or (maxInstancesPerSec
+		/// above 0) when it already started that many times in the last second.
 		/// </summary>
-		public void PlaySFXNoOverlap(string filename, int period = kDefaultNoOverlapPeriod, float volume = 1f)
+		public void PlaySFXNoOverlap(string filename, int period = kDefaultNoOverlapPeriod, float volume = 1f, int maxInstancesPerSec = 0)
 		{
 			int lastFrame;
 			if (filename != null && _lastPlayedFrame.TryGetValue(filename, out lastFrame) && Time.frameCount - lastFrame < period)
 			{
 				return;
+			}
+			if (filename != null && maxInstancesPerSec > 0)
+			{
+				List<float> starts;
+				if (!_recentStarts.TryGetValue(filename, out starts))
+				{
+					_recentStarts[filename] = starts = new List<float>();
+				}
+				starts.RemoveAll(t => Time.time - t >= 1f);
+				if (starts.Count >= maxInstancesPerSec)
+				{
+					return;
+				}
+				starts.Add(Time.time);
 			}
 			PlaySFX(filename, volume);
 		}

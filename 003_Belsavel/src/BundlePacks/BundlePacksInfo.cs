@@ -26,6 +26,11 @@ namespace Belsavel.BundlePacks
 			}
 		}
 
+		public UserBundlePackMessage UserBundlePack
+		{
+			get { return Data != null ? Data.userBundlePack : null; }
+		}
+
 		private BundlePackDisplayInfoMessage DisplayInfo
 		{
 			get

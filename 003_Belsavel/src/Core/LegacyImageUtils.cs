@@ -1,22 +1,23 @@
-using Belsavel.Core.Initialization;
-
 namespace Belsavel.Core
 {
-    /// <summary>
-    /// Where the older images live on the game server (next to its API).
-    /// </summary>
     public static class LegacyImageUtils
     {
-        public const string kCrossPromoQuestThumbnailPath = "images/crosspromo/quests/";
-
-        /// <summary>URL of a cross-promotion quest's thumbnail; null for no file name.</summary>
+        /// <summary>
+        /// The address of a cross-promotion quest thumbnail: the shared constants' thumbnail path
+        /// followed by the file name; the bare file name while that path is not known.
+        /// </summary>
         public static string CrossPromoQuestThumbnailImageUrlWithFileName(string fileName)
         {
-            if (string.IsNullOrEmpty(fileName))
-                return null;
-            string apiUrl = AppConfig.Instance.ApiConnectUrl;
-            string baseUrl = apiUrl.Substring(0, apiUrl.LastIndexOf('/') + 1);
-            return baseUrl + kCrossPromoQuestThumbnailPath + fileName;
+            string path = null;
+            if (Belsavel.Core.AppConstants.SharedConstants.IsAvailable())
+            {
+                path = Belsavel.Core.AppConstants.SharedConstants.Instance.CrossPromoQuestThumbnailImagePath;
+            }
+            if (string.IsNullOrEmpty(path))
+            {
+                return fileName;
+            }
+            return path.EndsWith("/") ? path + fileName : path + "/" + fileName;
         }
     }
 }

@@ -22,6 +22,15 @@ namespace Belsavel.Core {
 		public bool looping;
 		public IS8MeshDelegate animationDelegate;
 		public string sortingLayer;
+		// With SetFrameRange only frames startFrame..endFrame play; loopedAnimation repeats them,
+		// otherwise the animation rests on endFrame and reports itself finished.
+		public bool SetFrameRange;
+		public int startFrame;
+		public int endFrame;
+		public bool loopedAnimation;
+		// The material is given to the renderer as its shared material instead of a copy.
+		public bool shareMaterial;
+		private bool _rangeFinished;
 
 		public S8Mesh ()
 		{
@@ -47,9 +56,10 @@ namespace Belsavel.Core {
 			}
 			else
 			{
-				floatFrame = 0;
+				floatFrame = SetFrameRange ? startFrame : 0;
 			}
 			curPlay = 0;
+			_rangeFinished = false;
 			// The leading separator is stripped so the "/" joins in initMesh don't double it, and
 			// so the comparison with _loadedPbinPath matches.
 			pbinPath = pbinPath.TrimStart(Path.DirectorySeparatorChar);
@@ -188,7 +198,7 @@ namespace Belsavel.Core {
 			mesh.colors = colors;
 			
 			var meshRenderer = GetComponent<MeshRenderer>();
-			meshRenderer.material = material;
+			if (shareMaterial) meshRenderer.sharedMaterial = material; else meshRenderer.material = material;
 			if (!string.IsNullOrEmpty(sortingLayer))
 			{
 				meshRenderer.sortingLayerName = sortingLayer;
@@ -225,6 +235,17 @@ namespace Belsavel.Core {
 		private void UpdateFrame() {
 			// Example: fps 30 and deltaTime 0.02 advance 0.6 frames.
 			floatFrame += fps*Time.deltaTime;
+			if (SetFrameRange) {
+				if (floatFrame >= endFrame) {
+					if (loopedAnimation && endFrame > startFrame) {
+						floatFrame = startFrame + (floatFrame - endFrame) % (endFrame - startFrame);
+					} else {
+						floatFrame = endFrame;
+						_rangeFinished = true;
+					}
+				}
+				return;
+			}
 			if (floatFrame >= numFrames) {
 				curPlay++;
 				
@@ -286,6 +307,12 @@ namespace Belsavel.Core {
 		
 		private void UpdateDelegate() {
 			if (animationDelegate == null) {
+				return;
+			}
+			if (SetFrameRange) {
+				if (_rangeFinished) {
+					animationDelegate.AnimationDidFinish();
+				}
 				return;
 			}
 			

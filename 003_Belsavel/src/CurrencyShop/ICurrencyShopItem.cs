@@ -16,6 +16,7 @@ public interface ICurrencyShopItem
 	int Price { get; }
 	string PriceString { get; }
 	int RewardAmount { get; }
+	int RewardAmountBeforeSale { get; }
 	/// <summary>
 	/// The currency the player gets and how much.
 	/// </summary>

@@ -119,6 +119,10 @@ namespace Belsavel.CurrencyShop
         /// <param name="successCallback">Success callback used to handle success in purchase.</param>
         /// <param name="errorCallback">Error callback used call when the store product purchase has an error.</param>
         /// <param name="cancelCallback">Cancel callback used when a success throws an error or when a user cancels a purchase.</param>
-        void Purchase(System.Action successCallback, System.Action<string> errorCallback, System.Action cancelCallback);
+        void Purchase(System.Action<System.Collections.Generic.List<string>, System.Collections.Generic.List<string>> successCallback, System.Action<string> errorCallback, System.Action cancelCallback);
+
+		string PriceStringBeforeDiscount { get; }
+		string PriceCurrencyName { get; }
+		bool IsRewardGroupBundle { get; }
 	}
 }

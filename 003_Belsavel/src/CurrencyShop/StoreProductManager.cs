@@ -48,7 +48,7 @@ namespace Belsavel.CurrencyShop
 		/// With the filter on, only products the billing service knows (priced in the platform's
 		/// currency) are listed; otherwise every catalogue product is.
 		/// </summary>
-		public void RequestStoreProductList(Action<IStoreProduct[]> successCallback, Action errorCallback, bool usePurchasePlatformCurrencyOnlyFilter = true)
+		public void RequestStoreProductList(Action<IStoreProduct[]> successCallback, Action errorCallback = null, bool usePurchasePlatformCurrencyOnlyFilter = true)
 		{
 			var catalogue = Data;
 			if (catalogue == null || catalogue.products == null || catalogue.products.Length == 0)

@@ -1,3 +1,4 @@
+using GameContext = Belsavel.Core.GameContext;
 using System;
 using UnityEngine;
 using System.Collections.Generic;

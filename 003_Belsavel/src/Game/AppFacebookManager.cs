@@ -153,8 +153,8 @@ namespace Belsavel.Game
             // A user-cancelled login shows no failure dialog, but the caller's failure callback
             // still runs.
             if (!userCancelled) {
-                Belsavel.UI.ViewController messageController = new FBConnectFailureViewController();
-                FBConnectFailureViewController.Present(messageController);
+                var messageController = new FBConnectFailureViewController();
+                FBConnectFailureViewController.Present(messageController, Belsavel.UI.ViewPresentation.Immediate);
             }
 
             if ( _postLoginFailureAction != null) {
@@ -164,12 +164,12 @@ namespace Belsavel.Game
 
         public void ShowFBConnectSuccess()
         {
-            Belsavel.UI.ViewController messageController = new FBConnectSuccessViewController() {
+            var messageController = new FBConnectSuccessViewController() {
                 showRewards = ShouldAwardLoginIncentive(),
                 rewardAmount = Belsavel.Core.GameContextModel<AppConstantsMessage, AppConstants>.Instance.FacebookInitialLoginBonusFavor()
             };
 
-            FBConnectSuccessViewController.Present(messageController);
+            FBConnectSuccessViewController.Present(messageController, Belsavel.UI.ViewPresentation.Immediate);
         }
 
         /// <summary>

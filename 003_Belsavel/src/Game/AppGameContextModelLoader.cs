@@ -72,7 +72,7 @@ namespace Belsavel.Game
 
             // A single list instance backs item lookups through both IAppItem and IItem. It is
             // registered with ItemFactory before its data is initialised.
-            var itemList = new AppItemList(); // Items depend on User Info and Session User being loaded to load
+            var itemList = new Items.AppItemList(); // Items depend on User Info and Session User being loaded to load
             ItemFactory.RegisterItemList<IAppItem>(itemList);
             ItemFactory.RegisterItemList<IItem>(itemList);
             // The null object is registered for IAppItem only, not for IItem.

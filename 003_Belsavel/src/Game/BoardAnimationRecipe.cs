@@ -138,7 +138,7 @@ namespace Belsavel.Game
                 if (tween != null)
                 {
                     tween.DurationInSeconds = _animationDuration;
-                    tween.Play = true;
+                    tween.Play();
                 }
 
 				PrefabLoader.InstantiateOnObject (gameObject, _flyingParticleName,

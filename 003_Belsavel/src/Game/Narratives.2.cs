@@ -1,6 +1,6 @@
 using Belsavel.Core;
 using Belsavel.Core.Protobuf;
-using Belsavel.Core.UI;
+using Belsavel.UI;
 using Belsavel.Game;
 using Belsavel.Game.UI;
 

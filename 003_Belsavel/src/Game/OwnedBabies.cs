@@ -1,4 +1,3 @@
-using Message;
 using UnityEngine;
 using System.Collections.Generic;
 using Belsavel.Core;

@@ -64,6 +64,7 @@ namespace Belsavel.Quests
 				case QuestTaskType.QuestTaskGiftSend: return new GiftSendQuestTask(message, this);
 				case QuestTaskType.QuestTaskGiftReceive: return new GiftReceiveQuestTask(message, this);
 				case QuestTaskType.QuestTaskHaveExp: return new HaveExpQuestTask(message, this);
+				case QuestTaskType.QuestTaskItemHaveOnce: return new HaveItemOnceQuestTask(message, this);
 				case QuestTaskType.QuestTaskSpendCoinsOnItem: return new SpendCoinsOnItemQuestTask(message, this);
 				case QuestTaskType.QuestTaskUserFBConnect: return new UserFBConnectQuestTask(message, this);
 				default:

@@ -10,6 +10,9 @@ namespace Belsavel.Shop
 		CoinPackage = 11,
 		EnergyPackage = 12,
 		FoodPackage = 13,
-		Item = 20
+		Item = 20,
+		Membership = 30,
+		CurrencyGroupBundle = 31,
+		RewardGroupBundle = 32
 	}
 }

@@ -214,6 +214,11 @@ namespace Belsavel.Social
 			}
 		}
 
+		public void AddAppRequest(string message, List<string> to, string title, string data, Action<string, List<string>> success, Action<string> failure, Action<string, bool> loginFailed)
+		{
+			AddAppRequest(message, to, title, data, success, failure, loginFailed == null ? null : (Action<string>)(error => loginFailed(error, false)));
+		}
+
 		/// <summary>
 		/// The requests this player received; none reach this player.
 		/// </summary>

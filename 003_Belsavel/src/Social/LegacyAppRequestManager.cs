@@ -14,7 +14,7 @@ namespace Belsavel.Social
 
         public int GetNumAskForHelpAcceptRequestsAllowed()      
         { 
-            return Core.GameContextModel<S8.Protobuf.FacebookUserInfoMessage, FacebookUserInfo>.Instance.NumAskForHelpAcceptRequestsAllowed;
+            return Core.GameContextModel<FacebookUserInfoMessage, FacebookUserInfo>.Instance.NumAskForHelpAcceptRequestsAllowed;
         }
 
         /// <summary>
@@ -23,37 +23,37 @@ namespace Belsavel.Social
         /// </summary>
         public int GetNumAskForHelpAcceptRequestsAllowed(int itemId)
         {
-            return Core.GameContextModel<S8.Protobuf.FacebookUserInfoMessage, FacebookUserInfo>.Instance.NumAskForHelpAcceptRequestsAllowed;
+            return Core.GameContextModel<FacebookUserInfoMessage, FacebookUserInfo>.Instance.NumAskForHelpAcceptRequestsAllowed;
         }
 
         public int GetNumAskForHelpSendRequestsAllowed()        
         { 
-            return Core.GameContextModel<S8.Protobuf.FacebookUserInfoMessage, FacebookUserInfo>.Instance.NumAskForHelpSendRequestsAllowed; 
+            return Core.GameContextModel<FacebookUserInfoMessage, FacebookUserInfo>.Instance.NumAskForHelpSendRequestsAllowed; 
         }
 
         public int GetNumAskForHelpSendRequestsAllowed(int itemId)
         {
-            return Core.GameContextModel<S8.Protobuf.FacebookUserInfoMessage, FacebookUserInfo>.Instance.NumAskForHelpSendRequestsAllowed;
+            return Core.GameContextModel<FacebookUserInfoMessage, FacebookUserInfo>.Instance.NumAskForHelpSendRequestsAllowed;
         }
 
         public int GetNumGiftAcceptRequestsAllowed()            
         { 
-            return Core.GameContextModel<S8.Protobuf.FacebookUserInfoMessage, FacebookUserInfo>.Instance.NumGiftAcceptRequestsAllowed; 
+            return Core.GameContextModel<FacebookUserInfoMessage, FacebookUserInfo>.Instance.NumGiftAcceptRequestsAllowed; 
         }
 
         public int GetNumGiftAcceptRequestsAllowed(int itemId)
         {
-            return Core.GameContextModel<S8.Protobuf.FacebookUserInfoMessage, FacebookUserInfo>.Instance.NumGiftAcceptRequestsAllowed;
+            return Core.GameContextModel<FacebookUserInfoMessage, FacebookUserInfo>.Instance.NumGiftAcceptRequestsAllowed;
         }
 
         public int GetNumGiftSendRequestsAllowed()              
         { 
-            return Core.GameContextModel<S8.Protobuf.FacebookUserInfoMessage, FacebookUserInfo>.Instance.NumGiftSendRequestsAllowed; 
+            return Core.GameContextModel<FacebookUserInfoMessage, FacebookUserInfo>.Instance.NumGiftSendRequestsAllowed; 
         }
 
         public int GetNumGiftSendRequestsAllowed(int itemId)
         {
-            return Core.GameContextModel<S8.Protobuf.FacebookUserInfoMessage, FacebookUserInfo>.Instance.NumGiftSendRequestsAllowed;
+            return Core.GameContextModel<FacebookUserInfoMessage, FacebookUserInfo>.Instance.NumGiftSendRequestsAllowed;
         }
 
         /// <summary>
@@ -62,22 +62,22 @@ namespace Belsavel.Social
         /// </summary>
         public void OnAskForHelpAccepted(int itemId, int numRequests)
         {
-            Core.GameContextModel<S8.Protobuf.FacebookUserInfoMessage, FacebookUserInfo>.Instance.OnAskForHelpAccepted(numRequests);
+            Core.GameContextModel<FacebookUserInfoMessage, FacebookUserInfo>.Instance.OnAskForHelpAccepted(numRequests);
         }
 
         public void OnAskForHelpSent(int itemId, int numRequests)
         {
-            Core.GameContextModel<S8.Protobuf.FacebookUserInfoMessage, FacebookUserInfo>.Instance.OnAskForHelpSent(numRequests);
+            Core.GameContextModel<FacebookUserInfoMessage, FacebookUserInfo>.Instance.OnAskForHelpSent(numRequests);
         }
 
         public void OnGiftsAccepted(int itemId, int numRequests)
         {
-            Core.GameContextModel<S8.Protobuf.FacebookUserInfoMessage, FacebookUserInfo>.Instance.OnGiftsAccepted(numRequests);
+            Core.GameContextModel<FacebookUserInfoMessage, FacebookUserInfo>.Instance.OnGiftsAccepted(numRequests);
         }
 
         public void OnGiftsSent(int itemId, int numRequests)
         {
-            Core.GameContextModel<S8.Protobuf.FacebookUserInfoMessage, FacebookUserInfo>.Instance.OnGiftsSent(numRequests);
+            Core.GameContextModel<FacebookUserInfoMessage, FacebookUserInfo>.Instance.OnGiftsSent(numRequests);
         }
 	}
 

@@ -53,6 +53,7 @@ namespace Belsavel.Core.AppConstants
         public long GlobalEventMatchmakerPollingTimeout { get { return M.globalEventMatchmakerPollingTimeout; } }
         public int GlobalEventMaxDisplayRank { get { return M.globalEventMaxDisplayRank; } }
         public string HelpUrl { get { return M.helpUrl; } }
+        public string CrossPromoQuestThumbnailImagePath { get { return M.crossPromoQuestThumbnailImagePath; } }
         public string InteractiveRewardIconCash { get { return M.interactiveRewardIconCash; } }
         public string InteractiveRewardIconExp { get { return M.interactiveRewardIconExp; } }
         public string InteractiveRewardIconFavor { get { return M.interactiveRewardIconFavor; } }

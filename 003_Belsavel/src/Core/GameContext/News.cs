@@ -25,6 +25,11 @@ namespace Belsavel.Core.GameContext
             return Data != null && Data.receivedGifts != null ? Data.receivedGifts.ToArray() : new GiftMessage[0];
         }
 
+        public IEnumerable<ReceivedRequestMessage> ReceivedRequests()
+        {
+            return Data != null && Data.receivedRequests != null ? Data.receivedRequests.ToArray() : new ReceivedRequestMessage[0];
+        }
+
         /// <summary>
         /// Drops a gift once it has been handled; the server is told by the caller's change event.
         /// </summary>

@@ -23,7 +23,7 @@ namespace Belsavel.Game.Items
         /// message cost.
         /// </summary>
         public int FavorCost { get {
-            if(BonusType == BonusType.ExtraMovesUpsell)
+            if(BonusType == BonusType.BonusTypeExtraMoves)
                 return ExtraMovesUpsellFavorCostHook.GetFavorCost (this, _message.favorCost);
             return _message.favorCost;}}
     }

@@ -111,7 +111,7 @@ namespace Belsavel.Game.LimitedTimeEvents
         {
             // Only the intro and main notice types report a seen state; other types report nothing
             // here.
-            if(dialogState == LimitedTimeEventNoticeType.EventNoticeTypeIntroDialog)
+            if(dialogState == LimitedTimeEventNoticeType.EventNoticeTypeIntro)
             {
                 LimitedTimeEventManagerLocator.GetManager().OnEventIntroDialogSeen(_limitedTimeEvent);
             }

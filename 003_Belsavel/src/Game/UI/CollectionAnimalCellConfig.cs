@@ -1,6 +1,5 @@
 using Belsavel.Core;
 using Belsavel.Game.Art;
-using Belsavel.Game.Data;
 
 namespace Belsavel.Game.UI
 {

@@ -6,8 +6,6 @@ using Belsavel.Core.Protobuf;
 using Belsavel.Game.AbTesting;
 using Belsavel.Game.ChangeEvents;
 using Belsavel.Game.Characters;
-using Belsavel.Game.Data;
-using Belsavel.Game.Model;
 using Belsavel.Game.Sound;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,6 +1,4 @@
 using Belsavel.Core;
-using Belsavel.Game.Data;
-using Belsavel.Game.Model;
 using UnityEngine;
 using UnityEngine.Assertions;
 using UnityEngine.UI;

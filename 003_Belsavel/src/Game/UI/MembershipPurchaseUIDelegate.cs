@@ -30,7 +30,7 @@ namespace Belsavel.Game.UI
         #region Constructors and Initializers
 
         public MembershipPurchaseUIDelegate (Belsavel.CurrencyShop.ICurrencyShopItem shopItem, Belsavel.Membership.IMembershipPackage membershipPackage, Belsavel.UI.Dialog dialog,
-                                             Action<Belsavel.CurrencyShop.ICurrencyShopItem> purchaseStartAction, 
+                                             Action<Belsavel.CurrencyShop.ICurrencyShopItem> postPurchaseStartAction, 
                                              Action<Belsavel.CurrencyShop.ICurrencyShopItem> postPurchaseSuccessAction,
                                              Action<Belsavel.CurrencyShop.ICurrencyShopItem> postPurchaseCancelAction,
                                              Action<Belsavel.CurrencyShop.ICurrencyShopItem, string> postPurchaseErrorAction)
@@ -41,7 +41,7 @@ namespace Belsavel.Game.UI
 
             _dialog = dialog;
             
-            _purchaseStartAction = purchaseStartAction;
+            _purchaseStartAction = postPurchaseStartAction;
             _postPurchaseSuccessAction = postPurchaseSuccessAction;
             _postPurchaseCancelAction = postPurchaseCancelAction;
             _postPurchaseErrorAction = postPurchaseErrorAction;

@@ -154,7 +154,7 @@ namespace Belsavel.Game.LimitedTimeEvents.KingOfTheHill {
 		}
 		
 		public Vector2 GetSizeForCellInTableView(TableViewBase tableView, int index) {
-			if (_currentList[index].BarType == LeaderboardBarType.Spacing) {
+			if (_currentList[index].BarType == LeaderboardBarType.None) {
 				return _cellSize;
 			} else {
 				return _cellSizeWithBar;
@@ -164,7 +164,7 @@ namespace Belsavel.Game.LimitedTimeEvents.KingOfTheHill {
 		public GameObject GetCellForIndexInTableView(TableViewBase tableView, int index) {
 			string key = null;
 			string objectName = null;
-			if (_currentList[index].BarType == LeaderboardBarType.Spacing) {
+			if (_currentList[index].BarType == LeaderboardBarType.None) {
 				key = "KOHLeaderboardRow";
 				objectName = "KOHLeaderboardRow";
 			} else {

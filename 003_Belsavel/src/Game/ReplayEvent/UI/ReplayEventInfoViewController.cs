@@ -133,7 +133,7 @@ namespace Belsavel.Game.ReplayEvent.UI
 
 		public void LoadFAQData()
 		{
-			if(_infoType == ReplayEventInfoType.Token)
+			if(_infoType == ReplayEventInfoType.SoloPrize)
 			{
 				_infoList = ReplayEventManager.Instance.GetCurrentReplayEvent().DisplayInfo.tokenInfo;
 			}
@@ -145,7 +145,7 @@ namespace Belsavel.Game.ReplayEvent.UI
 
 		public string FAQHeaderString()
 		{
-			if(_infoType == ReplayEventInfoType.Token)
+			if(_infoType == ReplayEventInfoType.SoloPrize)
 			{
 				// Unlike the row text, these titles are read without a default.
 				return ReplayEventManager.Instance.GetCurrentReplayEvent().DisplayInfo.displayStrings.data["tokenFAQTitle"];

@@ -147,7 +147,7 @@ namespace Belsavel.Game.ReplayEvent.UI {
 					string quantityText = string.Format("x{0}", reward.Count());
 
 					// Special case for time
-					if (reward.BonusTypeOfItem() == BonusType.Time) {
+					if (reward.BonusTypeOfItem() == BonusType.BonusTypeInfiniteEnergy) {
 						// Time rewards count seconds and show as floored whole hours, e.g. 5400 s
 						// is 1.5 h and shows as 1.
 						int seconds = reward.Count();

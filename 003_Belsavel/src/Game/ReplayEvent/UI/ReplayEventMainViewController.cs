@@ -129,7 +129,7 @@ namespace Belsavel.Game.ReplayEvent.UI {
 		}
 
 		public Vector2 GetSizeForCellInTableView(TableViewBase tableView, int index) {
-			if (_currentList[index].barType == ReplayEventMainLeaderboardView.BarType.None) {
+			if (_currentList[index].barType == Belsavel.ReplayEvent.LeaderboardBarType.None) {
 				return _cellSize;
 			} else {
 				return _cellSizeWithBar;
@@ -144,7 +144,7 @@ namespace Belsavel.Game.ReplayEvent.UI {
 			string prefabName = null;
 			string jsonName = null;
 
-			if (_currentList[index].barType == ReplayEventMainLeaderboardView.BarType.None) {
+			if (_currentList[index].barType == Belsavel.ReplayEvent.LeaderboardBarType.None) {
 				prefabName = "ReplayEventLeaderboardRow";
 				jsonName = "ContentReplayLeaderboardRow";
 			} else {
@@ -207,7 +207,7 @@ namespace Belsavel.Game.ReplayEvent.UI {
 		public List<ReplayEventLeaderboardUser> GetLeaderboardListByType(LeaderboardType type) {
 			if (Belsavel.ReplayEvent.ReplayEventProgressLeaderboard.Instance.HasData()) {
 				switch (type) {
-					case LeaderboardType.Friend:
+					case LeaderboardType.Friends:
 						return Belsavel.ReplayEvent.ReplayEventProgressLeaderboard.Instance.FriendList;
 					case LeaderboardType.Bucketed:
 						return  Belsavel.ReplayEvent.ReplayEventProgressLeaderboard.Instance.BucketedList;
@@ -232,7 +232,7 @@ namespace Belsavel.Game.ReplayEvent.UI {
 		}
 
 		public bool ShouldShowInviteFriendsDialog() {
-			if (_currentLeaderboardType == LeaderboardType.Friend && 
+			if (_currentLeaderboardType == LeaderboardType.Friends && 
 				FacebookManager.Instance.IsConnected() && 
 				ReplayEventProgressLeaderboard.Instance.HasData() && 
 				ReplayEventProgressLeaderboard.Instance.FriendList.Count == 0 ) {
@@ -242,7 +242,7 @@ namespace Belsavel.Game.ReplayEvent.UI {
 		}
 
 		public bool ShouldShowConnectFBDialog() {
-			if (_currentLeaderboardType == LeaderboardType.Friend && 
+			if (_currentLeaderboardType == LeaderboardType.Friends && 
 				!FacebookManager.Instance.IsConnected()) {
 				return true;
 			}
@@ -414,7 +414,7 @@ namespace Belsavel.Game.ReplayEvent.UI {
 			List<AppItemReward> rewards = RewardsForThreshold(bonusThreshold);
 			AppItemReward timeReward = null;
 		    for (int i = 0; i < rewards.Count; ++i) {
-				if (rewards[i].BonusTypeOfItem() == BonusType.Time) {
+				if (rewards[i].BonusTypeOfItem() == BonusType.BonusTypeInfiniteEnergy) {
 					timeReward = rewards[i];
 					break;
 				}

@@ -49,7 +49,7 @@ namespace Belsavel.Game.ReplayEvent.UI
                     _rewardItemImages[i].AsyncLoadSprite(reward.DisplaySpriteName(), null, true, true);
 
                     string quantity = string.Format("x{0}", reward.Count());
-                    if (reward.BonusTypeOfItem() == BonusType.UNLIMITED_LIVES)
+                    if (reward.BonusTypeOfItem() == BonusType.BonusTypeInfiniteEnergy)
                     {
                         int rewardCount = reward.Count();
                         // The count is in seconds, and the label shows whole hours rounded down.
