@@ -79,6 +79,7 @@ public class AppConstants : GameContextModel<AppConstantsMessage, AppConstants>
     public Dictionary<string, int> ObjectPoolLimits { get { return M.objectPoolLimits != null ? M.objectPoolLimits.data : null; } }
     public List<int> ReplayEventLevelBlacklist { get { return M.replayEventLevelBlacklist; } }
     public int ReplayEventLevelCooldown { get { return M.replayEventLevelCooldown; } }
+    public int ReplayEventInitialTokenBonus { get { return M.replayEventInitialTokenBonus; } }
     public int ReplayEventLowestReplayLevel { get { return M.replayEventLowestReplayLevel; } }
     public int ReplayEventMaxNumberOfReplayLevels { get { return M.replayEventMaxNumberOfReplayLevels; } }
     public int ReplayEventMaxWindow { get { return M.replayEventMaxWindow; } }

@@ -17,6 +17,25 @@ namespace Belsavel.Core
             return component.gameObject.GetOrAddComponent<T>();
         }
 
+        public static T AddComponentIfMissing<T>(this Component component) where T : Component
+        {
+            return component.gameObject.GetOrAddComponent<T>();
+        }
+
+        /// <summary>
+        /// Adds offset to the sorting order of every renderer below whose order lies in [min, max].
+        /// </summary>
+        public static void OffsetRenderersSortingOrderInRange(this GameObject gameObject, int offset, int min, int max)
+        {
+            foreach (var renderer in gameObject.GetComponentsInChildren<Renderer>(true))
+            {
+                if (renderer.sortingOrder >= min && renderer.sortingOrder <= max)
+                {
+                    renderer.sortingOrder += offset;
+                }
+            }
+        }
+
         public static Component GetOrAddComponent(this GameObject gameObject, Type componentType)
         {
             var component = gameObject.GetComponent(componentType);

@@ -14,6 +14,12 @@ namespace Belsavel.Core
             return value.Substring(0, maxLength);
         }
 
+        // Every occurrence of substring taken out; null stays null.
+        public static string RemoveSubstring(this string value, string substring)
+        {
+            return value == null || string.IsNullOrEmpty(substring) ? value : value.Replace(substring, string.Empty);
+        }
+
         // True for an absolute http or https address.
         public static bool CheckValidURL(this string value)
         {

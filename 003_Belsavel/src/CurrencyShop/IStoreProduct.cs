@@ -124,5 +124,6 @@ namespace Belsavel.CurrencyShop
 		string PriceStringBeforeDiscount { get; }
 		string PriceCurrencyName { get; }
 		bool IsRewardGroupBundle { get; }
+		bool IsMembership { get; }
 	}
 }

@@ -79,6 +79,7 @@ namespace Belsavel.CurrencyShop
 		public bool IsEnergyPackage { get { return IsType(StoreProductType.EnergyPackage); } }
 		public bool IsFoodPackage { get { return IsType(StoreProductType.FoodPackage); } }
 		public bool IsRewardGroupBundle { get { return IsType(StoreProductType.RewardGroupBundle); } }
+		public bool IsMembership { get { return IsType(StoreProductType.Membership); } }
 		public bool IsPackage { get { return IsBundle || IsFavorPackage || IsCoinPackage || IsEnergyPackage || IsFoodPackage; } }
 
 		public void Purchase(Action<List<string>, List<string>> successCallback, Action<string> errorCallback, Action cancelCallback)

@@ -96,7 +96,7 @@ namespace Belsavel.Game
                                                                        CacheDataType.System, true);
             _disposableModels.Add (Belsavel.Core.GameContext.News.Instance);
 
-            Belsavel.Quests.Quests.Instance.InitGameContextModel(gameContextController, "Quests", CacheDataType.System,
+            Belsavel.Quests.QuestList.Instance.InitGameContextModel(gameContextController, "Quests", CacheDataType.System,
                                                                false);
 
             QuestProgressDictionary.Instance.InitGameContextModel(gameContextController, "QuestProgress", CacheDataType.User,

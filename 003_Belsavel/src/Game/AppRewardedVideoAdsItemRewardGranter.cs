@@ -37,16 +37,16 @@ namespace Belsavel.Game
             // the boost controller.
             switch(appItem.BonusType)
             {
-                case BonusType.ENERGY_AMOUNT:
+                case BonusType.BonusTypeEnergy:
                     Belsavel.Energy.EnergyManager.Instance.AddToEnergy(sequenceEntry.quantity, false);
                     break;
-                case BonusType.REPLAY_EVENT_POINT:
+                case BonusType.BonusTypeReplayToken:
                     ReplayEventManager.Instance.GainCachedReplayEventProgress(currentReplayEvent, sequenceEntry.quantity); 
                     break;
                 default:
                     // When no boost maps to the item nothing is granted, but the change event
                     // below is still queued.
-                    IBoost boost = BoostController.Instance.GetBoostForItem(appItem);  
+                    IBoost boost = BoostController.Instance.GetBoostForItemId(appItem.Item.ItemId);  
                     if (boost != null)
                     {                  
                         BoostController.Instance.AddOrApplyBoosts(boost, sequenceEntry.quantity);
@@ -68,7 +68,7 @@ namespace Belsavel.Game
             msg.quantity = sequenceEntry.quantity;
             
             //for replay event token, we have to send its replay event start time
-            if (appItem.BonusType==BonusType.REPLAY_EVENT_POINT)
+            if (appItem.BonusType==BonusType.BonusTypeReplayToken)
             {
                 msg.rewardTime = (int)startReplayEventLevelTime;
             }

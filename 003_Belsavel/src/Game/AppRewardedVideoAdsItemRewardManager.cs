@@ -24,7 +24,7 @@ namespace Belsavel.Game
         {
             IAppItem appItem = ItemFactory.LoadById<IAppItem>(sequenceEntry.rewardId);
             
-            if (appItem.BonusType == BonusType.ENERGY_AMOUNT)
+            if (appItem.BonusType == BonusType.BonusTypeEnergy)
             {
                 Belsavel.Energy.EnergyManager energyMng = Belsavel.Energy.EnergyManager.Instance;
                 

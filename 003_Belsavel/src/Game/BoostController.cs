@@ -339,7 +339,7 @@ namespace Belsavel.Game
 			return true;
 		}
 		
-		private void AddOrApplyBoosts(IBoost boost, int quantity)
+		public void AddOrApplyBoosts(IBoost boost, int quantity)
 		{
 			// Add an item if it's a boost that the player will use later
 			// Or use it immediately if it's something they will use now

@@ -24,6 +24,10 @@ namespace Belsavel.Game
 
 		public string saleItemViewPrefabName;
 
+		public string membershipItemViewPrefabName;
+
+		public static event Action OnCurrencyShopShown = delegate { };
+
 		private Dialog _dialog;
 
 		private CurrencyShopView _shopView;
@@ -88,7 +92,7 @@ namespace Belsavel.Game
 			return gameObject;
 		}
 
-		public static void Present(CurrencyShopViewController controller, ViewPresentation type)
+		public static void Present(CurrencyShopViewController controller, ViewPresentation type = ViewPresentation.Immediate)
 		{
 			// Without loaded products the shop is never pushed. A failure dialog runs the error
 			// action instead.
@@ -128,6 +132,7 @@ namespace Belsavel.Game
 				dialog.GetOrAddComponent<AndroidBackDefaultHideBehavior>();
 				dialog.GetOrAddComponent<SnapshotRemovalBehavior>();
 				_dialog.Show();
+				OnCurrencyShopShown();
 			});
 		}
 

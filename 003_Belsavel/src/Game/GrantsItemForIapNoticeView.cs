@@ -48,7 +48,7 @@ namespace Belsavel.Game
             if (displayItem != null)
             {
                 // Infinite moves always use the lives view, whatever showBothEnergyAndBoost says.
-                if(displayItem.BonusType == BonusType.InfiniteMoves)
+                if(displayItem.BonusType == BonusType.BonusTypeInfiniteEnergy)
                 {
                     _unlimitedLivesRewardView.SetActive(true);
                 }

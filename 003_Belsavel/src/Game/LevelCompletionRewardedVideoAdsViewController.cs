@@ -32,7 +32,7 @@ namespace Belsavel.Game
         public void PlayVideo()
         {
             JalneLioRewardedVideoAdsTracker.LogRewardedVideoAds(RewardedVideoAdsLogActionType.RewardedVideoAdsLogActionTypeClick, "Click", "LevelFinishDialogWatchButton", "LevelFinishDialog", false);
-            RewardedVideoAdsPlaybackManagerFactory.GetRewardedVideoAdsPlaybackManager().PlayVideoWithDelegate(levelCompletionViewController);
+            RewardedVideoAdsPlaybackManagerFactory.GetRewardedVideoAdsPlaybackManager().PlayVideoWithDelegate(levelCompletionViewController as IRewardedVideoAdsPlaybackManagerDelegate);
         }
 
         public int SecondsUntilNextVideo()

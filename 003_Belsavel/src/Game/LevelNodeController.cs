@@ -174,8 +174,15 @@ namespace Belsavel.Game
 			}
 		}
 		
+		// Locked until the player reaches this level: levels past the last unlocked one.
+		public bool IsLocked()
+		{
+			return _worldMapController != null && _levelId > _worldMapController.GetLastUnlockedLevelId();
+		}
+
 		public void OpenLevelSelection()
 		{
+			TutorialAction.OnLevelNodePressed();
 			if(_worldMapController != null)
 			{
 				_worldMapController.OnLevelNodeTapped(_levelId);

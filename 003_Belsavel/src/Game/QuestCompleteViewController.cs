@@ -1,4 +1,5 @@
 using Belsavel.Core;
+using Belsavel.Core.GameContext;
 using Belsavel.Quests;
 using Belsavel.UI;
 using System;

@@ -105,6 +105,20 @@ namespace Belsavel.Game
             Tutorial.OnTransitionAfterBoost += GoToNextStepAfterBoost;
         }
 
+		// Ends the tutorial at once, as when its last step completes.
+		public void CleanUpAndFinish()
+		{
+			CleanUp();
+			Tutorial.OnTutorialFinish();
+		}
+
+		// The level node a world map step points at: the first replay level of the running event, or -1.
+		public int LevelNodeToHighlight()
+		{
+			var levels = Belsavel.ReplayEvent.ReplayEventManager.Instance.CurrentReplayLevels;
+			return levels != null && levels.Count > 0 ? levels[0] : -1;
+		}
+
 		/// <summary>
 		/// Cleans up the tutorial fully so the next tutorial can start from a fresh state.
 		/// </summary>

@@ -61,6 +61,33 @@ namespace Belsavel.Game
         {
             CloseDialog();
         }
+
+        public static event Action ReplayTokensButtonPressed = () => {};
+        public static event Action ReplayEventLeaderboardButtonPressed = () => {};
+        public static event Action KingOfTheHillWorldHUDButtonPressed = () => {};
+        public static event Action LevelNodePressed = () => {};
+        public static event Action ReplayEventNameChangeComplete = () => {};
+        public static event Action KingOfTheHillEventNameChangeComplete = () => {};
+        public static event Action FreeReplayTokensGiven = () => {};
+        // The view that flies the free tokens in; it raises FreeReplayTokensGiven when done.
+        public static event Action<int> ReplayEventFreeTokensAnimationStarted;
+
+        public static void OnReplayTokensButtonPressed() { ReplayTokensButtonPressed(); }
+        public static void OnReplayEventLeaderboardButtonPressed() { ReplayEventLeaderboardButtonPressed(); }
+        public static void OnKingOfTheHillEventHUDButtonPressed() { KingOfTheHillWorldHUDButtonPressed(); }
+        public static void OnLevelNodePressed() { LevelNodePressed(); }
+        public static void OnReplayEventNameChangeComplete() { ReplayEventNameChangeComplete(); }
+        public static void OnKingOfTheHillEventNameChangeComplete() { KingOfTheHillEventNameChangeComplete(); }
+        public static void OnFreeReplayTokensGiven() { FreeReplayTokensGiven(); }
+
+        // With no view to animate the tokens they count as given at once.
+        public static void StartReplayEventFreeTokensAnimation(int tokenCount)
+        {
+            if (ReplayEventFreeTokensAnimationStarted != null)
+                ReplayEventFreeTokensAnimationStarted(tokenCount);
+            else
+                OnFreeReplayTokensGiven();
+        }
         #endregion
 
         public abstract void SetupWithMessage(ProtobufMessage message);

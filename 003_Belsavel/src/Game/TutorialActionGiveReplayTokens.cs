@@ -29,7 +29,7 @@ namespace Belsavel.Game
 			{
 				// Tokens are granted and the received flag is set before the animation, so leaving
 				// during the animation cannot grant them again.
-				int tokensGiven = Model.Instance.ReplayEventInitialTokenBonus;
+				int tokensGiven = AppConstants.Instance.ReplayEventInitialTokenBonus;
 				GainTokens(tokensGiven);
 				
 				// listen for flying tokens changes

@@ -31,9 +31,9 @@ namespace Belsavel.Game
         /// </summary>
         RewardedVideoAdsViewController.ViewState _lastViewState = RewardedVideoAdsViewController.ViewState.Watch;
 
-        private ReplayEvent.IReplayEvent _currentReplayEvent;
+        private Belsavel.ReplayEvent.IReplayEvent _currentReplayEvent;
 
-        public WatchToEarnViewController(RewardedVideoAdsPlacement placement, ReplayEvent.IReplayEvent currentReplayEvent, Action dismissCallback = null)
+        public WatchToEarnViewController(RewardedVideoAdsPlacement placement, Belsavel.ReplayEvent.IReplayEvent currentReplayEvent, Action dismissCallback = null)
         {
             this.placement = placement;
             _dismissCallback = dismissCallback;

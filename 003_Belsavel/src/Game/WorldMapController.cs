@@ -13,6 +13,10 @@ using Belsavel.Audio;
 namespace Belsavel.Game
 {
 	public class WorldMapController : MonoBehaviour, ITableViewDataSource {
+		// What the HUD over the map shows; this map has normal worlds only, so the state stays NormalWorld.
+		public enum WorldMapHUDState { WorldMapHUDStateNormalWorld, WorldMapHUDStateLimitedTimeWorld, WorldMapHUDStateKingOfTheHillWorld, Expanded }
+		public event System.Action<WorldMapHUDState, bool> WorldMapHUDStateUpdated = delegate { };
+		public WorldMapHUDState CurrentWorldMapHUDState { get { return WorldMapHUDState.WorldMapHUDStateNormalWorld; } }
 		private int _currentLevelId;
 		private int _currentWorldId = -1; 
 		private int _pendingLevelId;

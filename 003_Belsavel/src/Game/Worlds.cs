@@ -211,6 +211,12 @@ namespace Belsavel.Game
       return isLevelComplete && isPackageDownloaded;
     }
 
+    // World 1 ships with the game; any other world's package must have been downloaded.
+    public bool IsWorldDownloaded(int worldId)
+    {
+      return worldId == 1 || PackageManager.Instance.IsDownloaded(PackageWorldKey(worldId));
+    }
+
     private bool IsValidWorld(MetaWorldMessage message)
     {
       return true;

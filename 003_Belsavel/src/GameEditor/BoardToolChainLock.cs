@@ -60,7 +60,7 @@ namespace Belsavel.GameEditor {
                 // A touch with the same color and region as the lock on the slot only removes it.
                 // A different lock there is removed and then replaced below.
                 bool stop = chainLockToRemove.message.GetColor() == message.GetColor() && chainLockToRemove.message.region == message.region;
-                appBoard.RemoveLock(chainLockToRemove, renderTint: true);
+                appBoard.RemoveLock(chainLockToRemove, true);
                 if (stop)
                 {
                     return;

@@ -38,7 +38,7 @@ namespace Belsavel.GameEditor {
 			Tile theTile = board.TileFactory.MakeTileForSlot(_message, slot) as Tile;
 			// There is no same-tile check, so every touch clears and rebuilds the slot, even when
 			// it already holds this tile.
-			theTile.SetupTileObject(board.WorldPositionFromGamePosition(slot.X, slot.Y), slot, isPreview: true);
+			theTile.SetupTileObject(board.WorldPositionFromGamePosition(slot.X, slot.Y), slot, true);
 		}
 
 		/// <summary>

@@ -40,7 +40,7 @@ namespace Belsavel.GameEditor {
 			// Read before ResetTileSlotByOverwrite clears the slot, because the color fallback
 			// below still needs this tile.
 			Tile slotTile = slot.TileObject;
-			if ((slotTile != null) && (slotTile.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.kSpecial)) {
+			if ((slotTile != null) && (slotTile.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.Special)) {
 				TilePrimaryPropertySpecial tilePrimaryPropertySpecially = slotTile.PrimaryPropertyForType<TilePrimaryPropertySpecial>();
 
 				// A slot that already holds this special type in this color is left untouched, so
@@ -56,23 +56,23 @@ namespace Belsavel.GameEditor {
 			TilePrimaryPropertySpecialMessage specialMessage = new TilePrimaryPropertySpecialMessage();
 			// kNone keeps the color of the tile being replaced. On an empty slot, kNone itself is
 			// written.
-			if (tileColor == Tile.Color.kNone && slotTile != null) {
-				specialMessage.tileColor = (int)slotTile.TileColor;
+			if (tileColor == Tile.Color.None && slotTile != null) {
+				specialMessage.tileColor = slotTile.TileColor;
 			} else {
-				specialMessage.tileColor = (int) this.tileColor;
+				specialMessage.tileColor = this.tileColor;
 			}
 
 			// Both enums are stored in the message as ints.
-			specialMessage.specialType = (int)this.specialTileType;
+			specialMessage.specialType = this.specialTileType;
 
 			TilePrimaryPropertyMessage primaryMessage = new TilePrimaryPropertyMessage();
-			primaryMessage.SetProperty<TilePrimaryPropertySpecialMessage>(TilePrimaryPropertyType.kSpecial, specialMessage);
+			primaryMessage.SetProperty(TilePrimaryPropertyType.Special, specialMessage);
 
 			// Create the new special tile
 			AppTileMessage appTileMessage = new AppTileMessage();
 			appTileMessage.primary = primaryMessage;
 			Tile spawnedTile = board.TileFactory.MakeTileForSlot(appTileMessage, slot) as Tile;
-			spawnedTile.SetupTileObject(board.WorldPositionFromGamePosition(slot.X, slot.Y), slot, isPreview: true);
+			spawnedTile.SetupTileObject(board.WorldPositionFromGamePosition(slot.X, slot.Y), slot, true);
 		}
 
 		/// <summary>

@@ -31,7 +31,7 @@ namespace Belsavel.GameEditor {
 		{
 			// Skips a slot that already holds a plain colored tile of this color. A special tile
 			// of the same color is still replaced.
-			if ((slot.TileObject != null) && (slot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.kColored) && (slot.TileObject.TileColor == this.color)) {
+			if ((slot.TileObject != null) && (slot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.Colored) && (slot.TileObject.TileColor == this.color)) {
 				return;
 			}
 
@@ -41,16 +41,16 @@ namespace Belsavel.GameEditor {
 			// The tile is rebuilt from a fresh message, not edited, so nothing from the replaced
 			// tile carries over.
 			TilePrimaryPropertyColoredMessage coloredMessage = new TilePrimaryPropertyColoredMessage();
-			coloredMessage.color = (int)this.color;
+			coloredMessage.color = this.color;
 
 
 			TilePrimaryPropertyMessage primaryMessage = new TilePrimaryPropertyMessage();
-			primaryMessage.SetProperty<TilePrimaryPropertyColoredMessage>(TilePrimaryPropertyType.kColored, coloredMessage);
+			primaryMessage.SetProperty(TilePrimaryPropertyType.Colored, coloredMessage);
 
 			AppTileMessage appTileMessage = new AppTileMessage();
 			appTileMessage.primary = primaryMessage;
 			Tile spawnedTile = board.TileFactory.MakeTileForSlot(appTileMessage, slot) as Tile;
-			spawnedTile.SetupTileObject(board.WorldPositionFromGamePosition(slot.X, slot.Y), slot, isPreview: true);
+			spawnedTile.SetupTileObject(board.WorldPositionFromGamePosition(slot.X, slot.Y), slot, true);
 		}
 
 		/// <summary>

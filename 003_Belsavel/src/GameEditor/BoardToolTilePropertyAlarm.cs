@@ -40,7 +40,7 @@ namespace Belsavel.GameEditor {
 			// Captured before ResetTileSlotByOverwrite clears the slot, because the new value
 			// depends on the old alarm.
 			TilePrimaryPropertyAlarm tilePrimaryPropertyAlarm = null;
-			if ((slot.TileObject != null) && (slot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.kAlarm)) {
+			if ((slot.TileObject != null) && (slot.TileObject.PrimaryProperty.PropertyType() == TilePrimaryPropertyType.Alarm)) {
 				tilePrimaryPropertyAlarm = slot.TileObject.PrimaryPropertyForType<TilePrimaryPropertyAlarm>();
 			}
 			// Reset what is currently on the tile
@@ -60,9 +60,9 @@ namespace Belsavel.GameEditor {
 			alarmMessage.maxValue = this._maxValue;
 
 			AppTileMessage appTileMessage = new AppTileMessage();
-			appTileMessage.primary.SetProperty<TilePrimaryPropertyAlarmMessage>(TilePrimaryPropertyType.kAlarm, alarmMessage);
+			appTileMessage.primary.SetProperty(TilePrimaryPropertyType.Alarm, alarmMessage);
 			Tile spawnedTile = board.TileFactory.MakeTileForSlot(appTileMessage, slot) as Tile;
-			spawnedTile.SetupTileObject(board.WorldPositionFromGamePosition(slot.X, slot.Y), slot, isPreview: true);
+			spawnedTile.SetupTileObject(board.WorldPositionFromGamePosition(slot.X, slot.Y), slot, true);
 		}
 
 		/// <summary>

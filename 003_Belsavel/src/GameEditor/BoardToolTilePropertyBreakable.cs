@@ -37,7 +37,7 @@ namespace Belsavel.GameEditor {
 				TilePrimaryPropertyBreakableMessage message = new TilePrimaryPropertyBreakableMessage();
 				// New tiles always start at 1. Only repeated painting raises the count.
 				message.count = 1;
-				message.color = _initialColor;
+				message.color = (Tile.Color)_initialColor;
 				AppTileMessage appTileMessage = new AppTileMessage();
 				appTileMessage.primary.SetProperty((TilePrimaryPropertyType)_propertyType, message);
 

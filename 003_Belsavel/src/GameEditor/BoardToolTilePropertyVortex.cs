@@ -1,5 +1,6 @@
 using UnityEngine;
 using Belsavel.Game;
+using Belsavel.Core.Utils;
 using Belsavel.GameEditor;
 using Belsavel.Puzzle;
 
@@ -28,7 +29,7 @@ namespace Belsavel.GameEditor {
 			{
 				//look for an already existent vortex special of the same color.
 				TilePrimaryPropertyVortex propertyVortex = slot.TileObject.PrimaryPropertyForType<TilePrimaryPropertyVortex>();
-				if(propertyVortex != null && propertyVortex.message.color == _color)
+				if(propertyVortex != null && (int)propertyVortex.message.color == _color)
 				{
 					vortex = slot.TileObject.PrimaryPropertyForType<TilePrimaryPropertyVortex>();
 				}
@@ -41,8 +42,8 @@ namespace Belsavel.GameEditor {
 				TilePrimaryPropertyVortexMessage message = new TilePrimaryPropertyVortexMessage();
 				// A new vortex starts at the count the tool was built with, not at 1.
 				message.count = _count;
-				message.color = _color;
-				message.tileSlotPropertyType = _tileSlotProperty;
+				message.color = (Tile.Color)_color;
+				message.tileSlotPropertyType = (TileSlotPropertyType)_tileSlotProperty;
 				AppTileMessage appTileMessage = new AppTileMessage();
 				appTileMessage.primary.SetProperty(TilePrimaryPropertyType.Vortex, message);
 				

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Belsavel.Game;
+using Belsavel.Core.Utils;
 using Belsavel.Puzzle;
 using UnityEngine;
 

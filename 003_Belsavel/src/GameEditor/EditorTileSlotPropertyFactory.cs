@@ -17,7 +17,7 @@ namespace Belsavel.GameEditor
 			
 			switch (type)
 			{
-			case TileSlotPropertyType.TypeButterfly:
+			case TileSlotPropertyType.Butterfly:
 			{
 				var butterfly = new TileSlotPropertyButterfly();
 				butterfly.SetupWithMessage(msg);

@@ -28,7 +28,7 @@ namespace Belsavel.Items {
         {
             // A sale price is the total for the package, while the regular cost is per item; e.g.
             // FavorCost 10 and Quantity 3 gives 30 gems.
-            var favorCost = useSalePrice ? package.SalePrice : baseBoost.AppItem.FavorCost * package.Quantity;
+            var favorCost = useSalePrice ? package.SalePrice : ItemFactory.LoadById<Belsavel.Game.Items.IAppItem>(baseBoost.Item.BaseItem.itemId).FavorCost * package.Quantity;
 
             // The event is queued before gems are spent, so any limited-time trigger it fires
             // records the balance before the charge.

@@ -7,7 +7,7 @@ namespace Belsavel.UI
 {
 	public class RotateTowardsRectTransform : MonoBehaviour {
 		[SerializeField] private RectTransform _target;
-		[SerializeField] private Direction _forward = Direction.RIGHT;
+		[SerializeField] private Direction _forward = Direction.Right;
 
 		public RectTransform Target
 		{
@@ -28,9 +28,9 @@ namespace Belsavel.UI
 				float angle = Mathf.Atan2(dir.y, dir.x) * Mathf.Rad2Deg;
 				switch(_forward)
 				{
-					case Direction.DOWN: angle -= 90f; break;
-					case Direction.UP: angle += 90f; break;
-					case Direction.LEFT: angle += 180f; break;
+					case Direction.Down: angle -= 90f; break;
+					case Direction.Up: angle += 90f; break;
+					case Direction.Left: angle += 180f; break;
 				}
 				// Sets world rotation about z only, replacing any existing x or y tilt.
 				this.transform.rotation = Quaternion.AngleAxis(angle, Vector3.forward);

@@ -37,5 +37,10 @@ namespace Belsavel.Core.Utils
                 Object.Destroy(gameObject);
             }
         }
+
+        public static void DestroyOrAddToObjectPool(this Component component)
+        {
+            if (component != null) DestroyOrAddToObjectPool(component.gameObject);
+        }
     }
 }

@@ -338,7 +338,7 @@ namespace Belsavel.Game.UI
 		private void UpdateLTEButtonState()
 		{
 			// Disabled hides the whole HUD and skips all button updates.
-			if (_showState == LimitedTimeEventHUDState.Disabled) {
+			if (_showState == LimitedTimeEventHUDState.None) {
 				if (null != this.gameObject) {
 					this.gameObject.SetActive(false);
 				}

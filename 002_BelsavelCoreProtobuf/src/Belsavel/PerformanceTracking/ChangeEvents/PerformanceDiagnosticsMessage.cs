@@ -9,7 +9,7 @@ namespace Belsavel.PerformanceTracking.ChangeEvents
 	[ProtoContract]
 	[MessageInfo(MessageDirection.ServerOutgoing)]
 	[System.CodeDom.Compiler.GeneratedCode("C# port of performance_diagnostics.proto by Alex Sample <alex.sample@mail.example>", "1.0")]
-	public class PerformanceDiagnosticsMessage
+	public class PerformanceDiagnosticsMessage : ZALVEVO.Protobuf.Interfaces.Message
 	{
 		///
 		/// The total game object count during a profiler check.

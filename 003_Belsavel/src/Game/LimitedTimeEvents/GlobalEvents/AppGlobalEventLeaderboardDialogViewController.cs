@@ -250,7 +250,7 @@ namespace Belsavel.Game.LimitedTimeEvents.GlobalEvents
 
         public Vector2 GetSizeForCellInTableView(TableViewBase tableView, int index)
         {            
-            if(_leaderboardRowUsers[index].BarType == GlobalEventLeaderboardUserBarType.LeaderboardUserWithNoProgressBar)
+            if(_leaderboardRowUsers[index].BarType == Belsavel.LimitedTimeEvents.GlobalEvents.LeaderboardBarType.None)
             {
                 return kCellSize;
             } 
@@ -270,7 +270,7 @@ namespace Belsavel.Game.LimitedTimeEvents.GlobalEvents
         {
             string prefabName = null;
             string fallbackPrefabName = null;
-            if(_leaderboardRowUsers[index].BarType == GlobalEventLeaderboardUserBarType.LeaderboardUserWithNoProgressBar)
+            if(_leaderboardRowUsers[index].BarType == Belsavel.LimitedTimeEvents.GlobalEvents.LeaderboardBarType.None)
             {
                 prefabName = _rowPrefabName;
                 fallbackPrefabName = _rowPrefabName;
