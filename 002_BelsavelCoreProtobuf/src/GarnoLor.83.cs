@@ -1000,6 +1000,35 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.EntityComponentSystem.RewardComponentMessage), ((object)obj).GetType());
 			}
+			string v506 = obj.lootEntryKey;
+			if (v506 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v506, dest);
+			}
+			int v507 = obj.expansionId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v507, dest);
+			global::Belsavel.Currency.GameCurrencyAmountGroupMessage v508 = obj.gameCurrencyAmountGroupMessage;
+			if (v508 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token509 = global::ProtoBuf.ProtoWriter.StartSubItem(v508, dest);
+				Write(v508, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token509, dest);
+			}
+			global::System.Collections.Generic.List<global::Belsavel.Items.ItemQuantityMessage> v510 = obj.itemQuantities;
+			if (v510 != null)
+			{
+				foreach (global::Belsavel.Items.ItemQuantityMessage e511 in v510)
+				{
+					if (e511 == null) continue;
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
+					global::ProtoBuf.SubItemToken token512 = global::ProtoBuf.ProtoWriter.StartSubItem(e511, dest);
+					Write(e511, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token512, dest);
+				}
+			}
 		}
 
 		private static global::Belsavel.EntityComponentSystem.RewardComponentMessage Read(global::Belsavel.EntityComponentSystem.RewardComponentMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1014,6 +1043,38 @@ namespace Belsavel.Core.Protobuf
 				}
 				switch (num)
 				{
+				case 1:
+				{
+					obj.lootEntryKey = source.ReadString();
+					continue;
+				}
+				case 2:
+				{
+					obj.expansionId = source.ReadInt32();
+					continue;
+				}
+				case 3:
+				{
+					global::ProtoBuf.SubItemToken token513 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Currency.GameCurrencyAmountGroupMessage item513 = Read(obj.gameCurrencyAmountGroupMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token513, source);
+					obj.gameCurrencyAmountGroupMessage = item513;
+					continue;
+				}
+				case 4:
+				{
+					global::System.Collections.Generic.List<global::Belsavel.Items.ItemQuantityMessage> list514 = obj.itemQuantities ?? new global::System.Collections.Generic.List<global::Belsavel.Items.ItemQuantityMessage>();
+					int fieldNumber515 = source.FieldNumber;
+					do
+					{
+						global::ProtoBuf.SubItemToken token516 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Items.ItemQuantityMessage item516 = Read((global::Belsavel.Items.ItemQuantityMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token516, source);
+						list514.Add(item516);
+					} while (source.TryReadFieldHeader(fieldNumber515));
+					obj.itemQuantities = list514;
+					continue;
+				}
 				default:
 					source.SkipField();
 					continue;
@@ -1034,48 +1095,48 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Puzzle.SaveWorldMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.API.RequestMessage v506 = obj.RequestMessage;
-			if (v506 != null)
+			global::Belsavel.Core.API.RequestMessage v517 = obj.RequestMessage;
+			if (v517 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token507 = global::ProtoBuf.ProtoWriter.StartSubItem(v506, dest);
-				Write(v506, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token507, dest);
+				global::ProtoBuf.SubItemToken token518 = global::ProtoBuf.ProtoWriter.StartSubItem(v517, dest);
+				Write(v517, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token518, dest);
 			}
-			int v508 = obj.id;
+			int v519 = obj.id;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v508, dest);
-			string v509 = obj.worldName;
-			if (v509 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v519, dest);
+			string v520 = obj.worldName;
+			if (v520 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v509, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v520, dest);
 			}
-			float v510 = obj.positionX;
+			float v521 = obj.positionX;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Fixed32, dest);
-			global::ProtoBuf.ProtoWriter.WriteSingle(v510, dest);
-			float v511 = obj.positionY;
+			global::ProtoBuf.ProtoWriter.WriteSingle(v521, dest);
+			float v522 = obj.positionY;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Fixed32, dest);
-			global::ProtoBuf.ProtoWriter.WriteSingle(v511, dest);
-			float v512 = obj.width;
+			global::ProtoBuf.ProtoWriter.WriteSingle(v522, dest);
+			float v523 = obj.width;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Fixed32, dest);
-			global::ProtoBuf.ProtoWriter.WriteSingle(v512, dest);
-			float v513 = obj.height;
+			global::ProtoBuf.ProtoWriter.WriteSingle(v523, dest);
+			float v524 = obj.height;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Fixed32, dest);
-			global::ProtoBuf.ProtoWriter.WriteSingle(v513, dest);
-			string v514 = obj.minimapIcon;
-			if (v514 != null)
+			global::ProtoBuf.ProtoWriter.WriteSingle(v524, dest);
+			string v525 = obj.minimapIcon;
+			if (v525 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v514, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v525, dest);
 			}
-			global::System.Collections.Generic.List<int> v515 = obj.levels;
-			if (v515 != null)
+			global::System.Collections.Generic.List<int> v526 = obj.levels;
+			if (v526 != null)
 			{
-				foreach (int e516 in v515)
+				foreach (int e527 in v526)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
-					global::ProtoBuf.ProtoWriter.WriteInt32(e516, dest);
+					global::ProtoBuf.ProtoWriter.WriteInt32(e527, dest);
 				}
 			}
 		}
@@ -1094,10 +1155,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token517 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.API.RequestMessage item517 = Read(obj.RequestMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token517, source);
-					obj.RequestMessage = item517;
+					global::ProtoBuf.SubItemToken token528 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.API.RequestMessage item528 = Read(obj.RequestMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token528, source);
+					obj.RequestMessage = item528;
 					continue;
 				}
 				case 2:
@@ -1137,25 +1198,25 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 9:
 				{
-					global::System.Collections.Generic.List<int> list518 = obj.levels ?? new global::System.Collections.Generic.List<int>();
+					global::System.Collections.Generic.List<int> list529 = obj.levels ?? new global::System.Collections.Generic.List<int>();
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
-						global::ProtoBuf.SubItemToken token519 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::ProtoBuf.SubItemToken token530 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
-							list518.Add(source.ReadInt32());
+							list529.Add(source.ReadInt32());
 						}
-						global::ProtoBuf.ProtoReader.EndSubItem(token519, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token530, source);
 					}
 					else
 					{
-						int fieldNumber520 = source.FieldNumber;
+						int fieldNumber531 = source.FieldNumber;
 						do
 						{
-							list518.Add(source.ReadInt32());
-						} while (source.TryReadFieldHeader(fieldNumber520));
+							list529.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber531));
 					}
-					obj.levels = list518;
+					obj.levels = list529;
 					continue;
 				}
 				default:
@@ -1178,17 +1239,17 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage), ((object)obj).GetType());
 			}
-			string v521 = obj.messageType;
-			if (v521 != null)
+			string v532 = obj.messageType;
+			if (v532 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v521, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v532, dest);
 			}
-			byte[] v522 = obj.messageData;
-			if (v522 != null)
+			byte[] v533 = obj.messageData;
+			if (v533 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteBytes(v522, dest);
+				global::ProtoBuf.ProtoWriter.WriteBytes(v533, dest);
 			}
 		}
 
@@ -1234,13 +1295,13 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SellCellChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.CellChangeEventMessage v523 = obj.cellChangeEventMessage;
-			if (v523 != null)
+			global::Belsavel.Core.ChangeEvents.CellChangeEventMessage v534 = obj.cellChangeEventMessage;
+			if (v534 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token524 = global::ProtoBuf.ProtoWriter.StartSubItem(v523, dest);
-				Write(v523, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token524, dest);
+				global::ProtoBuf.SubItemToken token535 = global::ProtoBuf.ProtoWriter.StartSubItem(v534, dest);
+				Write(v534, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token535, dest);
 			}
 		}
 
@@ -1258,10 +1319,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token525 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.CellChangeEventMessage item525 = Read(obj.cellChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token525, source);
-					obj.cellChangeEventMessage = item525;
+					global::ProtoBuf.SubItemToken token536 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.CellChangeEventMessage item536 = Read(obj.cellChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token536, source);
+					obj.cellChangeEventMessage = item536;
 					continue;
 				}
 				default:
@@ -1284,13 +1345,13 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SellItemFromStorageChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.CellChangeEventMessage v526 = obj.cellChangeEventMessage;
-			if (v526 != null)
+			global::Belsavel.Core.ChangeEvents.CellChangeEventMessage v537 = obj.cellChangeEventMessage;
+			if (v537 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token527 = global::ProtoBuf.ProtoWriter.StartSubItem(v526, dest);
-				Write(v526, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token527, dest);
+				global::ProtoBuf.SubItemToken token538 = global::ProtoBuf.ProtoWriter.StartSubItem(v537, dest);
+				Write(v537, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token538, dest);
 			}
 		}
 
@@ -1308,10 +1369,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token528 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.CellChangeEventMessage item528 = Read(obj.cellChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token528, source);
-					obj.cellChangeEventMessage = item528;
+					global::ProtoBuf.SubItemToken token539 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.CellChangeEventMessage item539 = Read(obj.cellChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token539, source);
+					obj.cellChangeEventMessage = item539;
 					continue;
 				}
 				default:
@@ -1334,26 +1395,26 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SellWallDecoChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v529 = obj.ChangeEventMessage;
-			if (v529 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v540 = obj.ChangeEventMessage;
+			if (v540 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token530 = global::ProtoBuf.ProtoWriter.StartSubItem(v529, dest);
-				Write(v529, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token530, dest);
+				global::ProtoBuf.SubItemToken token541 = global::ProtoBuf.ProtoWriter.StartSubItem(v540, dest);
+				Write(v540, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token541, dest);
 			}
-			int v531 = obj.x;
+			int v542 = obj.x;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v531, dest);
-			int v532 = obj.z;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v542, dest);
+			int v543 = obj.z;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v532, dest);
-			int v533 = obj.itemId;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v543, dest);
+			int v544 = obj.itemId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v533, dest);
-			global::Belsavel.CellBoard.WallOrientation v534 = obj.orientation;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v544, dest);
+			global::Belsavel.CellBoard.WallOrientation v545 = obj.orientation;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32((int)v534, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32((int)v545, dest);
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.SellWallDecoChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.SellWallDecoChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1370,10 +1431,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token535 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item535 = Read(obj.ChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token535, source);
-					obj.ChangeEventMessage = item535;
+					global::ProtoBuf.SubItemToken token546 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item546 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token546, source);
+					obj.ChangeEventMessage = item546;
 					continue;
 				}
 				case 2:
@@ -1416,33 +1477,33 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SendClientCurrencyStateChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v536 = obj.ChangeEventMessage;
-			if (v536 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v547 = obj.ChangeEventMessage;
+			if (v547 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token537 = global::ProtoBuf.ProtoWriter.StartSubItem(v536, dest);
-				Write(v536, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token537, dest);
+				global::ProtoBuf.SubItemToken token548 = global::ProtoBuf.ProtoWriter.StartSubItem(v547, dest);
+				Write(v547, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token548, dest);
 			}
-			global::System.Collections.Generic.List<global::Belsavel.Currency.GameCurrencyAmountMessage> v538 = obj.currencyAmounts;
-			if (v538 != null)
+			global::System.Collections.Generic.List<global::Belsavel.Currency.GameCurrencyAmountMessage> v549 = obj.currencyAmounts;
+			if (v549 != null)
 			{
-				foreach (global::Belsavel.Currency.GameCurrencyAmountMessage e539 in v538)
+				foreach (global::Belsavel.Currency.GameCurrencyAmountMessage e550 in v549)
 				{
-					if (e539 == null) continue;
+					if (e550 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token540 = global::ProtoBuf.ProtoWriter.StartSubItem(e539, dest);
-					Write(e539, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token540, dest);
+					global::ProtoBuf.SubItemToken token551 = global::ProtoBuf.ProtoWriter.StartSubItem(e550, dest);
+					Write(e550, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token551, dest);
 				}
 			}
-			global::Belsavel.Core.Protobuf.IntToIntDictionaryMessage v541 = obj.legacyCurrencies;
-			if (v541 != null)
+			global::Belsavel.Core.Protobuf.IntToIntDictionaryMessage v552 = obj.legacyCurrencies;
+			if (v552 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token542 = global::ProtoBuf.ProtoWriter.StartSubItem(v541, dest);
-				Write(v541, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token542, dest);
+				global::ProtoBuf.SubItemToken token553 = global::ProtoBuf.ProtoWriter.StartSubItem(v552, dest);
+				Write(v552, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token553, dest);
 			}
 		}
 
@@ -1460,32 +1521,32 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token543 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item543 = Read(obj.ChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token543, source);
-					obj.ChangeEventMessage = item543;
+					global::ProtoBuf.SubItemToken token554 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item554 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token554, source);
+					obj.ChangeEventMessage = item554;
 					continue;
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Currency.GameCurrencyAmountMessage> list544 = obj.currencyAmounts ?? new global::System.Collections.Generic.List<global::Belsavel.Currency.GameCurrencyAmountMessage>();
-					int fieldNumber545 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Currency.GameCurrencyAmountMessage> list555 = obj.currencyAmounts ?? new global::System.Collections.Generic.List<global::Belsavel.Currency.GameCurrencyAmountMessage>();
+					int fieldNumber556 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token546 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Currency.GameCurrencyAmountMessage item546 = Read((global::Belsavel.Currency.GameCurrencyAmountMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token546, source);
-						list544.Add(item546);
-					} while (source.TryReadFieldHeader(fieldNumber545));
-					obj.currencyAmounts = list544;
+						global::ProtoBuf.SubItemToken token557 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Currency.GameCurrencyAmountMessage item557 = Read((global::Belsavel.Currency.GameCurrencyAmountMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token557, source);
+						list555.Add(item557);
+					} while (source.TryReadFieldHeader(fieldNumber556));
+					obj.currencyAmounts = list555;
 					continue;
 				}
 				case 3:
 				{
-					global::ProtoBuf.SubItemToken token547 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToIntDictionaryMessage item547 = Read(obj.legacyCurrencies, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token547, source);
-					obj.legacyCurrencies = item547;
+					global::ProtoBuf.SubItemToken token558 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToIntDictionaryMessage item558 = Read(obj.legacyCurrencies, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token558, source);
+					obj.legacyCurrencies = item558;
 					continue;
 				}
 				default:
@@ -1508,13 +1569,13 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SendClientGlobalEventProgressStateChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v548 = obj.ChangeEventMessage;
-			if (v548 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v559 = obj.ChangeEventMessage;
+			if (v559 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token549 = global::ProtoBuf.ProtoWriter.StartSubItem(v548, dest);
-				Write(v548, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token549, dest);
+				global::ProtoBuf.SubItemToken token560 = global::ProtoBuf.ProtoWriter.StartSubItem(v559, dest);
+				Write(v559, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token560, dest);
 			}
 		}
 
@@ -1532,10 +1593,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token550 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item550 = Read(obj.ChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token550, source);
-					obj.ChangeEventMessage = item550;
+					global::ProtoBuf.SubItemToken token561 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item561 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token561, source);
+					obj.ChangeEventMessage = item561;
 					continue;
 				}
 				default:
@@ -1558,13 +1619,13 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SendClientPuzzleInventoryStateChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v551 = obj.ChangeEventMessage;
-			if (v551 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v562 = obj.ChangeEventMessage;
+			if (v562 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token552 = global::ProtoBuf.ProtoWriter.StartSubItem(v551, dest);
-				Write(v551, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token552, dest);
+				global::ProtoBuf.SubItemToken token563 = global::ProtoBuf.ProtoWriter.StartSubItem(v562, dest);
+				Write(v562, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token563, dest);
 			}
 		}
 
@@ -1582,10 +1643,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token553 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item553 = Read(obj.ChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token553, source);
-					obj.ChangeEventMessage = item553;
+					global::ProtoBuf.SubItemToken token564 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item564 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token564, source);
+					obj.ChangeEventMessage = item564;
 					continue;
 				}
 				default:
@@ -1608,27 +1669,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Social.ChangeEvents.SendGiftChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v554 = obj.ChangeEventMessage;
-			if (v554 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v565 = obj.ChangeEventMessage;
+			if (v565 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token555 = global::ProtoBuf.ProtoWriter.StartSubItem(v554, dest);
-				Write(v554, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token555, dest);
+				global::ProtoBuf.SubItemToken token566 = global::ProtoBuf.ProtoWriter.StartSubItem(v565, dest);
+				Write(v565, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token566, dest);
 			}
-			global::System.Collections.Generic.List<string> v556 = obj.profileIds;
-			if (v556 != null)
+			global::System.Collections.Generic.List<string> v567 = obj.profileIds;
+			if (v567 != null)
 			{
-				foreach (string e557 in v556)
+				foreach (string e568 in v567)
 				{
-					if (e557 == null) continue;
+					if (e568 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.ProtoWriter.WriteString(e557, dest);
+					global::ProtoBuf.ProtoWriter.WriteString(e568, dest);
 				}
 			}
-			int v558 = obj.itemId;
+			int v569 = obj.itemId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v558, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v569, dest);
 		}
 
 		private static global::Belsavel.Social.ChangeEvents.SendGiftChangeEventMessage Read(global::Belsavel.Social.ChangeEvents.SendGiftChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1645,21 +1706,21 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token559 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item559 = Read(obj.ChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token559, source);
-					obj.ChangeEventMessage = item559;
+					global::ProtoBuf.SubItemToken token570 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item570 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token570, source);
+					obj.ChangeEventMessage = item570;
 					continue;
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<string> list560 = obj.profileIds ?? new global::System.Collections.Generic.List<string>();
-					int fieldNumber561 = source.FieldNumber;
+					global::System.Collections.Generic.List<string> list571 = obj.profileIds ?? new global::System.Collections.Generic.List<string>();
+					int fieldNumber572 = source.FieldNumber;
 					do
 					{
-						list560.Add(source.ReadString());
-					} while (source.TryReadFieldHeader(fieldNumber561));
-					obj.profileIds = list560;
+						list571.Add(source.ReadString());
+					} while (source.TryReadFieldHeader(fieldNumber572));
+					obj.profileIds = list571;
 					continue;
 				}
 				case 3:
@@ -1687,27 +1748,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Social.ChangeEvents.SendRequestChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v562 = obj.ChangeEventMessage;
-			if (v562 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v573 = obj.ChangeEventMessage;
+			if (v573 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token563 = global::ProtoBuf.ProtoWriter.StartSubItem(v562, dest);
-				Write(v562, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token563, dest);
+				global::ProtoBuf.SubItemToken token574 = global::ProtoBuf.ProtoWriter.StartSubItem(v573, dest);
+				Write(v573, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token574, dest);
 			}
-			global::System.Collections.Generic.List<string> v564 = obj.profileIds;
-			if (v564 != null)
+			global::System.Collections.Generic.List<string> v575 = obj.profileIds;
+			if (v575 != null)
 			{
-				foreach (string e565 in v564)
+				foreach (string e576 in v575)
 				{
-					if (e565 == null) continue;
+					if (e576 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.ProtoWriter.WriteString(e565, dest);
+					global::ProtoBuf.ProtoWriter.WriteString(e576, dest);
 				}
 			}
-			int v566 = obj.itemId;
+			int v577 = obj.itemId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v566, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v577, dest);
 		}
 
 		private static global::Belsavel.Social.ChangeEvents.SendRequestChangeEventMessage Read(global::Belsavel.Social.ChangeEvents.SendRequestChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1724,21 +1785,21 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token567 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item567 = Read(obj.ChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token567, source);
-					obj.ChangeEventMessage = item567;
+					global::ProtoBuf.SubItemToken token578 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item578 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token578, source);
+					obj.ChangeEventMessage = item578;
 					continue;
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<string> list568 = obj.profileIds ?? new global::System.Collections.Generic.List<string>();
-					int fieldNumber569 = source.FieldNumber;
+					global::System.Collections.Generic.List<string> list579 = obj.profileIds ?? new global::System.Collections.Generic.List<string>();
+					int fieldNumber580 = source.FieldNumber;
 					do
 					{
-						list568.Add(source.ReadString());
-					} while (source.TryReadFieldHeader(fieldNumber569));
-					obj.profileIds = list568;
+						list579.Add(source.ReadString());
+					} while (source.TryReadFieldHeader(fieldNumber580));
+					obj.profileIds = list579;
 					continue;
 				}
 				case 3:
@@ -1766,15 +1827,15 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.API.SessionMessage), ((object)obj).GetType());
 			}
-			string v570 = obj.token;
-			if (v570 != null)
+			string v581 = obj.token;
+			if (v581 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v570, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v581, dest);
 			}
-			long v571 = obj.userId;
+			long v582 = obj.userId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v571, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v582, dest);
 		}
 
 		private static global::Belsavel.Core.API.SessionMessage Read(global::Belsavel.Core.API.SessionMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1853,20 +1914,20 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.ShownPackChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v572 = obj.ChangeEventMessage;
-			if (v572 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v583 = obj.ChangeEventMessage;
+			if (v583 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token573 = global::ProtoBuf.ProtoWriter.StartSubItem(v572, dest);
-				Write(v572, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token573, dest);
+				global::ProtoBuf.SubItemToken token584 = global::ProtoBuf.ProtoWriter.StartSubItem(v583, dest);
+				Write(v583, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token584, dest);
 			}
-			int v574 = obj.packId;
+			int v585 = obj.packId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v574, dest);
-			long v575 = obj.seenTime;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v585, dest);
+			long v586 = obj.seenTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v575, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v586, dest);
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.ShownPackChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.ShownPackChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1883,10 +1944,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token576 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item576 = Read(obj.ChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token576, source);
-					obj.ChangeEventMessage = item576;
+					global::ProtoBuf.SubItemToken token587 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item587 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token587, source);
+					obj.ChangeEventMessage = item587;
 					continue;
 				}
 				case 2:
@@ -1919,15 +1980,15 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage), ((object)obj).GetType());
 			}
-			int v577 = obj.itemId;
+			int v588 = obj.itemId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v577, dest);
-			int v578 = obj.fulfilledCount;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v588, dest);
+			int v589 = obj.fulfilledCount;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v578, dest);
-			int v579 = obj.requiredCount;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v589, dest);
+			int v590 = obj.requiredCount;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v579, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v590, dest);
 		}
 
 		private static global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage Read(global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1977,15 +2038,15 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.SingleOrderRewardMessage), ((object)obj).GetType());
 			}
-			int v580 = obj.coinCount;
+			int v591 = obj.coinCount;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v580, dest);
-			int v581 = obj.expCount;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v591, dest);
+			int v592 = obj.expCount;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v581, dest);
-			int v582 = obj.favorCount;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v592, dest);
+			int v593 = obj.favorCount;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v582, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v593, dest);
 		}
 
 		private static global::Belsavel.OrderBoard.SingleOrderRewardMessage Read(global::Belsavel.OrderBoard.SingleOrderRewardMessage obj, global::ProtoBuf.ProtoReader source)
@@ -2035,41 +2096,41 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.SingleOrderSlotMessage), ((object)obj).GetType());
 			}
-			int v583 = obj.id;
+			int v594 = obj.id;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v583, dest);
-			global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage[] v584 = obj.ticketInfos;
-			if (v584 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v594, dest);
+			global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage[] v595 = obj.ticketInfos;
+			if (v595 != null)
 			{
-				foreach (global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage e585 in v584)
+				foreach (global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage e596 in v595)
 				{
-					if (e585 == null) continue;
+					if (e596 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token586 = global::ProtoBuf.ProtoWriter.StartSubItem(e585, dest);
-					Write(e585, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token586, dest);
+					global::ProtoBuf.SubItemToken token597 = global::ProtoBuf.ProtoWriter.StartSubItem(e596, dest);
+					Write(e596, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token597, dest);
 				}
 			}
-			global::Belsavel.OrderBoard.SingleOrderRewardMessage v587 = obj.rewards;
-			if (v587 != null)
+			global::Belsavel.OrderBoard.SingleOrderRewardMessage v598 = obj.rewards;
+			if (v598 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token588 = global::ProtoBuf.ProtoWriter.StartSubItem(v587, dest);
-				Write(v587, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token588, dest);
+				global::ProtoBuf.SubItemToken token599 = global::ProtoBuf.ProtoWriter.StartSubItem(v598, dest);
+				Write(v598, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token599, dest);
 			}
-			long v589 = obj.readyTime;
+			long v600 = obj.readyTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v589, dest);
-			string v590 = obj.name;
-			if (v590 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt64(v600, dest);
+			string v601 = obj.name;
+			if (v601 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v590, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v601, dest);
 			}
-			long v591 = obj.startTime;
+			long v602 = obj.startTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v591, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v602, dest);
 		}
 
 		private static global::Belsavel.OrderBoard.SingleOrderSlotMessage Read(global::Belsavel.OrderBoard.SingleOrderSlotMessage obj, global::ProtoBuf.ProtoReader source)
@@ -2091,24 +2152,24 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage> list592 = new global::System.Collections.Generic.List<global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage>();
-					int fieldNumber593 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage> list603 = new global::System.Collections.Generic.List<global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage>();
+					int fieldNumber604 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token594 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage item594 = Read((global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token594, source);
-						list592.Add(item594);
-					} while (source.TryReadFieldHeader(fieldNumber593));
-					obj.ticketInfos = list592.ToArray();
+						global::ProtoBuf.SubItemToken token605 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage item605 = Read((global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token605, source);
+						list603.Add(item605);
+					} while (source.TryReadFieldHeader(fieldNumber604));
+					obj.ticketInfos = list603.ToArray();
 					continue;
 				}
 				case 3:
 				{
-					global::ProtoBuf.SubItemToken token595 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.OrderBoard.SingleOrderRewardMessage item595 = Read(obj.rewards, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token595, source);
-					obj.rewards = item595;
+					global::ProtoBuf.SubItemToken token606 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.OrderBoard.SingleOrderRewardMessage item606 = Read(obj.rewards, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token606, source);
+					obj.rewards = item606;
 					continue;
 				}
 				case 4:
@@ -2146,37 +2207,37 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.SingleOrderTicketMessage), ((object)obj).GetType());
 			}
-			string v596 = obj.id;
-			if (v596 != null)
+			string v607 = obj.id;
+			if (v607 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v596, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v607, dest);
 			}
-			global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage[] v597 = obj.itemRequirements;
-			if (v597 != null)
+			global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage[] v608 = obj.itemRequirements;
+			if (v608 != null)
 			{
-				foreach (global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage e598 in v597)
+				foreach (global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage e609 in v608)
 				{
-					if (e598 == null) continue;
+					if (e609 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token599 = global::ProtoBuf.ProtoWriter.StartSubItem(e598, dest);
-					Write(e598, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token599, dest);
+					global::ProtoBuf.SubItemToken token610 = global::ProtoBuf.ProtoWriter.StartSubItem(e609, dest);
+					Write(e609, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token610, dest);
 				}
 			}
-			global::Belsavel.OrderBoard.SingleOrderRewardMessage v600 = obj.rewards;
-			if (v600 != null)
+			global::Belsavel.OrderBoard.SingleOrderRewardMessage v611 = obj.rewards;
+			if (v611 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token601 = global::ProtoBuf.ProtoWriter.StartSubItem(v600, dest);
-				Write(v600, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token601, dest);
+				global::ProtoBuf.SubItemToken token612 = global::ProtoBuf.ProtoWriter.StartSubItem(v611, dest);
+				Write(v611, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token612, dest);
 			}
-			string v602 = obj.name;
-			if (v602 != null)
+			string v613 = obj.name;
+			if (v613 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v602, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v613, dest);
 			}
 		}
 
@@ -2199,24 +2260,24 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage> list603 = new global::System.Collections.Generic.List<global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage>();
-					int fieldNumber604 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage> list614 = new global::System.Collections.Generic.List<global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage>();
+					int fieldNumber615 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token605 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage item605 = Read((global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token605, source);
-						list603.Add(item605);
-					} while (source.TryReadFieldHeader(fieldNumber604));
-					obj.itemRequirements = list603.ToArray();
+						global::ProtoBuf.SubItemToken token616 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage item616 = Read((global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token616, source);
+						list614.Add(item616);
+					} while (source.TryReadFieldHeader(fieldNumber615));
+					obj.itemRequirements = list614.ToArray();
 					continue;
 				}
 				case 3:
 				{
-					global::ProtoBuf.SubItemToken token606 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.OrderBoard.SingleOrderRewardMessage item606 = Read(obj.rewards, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token606, source);
-					obj.rewards = item606;
+					global::ProtoBuf.SubItemToken token617 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.OrderBoard.SingleOrderRewardMessage item617 = Read(obj.rewards, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token617, source);
+					obj.rewards = item617;
 					continue;
 				}
 				case 4:

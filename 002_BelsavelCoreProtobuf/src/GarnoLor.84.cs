@@ -14,23 +14,23 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SkipQuestTaskChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v607 = obj.ChangeEventMessage;
-			if (v607 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v618 = obj.ChangeEventMessage;
+			if (v618 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token608 = global::ProtoBuf.ProtoWriter.StartSubItem(v607, dest);
-				Write(v607, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token608, dest);
+				global::ProtoBuf.SubItemToken token619 = global::ProtoBuf.ProtoWriter.StartSubItem(v618, dest);
+				Write(v618, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token619, dest);
 			}
-			int v609 = obj.questId;
+			int v620 = obj.questId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v609, dest);
-			int v610 = obj.taskIndex;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v620, dest);
+			int v621 = obj.taskIndex;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v610, dest);
-			int v611 = obj.skipCost;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v621, dest);
+			int v622 = obj.skipCost;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v611, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v622, dest);
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.SkipQuestTaskChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.SkipQuestTaskChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -47,10 +47,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token612 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item612 = Read(obj.ChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token612, source);
-					obj.ChangeEventMessage = item612;
+					global::ProtoBuf.SubItemToken token623 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item623 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token623, source);
+					obj.ChangeEventMessage = item623;
 					continue;
 				}
 				case 2:
@@ -122,13 +122,13 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialNetworkSignInParametersMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.SocialSignOn.FacebookSignInParametersMessage v613 = obj.facebook;
-			if (v613 != null)
+			global::Belsavel.Core.SocialSignOn.FacebookSignInParametersMessage v624 = obj.facebook;
+			if (v624 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token614 = global::ProtoBuf.ProtoWriter.StartSubItem(v613, dest);
-				Write(v613, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token614, dest);
+				global::ProtoBuf.SubItemToken token625 = global::ProtoBuf.ProtoWriter.StartSubItem(v624, dest);
+				Write(v624, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token625, dest);
 			}
 		}
 
@@ -146,10 +146,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token615 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.SocialSignOn.FacebookSignInParametersMessage item615 = Read(obj.facebook, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token615, source);
-					obj.facebook = item615;
+					global::ProtoBuf.SubItemToken token626 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.SocialSignOn.FacebookSignInParametersMessage item626 = Read(obj.facebook, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token626, source);
+					obj.facebook = item626;
 					continue;
 				}
 				default:
@@ -172,27 +172,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignInMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.API.RequestMessage v616 = obj.RequestMessage;
-			if (v616 != null)
+			global::Belsavel.Core.API.RequestMessage v627 = obj.RequestMessage;
+			if (v627 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token617 = global::ProtoBuf.ProtoWriter.StartSubItem(v616, dest);
-				Write(v616, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token617, dest);
+				global::ProtoBuf.SubItemToken token628 = global::ProtoBuf.ProtoWriter.StartSubItem(v627, dest);
+				Write(v627, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token628, dest);
 			}
-			global::Belsavel.Core.API.LoginMessage v618 = obj.loginMessage;
-			if (v618 != null)
+			global::Belsavel.Core.API.LoginMessage v629 = obj.loginMessage;
+			if (v629 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token619 = global::ProtoBuf.ProtoWriter.StartSubItem(v618, dest);
-				Write(v618, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token619, dest);
+				global::ProtoBuf.SubItemToken token630 = global::ProtoBuf.ProtoWriter.StartSubItem(v629, dest);
+				Write(v629, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token630, dest);
 			}
-			string v620 = obj.apiVersion;
-			if (v620 != null)
+			string v631 = obj.apiVersion;
+			if (v631 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v620, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v631, dest);
 			}
 		}
 
@@ -210,18 +210,18 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token621 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.API.RequestMessage item621 = Read(obj.RequestMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token621, source);
-					obj.RequestMessage = item621;
+					global::ProtoBuf.SubItemToken token632 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.API.RequestMessage item632 = Read(obj.RequestMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token632, source);
+					obj.RequestMessage = item632;
 					continue;
 				}
 				case 2:
 				{
-					global::ProtoBuf.SubItemToken token622 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.API.LoginMessage item622 = Read(obj.loginMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token622, source);
-					obj.loginMessage = item622;
+					global::ProtoBuf.SubItemToken token633 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.API.LoginMessage item633 = Read(obj.loginMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token633, source);
+					obj.loginMessage = item633;
 					continue;
 				}
 				case 3:
@@ -249,13 +249,13 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignInResponseMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v623 = obj.socialIdsWithSocialAccount;
-			if (v623 != null)
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v634 = obj.socialIdsWithSocialAccount;
+			if (v634 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token624 = global::ProtoBuf.ProtoWriter.StartSubItem(v623, dest);
-				Write(v623, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token624, dest);
+				global::ProtoBuf.SubItemToken token635 = global::ProtoBuf.ProtoWriter.StartSubItem(v634, dest);
+				Write(v634, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token635, dest);
 			}
 		}
 
@@ -273,10 +273,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token625 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage item625 = Read(obj.socialIdsWithSocialAccount, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token625, source);
-					obj.socialIdsWithSocialAccount = item625;
+					global::ProtoBuf.SubItemToken token636 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage item636 = Read(obj.socialIdsWithSocialAccount, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token636, source);
+					obj.socialIdsWithSocialAccount = item636;
 					continue;
 				}
 				default:
@@ -298,141 +298,6 @@ namespace Belsavel.Core.Protobuf
 			if (((object)obj).GetType() != typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptRequestMessage))
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptRequestMessage), ((object)obj).GetType());
-			}
-			global::Belsavel.Core.API.RequestMessage v626 = obj.RequestMessage;
-			if (v626 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token627 = global::ProtoBuf.ProtoWriter.StartSubItem(v626, dest);
-				Write(v626, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token627, dest);
-			}
-			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v628 = obj.socialIds;
-			if (v628 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token629 = global::ProtoBuf.ProtoWriter.StartSubItem(v628, dest);
-				Write(v628, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token629, dest);
-			}
-			string v630 = obj.apiVersion;
-			if (v630 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v630, dest);
-			}
-		}
-
-		private static global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptRequestMessage Read(global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptRequestMessage obj, global::ProtoBuf.ProtoReader source)
-		{
-			int num;
-			while ((num = source.ReadFieldHeader()) > 0)
-			{
-				if (obj == null)
-				{
-					obj = new global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptRequestMessage();
-					global::ProtoBuf.ProtoReader.NoteObject(obj, source);
-				}
-				switch (num)
-				{
-				case 1:
-				{
-					global::ProtoBuf.SubItemToken token631 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.API.RequestMessage item631 = Read(obj.RequestMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token631, source);
-					obj.RequestMessage = item631;
-					continue;
-				}
-				case 2:
-				{
-					global::ProtoBuf.SubItemToken token632 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage item632 = Read(obj.socialIds, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token632, source);
-					obj.socialIds = item632;
-					continue;
-				}
-				case 3:
-				{
-					obj.apiVersion = source.ReadString();
-					continue;
-				}
-				default:
-					source.SkipField();
-					continue;
-				}
-			}
-			if (obj == null)
-			{
-				obj = new global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptRequestMessage();
-				global::ProtoBuf.ProtoReader.NoteObject(obj, source);
-			}
-			return obj;
-		}
-
-		// Key 416: Belsavel.Core.SocialSignOn.SocialSignOutAttemptResponseMessage.
-		private static void Write(global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptResponseMessage obj, global::ProtoBuf.ProtoWriter dest)
-		{
-			if (((object)obj).GetType() != typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptResponseMessage))
-			{
-				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptResponseMessage), ((object)obj).GetType());
-			}
-			bool v633 = obj.userWillGetTransferred;
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(v633, dest);
-			global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage v634 = obj.guestUserProfile;
-			if (v634 != null)
-			{
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token635 = global::ProtoBuf.ProtoWriter.StartSubItem(v634, dest);
-				Write(v634, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token635, dest);
-			}
-		}
-
-		private static global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptResponseMessage Read(global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptResponseMessage obj, global::ProtoBuf.ProtoReader source)
-		{
-			int num;
-			while ((num = source.ReadFieldHeader()) > 0)
-			{
-				if (obj == null)
-				{
-					obj = new global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptResponseMessage();
-					global::ProtoBuf.ProtoReader.NoteObject(obj, source);
-				}
-				switch (num)
-				{
-				case 1:
-				{
-					obj.userWillGetTransferred = source.ReadBoolean();
-					continue;
-				}
-				case 2:
-				{
-					global::ProtoBuf.SubItemToken token636 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage item636 = Read(obj.guestUserProfile, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token636, source);
-					obj.guestUserProfile = item636;
-					continue;
-				}
-				default:
-					source.SkipField();
-					continue;
-				}
-			}
-			if (obj == null)
-			{
-				obj = new global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptResponseMessage();
-				global::ProtoBuf.ProtoReader.NoteObject(obj, source);
-			}
-			return obj;
-		}
-
-		// Key 417: Belsavel.Core.SocialSignOn.SocialSignOutMessage.
-		private static void Write(global::Belsavel.Core.SocialSignOn.SocialSignOutMessage obj, global::ProtoBuf.ProtoWriter dest)
-		{
-			if (((object)obj).GetType() != typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutMessage))
-			{
-				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutMessage), ((object)obj).GetType());
 			}
 			global::Belsavel.Core.API.RequestMessage v637 = obj.RequestMessage;
 			if (v637 != null)
@@ -458,14 +323,14 @@ namespace Belsavel.Core.Protobuf
 			}
 		}
 
-		private static global::Belsavel.Core.SocialSignOn.SocialSignOutMessage Read(global::Belsavel.Core.SocialSignOn.SocialSignOutMessage obj, global::ProtoBuf.ProtoReader source)
+		private static global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptRequestMessage Read(global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptRequestMessage obj, global::ProtoBuf.ProtoReader source)
 		{
 			int num;
 			while ((num = source.ReadFieldHeader()) > 0)
 			{
 				if (obj == null)
 				{
-					obj = new global::Belsavel.Core.SocialSignOn.SocialSignOutMessage();
+					obj = new global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptRequestMessage();
 					global::ProtoBuf.ProtoReader.NoteObject(obj, source);
 				}
 				switch (num)
@@ -498,6 +363,141 @@ namespace Belsavel.Core.Protobuf
 			}
 			if (obj == null)
 			{
+				obj = new global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptRequestMessage();
+				global::ProtoBuf.ProtoReader.NoteObject(obj, source);
+			}
+			return obj;
+		}
+
+		// Key 416: Belsavel.Core.SocialSignOn.SocialSignOutAttemptResponseMessage.
+		private static void Write(global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptResponseMessage obj, global::ProtoBuf.ProtoWriter dest)
+		{
+			if (((object)obj).GetType() != typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptResponseMessage))
+			{
+				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptResponseMessage), ((object)obj).GetType());
+			}
+			bool v644 = obj.userWillGetTransferred;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(v644, dest);
+			global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage v645 = obj.guestUserProfile;
+			if (v645 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token646 = global::ProtoBuf.ProtoWriter.StartSubItem(v645, dest);
+				Write(v645, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token646, dest);
+			}
+		}
+
+		private static global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptResponseMessage Read(global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptResponseMessage obj, global::ProtoBuf.ProtoReader source)
+		{
+			int num;
+			while ((num = source.ReadFieldHeader()) > 0)
+			{
+				if (obj == null)
+				{
+					obj = new global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptResponseMessage();
+					global::ProtoBuf.ProtoReader.NoteObject(obj, source);
+				}
+				switch (num)
+				{
+				case 1:
+				{
+					obj.userWillGetTransferred = source.ReadBoolean();
+					continue;
+				}
+				case 2:
+				{
+					global::ProtoBuf.SubItemToken token647 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage item647 = Read(obj.guestUserProfile, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token647, source);
+					obj.guestUserProfile = item647;
+					continue;
+				}
+				default:
+					source.SkipField();
+					continue;
+				}
+			}
+			if (obj == null)
+			{
+				obj = new global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptResponseMessage();
+				global::ProtoBuf.ProtoReader.NoteObject(obj, source);
+			}
+			return obj;
+		}
+
+		// Key 417: Belsavel.Core.SocialSignOn.SocialSignOutMessage.
+		private static void Write(global::Belsavel.Core.SocialSignOn.SocialSignOutMessage obj, global::ProtoBuf.ProtoWriter dest)
+		{
+			if (((object)obj).GetType() != typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutMessage))
+			{
+				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutMessage), ((object)obj).GetType());
+			}
+			global::Belsavel.Core.API.RequestMessage v648 = obj.RequestMessage;
+			if (v648 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token649 = global::ProtoBuf.ProtoWriter.StartSubItem(v648, dest);
+				Write(v648, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token649, dest);
+			}
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v650 = obj.socialIds;
+			if (v650 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token651 = global::ProtoBuf.ProtoWriter.StartSubItem(v650, dest);
+				Write(v650, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token651, dest);
+			}
+			string v652 = obj.apiVersion;
+			if (v652 != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v652, dest);
+			}
+		}
+
+		private static global::Belsavel.Core.SocialSignOn.SocialSignOutMessage Read(global::Belsavel.Core.SocialSignOn.SocialSignOutMessage obj, global::ProtoBuf.ProtoReader source)
+		{
+			int num;
+			while ((num = source.ReadFieldHeader()) > 0)
+			{
+				if (obj == null)
+				{
+					obj = new global::Belsavel.Core.SocialSignOn.SocialSignOutMessage();
+					global::ProtoBuf.ProtoReader.NoteObject(obj, source);
+				}
+				switch (num)
+				{
+				case 1:
+				{
+					global::ProtoBuf.SubItemToken token653 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.API.RequestMessage item653 = Read(obj.RequestMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token653, source);
+					obj.RequestMessage = item653;
+					continue;
+				}
+				case 2:
+				{
+					global::ProtoBuf.SubItemToken token654 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage item654 = Read(obj.socialIds, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token654, source);
+					obj.socialIds = item654;
+					continue;
+				}
+				case 3:
+				{
+					obj.apiVersion = source.ReadString();
+					continue;
+				}
+				default:
+					source.SkipField();
+					continue;
+				}
+			}
+			if (obj == null)
+			{
 				obj = new global::Belsavel.Core.SocialSignOn.SocialSignOutMessage();
 				global::ProtoBuf.ProtoReader.NoteObject(obj, source);
 			}
@@ -511,9 +511,9 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutResponseMessage), ((object)obj).GetType());
 			}
-			bool v644 = obj.userReloaded;
+			bool v655 = obj.userReloaded;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(v644, dest);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(v655, dest);
 		}
 
 		private static global::Belsavel.Core.SocialSignOn.SocialSignOutResponseMessage Read(global::Belsavel.Core.SocialSignOn.SocialSignOutResponseMessage obj, global::ProtoBuf.ProtoReader source)
@@ -553,17 +553,17 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.CellBoard.UserItemMessage), ((object)obj).GetType());
 			}
-			int v645 = obj.itemId;
+			int v656 = obj.itemId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v645, dest);
-			int v646 = obj.count;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v656, dest);
+			int v657 = obj.count;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v646, dest);
-			string v647 = obj.lastGiftedName;
-			if (v647 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v657, dest);
+			string v658 = obj.lastGiftedName;
+			if (v658 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v647, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v658, dest);
 			}
 		}
 
@@ -614,12 +614,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Loot.UserLootTrackingMessage), ((object)obj).GetType());
 			}
-			int v648 = obj.dropId;
+			int v659 = obj.dropId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v648, dest);
-			int v649 = obj.numRolled;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v659, dest);
+			int v660 = obj.numRolled;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v649, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v660, dest);
 		}
 
 		private static global::Belsavel.Loot.UserLootTrackingMessage Read(global::Belsavel.Loot.UserLootTrackingMessage obj, global::ProtoBuf.ProtoReader source)
@@ -664,18 +664,18 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Membership.UserMembershipMessage), ((object)obj).GetType());
 			}
-			int v650 = obj.membershipId;
+			int v661 = obj.membershipId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v650, dest);
-			long v651 = obj.startTime;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v661, dest);
+			long v662 = obj.startTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v651, dest);
-			long v652 = obj.endTime;
+			global::ProtoBuf.ProtoWriter.WriteInt64(v662, dest);
+			long v663 = obj.endTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v652, dest);
-			long v653 = obj.lastCollectedTime;
+			global::ProtoBuf.ProtoWriter.WriteInt64(v663, dest);
+			long v664 = obj.lastCollectedTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v653, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v664, dest);
 		}
 
 		private static global::Belsavel.Membership.UserMembershipMessage Read(global::Belsavel.Membership.UserMembershipMessage obj, global::ProtoBuf.ProtoReader source)
@@ -764,9 +764,9 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.UserReplayEventLeaderboardInfoMessage), ((object)obj).GetType());
 			}
-			int v654 = obj.league;
+			int v665 = obj.league;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v654, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v665, dest);
 		}
 
 		private static global::Belsavel.ReplayEvent.UserReplayEventLeaderboardInfoMessage Read(global::Belsavel.ReplayEvent.UserReplayEventLeaderboardInfoMessage obj, global::ProtoBuf.ProtoReader source)
@@ -806,21 +806,21 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.ChainLockMessage), ((object)obj).GetType());
 			}
-			int v655 = obj.x;
+			int v666 = obj.x;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v655, dest);
-			int v656 = obj.y;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v666, dest);
+			int v667 = obj.y;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v656, dest);
-			int v657 = obj.region;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v667, dest);
+			int v668 = obj.region;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v657, dest);
-			global::Belsavel.Game.Tile.Color v658 = obj.color;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v668, dest);
+			global::Belsavel.Game.Tile.Color v669 = obj.color;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32((int)v658, dest);
-			int v659 = obj.count;
+			global::ProtoBuf.ProtoWriter.WriteInt32((int)v669, dest);
+			int v670 = obj.count;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v659, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v670, dest);
 		}
 
 		private static global::Belsavel.Game.ChainLockMessage Read(global::Belsavel.Game.ChainLockMessage obj, global::ProtoBuf.ProtoReader source)
@@ -880,19 +880,19 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.ConveyorBeltMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Game.ConveyorBeltType v660 = obj.conveyorBeltType;
+			global::Belsavel.Game.ConveyorBeltType v671 = obj.conveyorBeltType;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32((int)v660, dest);
-			global::System.Collections.Generic.List<global::Belsavel.Game.ConveyorBeltSectionMessage> v661 = obj.sections;
-			if (v661 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32((int)v671, dest);
+			global::System.Collections.Generic.List<global::Belsavel.Game.ConveyorBeltSectionMessage> v672 = obj.sections;
+			if (v672 != null)
 			{
-				foreach (global::Belsavel.Game.ConveyorBeltSectionMessage e662 in v661)
+				foreach (global::Belsavel.Game.ConveyorBeltSectionMessage e673 in v672)
 				{
-					if (e662 == null) continue;
+					if (e673 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token663 = global::ProtoBuf.ProtoWriter.StartSubItem(e662, dest);
-					Write(e662, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token663, dest);
+					global::ProtoBuf.SubItemToken token674 = global::ProtoBuf.ProtoWriter.StartSubItem(e673, dest);
+					Write(e673, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token674, dest);
 				}
 			}
 		}
@@ -916,16 +916,16 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Game.ConveyorBeltSectionMessage> list664 = obj.sections ?? new global::System.Collections.Generic.List<global::Belsavel.Game.ConveyorBeltSectionMessage>();
-					int fieldNumber665 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Game.ConveyorBeltSectionMessage> list675 = obj.sections ?? new global::System.Collections.Generic.List<global::Belsavel.Game.ConveyorBeltSectionMessage>();
+					int fieldNumber676 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token666 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Game.ConveyorBeltSectionMessage item666 = Read((global::Belsavel.Game.ConveyorBeltSectionMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token666, source);
-						list664.Add(item666);
-					} while (source.TryReadFieldHeader(fieldNumber665));
-					obj.sections = list664;
+						global::ProtoBuf.SubItemToken token677 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Game.ConveyorBeltSectionMessage item677 = Read((global::Belsavel.Game.ConveyorBeltSectionMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token677, source);
+						list675.Add(item677);
+					} while (source.TryReadFieldHeader(fieldNumber676));
+					obj.sections = list675;
 					continue;
 				}
 				default:
@@ -948,15 +948,15 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.ConveyorBeltSectionMessage), ((object)obj).GetType());
 			}
-			int v667 = obj.x;
+			int v678 = obj.x;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v667, dest);
-			int v668 = obj.y;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v678, dest);
+			int v679 = obj.y;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v668, dest);
-			global::Belsavel.Game.ConveyorBeltDirection v669 = obj.direction;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v679, dest);
+			global::Belsavel.Game.ConveyorBeltDirection v680 = obj.direction;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32((int)v669, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32((int)v680, dest);
 		}
 
 		private static global::Belsavel.Game.ConveyorBeltSectionMessage Read(global::Belsavel.Game.ConveyorBeltSectionMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1006,13 +1006,13 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.ChangeEvents.DeclinedFBConnectChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v670 = obj.ChangeEventMessage;
-			if (v670 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v681 = obj.ChangeEventMessage;
+			if (v681 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token671 = global::ProtoBuf.ProtoWriter.StartSubItem(v670, dest);
-				Write(v670, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token671, dest);
+				global::ProtoBuf.SubItemToken token682 = global::ProtoBuf.ProtoWriter.StartSubItem(v681, dest);
+				Write(v681, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token682, dest);
 			}
 		}
 
@@ -1030,10 +1030,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token672 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item672 = Read(obj.ChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token672, source);
-					obj.ChangeEventMessage = item672;
+					global::ProtoBuf.SubItemToken token683 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item683 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token683, source);
+					obj.ChangeEventMessage = item683;
 					continue;
 				}
 				default:
@@ -1056,17 +1056,17 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.EditorLevelMessage), ((object)obj).GetType());
 			}
-			string v673 = obj.name;
-			if (v673 != null)
+			string v684 = obj.name;
+			if (v684 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v673, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v684, dest);
 			}
-			string v674 = obj.comments;
-			if (v674 != null)
+			string v685 = obj.comments;
+			if (v685 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v674, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v685, dest);
 			}
 		}
 
@@ -1112,27 +1112,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.FacebookDialogConstantsMessage), ((object)obj).GetType());
 			}
-			int v675 = obj.incentivizationThreshold;
+			int v686 = obj.incentivizationThreshold;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v675, dest);
-			int v676 = obj.connectDialogInterval;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v686, dest);
+			int v687 = obj.connectDialogInterval;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v676, dest);
-			int v677 = obj.appStartPopupInterval;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v687, dest);
+			int v688 = obj.appStartPopupInterval;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v677, dest);
-			int v678 = obj.appStartPopupTime;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v688, dest);
+			int v689 = obj.appStartPopupTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v678, dest);
-			int v679 = obj.appStartInboxInterval;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v689, dest);
+			int v690 = obj.appStartInboxInterval;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v679, dest);
-			int v680 = obj.appStartInboxMinMessages;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v690, dest);
+			int v691 = obj.appStartInboxMinMessages;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v680, dest);
-			int v681 = obj.maxInboxMessages;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v691, dest);
+			int v692 = obj.maxInboxMessages;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v681, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v692, dest);
 		}
 
 		private static global::Belsavel.Game.FacebookDialogConstantsMessage Read(global::Belsavel.Game.FacebookDialogConstantsMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1202,24 +1202,24 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TutorialActionMessage), ((object)obj).GetType());
 			}
-			int v682 = obj.actionType;
+			int v693 = obj.actionType;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v682, dest);
-			global::Belsavel.Game.TutorialActionSwapMessage v683 = obj.swap;
-			if (v683 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v693, dest);
+			global::Belsavel.Game.TutorialActionSwapMessage v694 = obj.swap;
+			if (v694 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token684 = global::ProtoBuf.ProtoWriter.StartSubItem(v683, dest);
-				Write(v683, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token684, dest);
+				global::ProtoBuf.SubItemToken token695 = global::ProtoBuf.ProtoWriter.StartSubItem(v694, dest);
+				Write(v694, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token695, dest);
 			}
-			global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage v685 = obj.useBoostOnSlot;
-			if (v685 != null)
+			global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage v696 = obj.useBoostOnSlot;
+			if (v696 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token686 = global::ProtoBuf.ProtoWriter.StartSubItem(v685, dest);
-				Write(v685, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token686, dest);
+				global::ProtoBuf.SubItemToken token697 = global::ProtoBuf.ProtoWriter.StartSubItem(v696, dest);
+				Write(v696, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token697, dest);
 			}
 		}
 
@@ -1242,18 +1242,18 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 2:
 				{
-					global::ProtoBuf.SubItemToken token687 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Game.TutorialActionSwapMessage item687 = Read(obj.swap, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token687, source);
-					obj.swap = item687;
+					global::ProtoBuf.SubItemToken token698 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Game.TutorialActionSwapMessage item698 = Read(obj.swap, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token698, source);
+					obj.swap = item698;
 					continue;
 				}
 				case 3:
 				{
-					global::ProtoBuf.SubItemToken token688 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage item688 = Read(obj.useBoostOnSlot, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token688, source);
-					obj.useBoostOnSlot = item688;
+					global::ProtoBuf.SubItemToken token699 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage item699 = Read(obj.useBoostOnSlot, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token699, source);
+					obj.useBoostOnSlot = item699;
 					continue;
 				}
 				default:
@@ -1276,18 +1276,18 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TutorialActionSwapMessage), ((object)obj).GetType());
 			}
-			int v689 = obj.slot1X;
+			int v700 = obj.slot1X;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v689, dest);
-			int v690 = obj.slot1Y;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v700, dest);
+			int v701 = obj.slot1Y;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v690, dest);
-			int v691 = obj.slot2X;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v701, dest);
+			int v702 = obj.slot2X;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v691, dest);
-			int v692 = obj.slot2Y;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v702, dest);
+			int v703 = obj.slot2Y;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v692, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v703, dest);
 		}
 
 		private static global::Belsavel.Game.TutorialActionSwapMessage Read(global::Belsavel.Game.TutorialActionSwapMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1342,12 +1342,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage), ((object)obj).GetType());
 			}
-			int v693 = obj.slotX;
+			int v704 = obj.slotX;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v693, dest);
-			int v694 = obj.slotY;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v704, dest);
+			int v705 = obj.slotY;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v694, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v705, dest);
 		}
 
 		private static global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage Read(global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1392,26 +1392,26 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TutorialComponentArrowMessage), ((object)obj).GetType());
 			}
-			global::System.Collections.Generic.List<global::Belsavel.Puzzle.TileSlotMessage> v695 = obj.keyPoints;
-			if (v695 != null)
+			global::System.Collections.Generic.List<global::Belsavel.Puzzle.TileSlotMessage> v706 = obj.keyPoints;
+			if (v706 != null)
 			{
-				foreach (global::Belsavel.Puzzle.TileSlotMessage e696 in v695)
+				foreach (global::Belsavel.Puzzle.TileSlotMessage e707 in v706)
 				{
-					if (e696 == null) continue;
+					if (e707 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token697 = global::ProtoBuf.ProtoWriter.StartSubItem(e696, dest);
-					Write(e696, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token697, dest);
+					global::ProtoBuf.SubItemToken token708 = global::ProtoBuf.ProtoWriter.StartSubItem(e707, dest);
+					Write(e707, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token708, dest);
 				}
 			}
-			global::Belsavel.Game.TutorialPointerAction v698 = obj.pointerAction;
+			global::Belsavel.Game.TutorialPointerAction v709 = obj.pointerAction;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32((int)v698, dest);
-			string v699 = obj.imageName;
-			if (v699 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32((int)v709, dest);
+			string v710 = obj.imageName;
+			if (v710 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v699, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v710, dest);
 			}
 		}
 
@@ -1429,16 +1429,16 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Puzzle.TileSlotMessage> list700 = obj.keyPoints ?? new global::System.Collections.Generic.List<global::Belsavel.Puzzle.TileSlotMessage>();
-					int fieldNumber701 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Puzzle.TileSlotMessage> list711 = obj.keyPoints ?? new global::System.Collections.Generic.List<global::Belsavel.Puzzle.TileSlotMessage>();
+					int fieldNumber712 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token702 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Puzzle.TileSlotMessage item702 = Read((global::Belsavel.Puzzle.TileSlotMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token702, source);
-						list700.Add(item702);
-					} while (source.TryReadFieldHeader(fieldNumber701));
-					obj.keyPoints = list700;
+						global::ProtoBuf.SubItemToken token713 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Puzzle.TileSlotMessage item713 = Read((global::Belsavel.Puzzle.TileSlotMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token713, source);
+						list711.Add(item713);
+					} while (source.TryReadFieldHeader(fieldNumber712));
+					obj.keyPoints = list711;
 					continue;
 				}
 				case 2:
@@ -1479,27 +1479,27 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::System.Collections.Generic.List<string> list703 = new global::System.Collections.Generic.List<string>();
-					int fieldNumber704 = source.FieldNumber;
+					global::System.Collections.Generic.List<string> list714 = new global::System.Collections.Generic.List<string>();
+					int fieldNumber715 = source.FieldNumber;
 					do
 					{
-						list703.Add(source.ReadString());
-					} while (source.TryReadFieldHeader(fieldNumber704));
-					obj.keys = list703.ToArray();
+						list714.Add(source.ReadString());
+					} while (source.TryReadFieldHeader(fieldNumber715));
+					obj.keys = list714.ToArray();
 					continue;
 				}
 				case 2:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Core.Initialization.PrefabPreloadInfoMessage> list705 = new global::System.Collections.Generic.List<global::Belsavel.Core.Initialization.PrefabPreloadInfoMessage>();
-					int fieldNumber706 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Core.Initialization.PrefabPreloadInfoMessage> list716 = new global::System.Collections.Generic.List<global::Belsavel.Core.Initialization.PrefabPreloadInfoMessage>();
+					int fieldNumber717 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token707 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Core.Initialization.PrefabPreloadInfoMessage item707 = Read((global::Belsavel.Core.Initialization.PrefabPreloadInfoMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token707, source);
-						list705.Add(item707);
-					} while (source.TryReadFieldHeader(fieldNumber706));
-					obj.values = list705.ToArray();
+						global::ProtoBuf.SubItemToken token718 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Core.Initialization.PrefabPreloadInfoMessage item718 = Read((global::Belsavel.Core.Initialization.PrefabPreloadInfoMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token718, source);
+						list716.Add(item718);
+					} while (source.TryReadFieldHeader(fieldNumber717));
+					obj.values = list716.ToArray();
 					continue;
 				}
 				default:
@@ -1531,10 +1531,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token708 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.API.RequestMessage item708 = Read(obj.RequestMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token708, source);
-					obj.RequestMessage = item708;
+					global::ProtoBuf.SubItemToken token719 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.API.RequestMessage item719 = Read(obj.RequestMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token719, source);
+					obj.RequestMessage = item719;
 					continue;
 				}
 				default:
@@ -1656,10 +1656,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token709 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item709 = Read(obj.ChangeEventMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token709, source);
-					obj.ChangeEventMessage = item709;
+					global::ProtoBuf.SubItemToken token720 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item720 = Read(obj.ChangeEventMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token720, source);
+					obj.ChangeEventMessage = item720;
 					continue;
 				}
 				case 2:
@@ -1674,10 +1674,10 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 4:
 				{
-					global::ProtoBuf.SubItemToken token710 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Gate.GatePassOptionsMessage item710 = Read(obj.optionsMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token710, source);
-					obj.optionsMessage = item710;
+					global::ProtoBuf.SubItemToken token721 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Gate.GatePassOptionsMessage item721 = Read(obj.optionsMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token721, source);
+					obj.optionsMessage = item721;
 					continue;
 				}
 				default:
@@ -1849,48 +1849,48 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 3:
 				{
-					global::System.Collections.Generic.List<int> list711 = new global::System.Collections.Generic.List<int>();
+					global::System.Collections.Generic.List<int> list722 = new global::System.Collections.Generic.List<int>();
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
-						global::ProtoBuf.SubItemToken token712 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::ProtoBuf.SubItemToken token723 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
-							list711.Add(source.ReadInt32());
+							list722.Add(source.ReadInt32());
 						}
-						global::ProtoBuf.ProtoReader.EndSubItem(token712, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token723, source);
 					}
 					else
 					{
-						int fieldNumber713 = source.FieldNumber;
+						int fieldNumber724 = source.FieldNumber;
 						do
 						{
-							list711.Add(source.ReadInt32());
-						} while (source.TryReadFieldHeader(fieldNumber713));
+							list722.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber724));
 					}
-					obj.parentIds = list711.ToArray();
+					obj.parentIds = list722.ToArray();
 					continue;
 				}
 				case 4:
 				{
-					global::System.Collections.Generic.List<int> list714 = new global::System.Collections.Generic.List<int>();
+					global::System.Collections.Generic.List<int> list725 = new global::System.Collections.Generic.List<int>();
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
-						global::ProtoBuf.SubItemToken token715 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::ProtoBuf.SubItemToken token726 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
-							list714.Add(source.ReadInt32());
+							list725.Add(source.ReadInt32());
 						}
-						global::ProtoBuf.ProtoReader.EndSubItem(token715, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token726, source);
 					}
 					else
 					{
-						int fieldNumber716 = source.FieldNumber;
+						int fieldNumber727 = source.FieldNumber;
 						do
 						{
-							list714.Add(source.ReadInt32());
-						} while (source.TryReadFieldHeader(fieldNumber716));
+							list725.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber727));
 					}
-					obj.orParentIds = list714.ToArray();
+					obj.orParentIds = list725.ToArray();
 					continue;
 				}
 				case 5:
@@ -2030,16 +2030,16 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 32:
 				{
-					global::System.Collections.Generic.List<global::Belsavel.Core.GameContext.QuestTaskMessage> list717 = new global::System.Collections.Generic.List<global::Belsavel.Core.GameContext.QuestTaskMessage>();
-					int fieldNumber718 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::Belsavel.Core.GameContext.QuestTaskMessage> list728 = new global::System.Collections.Generic.List<global::Belsavel.Core.GameContext.QuestTaskMessage>();
+					int fieldNumber729 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token719 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::Belsavel.Core.GameContext.QuestTaskMessage item719 = Read((global::Belsavel.Core.GameContext.QuestTaskMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token719, source);
-						list717.Add(item719);
-					} while (source.TryReadFieldHeader(fieldNumber718));
-					obj.tasks = list717.ToArray();
+						global::ProtoBuf.SubItemToken token730 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Core.GameContext.QuestTaskMessage item730 = Read((global::Belsavel.Core.GameContext.QuestTaskMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token730, source);
+						list728.Add(item730);
+					} while (source.TryReadFieldHeader(fieldNumber729));
+					obj.tasks = list728.ToArray();
 					continue;
 				}
 				case 33:
@@ -2049,71 +2049,71 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 34:
 				{
-					global::ProtoBuf.SubItemToken token720 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::DetailsViewMessage item720 = Read(obj.detailsView, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token720, source);
-					obj.detailsView = item720;
+					global::ProtoBuf.SubItemToken token731 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::DetailsViewMessage item731 = Read(obj.detailsView, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token731, source);
+					obj.detailsView = item731;
 					continue;
 				}
 				case 35:
 				{
-					global::ProtoBuf.SubItemToken token721 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::RewardViewMessage item721 = Read(obj.rewardView, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token721, source);
-					obj.rewardView = item721;
+					global::ProtoBuf.SubItemToken token732 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::RewardViewMessage item732 = Read(obj.rewardView, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token732, source);
+					obj.rewardView = item732;
 					continue;
 				}
 				case 36:
 				{
-					global::ProtoBuf.SubItemToken token722 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::IntroViewMessage item722 = Read(obj.introView, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token722, source);
-					obj.introView = item722;
+					global::ProtoBuf.SubItemToken token733 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::IntroViewMessage item733 = Read(obj.introView, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token733, source);
+					obj.introView = item733;
 					continue;
 				}
 				case 37:
 				{
-					global::ProtoBuf.SubItemToken token723 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::ExpirationViewMessage item723 = Read(obj.expirationView, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token723, source);
-					obj.expirationView = item723;
+					global::ProtoBuf.SubItemToken token734 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ExpirationViewMessage item734 = Read(obj.expirationView, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token734, source);
+					obj.expirationView = item734;
 					continue;
 				}
 				case 38:
 				{
-					global::System.Collections.Generic.List<global::IllustrationViewMessage> list724 = new global::System.Collections.Generic.List<global::IllustrationViewMessage>();
-					int fieldNumber725 = source.FieldNumber;
+					global::System.Collections.Generic.List<global::IllustrationViewMessage> list735 = new global::System.Collections.Generic.List<global::IllustrationViewMessage>();
+					int fieldNumber736 = source.FieldNumber;
 					do
 					{
-						global::ProtoBuf.SubItemToken token726 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-						global::IllustrationViewMessage item726 = Read((global::IllustrationViewMessage)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token726, source);
-						list724.Add(item726);
-					} while (source.TryReadFieldHeader(fieldNumber725));
-					obj.illustrationViews = list724.ToArray();
+						global::ProtoBuf.SubItemToken token737 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::IllustrationViewMessage item737 = Read((global::IllustrationViewMessage)null, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token737, source);
+						list735.Add(item737);
+					} while (source.TryReadFieldHeader(fieldNumber736));
+					obj.illustrationViews = list735.ToArray();
 					continue;
 				}
 				case 39:
 				{
-					global::System.Collections.Generic.List<int> list727 = new global::System.Collections.Generic.List<int>();
+					global::System.Collections.Generic.List<int> list738 = new global::System.Collections.Generic.List<int>();
 					if (source.WireType == global::ProtoBuf.WireType.String)
 					{
-						global::ProtoBuf.SubItemToken token728 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::ProtoBuf.SubItemToken token739 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 						{
-							list727.Add(source.ReadInt32());
+							list738.Add(source.ReadInt32());
 						}
-						global::ProtoBuf.ProtoReader.EndSubItem(token728, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token739, source);
 					}
 					else
 					{
-						int fieldNumber729 = source.FieldNumber;
+						int fieldNumber740 = source.FieldNumber;
 						do
 						{
-							list727.Add(source.ReadInt32());
-						} while (source.TryReadFieldHeader(fieldNumber729));
+							list738.Add(source.ReadInt32());
+						} while (source.TryReadFieldHeader(fieldNumber740));
 					}
-					obj.childIds = list727.ToArray();
+					obj.childIds = list738.ToArray();
 					continue;
 				}
 				case 40:
@@ -2133,10 +2133,10 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 43:
 				{
-					global::ProtoBuf.SubItemToken token730 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Currency.GameCurrencyAmountGroupMessage item730 = Read(obj.rewardCurrencyGroup, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token730, source);
-					obj.rewardCurrencyGroup = item730;
+					global::ProtoBuf.SubItemToken token741 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Currency.GameCurrencyAmountGroupMessage item741 = Read(obj.rewardCurrencyGroup, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token741, source);
+					obj.rewardCurrencyGroup = item741;
 					continue;
 				}
 				default:

@@ -22,10 +22,10 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token731 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.API.RequestMessage item731 = Read(obj.RequestMessage, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token731, source);
-					obj.RequestMessage = item731;
+					global::ProtoBuf.SubItemToken token742 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.API.RequestMessage item742 = Read(obj.RequestMessage, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token742, source);
+					obj.RequestMessage = item742;
 					continue;
 				}
 				case 2:
@@ -146,18 +146,18 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 14:
 				{
-					global::ProtoBuf.SubItemToken token732 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.GameContext.UserProgressMessage item732 = Read(obj.progress, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token732, source);
-					obj.progress = item732;
+					global::ProtoBuf.SubItemToken token743 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.GameContext.UserProgressMessage item743 = Read(obj.progress, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token743, source);
+					obj.progress = item743;
 					continue;
 				}
 				case 15:
 				{
-					global::ProtoBuf.SubItemToken token733 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.GameContext.UserSettingsMessage item733 = Read(obj.settings, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token733, source);
-					obj.settings = item733;
+					global::ProtoBuf.SubItemToken token744 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.GameContext.UserSettingsMessage item744 = Read(obj.settings, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token744, source);
+					obj.settings = item744;
 					continue;
 				}
 				case 16:
@@ -177,13 +177,13 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 19:
 				{
-					global::System.Collections.Generic.List<string> list734 = obj.unlockedItemIds ?? new global::System.Collections.Generic.List<string>();
-					int fieldNumber735 = source.FieldNumber;
+					global::System.Collections.Generic.List<string> list745 = obj.unlockedItemIds ?? new global::System.Collections.Generic.List<string>();
+					int fieldNumber746 = source.FieldNumber;
 					do
 					{
-						list734.Add(source.ReadString());
-					} while (source.TryReadFieldHeader(fieldNumber735));
-					obj.unlockedItemIds = list734;
+						list745.Add(source.ReadString());
+					} while (source.TryReadFieldHeader(fieldNumber746));
+					obj.unlockedItemIds = list745;
 					continue;
 				}
 				case 20:
@@ -274,18 +274,18 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token736 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.GameContext.UserInfoMessage item736 = Read(obj.userInfo, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token736, source);
-					obj.userInfo = item736;
+					global::ProtoBuf.SubItemToken token747 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.GameContext.UserInfoMessage item747 = Read(obj.userInfo, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token747, source);
+					obj.userInfo = item747;
 					continue;
 				}
 				case 2:
 				{
-					global::ProtoBuf.SubItemToken token737 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.GameContext.PuzzleUserInfoMessage item737 = Read(obj.puzzleUserInfo, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token737, source);
-					obj.puzzleUserInfo = item737;
+					global::ProtoBuf.SubItemToken token748 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.GameContext.PuzzleUserInfoMessage item748 = Read(obj.puzzleUserInfo, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token748, source);
+					obj.puzzleUserInfo = item748;
 					continue;
 				}
 				case 3:
@@ -295,10 +295,10 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 4:
 				{
-					global::ProtoBuf.SubItemToken token738 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Game.ThirdPartyUserDataMessage item738 = Read(obj.thirdPartyUserData, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token738, source);
-					obj.thirdPartyUserData = item738;
+					global::ProtoBuf.SubItemToken token749 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Game.ThirdPartyUserDataMessage item749 = Read(obj.thirdPartyUserData, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token749, source);
+					obj.thirdPartyUserData = item749;
 					continue;
 				}
 				default:
@@ -329,42 +329,42 @@ namespace Belsavel.Core.Protobuf
 				{
 				case 1:
 				{
-					global::ProtoBuf.SubItemToken token739 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item739 = Read(obj.normalTiles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token739, source);
-					obj.normalTiles = item739;
+					global::ProtoBuf.SubItemToken token750 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item750 = Read(obj.normalTiles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token750, source);
+					obj.normalTiles = item750;
 					continue;
 				}
 				case 2:
 				{
-					global::ProtoBuf.SubItemToken token740 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item740 = Read(obj.rowBlasterTiles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token740, source);
-					obj.rowBlasterTiles = item740;
+					global::ProtoBuf.SubItemToken token751 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item751 = Read(obj.rowBlasterTiles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token751, source);
+					obj.rowBlasterTiles = item751;
 					continue;
 				}
 				case 3:
 				{
-					global::ProtoBuf.SubItemToken token741 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item741 = Read(obj.columnBlasterTiles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token741, source);
-					obj.columnBlasterTiles = item741;
+					global::ProtoBuf.SubItemToken token752 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item752 = Read(obj.columnBlasterTiles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token752, source);
+					obj.columnBlasterTiles = item752;
 					continue;
 				}
 				case 4:
 				{
-					global::ProtoBuf.SubItemToken token742 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item742 = Read(obj.crossBlasterTiles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token742, source);
-					obj.crossBlasterTiles = item742;
+					global::ProtoBuf.SubItemToken token753 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item753 = Read(obj.crossBlasterTiles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token753, source);
+					obj.crossBlasterTiles = item753;
 					continue;
 				}
 				case 5:
 				{
-					global::ProtoBuf.SubItemToken token743 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item743 = Read(obj.bombTiles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token743, source);
-					obj.bombTiles = item743;
+					global::ProtoBuf.SubItemToken token754 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item754 = Read(obj.bombTiles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token754, source);
+					obj.bombTiles = item754;
 					continue;
 				}
 				case 6:
@@ -374,66 +374,66 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 7:
 				{
-					global::ProtoBuf.SubItemToken token744 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item744 = Read(obj.propertyTiles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token744, source);
-					obj.propertyTiles = item744;
+					global::ProtoBuf.SubItemToken token755 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item755 = Read(obj.propertyTiles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token755, source);
+					obj.propertyTiles = item755;
 					continue;
 				}
 				case 8:
 				{
-					global::ProtoBuf.SubItemToken token745 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item745 = Read(obj.blasterExplodeArmParticles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token745, source);
-					obj.blasterExplodeArmParticles = item745;
+					global::ProtoBuf.SubItemToken token756 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item756 = Read(obj.blasterExplodeArmParticles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token756, source);
+					obj.blasterExplodeArmParticles = item756;
 					continue;
 				}
 				case 9:
 				{
-					global::ProtoBuf.SubItemToken token746 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item746 = Read(obj.blasterExplodeCenterParticles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token746, source);
-					obj.blasterExplodeCenterParticles = item746;
+					global::ProtoBuf.SubItemToken token757 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item757 = Read(obj.blasterExplodeCenterParticles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token757, source);
+					obj.blasterExplodeCenterParticles = item757;
 					continue;
 				}
 				case 10:
 				{
-					global::ProtoBuf.SubItemToken token747 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item747 = Read(obj.bombExplodeParticles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token747, source);
-					obj.bombExplodeParticles = item747;
+					global::ProtoBuf.SubItemToken token758 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item758 = Read(obj.bombExplodeParticles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token758, source);
+					obj.bombExplodeParticles = item758;
 					continue;
 				}
 				case 11:
 				{
-					global::ProtoBuf.SubItemToken token748 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item748 = Read(obj.blasterSquishCenterParticles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token748, source);
-					obj.blasterSquishCenterParticles = item748;
+					global::ProtoBuf.SubItemToken token759 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item759 = Read(obj.blasterSquishCenterParticles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token759, source);
+					obj.blasterSquishCenterParticles = item759;
 					continue;
 				}
 				case 12:
 				{
-					global::ProtoBuf.SubItemToken token749 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item749 = Read(obj.vortexColoredTiles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token749, source);
-					obj.vortexColoredTiles = item749;
+					global::ProtoBuf.SubItemToken token760 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item760 = Read(obj.vortexColoredTiles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token760, source);
+					obj.vortexColoredTiles = item760;
 					continue;
 				}
 				case 13:
 				{
-					global::ProtoBuf.SubItemToken token750 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item750 = Read(obj.vortexTileSlotPropertyTiles, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token750, source);
-					obj.vortexTileSlotPropertyTiles = item750;
+					global::ProtoBuf.SubItemToken token761 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item761 = Read(obj.vortexTileSlotPropertyTiles, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token761, source);
+					obj.vortexTileSlotPropertyTiles = item761;
 					continue;
 				}
 				case 14:
 				{
-					global::ProtoBuf.SubItemToken token751 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item751 = Read(obj.blasterTileMaterial, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token751, source);
-					obj.blasterTileMaterial = item751;
+					global::ProtoBuf.SubItemToken token762 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item762 = Read(obj.blasterTileMaterial, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token762, source);
+					obj.blasterTileMaterial = item762;
 					continue;
 				}
 				case 15:
@@ -443,10 +443,10 @@ namespace Belsavel.Core.Protobuf
 				}
 				case 16:
 				{
-					global::ProtoBuf.SubItemToken token752 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item752 = Read(obj.bombTileMaterial, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token752, source);
-					obj.bombTileMaterial = item752;
+					global::ProtoBuf.SubItemToken token763 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::Belsavel.Core.Protobuf.IntToStringDictionaryMessage item763 = Read(obj.bombTileMaterial, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token763, source);
+					obj.bombTileMaterial = item763;
 					continue;
 				}
 				case 17:
@@ -474,55 +474,55 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Test.PerformanceTestResultsMessage), ((object)obj).GetType());
 			}
-			string v753 = obj.testCaseId;
-			if (v753 != null)
+			string v764 = obj.testCaseId;
+			if (v764 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v753, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v764, dest);
 			}
-			global::Belsavel.PerformanceTracking.ChangeEvents.LoadTimeEventMessage v754 = obj.loadTimeMessage;
-			if (v754 != null)
+			global::Belsavel.PerformanceTracking.ChangeEvents.LoadTimeEventMessage v765 = obj.loadTimeMessage;
+			if (v765 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token755 = global::ProtoBuf.ProtoWriter.StartSubItem(v754, dest);
-				Write(v754, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token755, dest);
+				global::ProtoBuf.SubItemToken token766 = global::ProtoBuf.ProtoWriter.StartSubItem(v765, dest);
+				Write(v765, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token766, dest);
 			}
-			global::Belsavel.Test.ObjectLoggerResultsMessage v756 = obj.objectLoggerResultsMessage;
-			if (v756 != null)
+			global::Belsavel.Test.ObjectLoggerResultsMessage v767 = obj.objectLoggerResultsMessage;
+			if (v767 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token757 = global::ProtoBuf.ProtoWriter.StartSubItem(v756, dest);
-				Write(v756, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token757, dest);
+				global::ProtoBuf.SubItemToken token768 = global::ProtoBuf.ProtoWriter.StartSubItem(v767, dest);
+				Write(v767, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token768, dest);
 			}
-			global::Belsavel.PerformanceTracking.ChangeEvents.FPSSampleMessage v758 = obj.fpsMessage;
-			if (v758 != null)
+			global::Belsavel.PerformanceTracking.ChangeEvents.FPSSampleMessage v769 = obj.fpsMessage;
+			if (v769 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token759 = global::ProtoBuf.ProtoWriter.StartSubItem(v758, dest);
-				Write(v758, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token759, dest);
+				global::ProtoBuf.SubItemToken token770 = global::ProtoBuf.ProtoWriter.StartSubItem(v769, dest);
+				Write(v769, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token770, dest);
 			}
-			global::Belsavel.PerformanceTracking.ChangeEvents.StallSampleMessage v760 = obj.stallsMessage;
-			if (v760 != null)
+			global::Belsavel.PerformanceTracking.ChangeEvents.StallSampleMessage v771 = obj.stallsMessage;
+			if (v771 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token761 = global::ProtoBuf.ProtoWriter.StartSubItem(v760, dest);
-				Write(v760, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token761, dest);
+				global::ProtoBuf.SubItemToken token772 = global::ProtoBuf.ProtoWriter.StartSubItem(v771, dest);
+				Write(v771, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token772, dest);
 			}
-			global::Belsavel.PerformanceTracking.ChangeEvents.DialogShowTimeMessage v762 = obj.dialogShowTimeMessage;
-			if (v762 != null)
+			global::Belsavel.PerformanceTracking.ChangeEvents.DialogShowTimeMessage v773 = obj.dialogShowTimeMessage;
+			if (v773 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token763 = global::ProtoBuf.ProtoWriter.StartSubItem(v762, dest);
-				Write(v762, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token763, dest);
+				global::ProtoBuf.SubItemToken token774 = global::ProtoBuf.ProtoWriter.StartSubItem(v773, dest);
+				Write(v773, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token774, dest);
 			}
-			double v764 = obj.memoryUseDelta;
+			double v775 = obj.memoryUseDelta;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Fixed64, dest);
-			global::ProtoBuf.ProtoWriter.WriteDouble(v764, dest);
+			global::ProtoBuf.ProtoWriter.WriteDouble(v775, dest);
 		}
 
 		// Key 343: Belsavel.Ads.PromotionAdMenuMessage.
@@ -532,32 +532,32 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Ads.PromotionAdMenuMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Ads.PromotionAdMenuItemMessage[] v765 = obj.ads;
-			if (v765 != null)
+			global::Belsavel.Ads.PromotionAdMenuItemMessage[] v776 = obj.ads;
+			if (v776 != null)
 			{
-				foreach (global::Belsavel.Ads.PromotionAdMenuItemMessage e766 in v765)
+				foreach (global::Belsavel.Ads.PromotionAdMenuItemMessage e777 in v776)
 				{
-					if (e766 == null) continue;
+					if (e777 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token767 = global::ProtoBuf.ProtoWriter.StartSubItem(e766, dest);
-					Write(e766, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token767, dest);
+					global::ProtoBuf.SubItemToken token778 = global::ProtoBuf.ProtoWriter.StartSubItem(e777, dest);
+					Write(e777, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token778, dest);
 				}
 			}
-			int v768 = obj.animationRepeatDelay;
+			int v779 = obj.animationRepeatDelay;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v768, dest);
-			float v769 = obj.nextFrameInterval;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v779, dest);
+			float v780 = obj.nextFrameInterval;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, dest);
-			global::ProtoBuf.ProtoWriter.WriteSingle(v769, dest);
-			string[] v770 = obj.animationFrames;
-			if (v770 != null)
+			global::ProtoBuf.ProtoWriter.WriteSingle(v780, dest);
+			string[] v781 = obj.animationFrames;
+			if (v781 != null)
 			{
-				foreach (string e771 in v770)
+				foreach (string e782 in v781)
 				{
-					if (e771 == null) continue;
+					if (e782 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.ProtoWriter.WriteString(e771, dest);
+					global::ProtoBuf.ProtoWriter.WriteString(e782, dest);
 				}
 			}
 		}
@@ -569,57 +569,57 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.RewardedVideoAds.RewardedVideoAdsConfigMessage), ((object)obj).GetType());
 			}
-			string v772 = obj.appId;
-			if (v772 != null)
+			string v783 = obj.appId;
+			if (v783 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v772, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v783, dest);
 			}
-			string v773 = obj.clientSecurityToken;
-			if (v773 != null)
+			string v784 = obj.clientSecurityToken;
+			if (v784 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v773, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v784, dest);
 			}
-			string v774 = obj.userId;
-			if (v774 != null)
+			string v785 = obj.userId;
+			if (v785 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v774, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v785, dest);
 			}
-			int v775 = obj.bucketId;
+			int v786 = obj.bucketId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v775, dest);
-			int v776 = obj.conditionGroupId;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v786, dest);
+			int v787 = obj.conditionGroupId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v776, dest);
-			global::System.Collections.Generic.List<global::Belsavel.RewardedVideoAds.RewardedVideoAdsLimiterMessage> v777 = obj.limiter;
-			if (v777 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v787, dest);
+			global::System.Collections.Generic.List<global::Belsavel.RewardedVideoAds.RewardedVideoAdsLimiterMessage> v788 = obj.limiter;
+			if (v788 != null)
 			{
-				foreach (global::Belsavel.RewardedVideoAds.RewardedVideoAdsLimiterMessage e778 in v777)
+				foreach (global::Belsavel.RewardedVideoAds.RewardedVideoAdsLimiterMessage e789 in v788)
 				{
-					if (e778 == null) continue;
+					if (e789 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token779 = global::ProtoBuf.ProtoWriter.StartSubItem(e778, dest);
-					Write(e778, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token779, dest);
+					global::ProtoBuf.SubItemToken token790 = global::ProtoBuf.ProtoWriter.StartSubItem(e789, dest);
+					Write(e789, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token790, dest);
 				}
 			}
-			global::Belsavel.RewardedVideoAds.RewardedVideoAdsRewardSequenceIdToSequenceDictionaryMessage v780 = obj.sequences;
-			if (v780 != null)
+			global::Belsavel.RewardedVideoAds.RewardedVideoAdsRewardSequenceIdToSequenceDictionaryMessage v791 = obj.sequences;
+			if (v791 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token781 = global::ProtoBuf.ProtoWriter.StartSubItem(v780, dest);
-				Write(v780, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token781, dest);
+				global::ProtoBuf.SubItemToken token792 = global::ProtoBuf.ProtoWriter.StartSubItem(v791, dest);
+				Write(v791, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token792, dest);
 			}
-			global::Belsavel.RewardedVideoAds.RewardedVideoAdsRewardPlacementToSequenceDictionaryMessage v782 = obj.placements;
-			if (v782 != null)
+			global::Belsavel.RewardedVideoAds.RewardedVideoAdsRewardPlacementToSequenceDictionaryMessage v793 = obj.placements;
+			if (v793 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token783 = global::ProtoBuf.ProtoWriter.StartSubItem(v782, dest);
-				Write(v782, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token783, dest);
+				global::ProtoBuf.SubItemToken token794 = global::ProtoBuf.ProtoWriter.StartSubItem(v793, dest);
+				Write(v793, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token794, dest);
 			}
 		}
 
@@ -630,27 +630,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialUserProfileRequestMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.API.RequestMessage v784 = obj.RequestMessage;
-			if (v784 != null)
+			global::Belsavel.Core.API.RequestMessage v795 = obj.RequestMessage;
+			if (v795 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token785 = global::ProtoBuf.ProtoWriter.StartSubItem(v784, dest);
-				Write(v784, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token785, dest);
+				global::ProtoBuf.SubItemToken token796 = global::ProtoBuf.ProtoWriter.StartSubItem(v795, dest);
+				Write(v795, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token796, dest);
 			}
-			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v786 = obj.socialIds;
-			if (v786 != null)
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v797 = obj.socialIds;
+			if (v797 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token787 = global::ProtoBuf.ProtoWriter.StartSubItem(v786, dest);
-				Write(v786, dest);
-				global::ProtoBuf.ProtoWriter.EndSubItem(token787, dest);
+				global::ProtoBuf.SubItemToken token798 = global::ProtoBuf.ProtoWriter.StartSubItem(v797, dest);
+				Write(v797, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token798, dest);
 			}
-			string v788 = obj.apiVersion;
-			if (v788 != null)
+			string v799 = obj.apiVersion;
+			if (v799 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v788, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v799, dest);
 			}
 		}
 
@@ -661,12 +661,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.RewardedVideoAds.UserRewardedVideoAdsRewardPlacementDataMessage), ((object)obj).GetType());
 			}
-			int v789 = obj.placementId;
+			int v800 = obj.placementId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v789, dest);
-			int v790 = obj.balance;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v800, dest);
+			int v801 = obj.balance;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v790, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v801, dest);
 		}
 
 		// Key 566: Belsavel.Game.TutorialComponentDialogMessage.
@@ -676,59 +676,59 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TutorialComponentDialogMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Game.TutorialContentType v791 = obj.contentType;
+			global::Belsavel.Game.TutorialContentType v802 = obj.contentType;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32((int)v791, dest);
-			int v792 = obj.portraitX;
+			global::ProtoBuf.ProtoWriter.WriteInt32((int)v802, dest);
+			int v803 = obj.portraitX;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v792, dest);
-			int v793 = obj.portraitY;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v803, dest);
+			int v804 = obj.portraitY;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v793, dest);
-			int v794 = obj.retinaPortraitX;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v804, dest);
+			int v805 = obj.retinaPortraitX;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v794, dest);
-			int v795 = obj.retinaPortraitY;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v805, dest);
+			int v806 = obj.retinaPortraitY;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v795, dest);
-			int v796 = obj.tabletLandscapeX;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v806, dest);
+			int v807 = obj.tabletLandscapeX;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v796, dest);
-			int v797 = obj.tabletLandscapeY;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v807, dest);
+			int v808 = obj.tabletLandscapeY;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v797, dest);
-			int v798 = obj.tabletPortraitX;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v808, dest);
+			int v809 = obj.tabletPortraitX;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v798, dest);
-			int v799 = obj.tabletPortraitY;
+			global::ProtoBuf.ProtoWriter.WriteInt32(v809, dest);
+			int v810 = obj.tabletPortraitY;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v799, dest);
-			string v800 = obj.text;
-			if (v800 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(v810, dest);
+			string v811 = obj.text;
+			if (v811 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v800, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v811, dest);
 			}
-			string v801 = obj.headerText;
-			if (v801 != null)
+			string v812 = obj.headerText;
+			if (v812 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v801, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v812, dest);
 			}
-			string v802 = obj.dialogVideo;
-			if (v802 != null)
+			string v813 = obj.dialogVideo;
+			if (v813 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v802, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(v813, dest);
 			}
-			global::System.Collections.Generic.List<string> v803 = obj.dialogSequenceImages;
-			if (v803 != null)
+			global::System.Collections.Generic.List<string> v814 = obj.dialogSequenceImages;
+			if (v814 != null)
 			{
-				foreach (string e804 in v803)
+				foreach (string e815 in v814)
 				{
-					if (e804 == null) continue;
+					if (e815 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.ProtoWriter.WriteString(e804, dest);
+					global::ProtoBuf.ProtoWriter.WriteString(e815, dest);
 				}
 			}
 		}

@@ -114,7 +114,7 @@ namespace Belsavel.Game {
                     if (hasPriorityRecipes) {
                         score += completesPriorityRecipeWeight;
                     // One recipe levels don't record highest water level, and therefore should not have this in their weighting
-                    } else if (levelType != LevelType.LevelTypeRecipeOne) {
+                    } else { // this game has no one-recipe level type (LevelTypeRecipeOne), so every level counts
                         score += completesOneRecipeWeight;
                     }
                 } else {

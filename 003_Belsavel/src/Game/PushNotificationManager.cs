@@ -27,12 +27,19 @@ namespace Belsavel.Game
 
 		public void SetDeviceToken()
 		{
-			if (_deviceNotifications == null)
+			try
 			{
-				_deviceNotifications = new DeviceNotificationsAndroid();
+				if (_deviceNotifications == null)
+				{
+					_deviceNotifications = new DeviceNotificationsAndroid();
+				}
+				_deviceNotifications.RegisterForRemoteNotification();
+				_deviceNotifications.GetNotificationTokenAsync(gameObject.name, "OnNotificationToken");
 			}
-			_deviceNotifications.RegisterForRemoteNotification();
-			_deviceNotifications.GetNotificationTokenAsync(gameObject.name, "OnNotificationToken");
+			catch (System.NotSupportedException e)
+			{
+				Debug.LogWarning("PushNotificationManager: this device gives no notification token: " + e.Message);
+			}
 		}
 
 		// Called by the device (SendMessage) with the token.

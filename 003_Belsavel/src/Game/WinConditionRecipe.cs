@@ -99,6 +99,20 @@ namespace Belsavel.Game {
       return _recipeManager.gopherRecipe;
     }
 
+    // The gopher's recipe, while it shows, comes before the others.
+    public bool PriorityRecipeIsShowing() {
+      var recipe = GopherRecipeInHud();
+      return recipe != null && !recipe.IsComplete();
+    }
+
+    public Recipe PriorityRecipe() {
+      return GopherRecipeInHud();
+    }
+
+    public bool DoesRecipeIngredientFulfillRecipe(IRecipeIngredient recipeIngredient, TileSlot slot, Recipe recipe) {
+      return recipeIngredient != null && recipe != null && !recipe.IsComplete() && recipeIngredient.FulfillsRecipe(recipe.recipeType);
+    }
+
     public bool IsRecipeType(IRecipeIngredient recipeIngredient) {
       return _recipeManager.IsRecipeType(recipeIngredient);
     }

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-using Debug = S8.Debug;
+using Debug = Belsavel.Core.S8Debug;
 
 using Belsavel.Core;
 using Belsavel.Core.GameContext;

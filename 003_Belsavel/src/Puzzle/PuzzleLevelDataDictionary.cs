@@ -23,13 +23,6 @@ namespace Belsavel.Puzzle
 				}
 				return levelData as ILevelDataMessage;
 			}
-			set
-			{
-				if (Levels != null)
-				{
-					Levels[levelId] = value;
-				}
-			}
 		}
 
 		private Dictionary<int, object> Levels

@@ -7,7 +7,7 @@ namespace Belsavel.Rewards
     /*
      * Common Reward Types
      */	
-	public class CurrencyReward : IReward
+	public class CurrencyReward : ICombinableReward
 	{
 		/// <summary>
 		/// The amount and the currency definition are resolved once at construction. The currency

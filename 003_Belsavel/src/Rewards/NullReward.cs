@@ -3,7 +3,7 @@ using Belsavel.Core;
 
 namespace Belsavel.Rewards
 {
-    public class NullReward : IReward
+    public class NullReward : ICombinableReward
     {
         static NullReward _instance;
 

@@ -34,6 +34,29 @@ namespace Belsavel.Social
 			return News.Instance.ReceivedGifts().Where(gift => !gift.hasAcceptedGift).ToList();
 		}
 
+		/// <summary>
+		/// Takes a gift from the inbox: the server is told (the gift is collected and one sent back)
+		/// and the gift leaves the inbox.
+		/// </summary>
+		public void AcceptGift(GiftMessage gift)
+		{
+			ChangeEventController.Instance.AddChangeEvent(ChangeEventFactory.MakeCollectAndResendGiftChangeEventMessage(new List<GiftMessage> { gift }));
+			gift.hasAcceptedGift = true;
+			News.Instance.RemoveGiftById(gift.giftId);
+			EventManager.Broadcast(new GiftReceiveEvent(1));
+			SocialChanged();
+		}
+
+		/// <summary>
+		/// Answers a friend's request: the server is told and sends the friend what was asked for.
+		/// </summary>
+		public void AcceptRequest(ReceivedRequestMessage request)
+		{
+			ChangeEventController.Instance.AddChangeEvent(ChangeEventFactory.MakeAcceptRequestChangeEventMessage(new List<ReceivedRequestMessage> { request }));
+			request.hasAcceptedRequest = true;
+			SocialChanged();
+		}
+
 		public void SendGift(List<string> fbuids, int itemId, string message, string dialogTitle,
 			Action<List<string>> success, Action<string> failure, Action<string> loginFailure)
 		{

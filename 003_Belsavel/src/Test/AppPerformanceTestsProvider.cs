@@ -247,7 +247,7 @@ namespace Belsavel.Test {
                 // Subscribed before the transition, as for entering the game. The loop below waits
                 // for HandleOnApplicationDidEnterMap to clear _inGame.
                 ApplicationController.OnApplicationDidEnterMap += HandleOnApplicationDidEnterMap;
-                Singleton<ApplicationController>.Instance.TransitionToMap(levelToPlay);
+                Singleton<ApplicationController>.Instance.TransitionToMap(levelToPlay, levelToPlay, false, false, false);
 
                 // _inGame is shared with the enter-game wait, so it must be false again before the
                 // next iteration's enter-game loop.
@@ -290,7 +290,7 @@ namespace Belsavel.Test {
 
             ResultsCollector.EndGraphicsAndMemoryTestWithStatesAndCaption(perfTracker, string.Format("Animation test Results, level {0}:", levelToPlayForAnimations), string.Format("animation_test_{0}", levelToPlayForAnimations));
             ApplicationController.OnApplicationDidEnterMap += HandleOnApplicationDidEnterMap;
-            Singleton<ApplicationController>.Instance.TransitionToMap(levelToPlayForAnimations);
+            Singleton<ApplicationController>.Instance.TransitionToMap(levelToPlayForAnimations, levelToPlayForAnimations, false, false, false);
 
             while (_inGame == true) {
                 yield return TestProviderLocator.GetWaitForSeconds(0.5f);

@@ -91,7 +91,7 @@ namespace Belsavel.Tracking
 				AdjustLogLevel logLevel = AdjustLogLevel.Info;
 				// Every build environment other than Production reports to Sandbox with verbose
 				// logging.
-				if (AppConfig.Instance.Environment != BuildEnvironment.Production)
+				if (AppConfig.Instance.Environment != AppConfig.BuildEnvironment.PROD)
 				{
 					environment = AdjustEnvironment.Sandbox;
 					logLevel = AdjustLogLevel.Verbose;

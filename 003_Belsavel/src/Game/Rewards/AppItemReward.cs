@@ -12,7 +12,7 @@ namespace Belsavel.Game.Rewards
     /// Reward of a configured item; the quantity multiplies the item's own Quantity.
     /// </summary>
     public class AppItemReward :
-        Belsavel.Rewards.IReward
+        Belsavel.Rewards.ICombinableReward
     {
         private int _itemId;
         private int _itemQuantity;
@@ -52,19 +52,19 @@ namespace Belsavel.Game.Rewards
             
             switch (appItem.BonusType)
             {
-                case BonusType.SPEED_BOOST_1:
-                case BonusType.SPEED_BOOST_2:
-                case BonusType.SPEED_BOOST_3:
-                case BonusType.SCORE_BOOST_1:
-                case BonusType.SCORE_BOOST_2:
-                case BonusType.SCORE_BOOST_3:
+                case BonusType.BonusTypePreGameBomb:
+                case BonusType.BonusTypePreGameCrossBlast:
+                case BonusType.BonusTypePreGameRainbow:
+                case BonusType.BonusTypeTileRemover:
+                case BonusType.BonusTypeCrossBlaster:
+                case BonusType.BonusTypeTypeDestroyer:
                     PuzzleUserInfo.Instance.AddItem((int)appItem.BonusType, amount);
                     break;
-                case BonusType.GEM_AMOUNT:
+                case BonusType.BonusTypeGems:
                     LegacyCurrencyManagerFactory.GetCurrencyManager().
                         AddCurrency(amount, CurrencyType.GEM);
                     break;
-                case BonusType.FREE_ENERGY:
+                case BonusType.BonusTypeInfiniteEnergy:
                     // Duration is units times BonusAmount, e.g. 6 units with BonusAmount 600 give
                     // 3600.
                     EnergyManager.Instance.StartInfiniteEnergy(amount * appItem.Item.BonusAmount, false);
@@ -80,7 +80,7 @@ namespace Belsavel.Game.Rewards
         /// <summary>
         /// Merges only with another AppItemReward of the same item id; otherwise returns null.
         /// </summary>
-        public Belsavel.Rewards.IReward Add(Belsavel.Rewards.IReward otherReward)
+        public Belsavel.Rewards.ICombinableReward Add(Belsavel.Rewards.IReward otherReward)
         {
             AppItemReward item = otherReward as AppItemReward;
             
@@ -131,7 +131,7 @@ namespace Belsavel.Game.Rewards
             
             BonusType bonusType = BonusTypeOfItem();
             
-            if(bonusType == BonusType.FREE_ENERGY)
+            if(bonusType == BonusType.BonusTypeInfiniteEnergy)
             {
                 int amount = Count();
                 text = TimeUtils.FormatShortTimeString(amount);
@@ -166,21 +166,26 @@ namespace Belsavel.Game.Rewards
             
             switch (appItem.BonusType)
             {
-                case BonusType.SPEED_BOOST_1:
-                case BonusType.SPEED_BOOST_2:
-                case BonusType.SPEED_BOOST_3:
-                case BonusType.SCORE_BOOST_1:
-                case BonusType.SCORE_BOOST_2:
-                case BonusType.SCORE_BOOST_3:
-                case BonusType.GEM_AMOUNT:
+                case BonusType.BonusTypePreGameBomb:
+                case BonusType.BonusTypePreGameCrossBlast:
+                case BonusType.BonusTypePreGameRainbow:
+                case BonusType.BonusTypeTileRemover:
+                case BonusType.BonusTypeCrossBlaster:
+                case BonusType.BonusTypeTypeDestroyer:
+                case BonusType.BonusTypeGems:
                     return amount;
-                case BonusType.FREE_ENERGY:
+                case BonusType.BonusTypeInfiniteEnergy:
                     return amount * appItem.Item.BonusAmount;
                 default:
                     return 0;
             }
         }
         
+        public int RewardPositionCategory()
+        {
+            return 0;
+        }
+
         public BonusType BonusTypeOfItem()
         {
             IAppItem appItem = ItemFactory.LoadById<IAppItem>(_itemId);
