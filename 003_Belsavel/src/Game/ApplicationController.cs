@@ -61,6 +61,14 @@ namespace Belsavel.Game
             }
         }
 
+        public Camera WorldMapCamera { get { return _mapCamera; } }
+
+        public void StartWorldMapStateMachine() {
+            if (_worldMapController != null) {
+                _worldMapController.StartStateMachine();
+            }
+        }
+
         public Belsavel.Core.AsyncProcessor asyncProcessor = new Belsavel.Core.AsyncProcessor();
 
         /// <summary>

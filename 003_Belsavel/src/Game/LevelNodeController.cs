@@ -180,6 +180,11 @@ namespace Belsavel.Game
 			return _worldMapController != null && _levelId > _worldMapController.GetLastUnlockedLevelId();
 		}
 
+		public bool IsLevelCompleted(int levelId)
+		{
+			return PuzzleLevelProgressDictionary.Instance.HasBeatenLevel(levelId);
+		}
+
 		public void OpenLevelSelection()
 		{
 			TutorialAction.OnLevelNodePressed();

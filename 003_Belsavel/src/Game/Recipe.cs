@@ -423,6 +423,15 @@ namespace Belsavel.Game {
 			}
         } // IngredientImage
 
+        // The image a recipe of this type in this state shows.
+        public static string IngredientImage(RecipeState state, RecipeType type)
+        {
+            Recipe recipe = new Recipe();
+            recipe.recipeType = type;
+            recipe.CurrentRecipeState = state;
+            return recipe.IngredientImage();
+        }
+
         /// <summary>
         /// A sleepy baby's blocking amount is reset to the board's remaining alarm clocks. The
         /// vortex flag is then synced with the board before the view is presented.

@@ -119,6 +119,13 @@ namespace Belsavel.Game
 			return levels != null && levels.Count > 0 ? levels[0] : -1;
 		}
 
+		// A tutorial run on the world map: no board, the message's world map steps.
+		public void InitializeWorldMapTutorial(int tutorialId)
+		{
+			TutorialMessage message = TutorialDictionary.Instance[tutorialId];
+			Initialize(null, message, message.worldMapSteps);
+		}
+
 		/// <summary>
 		/// Cleans up the tutorial fully so the next tutorial can start from a fresh state.
 		/// </summary>

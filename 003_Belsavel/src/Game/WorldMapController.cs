@@ -17,6 +17,11 @@ namespace Belsavel.Game
 		public enum WorldMapHUDState { WorldMapHUDStateNormalWorld, WorldMapHUDStateLimitedTimeWorld, WorldMapHUDStateKingOfTheHillWorld, Expanded }
 		public event System.Action<WorldMapHUDState, bool> WorldMapHUDStateUpdated = delegate { };
 		public WorldMapHUDState CurrentWorldMapHUDState { get { return WorldMapHUDState.WorldMapHUDStateNormalWorld; } }
+		public bool IsInSpecialWorld() { return CurrentWorldMapHUDState != WorldMapHUDState.WorldMapHUDStateNormalWorld; }
+		// Raised for a newly completed level with the level ids of the world shown.
+		public event System.Action<int, int[]> LevelCompleted = delegate { };
+		public bool Interactable { get { return _allowWorldMapInteractions; } }
+		public bool IsLoadingMap() { return !_doneLoadingMap; }
 		private int _currentLevelId;
 		private int _currentWorldId = -1; 
 		private int _pendingLevelId;
@@ -288,6 +293,7 @@ namespace Belsavel.Game
 		
 		public void CompleteLevel(int levelId, bool newLevelCompleted, int nextLevel, bool shouldReplay, bool shouldOpenDialog) {
 			stateController.CompleteLevel(levelId, newLevelCompleted, nextLevel, shouldReplay, shouldOpenDialog);
+			if(newLevelCompleted) { LevelCompleted(levelId, Singleton<Worlds>.Instance.LevelIdsInWorld(_currentWorldId) ?? new int[0]); }
 		}
 		
 		public void SetInteractable(bool interactable) {

@@ -21,6 +21,7 @@ namespace Belsavel.Game {
 		public WorldMapController worldMapController;
 		private int _dialogToOpenLevelId = 0;
 		private int _levelToUnlock = 0;
+		public WorldMapState CurrentState { get { return _currentState; } }
 
 		/// <summary>
 		/// The handlers are on static events, so the caller must dispose the returned object. Until

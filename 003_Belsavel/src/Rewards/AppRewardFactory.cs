@@ -52,5 +52,31 @@ namespace Belsavel.Rewards
 
 			return rewards;
 		}
+
+		// One item reward per entry; multipliers[i], when given, multiplies entry i's quantity.
+		public static List<AppItemReward> GetRewardsForRewardListMessage(Belsavel.Puzzle.PuzzleItemRewardListMessage message, bool applyItemRewards = false, List<int> multipliers = null)
+		{
+			List<AppItemReward> rewards = new List<AppItemReward>();
+			for (int i = 0; message != null && message.values != null && i < message.values.Length; i++)
+			{
+				rewards.Add(new AppItemReward(message.values[i].itemId, message.values[i].itemQuantity * Multiplier(multipliers, i), applyItemRewards));
+			}
+			return rewards;
+		}
+
+		public static List<AppItemReward> GetRewardsForRewardListMessage(Belsavel.Items.ItemQuantityListMessage message, bool applyItemRewards = false, List<int> multipliers = null)
+		{
+			List<AppItemReward> rewards = new List<AppItemReward>();
+			for (int i = 0; message != null && message.values != null && i < message.values.Length; i++)
+			{
+				rewards.Add(new AppItemReward(message.values[i].itemId, message.values[i].quantity * Multiplier(multipliers, i), applyItemRewards));
+			}
+			return rewards;
+		}
+
+		private static int Multiplier(List<int> multipliers, int index)
+		{
+			return multipliers != null && index < multipliers.Count ? multipliers[index] : 1;
+		}
 	}
 }

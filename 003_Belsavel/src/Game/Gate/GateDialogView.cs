@@ -173,7 +173,7 @@ namespace Belsavel.Game.Gate
 
         private void ShowInviteFriendsList()
         {
-            SocialDialogHelper.ShowDialogWithType(SocialDialogType.ViralGateRequest, ViewPresentation.Immediate);
+            SocialDialogHelper.ShowDialogWithType(SocialDialogType.Invite, ViewPresentation.Immediate);
         }
 
         private void UpdateGemButtonAmount()

@@ -251,9 +251,10 @@ public class AppLimitedTimeEventUtil
         var goalTypeId = GlobalEventGoalTypeIdByEventId(eventId);
         // These three recipe types share one image. Any other goal uses its own ingredient image,
         // and -1 gives an empty string.
-        if(goalTypeId == (int)Game.Recipe.RecipeType.RecipeTypeJuicebox || 
-           goalTypeId == (int)Game.Recipe.RecipeType.RecipeTypeCoffee ||
-           goalTypeId == (int)Game.Recipe.RecipeType.RecipeTypeCoconut)
+        string goalTypeName = System.Enum.GetName(typeof(Game.Recipe.RecipeType), goalTypeId);
+        if(goalTypeName == "RecipeTypeJuicebox" || 
+           goalTypeName == "RecipeTypeCoffee" ||
+           goalTypeName == "RecipeTypeCoconut")
         {
             return "juicebox_bigger.png";
         }

@@ -80,7 +80,7 @@ namespace Belsavel.Game.Rewards
         /// <summary>
         /// Merges only with another AppItemReward of the same item id; otherwise returns null.
         /// </summary>
-        public Belsavel.Rewards.ICombinableReward Add(Belsavel.Rewards.IReward otherReward)
+        public Belsavel.Rewards.IReward Add(Belsavel.Rewards.IReward otherReward)
         {
             AppItemReward item = otherReward as AppItemReward;
             

@@ -333,7 +333,7 @@ namespace Belsavel.Game.UI
 		{
 			var canvas = this.GetComponentInParent<Canvas>();
 			switch(highlightType) {
-				case TutorialHighlightType.HUDREPLAYEVENT:
+				case TutorialHighlightType.TutorialHighlightTypeReplayEventButton:
 					var rectTransform = _replayEventInfoButtonView.transform as RectTransform;
 					var spotlightCenterScreenPoint = rectTransform.GetScreenCenter(canvas.worldCamera);
 					// Only the replay event highlight is supported: a fixed-size ellipse centred

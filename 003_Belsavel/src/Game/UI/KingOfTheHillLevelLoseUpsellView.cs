@@ -50,7 +50,7 @@ namespace Belsavel.Game.UI
         {
             yield return new WaitForSeconds(time);
             
-            _controller.AddMoves(false);
+            _controller.AddMoves();
         }
         
         public void GiveUpButtonPressed()

@@ -88,7 +88,7 @@ namespace Belsavel.Game.LimitedTimeEvents.KingOfTheHill {
                 AppGameController.Instance.UpdateUserAfterGame(false);
                 // Passes CurrentLevelId while AppGameController still belongs to the level being
                 // left.
-                ApplicationController.Instance.TransitionToMap(AppGameController.Instance.CurrentLevelId, UserInfo.Instance.Level, false, false, false, false);
+                ApplicationController.Instance.TransitionToMap(AppGameController.Instance.CurrentLevelId, UserInfo.Instance.Level, false, false, false);
 
                 KingOfTheHillEventProgress koh = KingOfTheHillEventManager.Instance.GetCurrentEventProgress();
                 var bracketId = KingOfTheHillEventManager.Instance.GetCurrentBracketId();

@@ -138,17 +138,17 @@ namespace Belsavel.Game.LimitedTimeEvents.KingOfTheHill
 
         public void ShowInfoDialog()
         {
-            KingOfTheHillEventInfoViewController.Present(new KingOfTheHillEventInfoViewController());
+            KingOfTheHillEventInfoViewController.Present(new KingOfTheHillEventInfoViewController(), ViewPresentation.Background);
         }
 
         public void ShowLeaderboardDialog()
         {
-            KingOfTheHillLeaderboardDialogViewController.Present(new KingOfTheHillLeaderboardDialogViewController());
+            KingOfTheHillLeaderboardDialogViewController.Present(new KingOfTheHillLeaderboardDialogViewController(), ViewPresentation.Background);
         }
 
         public void ShowRewardInfoDialog()
         {
-            KingOfTheHillRewardsIntroViewController.Present(new KingOfTheHillRewardsIntroViewController());
+            KingOfTheHillRewardsIntroViewController.Present(new KingOfTheHillRewardsIntroViewController(), ViewPresentation.Background);
         }
 
         public string GetEventWorldName()

@@ -87,8 +87,8 @@ namespace Belsavel.Game.LimitedTimeEvents.KingOfTheHill
                                     4,
                                     "Click",
                                     bracketId,
-                                    enthroned_duration: eventProgress.GetEnthronementDuration(),
-                                    nc_string_1: ncValue);
+                                    quantity: eventProgress.GetEnthronementDuration(),
+                                    result: ncValue);
 
                 _controller.OnClaimButtonTapped();
             }

@@ -46,7 +46,7 @@ namespace Belsavel.Game.ReplayEvent.UI
             Canvas canvas = GetComponentInParent<Canvas>();
             switch (highlightType)
             {
-                case TutorialHighlightType.ReplayEvent_Leaderboard:
+                case TutorialHighlightType.TutorialHighlightTypeReplayEventLeaderboardTier:
                     RectTransform rect = _leaderboardTierContainer.transform as RectTransform;
                     // The spotlight is centred on the tier container. Its size is 1.5 times the
                     // container's size on screen; for example, a 400x200 container gives 600x300.

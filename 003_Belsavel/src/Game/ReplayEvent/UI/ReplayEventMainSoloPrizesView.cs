@@ -189,7 +189,7 @@ namespace Belsavel.Game.ReplayEvent.UI {
 		public ITutorialSpotlightFilter SpotlightFilterForType(TutorialHighlightType highlightType) {
 			Canvas canvas = GetComponentInParent<Canvas>();
 			switch (highlightType) {
-				case TutorialHighlightType.ReplayEventSoloPrize: {
+				case TutorialHighlightType.TutorialHighlightTypeReplayEventRewards: {
 					RectTransform rewardRectTransform = _rewardsContainer.transform as RectTransform;
 					Vector2 rewardPosition = RectTransformUtility.WorldToScreenPoint(canvas.worldCamera, rewardRectTransform.position);
 					Vector3[] worldCorners = new Vector3[4];

@@ -65,7 +65,7 @@ namespace Belsavel.Game.ReplayEvent.UI {
 		public ITutorialSpotlightFilter SpotlightFilterForType(TutorialHighlightType highlightType) {
 			Canvas canvas = GetComponentInParent<Canvas>();
 			switch (highlightType) {
-				case TutorialHighlightType.ReplayEventLeaderboard: {
+				case TutorialHighlightType.TutorialHighlightTypeReplayEventLeaderboardHeader: {
 					RectTransform toggleRectTransform = _leaderboardToggle.transform as RectTransform;
 					Vector2 rewardPosition = RectTransformUtility.WorldToScreenPoint(canvas.worldCamera, toggleRectTransform.position);
 					Vector3[] worldCorners = new Vector3[4];

@@ -85,7 +85,7 @@ namespace Belsavel.Game.ReplayEvent.UI {
 
         public bool CanCloseDialog() {
             bool inTutorial = Singleton<ApplicationController>.Instance.WorldMapController.stateController.
-				CurrentState == WorldMapState.WorldMapStateReplayEventTutorial;
+				CurrentState == WorldMapState.WorldMapStateWorldMapTutorial;
             return !inTutorial;
         }
 
