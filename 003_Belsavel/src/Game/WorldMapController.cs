@@ -399,6 +399,16 @@ namespace Belsavel.Game
 			TransitionToWorld(worldIdToLoad, true);
 		}
 		
+		// An event world is shown like any other world; leaving it returns to the world of the player's furthest level.
+		public void OnSpecialEventWorldTapped(int worldId) {
+			TransitionToWorld(worldId, true);
+		}
+
+		public void OnLeaveSpecialEventWorldTapped() {
+			var highestLevel = Singleton<PuzzleLevelDataDictionary>.Instance.FurthestLevels(Singleton<PuzzleLevelProgressDictionary>.Instance)[0];
+			TransitionToWorld(Singleton<Worlds>.Instance.WorldIdForLevelId(highestLevel), true);
+		}
+
 		private void TransitionToWorld(int worldIdToLoad, bool showLoadingView) {
 			// Don't do anything if the you are already on the prompted for world
 			if(worldIdToLoad == _currentWorldId) {

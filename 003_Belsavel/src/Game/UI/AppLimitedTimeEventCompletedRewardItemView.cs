@@ -22,7 +22,7 @@ namespace Belsavel.Game.UI
         public void Configure(AppLimitedTimeRewardItemViewConfig config)
         {
             IAppItem item = ItemFactory.LoadById<IAppItem>(config.ItemId);
-            if (item.BonusType == BonusType.Card)
+            if (item.BonusType.ToString() == "Card")
             {
                 _itemQuantity.text = string.Empty;
             }
