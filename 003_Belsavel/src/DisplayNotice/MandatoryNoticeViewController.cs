@@ -1,7 +1,6 @@
 using UnityEngine;
 using Belsavel.Core;
 using Belsavel.UI;
-using Belsavel.UI.Snapshotter;
 using Belsavel.DisplayNotice.UI;
 using Belsavel.QuestActions;
 
@@ -11,51 +10,21 @@ namespace Belsavel.DisplayNotice
     /// Shows a notice the player must act on (for example an update). The button opens the notice's
     /// url, or runs its action when it has none; the dialog stays up while a url is being opened.
     /// </summary>
-    public class MandatoryNoticeViewController : INoticeViewController, IViewEventSubscriber, IViewDismissSubscriber
+    public class MandatoryNoticeViewController : DialogNoticeViewController<MandatoryNoticeMessage>
     {
-        MandatoryNoticeMessage _notice;
-        Dialog _dialog;
+        protected override string PrefabName => "MandatoryNoticeDialog";
 
-        public void SetNoticeMessage(INoticeMessage inputMessage)
+        protected override void Configure(Dialog dialog)
         {
-            _notice = inputMessage as MandatoryNoticeMessage;
-        }
-
-        public void Present(ViewPresentation type)
-        {
-            Singleton<ViewPresentationManager>.Instance.Push(ShowView, type);
-        }
-
-        void ShowView()
-        {
-            if (_notice == null)
+            var view = dialog.GetComponent<IConfigurable<MandatoryNoticeViewConfig>>();
+            if (view != null)
             {
-                return;
+                view.Configure(new MandatoryNoticeViewConfig() { controller = this, message = _notice });
             }
-
-            MainCanvasSnapshotter.PauseAndDisplay();
-            ViewManagerRegistry.MainViewManager.Create<Dialog>("MandatoryNoticeDialog", delegate (Dialog dialog)
+            if (!_notice.hideCloseButton)
             {
-                if (dialog == null)
-                {
-                    MainCanvasSnapshotter.ResumeAndHide();
-                    return;
-                }
-
-                _dialog = dialog;
-                var view = _dialog.GetComponent<IConfigurable<MandatoryNoticeViewConfig>>();
-                if (view != null)
-                {
-                    view.Configure(new MandatoryNoticeViewConfig() { controller = this, message = _notice });
-                }
-                _dialog.SubscribeToViewEvents(this);
-                if (!_notice.hideCloseButton)
-                {
-                    _dialog.GetOrAddComponent<AndroidBackDefaultHideBehavior>();
-                }
-                _dialog.GetOrAddComponent<SnapshotRemovalBehavior>();
-                _dialog.Show();
-            });
+                dialog.GetOrAddComponent<AndroidBackDefaultHideBehavior>();
+            }
         }
 
         public void PerformNoticeAction()
@@ -74,16 +43,6 @@ namespace Belsavel.DisplayNotice
                 QuestActionManager.Instance.PerformAction(_notice.DisplayNotice.action);
             }
             _dialog.Hide();
-        }
-
-        public void OnViewDismiss(GameObject view)
-        {
-            if (Singleton<ViewPresentationManager>.Instance != null)
-            {
-                Singleton<ViewPresentationManager>.Instance.Remove(ShowView);
-            }
-            _notice = null;
-            _dialog.UnsubscribeToViewEvents(this);
         }
     }
 }

@@ -6,7 +6,6 @@ using Belsavel.Core.GameContext;
 using Belsavel.Puzzle;
 using Belsavel.Social;
 using Belsavel.UI;
-using Belsavel.UI.Snapshotter;
 using UnityEngine;
 
 namespace Belsavel.Game
@@ -18,7 +17,7 @@ namespace Belsavel.Game
 	/// when shouldShowInviteButton) run their actions. The inbox is fetched again once
 	/// newsRefreshInterval seconds have passed since the last fetch.
 	/// </summary>
-	public class PuzzleInboxController : ITableViewDataSource, IViewDismissSubscriber
+	public class PuzzleInboxController : SocialTableDialogController
 	{
 		public int maxRowsToDisplay;
 		public int newsRefreshInterval;
@@ -29,19 +28,11 @@ namespace Belsavel.Game
 		public Action<int, int> receivedGiftAction;
 		public bool shouldShowInviteButton;
 		public IPuzzleSocialGiftManager giftManager;
-		public string prefabName;
-		public string rowPrefabName;
-		public Vector2 cellSize;
 
 		private static long _lastNewsFetch;
 		private readonly List<object> _rows = new List<object>();
-		private Dialog _dialog;
-		private TableViewBase _table;
 
-		public static void Present(PuzzleInboxController controller, ViewPresentation type)
-		{
-			ViewPresentationManager.Instance.Push(controller.ShowView, type, 0f);
-		}
+		public PuzzleInboxController() : base("InboxRow_") { }
 
 		public List<object> Rows { get { return _rows; } }
 
@@ -98,75 +89,41 @@ namespace Belsavel.Game
 			}
 		}
 
-		private void ShowView()
+		protected override int RowCount { get { return _rows.Count; } }
+
+		protected override void Configure(Dialog dialog)
 		{
 			if (newsRefreshInterval > 0 && TimeUtils.Now - _lastNewsFetch >= newsRefreshInterval)
 			{
 				_lastNewsFetch = TimeUtils.Now;
 				new RequestBuilder(new GetNewsMessage { RequestMessage = new RequestMessage("getNews") }).Perform();
 			}
-			MainCanvasSnapshotter.PauseAndDisplay();
-			ViewManagerRegistry.MainViewManager.Create<Dialog>(prefabName, delegate(Dialog dialog)
+			LoadRows();
+			SocialDialogButtons.Wire(dialog.gameObject, "ConnectButton", () => Run(connectToFacebookAction, true));
+			SocialDialogButtons.Wire(dialog.gameObject, "AskForLivesButton", () => Run(showAskForLivesAction, true));
+			SocialDialogButtons.Wire(dialog.gameObject, "InviteButton", () => Run(showInviteFriendAction, true));
+			foreach (var button in dialog.GetComponentsInChildren<UnityEngine.UI.Button>(true))
 			{
-				_dialog = dialog;
-				LoadRows();
-				SocialDialogButtons.Wire(dialog.gameObject, "ConnectButton", () => Run(connectToFacebookAction, true));
-				SocialDialogButtons.Wire(dialog.gameObject, "AskForLivesButton", () => Run(showAskForLivesAction, true));
-				SocialDialogButtons.Wire(dialog.gameObject, "InviteButton", () => Run(showInviteFriendAction, true));
-				SocialDialogButtons.Wire(dialog.gameObject, "CloseButton", dialog.Hide);
-				foreach (var button in dialog.GetComponentsInChildren<UnityEngine.UI.Button>(true))
+				if (button.gameObject.name == "InviteButton")
 				{
-					if (button.gameObject.name == "InviteButton")
-					{
-						button.gameObject.SetActive(shouldShowInviteButton);
-					}
-					else if (button.gameObject.name == "ConnectButton")
-					{
-						button.gameObject.SetActive(!FacebookHelper.Instance.IsConnected);
-					}
+					button.gameObject.SetActive(shouldShowInviteButton);
 				}
-				_table = dialog.GetComponentInChildren<VerticalTableView>(true);
-				if (_table != null)
+				else if (button.gameObject.name == "ConnectButton")
 				{
-					_table.DataSource = this;
+					button.gameObject.SetActive(!FacebookHelper.Instance.IsConnected);
 				}
-				dialog.SubscribeToViewEvents(this);
-				dialog.GetOrAddComponent<AndroidBackDefaultHideBehavior>();
-				dialog.GetOrAddComponent<SnapshotRemovalBehavior>();
-				dialog.Show();
-			});
+			}
 		}
 
-		int ITableViewDataSource.GetNumberOfCellsForTableView(TableViewBase tableView)
+		protected override Action<GameObject> MakeRow(int index)
 		{
-			return _rows.Count;
-		}
-
-		Vector2 ITableViewDataSource.GetSizeForCellInTableView(TableViewBase tableView, int index)
-		{
-			return cellSize;
-		}
-
-		GameObject ITableViewDataSource.GetCellForIndexInTableView(TableViewBase tableView, int index)
-		{
-			var cell = new GameObject("InboxRow_" + index, typeof(RectTransform));
 			var row = _rows[index];
-			PrefabLoader.InstantiateOnObject(cell, rowPrefabName, delegate(GameObject loaded)
+			return delegate(GameObject loaded)
 			{
 				var gift = row as GiftMessage;
 				SocialDialogButtons.SetText(loaded, gift != null ? gift.senderFBName ?? gift.senderName : ((ReceivedRequestMessage)row).facebookName ?? ((ReceivedRequestMessage)row).senderName);
 				SocialDialogButtons.Wire(loaded, null, () => AcceptRow(_rows.IndexOf(row)));
-			});
-			return cell;
-		}
-
-		public void OnViewDismiss(GameObject view)
-		{
-			_dialog.UnsubscribeToViewEvents(this);
-			if (ViewPresentationManager.Instance != null)
-			{
-				ViewPresentationManager.Instance.Remove(ShowView);
-			}
+			};
 		}
 	}
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Belsavel.Core;
 using Belsavel.Core.GameContext;
 using Belsavel.UI;
-using Belsavel.UI.Snapshotter;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -14,25 +13,18 @@ namespace Belsavel.Game
 	/// row's button chooses or drops its friend. "SendButton" hands the chosen friends' ids to
 	/// sendAction, "InviteButton" runs inviteAction; both close the dialog, as does "CloseButton".
 	/// </summary>
-	public class PuzzleSocialController : ITableViewDataSource, IViewDismissSubscriber
+	public class PuzzleSocialController : SocialTableDialogController
 	{
-		public string prefabName;
-		public string rowPrefabName;
 		public Action<List<FacebookFriendPlayingGameMessage>> loadData;
 		public Action<List<string>> sendAction;
 		public Action inviteAction;
-		public Vector2 cellSize;
 
 		private readonly List<FacebookFriendPlayingGameMessage> _friends = new List<FacebookFriendPlayingGameMessage>();
 		private readonly HashSet<string> _chosen = new HashSet<string>();
-		private Dialog _dialog;
+
+		public PuzzleSocialController() : base("SocialRow_") { }
 
 		public List<FacebookFriendPlayingGameMessage> Friends { get { return _friends; } }
-
-		public static void Present(PuzzleSocialController controller, ViewPresentation type)
-		{
-			ViewPresentationManager.Instance.Push(controller.ShowView, type, 0f);
-		}
 
 		public bool IsChosen(FacebookFriendPlayingGameMessage friend)
 		{
@@ -74,65 +66,31 @@ namespace Belsavel.Game
 			}
 		}
 
-		private void ShowView()
+		protected override int RowCount { get { return _friends.Count; } }
+
+		protected override void Configure(Dialog dialog)
 		{
-			MainCanvasSnapshotter.PauseAndDisplay();
-			ViewManagerRegistry.MainViewManager.Create<Dialog>(prefabName, delegate(Dialog dialog)
+			_friends.Clear();
+			if (loadData != null)
 			{
-				_dialog = dialog;
-				_friends.Clear();
-				if (loadData != null)
-				{
-					loadData(_friends);
-				}
-				_chosen.Clear();
-				foreach (var friend in _friends)
-				{
-					_chosen.Add(friend.fbuid);
-				}
-				SocialDialogButtons.Wire(dialog.gameObject, "SendButton", Send);
-				SocialDialogButtons.Wire(dialog.gameObject, "InviteButton", Invite);
-				SocialDialogButtons.Wire(dialog.gameObject, "CloseButton", dialog.Hide);
-				var table = dialog.GetComponentInChildren<VerticalTableView>(true);
-				if (table != null)
-				{
-					table.DataSource = this;
-				}
-				dialog.SubscribeToViewEvents(this);
-				dialog.GetOrAddComponent<AndroidBackDefaultHideBehavior>();
-				dialog.GetOrAddComponent<SnapshotRemovalBehavior>();
-				dialog.Show();
-			});
+				loadData(_friends);
+			}
+			_chosen.Clear();
+			foreach (var friend in _friends)
+			{
+				_chosen.Add(friend.fbuid);
+			}
+			SocialDialogButtons.Wire(dialog.gameObject, "SendButton", Send);
+			SocialDialogButtons.Wire(dialog.gameObject, "InviteButton", Invite);
 		}
 
-		int ITableViewDataSource.GetNumberOfCellsForTableView(TableViewBase tableView)
+		protected override Action<GameObject> MakeRow(int index)
 		{
-			return _friends.Count;
-		}
-
-		Vector2 ITableViewDataSource.GetSizeForCellInTableView(TableViewBase tableView, int index)
-		{
-			return cellSize;
-		}
-
-		GameObject ITableViewDataSource.GetCellForIndexInTableView(TableViewBase tableView, int index)
-		{
-			var cell = new GameObject("SocialRow_" + index, typeof(RectTransform));
-			PrefabLoader.InstantiateOnObject(cell, rowPrefabName, delegate(GameObject row)
+			return delegate(GameObject row)
 			{
 				SocialDialogButtons.SetText(row, _friends[index].Fullname);
 				SocialDialogButtons.Wire(row, null, () => ToggleFriend(index));
-			});
-			return cell;
-		}
-
-		public void OnViewDismiss(GameObject view)
-		{
-			_dialog.UnsubscribeToViewEvents(this);
-			if (ViewPresentationManager.Instance != null)
-			{
-				ViewPresentationManager.Instance.Remove(ShowView);
-			}
+			};
 		}
 	}
 

@@ -45,88 +45,80 @@ namespace Belsavel.Game
 		}
 
 		/// <summary>
-		/// Adds every slot that this special's type affects, limited to what it affects there.
+		/// Adds target to the match, limited to what this special's type affects there; false when
+		/// it affects nothing.
 		/// </summary>
-		protected void AddAffectedSlots(MatchedTiles matchedTiles, List<ITileSlot> slots)
+		protected bool AddIfAffected(MatchedTiles matchedTiles, TileSlot target)
 		{
-			foreach (ITileSlot itr in slots)
+			AffectedProperties affectedProperties = target.PropertiesAffectedBySpecialTileType(Type);
+			if (affectedProperties.Empty())
 			{
-				TileSlot slot = (TileSlot)itr;
-				AffectedProperties affectedProperties = slot.PropertiesAffectedBySpecialTileType(Type);
-				if (affectedProperties.Empty())
-				{
-					continue;
-				}
-				matchedTiles.TileSlots.Add(slot);
-				matchedTiles.affectedProperties.Update(slot, affectedProperties);
+				return false;
 			}
+			matchedTiles.TileSlots.Add(target);
+			matchedTiles.affectedProperties.Update(target, affectedProperties);
+			return true;
 		}
 	}
 
 	/// <summary>
-	/// Clears the special's column.
+	/// Clears the special's row and/or column (column, row and cross blasters): every slot there
+	/// that the special's type affects, limited to what it affects there, goes into one new match.
 	/// </summary>
-	public class SpecialTileColumnBlaster : SpecialTile
+	public abstract class SpecialTileBlaster : SpecialTile
 	{
+		private readonly SpecialTileType _type;
+		private readonly bool _row;
+		private readonly bool _column;
+
+		protected SpecialTileBlaster(SpecialTileType type, bool row, bool column)
+		{
+			_type = type;
+			_row = row;
+			_column = column;
+		}
+
 		public override SpecialTileType Type
 		{
-			get { return SpecialTileType.ColumnBlaster; }
+			get { return _type; }
 		}
 
 		public override void Apply(TileSlot slot, AppBoardController boardController, SpecialTileActivation activatingSpecial)
 		{
 			MatchedTiles matchedTiles = MakeActivation(slot, activatingSpecial);
-			matchedTiles.activatingSpecial.affectedColumns.Add(slot.X);
-			List<ITileSlot> slots = new List<ITileSlot>();
-			boardController.AddColumnSlotAnimationsForBlaster(slot.X, slot.Y, slots, true, matchedTiles.RemovalDelay, matchedTiles.activatingSpecial.tileColor, true, true);
-			AddAffectedSlots(matchedTiles, slots);
-			boardController.levelState.matchedTiles.Add(matchedTiles);
-		}
-	}
-
-	/// <summary>
-	/// Clears the special's row.
-	/// </summary>
-	public class SpecialTileRowBlaster : SpecialTile
-	{
-		public override SpecialTileType Type
-		{
-			get { return SpecialTileType.RowBlaster; }
-		}
-
-		public override void Apply(TileSlot slot, AppBoardController boardController, SpecialTileActivation activatingSpecial)
-		{
-			MatchedTiles matchedTiles = MakeActivation(slot, activatingSpecial);
-			matchedTiles.activatingSpecial.affectedRows.Add(slot.Y);
-			List<ITileSlot> slots = new List<ITileSlot>();
-			boardController.AddRowSlotAnimationsForBlaster(slot.X, slot.Y, slots, true, matchedTiles.RemovalDelay, matchedTiles.activatingSpecial.tileColor, true, true);
-			AddAffectedSlots(matchedTiles, slots);
-			boardController.levelState.matchedTiles.Add(matchedTiles);
-		}
-	}
-
-	/// <summary>
-	/// Clears the special's row and column.
-	/// </summary>
-	public class SpecialTileCrossBlaster : SpecialTile
-	{
-		public override SpecialTileType Type
-		{
-			get { return SpecialTileType.CrossBlaster; }
-		}
-
-		public override void Apply(TileSlot slot, AppBoardController boardController, SpecialTileActivation activatingSpecial)
-		{
-			MatchedTiles matchedTiles = MakeActivation(slot, activatingSpecial);
-			matchedTiles.activatingSpecial.affectedRows.Add(slot.Y);
-			matchedTiles.activatingSpecial.affectedColumns.Add(slot.X);
 			List<ITileSlot> slots = new List<ITileSlot>();
 			Tile.Color color = matchedTiles.activatingSpecial.tileColor;
-			boardController.AddRowSlotAnimationsForBlaster(slot.X, slot.Y, slots, true, matchedTiles.RemovalDelay, color, true, true);
-			boardController.AddColumnSlotAnimationsForBlaster(slot.X, slot.Y, slots, true, matchedTiles.RemovalDelay, color, false, false);
-			AddAffectedSlots(matchedTiles, slots);
+			if (_row)
+			{
+				matchedTiles.activatingSpecial.affectedRows.Add(slot.Y);
+				boardController.AddRowSlotAnimationsForBlaster(slot.X, slot.Y, slots, true, matchedTiles.RemovalDelay, color, true, true);
+			}
+			if (_column)
+			{
+				matchedTiles.activatingSpecial.affectedColumns.Add(slot.X);
+				boardController.AddColumnSlotAnimationsForBlaster(slot.X, slot.Y, slots, true, matchedTiles.RemovalDelay, color, !_row, !_row);
+			}
+			foreach (ITileSlot itr in slots)
+			{
+				AddIfAffected(matchedTiles, (TileSlot)itr);
+			}
 			boardController.levelState.matchedTiles.Add(matchedTiles);
 		}
+	}
+
+	public class SpecialTileColumnBlaster : SpecialTileBlaster
+	{
+		public SpecialTileColumnBlaster() : base(SpecialTileType.ColumnBlaster, false, true) { }
+	}
+
+	public class SpecialTileRowBlaster : SpecialTileBlaster
+	{
+		public SpecialTileRowBlaster() : base(SpecialTileType.RowBlaster, true, false) { }
+	}
+
+	public class SpecialTileCrossBlaster : SpecialTileBlaster
+	{
+		public SpecialTileCrossBlaster() : base(SpecialTileType.CrossBlaster, true, true) { }
 	}
 
 	/// <summary>
@@ -153,14 +145,10 @@ namespace Belsavel.Game
 				{
 					continue;
 				}
-				AffectedProperties affectedProperties = target.PropertiesAffectedBySpecialTileType(Type);
-				if (affectedProperties.Empty())
+				if (AddIfAffected(matchedTiles, target))
 				{
-					continue;
+					boardController.levelState.boardAnimations.Add(BoardAnimationSpecialSwapTypeDestroyer.MakeObject(origin, target, SpecialTileType.None));
 				}
-				matchedTiles.TileSlots.Add(target);
-				matchedTiles.affectedProperties.Update(target, affectedProperties);
-				boardController.levelState.boardAnimations.Add(BoardAnimationSpecialSwapTypeDestroyer.MakeObject(origin, target, SpecialTileType.None));
 			}
 			boardController.levelState.matchedTiles.Add(matchedTiles);
 		}

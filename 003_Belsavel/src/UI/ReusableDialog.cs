@@ -1,5 +1,3 @@
-using Belsavel.Core;
-
 namespace Belsavel.UI
 {
     /// <summary>
@@ -8,14 +6,6 @@ namespace Belsavel.UI
     /// </summary>
     public class ReusableDialog : Dialog
     {
-        protected override void OnHidden()
-        {
-            Helper.ViewDismiss();
-            var manager = ViewManager.GetParentViewManager(transform);
-            if (manager != null)
-                manager.StoreForReuse(gameObject, gameObject.name);
-            else
-                Destroy(gameObject);
-        }
+        protected override bool Reusable => true;
     }
 }

@@ -1,0 +1,219 @@
+// Game server stand-in: the one player's state kept by the server, changed by the change events the game sends.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Belsavel.Core;
+using Belsavel.Core.ChangeEvents;
+using Belsavel.Core.GameContext;
+
+namespace GameServerStandIn
+{
+    /// <summary>
+    /// Holds every model the server answers with (built once from the data files) and applies change
+    /// events to the player's ones: energy, level progress, inventory, name. Each event version is
+    /// applied once; the highest applied version is the context's change event version.
+    /// </summary>
+    public class PlayerState
+    {
+        private readonly Dictionary<string, object> _models = new Dictionary<string, object>();
+        public readonly List<string> AppliedEvents = new List<string>();
+
+        public string SessionToken { get; private set; }
+        public uint ChangeEventVersion { get; private set; }
+
+        public static long UnixTime
+        {
+            get { return DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
+        }
+
+        public PlayerState(GameData data)
+        {
+            foreach (var key in data.Keys)
+            {
+                _models[key] = data.Build(key);
+            }
+        }
+
+        public object Model(string key)
+        {
+            object model;
+            _models.TryGetValue(key, out model);
+            if (key == "GameContext" && model != null)
+            {
+                MessageBuilder.SetMember(model, "ChangeEventVersion", ChangeEventVersion);
+            }
+            if (key == "UserInfo" && model != null)
+            {
+                MessageBuilder.SetMember(UserInfo, "serverTime", UnixTime);
+            }
+            return model;
+        }
+
+        public void StartSession()
+        {
+            SessionToken = Guid.NewGuid().ToString("N");
+        }
+
+        private object UserInfo
+        {
+            get { return MessageBuilder.GetMember(Model0("UserInfo"), "userInfo"); }
+        }
+
+        private object PuzzleUserInfo
+        {
+            get { return MessageBuilder.GetMember(Model0("UserInfo"), "puzzleUserInfo"); }
+        }
+
+        private object Model0(string key)
+        {
+            object model;
+            _models.TryGetValue(key, out model);
+            return model;
+        }
+
+        public int UserInt(string name)
+        {
+            return Convert.ToInt32(MessageBuilder.GetMember(UserInfo, name) ?? 0);
+        }
+
+        public string UserName
+        {
+            get { return (string) MessageBuilder.GetMember(UserInfo, "name"); }
+        }
+
+        public void Rename(string name)
+        {
+            MessageBuilder.SetMember(UserInfo, "name", name);
+        }
+
+        /// <summary>
+        /// Applies the events in version order. False when an event carries no version, which the
+        /// game treats as a sync error (it clears its local data and reloads).
+        /// </summary>
+        public bool Apply(IEnumerable<IChangeEvent> events, ISet<string> changed, Action<string> log)
+        {
+            bool inSync = true;
+            foreach (var changeEvent in events.OrderBy(e => e.ChangeEventMessage != null ? e.ChangeEventMessage.version : 0))
+            {
+                uint version = changeEvent.ChangeEventMessage != null ? changeEvent.ChangeEventMessage.version : 0;
+                if (version == 0)
+                {
+                    inSync = false;
+                    continue;
+                }
+                if (version <= ChangeEventVersion)
+                {
+                    continue;
+                }
+                ChangeEventVersion = version;
+                var name = changeEvent.GetType().Name;
+                AppliedEvents.Add(name + "#" + version);
+                log(string.Format("change event {0} v{1}", name, version));
+                ApplyOne(name, changeEvent);
+                changed.Add("UserInfo");
+            }
+            return inSync;
+        }
+
+        private void ApplyOne(string name, object e)
+        {
+            switch (name)
+            {
+                case "StartLevelChangeEventMessage":
+                    int energy = UserInt("energy");
+                    if (energy > 0)
+                    {
+                        MessageBuilder.SetMember(UserInfo, "energy", energy - 1);
+                    }
+                    break;
+                case "FinishLevelChangeEventMessage":
+                    int level = Convert.ToInt32(MessageBuilder.GetMember(e, "levelNumber"));
+                    int stars = Convert.ToInt32(MessageBuilder.GetMember(e, "stars"));
+                    if (stars > 0)
+                    {
+                        SetLevelProgress(level, Convert.ToInt32(MessageBuilder.GetMember(e, "score")), stars);
+                    }
+                    break;
+                case "AppBuyItemChangeEventMessage":
+                    AddItem(Convert.ToInt32(MessageBuilder.GetMember(e, "itemId")), Convert.ToInt32(MessageBuilder.GetMember(e, "quantity")));
+                    break;
+                case "AppUseItemChangeEventMessage":
+                    AddItem(Convert.ToInt32(MessageBuilder.GetMember(e, "itemId")), -Math.Max(1, Convert.ToInt32(MessageBuilder.GetMember(e, "quantity"))));
+                    break;
+                case "DebugSetUserLevelChangeEventMessage":
+                    MessageBuilder.SetMember(UserInfo, "level", MessageBuilder.GetMember(e, "level"));
+                    break;
+            }
+        }
+
+        public int Stars(int level)
+        {
+            var progress = Dictionary(PuzzleUserInfo, "levelProgress");
+            if (progress == null || !progress.Contains(level)) return 0;
+            var entry = progress[level];
+            var inner = MessageBuilder.GetMember(entry, "levelProgress") ?? entry;
+            return Convert.ToInt32(MessageBuilder.GetMember(inner, "stars") ?? 0);
+        }
+
+        public void UnlockAllLevels()
+        {
+            var levels = Dictionary(Model0("LevelDatas"), null);
+            if (levels == null) return;
+            foreach (var key in levels.Keys.Cast<object>().ToArray())
+            {
+                if (Stars(Convert.ToInt32(key)) == 0) SetLevelProgress(Convert.ToInt32(key), 0, 1);
+            }
+        }
+
+        private void SetLevelProgress(int level, int score, int stars)
+        {
+            var progress = Dictionary(PuzzleUserInfo, "levelProgress");
+            if (progress == null) return;
+            var valueType = progress.GetType().GetGenericArguments()[1];
+            if (valueType == typeof(object))
+            {
+                valueType = MessageBuilder.FindType("Belsavel.Game.AppLevelProgressMessage");
+            }
+            var entry = progress.Contains(level) ? progress[level] : Activator.CreateInstance(valueType);
+            var inner = MessageBuilder.GetMember(entry, "levelProgress") ?? entry;
+            int oldStars = Convert.ToInt32(MessageBuilder.GetMember(inner, "stars") ?? 0);
+            int oldScore = Convert.ToInt32(MessageBuilder.GetMember(inner, "highScore") ?? 0);
+            MessageBuilder.SetMember(inner, "stars", Math.Max(stars, oldStars));
+            MessageBuilder.SetMember(inner, "highScore", Math.Max(score, oldScore));
+            progress[level] = entry;
+        }
+
+        private void AddItem(int itemId, int quantity)
+        {
+            var inventory = Dictionary(PuzzleUserInfo, "inventory");
+            if (inventory == null) return;
+            var valueType = inventory.GetType().GetGenericArguments()[1];
+            int current = inventory.Contains(itemId) ? Convert.ToInt32(inventory[itemId]) : 0;
+            inventory[itemId] = Convert.ChangeType(Math.Max(0, current + quantity), valueType == typeof(object) ? typeof(int) : valueType);
+        }
+
+        /// <summary>
+        /// The live dictionary of a ProtobufDictionary member (created when missing).
+        /// </summary>
+        private static IDictionary Dictionary(object owner, string member)
+        {
+            if (owner == null) return null;
+            var holder = member == null ? owner : MessageBuilder.GetMember(owner, member);
+            if (holder == null && member != null)
+            {
+                var type = MessageBuilder.MemberType(owner.GetType(), member);
+                if (type == null || type.IsAbstract) return null;
+                holder = Activator.CreateInstance(type);
+                MessageBuilder.SetMember(owner, member, holder);
+            }
+            var data = holder as IDictionary ?? MessageBuilder.GetMember(holder, "data") as IDictionary;
+            if (data == null && holder != null && MessageBuilder.MemberType(holder.GetType(), "data") != null)
+            {
+                data = (IDictionary) Activator.CreateInstance(MessageBuilder.MemberType(holder.GetType(), "data"));
+                MessageBuilder.SetMember(holder, "data", data);
+            }
+            return data;
+        }
+    }
+}
