@@ -19,6 +19,12 @@ namespace Belsavel.DisplayNotice
 
         protected abstract void Configure(Dialog dialog);
 
+        // Whether the Android back button hides the dialog.
+        protected virtual bool HidesOnBack
+        {
+            get { return true; }
+        }
+
         public void SetNoticeMessage(INoticeMessage inputMessage)
         {
             _notice = inputMessage as TMessage;
@@ -48,6 +54,10 @@ namespace Belsavel.DisplayNotice
                 _dialog = dialog;
                 Configure(_dialog);
                 _dialog.SubscribeToViewEvents(this);
+                if (HidesOnBack)
+                {
+                    _dialog.GetOrAddComponent<AndroidBackDefaultHideBehavior>();
+                }
                 _dialog.GetOrAddComponent<SnapshotRemovalBehavior>();
                 _dialog.Show();
             });

@@ -1,4 +1,3 @@
-using Belsavel.Core;
 using Belsavel.UI;
 using Belsavel.DisplayNotice.UI;
 using Belsavel.QuestActions;
@@ -16,7 +15,6 @@ namespace Belsavel.DisplayNotice
         protected override void Configure(Dialog dialog)
         {
             dialog.GetComponent<DynamicItemNoticeView>().Configure(new DynamicItemNoticeViewConfig() { controller = this, message = _notice });
-            dialog.GetOrAddComponent<AndroidBackDefaultHideBehavior>();
         }
 
         public void PerformNoticeAction()

@@ -21,10 +21,11 @@ namespace Belsavel.DisplayNotice
             {
                 view.Configure(new MandatoryNoticeViewConfig() { controller = this, message = _notice });
             }
-            if (!_notice.hideCloseButton)
-            {
-                dialog.GetOrAddComponent<AndroidBackDefaultHideBehavior>();
-            }
+        }
+
+        protected override bool HidesOnBack
+        {
+            get { return !_notice.hideCloseButton; }
         }
 
         public void PerformNoticeAction()

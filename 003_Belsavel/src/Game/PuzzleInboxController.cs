@@ -91,13 +91,18 @@ namespace Belsavel.Game
 
 		protected override int RowCount { get { return _rows.Count; } }
 
-		protected override void Configure(Dialog dialog)
+		protected override void ShowView()
 		{
 			if (newsRefreshInterval > 0 && TimeUtils.Now - _lastNewsFetch >= newsRefreshInterval)
 			{
 				_lastNewsFetch = TimeUtils.Now;
 				new RequestBuilder(new GetNewsMessage { RequestMessage = new RequestMessage("getNews") }).Perform();
 			}
+			base.ShowView();
+		}
+
+		protected override void Configure(Dialog dialog)
+		{
 			LoadRows();
 			SocialDialogButtons.Wire(dialog.gameObject, "ConnectButton", () => Run(connectToFacebookAction, true));
 			SocialDialogButtons.Wire(dialog.gameObject, "AskForLivesButton", () => Run(showAskForLivesAction, true));

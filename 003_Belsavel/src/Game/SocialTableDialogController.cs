@@ -38,7 +38,7 @@ namespace Belsavel.Game
 		// What to do with row index's prefab once it has loaded.
 		protected abstract Action<GameObject> MakeRow(int index);
 
-		private void ShowView()
+		protected virtual void ShowView()
 		{
 			MainCanvasSnapshotter.PauseAndDisplay();
 			ViewManagerRegistry.MainViewManager.Create<Dialog>(prefabName, delegate(Dialog dialog)

@@ -220,6 +220,7 @@ namespace Belsavel.Core.GameContext
             }
             if (saveToOfflineCache)
             {
+                Debug.Log("[GameContext] writing " + updated.Count + " models to the offline cache in " + Application.persistentDataPath);
                 _offlineCacheWriter.SaveDeserializedPropertiesToOfflineCacheAsynchonized(updated);
             }
         }
