@@ -15,7 +15,7 @@ namespace Host
     /// <summary>
     /// dotnet run --project example/Host [-- --no-server] [--fail MODE] [--frames N] [--data-path DIR]
     /// Starts the game server stand-in on 127.0.0.1:8888 (unless one is listening already), starts the
-    /// engine stand-in, loads the login scene and runs frames. Typed commands: click NAME, fail MODE, quit.
+    /// engine stand-in, loads the login scene and runs frames. Typed commands: click NAME, swipe COL ROW DIR, board, find TEXT, wait FRAMES, fail MODE, quit.
     /// With stdin not a terminal it runs the piped commands, then a fixed number of frames, and exits.
     /// </summary>
     public static class Program
@@ -69,7 +69,7 @@ namespace Host
             new Thread(ReadInput) { IsBackground = true }.Start();
             if (interactive)
             {
-                Console.WriteLine("[Host] commands: click NAME, fail none|no-answer|empty|failed|maintenance, quit");
+                Console.WriteLine("[Host] commands: click NAME, swipe COL ROW left|right|up|down, board, find TEXT, wait FRAMES, fail none|no-answer|empty|failed|maintenance, quit");
             }
             int frame = 0;
             while (!EngineHost.QuitRequested)
@@ -80,11 +80,13 @@ namespace Host
                 }
                 EngineHost.Step(FrameTime);
                 WireDialogButtons();
+                if (SceneManager.GetActiveScene().name == Scenes.Main) Scenes.FillPrefabs();
+                WireButtons();
                 frame++;
-                if (frame % 100 == 0) ReportState(frame);
+                if (frame % 10 == 0) ReportState(frame);
                 if (!interactive && _inputClosed)
                 {
-                    if (frame >= frames) break;
+                    if (frame >= frames && Commands.IsEmpty && EngineHost.Frame >= _waitUntil) break;
                     if (frame % 150 == 0) PressRetryIfShown();
                 }
                 Thread.Sleep(interactive ? 33 : 5);
@@ -120,6 +122,7 @@ namespace Host
                     .Select(m => m.name + ": " + names.Invoke(m, null)));
             }
             var report = string.Format("scene {0}, application state {1}, views [{2}]", SceneManager.GetActiveScene().name, state, views);
+            if (state == "Game") report += string.Format(", game {0}, board {1}", Scenes.StateOf("GameController"), Scenes.StateOf("BoardController"));
             if (report != _lastReport)
             {
                 _lastReport = report;
@@ -140,10 +143,60 @@ namespace Host
         /// <summary>
         /// False when asked to quit.
         /// </summary>
+        static int _waitUntil;
+
+        /// <summary>
+        /// A finger drags the tile of slot (col, row) one slot left/right/up/down (row 0 is the top): the
+        /// board's own slot positions through the main camera give the screen points.
+        /// </summary>
+        static void Swipe(string args)
+        {
+            var a = args.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            var board = UnityEngine.Object.FindObjectOfType<Belsavel.Game.AppPuzzleBoard>();
+            int col, row;
+            var dirs = new[] { "left", "right", "up", "down" };
+            if (a.Length != 3 || !int.TryParse(a[0], out col) || !int.TryParse(a[1], out row) || !dirs.Contains(a[2]) || board == null || Camera.main == null)
+            {
+                Console.WriteLine("[Host] swipe COL ROW left|right|up|down, while a level is on the board");
+                return;
+            }
+            int dx = a[2] == "right" ? 1 : a[2] == "left" ? -1 : 0, dy = a[2] == "down" ? 1 : a[2] == "up" ? -1 : 0;
+            Vector2 from = Camera.main.WorldToScreenPoint(board.WorldPositionFromGamePosition(col, row));
+            Vector2 to = Camera.main.WorldToScreenPoint(board.WorldPositionFromGamePosition(col + dx, row + dy));
+            Console.WriteLine(string.Format("[Host] swipe slot ({0},{1}) {2}: screen {3} -> {4}", col, row, a[2], from, to));
+            EngineHost.Swipe(from, to);
+        }
+
+        /// <summary>
+        /// The board as rows of tile colours (1-6, '*' another tile, '.' an empty slot, ' ' no slot), the moves and goals.
+        /// </summary>
+        static void PrintBoard()
+        {
+            var board = UnityEngine.Object.FindObjectOfType<Belsavel.Game.AppPuzzleBoard>();
+            var game = UnityEngine.Object.FindObjectOfType<Belsavel.Game.AppGameController>();
+            if (board == null || game == null || game.PuzzleGame == null) { Console.WriteLine("[Host] no board"); return; }
+            for (int y = 0; y < board.Height; y++)
+            {
+                var line = new System.Text.StringBuilder();
+                for (int x = 0; x < board.Width; x++)
+                {
+                    var slot = board.SlotAtPosition<Belsavel.Game.TileSlot>(x, y);
+                    var tile = slot == null ? null : slot.TileObject;
+                    line.Append(slot == null || slot.SlotType == Belsavel.Game.TileSlot.Type.Blocked ? ' ' : tile == null ? '.' : tile.TileColor == Belsavel.Game.Tile.Color.None ? '*' : (char)('0' + (int)tile.TileColor));
+                }
+                Console.WriteLine("[Host] board " + y + ": " + line);
+            }
+            var recipes = game.PuzzleGame.WinCondition == null ? "" : string.Join(", ", game.PuzzleGame.WinCondition.RecipesInHud().Select(r => r.recipeType + " " + r.CurrentRecipeAmount + (r.babyController == null ? "" : " (" + r.babyController.TilesFlyingToBaby + " flying)")));
+            Console.WriteLine(string.Format("[Host] moves left {0}, made {1}, goals left {2} [{3}]", game.MovesLeft(), game.MovesMade(),
+                game.PuzzleGame.WinCondition == null ? -1 : game.PuzzleGame.WinCondition.WinConditionRemaining(), recipes));
+        }
+
+        static string PathOf(Transform t) => t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+
         static bool RunCommands()
         {
             string command;
-            while (Commands.TryDequeue(out command))
+            while (EngineHost.Frame >= _waitUntil && Commands.TryDequeue(out command))
             {
                 if (command.Length == 0) continue;
                 var parts = command.Split(new[] { ' ' }, 2);
@@ -156,13 +209,27 @@ namespace Host
                         var name = parts.Length > 1 ? parts[1] : "";
                         Console.WriteLine(EngineHost.Click(name) ? "[Host] clicked " + name : "[Host] nothing to click named " + name);
                         break;
+                    case "find":
+                        foreach (var t in UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => t.name.Contains(parts.Length > 1 ? parts[1] : "")))
+                            Console.WriteLine("[Host] found " + PathOf(t));
+                        break;
+                    case "swipe":
+                        Swipe(parts.Length > 1 ? parts[1] : "");
+                        break;
+                    case "board":
+                        PrintBoard();
+                        break;
+                    case "wait":
+                        int wait;
+                        _waitUntil = EngineHost.Frame + (parts.Length > 1 && int.TryParse(parts[1], out wait) ? wait : 30);
+                        break;
                     case "fail":
                         if (_server == null) { Console.WriteLine("[Host] the server is not in this process"); break; }
                         try { _server.Failure = GameServer.ParseFailure(parts.Length > 1 ? parts[1] : ""); Console.WriteLine("[Host] server failure mode " + _server.Failure); }
                         catch (ArgumentException e) { Console.WriteLine("[Host] " + e.Message); }
                         break;
                     default:
-                        Console.WriteLine("[Host] commands: click NAME, fail MODE, quit");
+                        Console.WriteLine("[Host] commands: click NAME, swipe COL ROW left|right|up|down, board, find TEXT, wait FRAMES, fail MODE, quit");
                         break;
                 }
             }
@@ -194,6 +261,51 @@ namespace Host
                 Console.WriteLine("[Host] connection error dialog shown; its retry button is \"" + button.gameObject.name + "\"");
             }
         }
+
+        /// <summary>
+        /// The button events the game's prefabs wire in the editor: view type, the field holding the button's
+        /// object (or the child of that name; empty: the view's own object), the view method the press calls.
+        /// </summary>
+        static readonly string[][] EditorButtons =
+        {
+            new[] { "Belsavel.Game.UI.LevelNodeView", "", "NodePressed" },
+            new[] { "Belsavel.Game.UI.LevelStartView", "playButton", "LevelStartButtonPressed" },
+            new[] { "Belsavel.Game.UI.LevelWinView", "NextButton", "OnNextClick" },
+            new[] { "Belsavel.Game.UI.LevelWinView", "ReplayButton", "OnClickReplay" },
+            new[] { "Belsavel.Game.UI.LevelWinView", "CloseButton", "OnClickClose" },
+            new[] { "Belsavel.Game.UI.LevelLoseView", "ReplayButton", "ReplayButtonPressed" },
+            new[] { "Belsavel.Game.UI.LevelLoseView", "GiveUpButton", "GiveUpButtonPressed" },
+            new[] { "Belsavel.Game.UI.LevelLoseUpsellView", "BoostButton", "BoostButtonPressed" },
+            new[] { "Belsavel.Game.UI.LevelLoseUpsellView", "GiveUpButton", "GiveUpButtonPressed" },
+            new[] { "Belsavel.Game.UI.WorldMapView", "_energyButton", "OnEnergyButtonPressed" },
+            new[] { "Belsavel.Game.UI.WorldMapView", "_currencyButton", "OnCurrencyButtonPressed" },
+            new[] { "Belsavel.Game.UI.WorldMapView", "_mimiMapButton", "OnMinimapButtonPressed" },
+            new[] { "Belsavel.Game.UI.WorldMapView", "_collectionsButton", "OnCollectionsButtonPressed" },
+            new[] { "Belsavel.Game.UI.WorldMapView", "_inboxGameObject", "OnInboxButtonPressed" },
+            new[] { "Belsavel.Game.UI.CurrencyItemView", "", "OnBuyButtonPressed" },
+            new[] { "SettingsButtonController", "", "PressedSettingsButton" },
+        };
+
+        static void WireButtons()
+        {
+            foreach (var wiring in EditorButtons)
+            {
+                var viewType = Scenes.FindType(wiring[0]);
+                foreach (Component view in UnityEngine.Object.FindObjectsOfType(viewType))
+                {
+                    var field = viewType.GetField(wiring[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                    var holder = wiring[1].Length == 0 ? view : field != null ? field.GetValue(view) : view.transform.Find(wiring[1]);
+                    var go = holder as GameObject ?? (holder as Component)?.gameObject;
+                    var button = go == null ? null : go.GetComponent<Button>() ?? go.AddComponent<Button>();
+                    if (button == null || !EditorWired.Add(button)) continue;
+                    var press = viewType.GetMethod(wiring[2]);
+                    var target = view;
+                    button.onClick.AddListener(() => press.Invoke(target, null));
+                }
+            }
+        }
+
+        static readonly System.Collections.Generic.HashSet<Button> EditorWired = new System.Collections.Generic.HashSet<Button>();
 
         static readonly System.Collections.Generic.Dictionary<UnityEngine.Object, string> DialogTexts = new System.Collections.Generic.Dictionary<UnityEngine.Object, string>();
 

@@ -66,24 +66,31 @@ namespace Host
         static void BuildMainScene()
         {
             Console.WriteLine("[Host] building " + Main);
+            FillPrefabs();
             Make("MainCamera", "MainCamera", "UnityEngine.Camera");
             Make("WorldMapCamera", "WorldMapCamera", "UnityEngine.Camera");
+            var boardCamera = Make("GameBoardCamera", null, "UnityEngine.Camera", "Belsavel.Game.BoardCameraController");
+            var foregroundCamera = Make("BoardForeground Camera", null, "UnityEngine.Camera");
             Make("MainCanvas", null, "UnityEngine.Canvas", "Belsavel.UI.ViewManager");
             Make("HUDCanvas", null, "UnityEngine.Canvas", "Belsavel.UI.ViewManager");
             Make("LoginSplash", "LoginSplash");
             Make("WorldMap", "WorldMap", "Belsavel.Game.WorldMapController");
+            Make("SettingsButton", null, "SettingsButtonController");
             Make("Slots", null);
             Make("Border", null);
 
             var board = Make("BoardController", "BoardController");
             var boardAnimator = board.AddComponent<Animator>();
-            AddStates(boardAnimator, "Belsavel.Game.AppBoardState", "Reset");
+            AddStates(boardAnimator, "Belsavel.Game.AppBoardState", "Start");
+            boardAnimator.AddTransition(null, "InitialScroll", "Reset");
+            boardAnimator.AddTransition(null, "Swapping", "AutoPlaySwapping");
             Add(board, "Belsavel.Game.AppBoardController");
             Add(board, "Belsavel.Game.AppPuzzleGame");
+            _components.Add(() => WireBoardCameras(board, boardCamera, foregroundCamera));
 
             var game = Make("GameController", "GameController");
             var gameAnimator = game.AddComponent<Animator>();
-            AddStates(gameAnimator, "Belsavel.Game.AppGameState", "Reset");
+            AddStates(gameAnimator, "Belsavel.Game.AppGameState", "Start");
             Add(game, "Belsavel.Game.AppGameController");
 
             var application = Make("ApplicationController", null);
@@ -95,6 +102,89 @@ namespace Host
                 animator.AddTransition(null, state, state);
             }
             Add(application, "Belsavel.Game.ApplicationController");
+        }
+
+        /// <summary>
+        /// What the prefabs the game loads by name hold beyond blank placeholders (the host calls this every frame
+        /// in the main scene, as assets may be unloaded): level node places on each world map, the boost view,
+        /// sprites, the puzzle root's show animation, the level-end dialogs' buttons and the tiles' quads.
+        /// </summary>
+        public static void FillPrefabs()
+        {
+            for (int world = 1; world <= Singleton<Belsavel.Game.Worlds>.Instance.NumberOfWorlds(); world++)
+            {
+                var map = Resources.Load<GameObject>("worldmap_" + world.ToString("00"));
+                if (map.transform.childCount > 0) continue;
+                foreach (var id in Singleton<Belsavel.Game.Worlds>.Instance.LevelIdsInWorld(world) ?? new int[0])
+                {
+                    var node = new GameObject("LevelNode_" + id, typeof(RectTransform));
+                    node.transform.SetParent(map.transform, false);
+                    node.AddComponent<LevelNodePlaceholderIndex>().levelId = id;
+                }
+            }
+            // A view the game asks for by interface, and images whose prefab gives them a sprite.
+            Resources.Load<GameObject>("PuzzleBoostView").GetComponent<Belsavel.Game.UI.PuzzleBoostView>();
+            GiveSprite(Resources.Load<GameObject>("LevelStartDialog").GetComponent<Belsavel.Game.UI.LevelStartView>(), "_levelIconImage");
+            GiveShowAnimation(Resources.Load<GameObject>("PuzzleRootView"));
+            AddButtons("LevelWinDialog", "NextButton", "ReplayButton", "CloseButton");
+            AddButtons("LevelLoseDialog", "ReplayButton", "GiveUpButton");
+            AddButtons("LevelLoseUpsellDialog", "BoostButton", "GiveUpButton");
+            // A tile is a quad whose top corners TilePhysics bends.
+            var tiles = Singleton<Belsavel.AppConstants>.Instance.TilePrefabs;
+            foreach (var name in tiles == null ? new string[0] : tiles.normalTiles.data.Values.ToArray())
+            {
+                var tile = Resources.Load<GameObject>(name);
+                if (tile.GetComponents<MeshFilter>().Length > 0) continue;
+                var quad = new Mesh { name = "Quad", vertices = new[] { new Vector3(-0.5f, -0.5f, 0), new Vector3(0.5f, 0.5f, 0), new Vector3(0.5f, -0.5f, 0), new Vector3(-0.5f, 0.5f, 0) } };
+                tile.AddComponent<MeshFilter>().sharedMesh = quad;
+            }
+        }
+
+        /// <summary>
+        /// A view animated in and out: its show completes when the Show clip ends (AnimatorShowHideDelegate).
+        /// </summary>
+        static void GiveShowAnimation(GameObject view)
+        {
+            if (view.GetComponents<Belsavel.UI.AnimatorShowHideDelegate>().Length > 0) return;
+            var animator = view.GetComponent<Animator>();
+            foreach (var state in new[] { "Hidden", "Show", "Idle", "Hide" }) animator.AddState(state);
+            animator.AddTransition(null, "Show", "ViewShouldShow");
+            animator.AddTransition("Show", "Idle");
+            animator.AddTransition(null, "Hide", "ViewShouldHide");
+            animator.AddTransition("Hide", "Hidden");
+            view.AddComponent<Belsavel.UI.AnimatorStateMachineAdapter>();
+            view.AddComponent<Belsavel.UI.AnimatorShowHideDelegate>();
+        }
+
+        static void AddButtons(string prefab, params string[] names)
+        {
+            var view = Resources.Load<GameObject>(prefab);
+            foreach (var name in names)
+            {
+                if (view.transform.Find(name) != null) continue;
+                var button = new GameObject(name, typeof(RectTransform));
+                button.transform.SetParent(view.transform, false);
+                button.AddComponent<UnityEngine.UI.Button>();
+            }
+        }
+
+        static void GiveSprite(Component view, string imageField)
+        {
+            var image = (UnityEngine.UI.Image) view.GetType().GetField(imageField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(view);
+            if (image.sprite == null) image.sprite = Sprite.Create(new Texture2D(1, 1), new Rect(0, 0, 1, 1), Vector2.zero);
+        }
+
+        /// <summary>
+        /// The scene's references between the board and its cameras.
+        /// </summary>
+        static void WireBoardCameras(GameObject board, GameObject boardCamera, GameObject foregroundCamera)
+        {
+            var cameraController = boardCamera.GetComponent<Belsavel.Game.BoardCameraController>();
+            typeof(Belsavel.Game.BoardCameraController).GetField("_gameboardCamera", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(cameraController, boardCamera.GetComponent<Camera>());
+            board.GetComponent<Belsavel.Game.AppBoardController>().boardCameraController = cameraController;
+            var puzzleBoard = board.GetComponent<Belsavel.Game.AppPuzzleBoard>();
+            puzzleBoard.gameCamera = boardCamera.GetComponent<Camera>();
+            puzzleBoard.foregroundCamera = foregroundCamera.GetComponent<Camera>();
         }
 
         /// <summary>
@@ -115,6 +205,20 @@ namespace Host
                 animator.AddTransition(null, name, name);
             }
             Console.WriteLine(string.Format("[Host] {0}: {1} states", animator.gameObject.name, types.Length + 1));
+            StateNames[animator] = new[] { entry }.Concat(types.Select(t => (string) t.GetField("stateName", BindingFlags.Public | BindingFlags.Static)?.GetValue(null) ?? t.FullName.Substring(prefix.Length))).ToArray();
+        }
+
+        static readonly System.Collections.Generic.Dictionary<Animator, string[]> StateNames = new System.Collections.Generic.Dictionary<Animator, string[]>();
+
+        /// <summary>
+        /// The current state of a state machine the host built, by the object's name ("" when there is none).
+        /// </summary>
+        public static string StateOf(string objectName)
+        {
+            var animator = StateNames.Keys.FirstOrDefault(a => a != null && a.gameObject.name == objectName);
+            if (animator == null) return "";
+            var info = animator.GetCurrentAnimatorStateInfo(0);
+            return StateNames[animator].FirstOrDefault(n => info.IsName(n)) ?? "?";
         }
 
         static StateMachineBehaviour NewBehaviour(string typeName)

@@ -119,19 +119,22 @@ namespace GameServerStandIn
 
         /// <summary>
         /// A level board drawn as rows of text, top row first: '.' is a playable slot, ' ' no slot.
-        /// Fills the level's "slots" (x across, y up from the bottom row) and "height".
+        /// Fills the level's "slots" (x across, y up from the bottom row) and "height". The game's board is
+        /// always PuzzleBoard.DEFAULT_WIDTH wide: the drawing is centred in it and every other place is a Blocked slot.
         /// </summary>
         static void SetBoard(object level, string[] rows)
         {
             var slotsType = MemberType(level.GetType(), "slots");
             var slotType = slotsType.IsArray ? slotsType.GetElementType() : slotsType.GetGenericArguments()[0];
             var slots = (IList) Activator.CreateInstance(typeof(List<>).MakeGenericType(slotType));
+            int width = Belsavel.Puzzle.PuzzleBoard.DEFAULT_WIDTH, left = Math.Max(0, (width - rows.Max(r => r.Length)) / 2);
             for (int row = 0; row < rows.Length; row++)
             {
-                for (int x = 0; x < rows[row].Length; x++)
+                for (int x = 0; x < Math.Max(width, left + rows[row].Length); x++)
                 {
-                    if (rows[row][x] == ' ') continue;
                     var slot = Activator.CreateInstance(slotType);
+                    int drawn = x - left;
+                    if (drawn < 0 || drawn >= rows[row].Length || rows[row][drawn] == ' ') SetMember(slot, "type", (int) Belsavel.Game.TileSlot.Type.Blocked);
                     var position = Activator.CreateInstance(MemberType(slotType, "tileSlot"));
                     SetMember(position, "x", x);
                     SetMember(position, "y", rows.Length - 1 - row);

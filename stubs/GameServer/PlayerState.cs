@@ -136,10 +136,18 @@ namespace GameServerStandIn
                     }
                     break;
                 case "AppBuyItemChangeEventMessage":
-                    AddItem(Convert.ToInt32(MessageBuilder.GetMember(e, "itemId")), Convert.ToInt32(MessageBuilder.GetMember(e, "quantity")));
+                    var bought = ItemOf(Convert.ToInt32(MessageBuilder.GetMember(e, "itemId")));
+                    int quantity = Convert.ToInt32(MessageBuilder.GetMember(e, "quantity"));
+                    int price = bought == null ? 0 : Convert.ToInt32(MessageBuilder.GetMember(bought, "favorCost")) * quantity;
+                    // Bought with gems (the client spends them first); a price the player can't pay buys nothing.
+                    if (bought != null && price <= UserInt("favorAmount"))
+                    {
+                        MessageBuilder.SetMember(UserInfo, "favorAmount", UserInt("favorAmount") - price);
+                        AddItem(Convert.ToInt32(MessageBuilder.GetMember(bought, "bonusType")), quantity);
+                    }
                     break;
                 case "AppUseItemChangeEventMessage":
-                    AddItem(Convert.ToInt32(MessageBuilder.GetMember(e, "itemId")), -Math.Max(1, Convert.ToInt32(MessageBuilder.GetMember(e, "quantity"))));
+                    AddItem(Convert.ToInt32(MessageBuilder.GetMember(e, "bonusType")), -Math.Max(1, Convert.ToInt32(MessageBuilder.GetMember(e, "quantity"))));
                     break;
                 case "DebugSetUserLevelChangeEventMessage":
                     MessageBuilder.SetMember(UserInfo, "level", MessageBuilder.GetMember(e, "level"));
@@ -184,13 +192,22 @@ namespace GameServerStandIn
             progress[level] = entry;
         }
 
-        private void AddItem(int itemId, int quantity)
+        /// <summary>
+        /// The item of that id in "Items", or null. The inventory counts items by bonus type, as the client's boosts do.
+        /// </summary>
+        private object ItemOf(int itemId)
+        {
+            var items = MessageBuilder.GetMember(Model0("Items"), "values") as IEnumerable;
+            return items == null ? null : items.Cast<object>().FirstOrDefault(i => Convert.ToInt32(MessageBuilder.GetMember(MessageBuilder.GetMember(i, "baseItem"), "itemId")) == itemId);
+        }
+
+        private void AddItem(int bonusType, int quantity)
         {
             var inventory = Dictionary(PuzzleUserInfo, "inventory");
             if (inventory == null) return;
             var valueType = inventory.GetType().GetGenericArguments()[1];
-            int current = inventory.Contains(itemId) ? Convert.ToInt32(inventory[itemId]) : 0;
-            inventory[itemId] = Convert.ChangeType(Math.Max(0, current + quantity), valueType == typeof(object) ? typeof(int) : valueType);
+            int current = inventory.Contains(bonusType) ? Convert.ToInt32(inventory[bonusType]) : 0;
+            inventory[bonusType] = Convert.ChangeType(Math.Max(0, current + quantity), valueType == typeof(object) ? typeof(int) : valueType);
         }
 
         /// <summary>

@@ -10,22 +10,18 @@ namespace Belsavel.Core
     public class GameContextModel<TMessage, TSelf> : Singleton<TSelf>, IDisposable, IGameContextModel
         where TSelf : UnityEngine.MonoBehaviour
     {
-        private class Model : GameContextModel<TMessage>
+        private class Model : GameContextModel<object>
         {
             public GameContextModel<TMessage, TSelf> owner;
 
-            public TMessage Value
+            protected override void HandleDataUpdated(object data)
             {
-                get { return Data; }
-            }
-
-            protected override void HandleDataUpdated(TMessage data)
-            {
-                owner.HandleDataUpdated(data);
+                owner.Receive(data);
             }
         }
 
         private Model _model;
+        private TMessage _data;
 
         private Model Inner
         {
@@ -41,7 +37,7 @@ namespace Belsavel.Core
 
         protected TMessage Data
         {
-            get { return Inner.Value; }
+            get { return _data; }
         }
 
         public string PropertyName
@@ -51,7 +47,7 @@ namespace Belsavel.Core
 
         public bool HasData()
         {
-            return Inner.HasData();
+            return _data != null;
         }
 
         public void InitGameContextModel(IGameContextController gcController)
@@ -73,6 +69,7 @@ namespace Belsavel.Core
                 _model.Dispose();
                 _model = null;
             }
+            _data = default(TMessage);
             HandleOnDispose();
         }
 
@@ -86,6 +83,7 @@ namespace Belsavel.Core
                 _model.Dispose();
                 _model = null;
             }
+            _data = default(TMessage);
             base.OnDestroy();
         }
 
@@ -95,6 +93,31 @@ namespace Belsavel.Core
 
         protected virtual void HandleDataUpdated(TMessage data)
         {
+        }
+
+        /// <summary>
+        /// Reads a property value of another message type as TMessage; false keeps the previous data.
+        /// </summary>
+        protected virtual bool TryConvertData(object value, out TMessage data)
+        {
+            data = default(TMessage);
+            return false;
+        }
+
+        private void Receive(object value)
+        {
+            TMessage data;
+            if (value == null || value is TMessage)
+            {
+                data = (TMessage) value;
+            }
+            else if (!TryConvertData(value, out data))
+            {
+                UnityEngine.Debug.Log("Failed to cast type " + value.GetType() + " to type: " + typeof(TMessage));
+                return;
+            }
+            _data = data;
+            HandleDataUpdated(data);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Belsavel.CurrencyShop
 
 		public bool HasProducts()
 		{
-			return _productList.Length > 0;
+			return _productList.Length > 0 || (Data != null && Data.products != null && Data.products.Length > 0);
 		}
 
 		public IStoreProduct ProductForProductId(string productId)

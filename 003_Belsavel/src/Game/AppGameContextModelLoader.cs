@@ -80,6 +80,8 @@ namespace Belsavel.Game
             _disposableModels.Add (itemList);
 
             itemList.InitGameContextModel (gameContextController, "Items", CacheDataType.SDV, false);
+            Belsavel.Game.AppItemList.Instance.InitGameContextModel(gameContextController, "Items", CacheDataType.SDV, false);
+            _disposableModels.Add (Belsavel.Game.AppItemList.Instance);
 
             ContentPackages.Instance.InitGameContextModel(gameContextController, "ContentPackages", CacheDataType.System,
                                                           false);

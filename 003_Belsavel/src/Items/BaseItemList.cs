@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 using Belsavel.Core;
+using Belsavel.Core.Protobuf;
 using UnityEngine;
 
 namespace Belsavel.Items
@@ -44,6 +45,21 @@ namespace Belsavel.Items
         public ICollection Items
         {
             get { return Data.data.Values; }
+        }
+
+        // The server sends the items as a list message; it is read into the dictionary by item id.
+        protected override bool TryConvertData(object value, out ItemDictionaryMessage data)
+        {
+            var list = value as ProtobufList<T>;
+            data = list == null ? null : new ItemDictionaryMessage();
+            if (list != null && list.values != null)
+            {
+                foreach (T item in list.values)
+                {
+                    data.data[item.BaseItem.itemId] = item;
+                }
+            }
+            return data != null;
         }
     }
 }

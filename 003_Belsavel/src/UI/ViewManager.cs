@@ -45,7 +45,8 @@ namespace Belsavel.UI
 
             view.name = prefabName;
             view.transform.SetParent(transform, false);
-            view.SetActive(true);
+            // A view wakes up here but starts (and shows) only when its Show activates it, after it is configured.
+            view.SetActive(false);
             view.transform.SetAsLastSibling();
             _managedViews[view] = prefabName;
         }
