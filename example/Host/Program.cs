@@ -149,7 +149,7 @@ namespace Host
         /// A finger drags the tile of slot (col, row) one slot left/right/up/down (row 0 is the top): the
         /// board's own slot positions through the main camera give the screen points.
         /// </summary>
-        static void Swipe(string args)
+        public static void Swipe(string args)
         {
             var a = args.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             var board = UnityEngine.Object.FindObjectOfType<Belsavel.Game.AppPuzzleBoard>();
@@ -286,7 +286,7 @@ namespace Host
             new[] { "SettingsButtonController", "", "PressedSettingsButton" },
         };
 
-        static void WireButtons()
+        public static void WireButtons()
         {
             foreach (var wiring in EditorButtons)
             {
