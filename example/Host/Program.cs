@@ -78,16 +78,23 @@ namespace Host
                 {
                     break;
                 }
-                EngineHost.Step(FrameTime);
-                WireDialogButtons();
-                if (SceneManager.GetActiveScene().name == Scenes.Main) Scenes.FillPrefabs();
-                WireButtons();
+                try
+                {
+                    EngineHost.Step(FrameTime);
+                    ReportDialogs();
+                    if (SceneManager.GetActiveScene().name == Scenes.Main) Scenes.FillPrefabs();
+                    WireButtons();
+                }
+                catch (Exception e)
+                {
+                    // As in Unity: what throws during a frame is logged and the next frame runs.
+                    Debug.LogException(e);
+                }
                 frame++;
                 if (frame % 10 == 0) ReportState(frame);
-                if (!interactive && _inputClosed)
+                if (!interactive && _inputClosed && frame >= frames && Commands.IsEmpty && EngineHost.Frame >= _waitUntil)
                 {
-                    if (frame >= frames && Commands.IsEmpty && EngineHost.Frame >= _waitUntil) break;
-                    if (frame % 150 == 0) PressRetryIfShown();
+                    break;
                 }
                 Thread.Sleep(interactive ? 33 : 5);
             }
@@ -207,7 +214,10 @@ namespace Host
                         return false;
                     case "click":
                         var name = parts.Length > 1 ? parts[1] : "";
-                        Console.WriteLine(EngineHost.Click(name) ? "[Host] clicked " + name : "[Host] nothing to click named " + name);
+                        bool clicked;
+                        try { clicked = EngineHost.Click(name); }
+                        catch (Exception e) { Debug.LogException(e); clicked = true; }
+                        Console.WriteLine(clicked ? "[Host] clicked " + name : "[Host] nothing to click named " + name);
                         break;
                     case "find":
                         foreach (var t in UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => t.name.Contains(parts.Length > 1 ? parts[1] : "")))
@@ -237,9 +247,9 @@ namespace Host
         }
 
         /// <summary>
-        /// What the connection error prefab wires in the editor: its retry button calls OnRetryPressed.
+        /// Prints the connection error dialog's texts when they change.
         /// </summary>
-        static void WireDialogButtons()
+        static void ReportDialogs()
         {
             var viewType = Scenes.FindType("Belsavel.Game.AsyncLoginConnectionErrorView");
             if (viewType == null) return;
@@ -252,13 +262,6 @@ namespace Host
                     DialogTexts[view] = shown;
                     Console.WriteLine("[Host] dialog: " + shown);
                 }
-                var button = viewType.GetField("retryButton").GetValue(view) as Button;
-                if (button == null || button.onClick.GetPersistentEventCount() > 0 || Wired.Contains(button)) continue;
-                var press = viewType.GetMethod("OnRetryPressed");
-                var target = view;
-                button.onClick.AddListener(() => press.Invoke(target, null));
-                Wired.Add(button);
-                Console.WriteLine("[Host] connection error dialog shown; its retry button is \"" + button.gameObject.name + "\"");
             }
         }
 
@@ -284,6 +287,7 @@ namespace Host
             new[] { "Belsavel.Game.UI.WorldMapView", "_inboxGameObject", "OnInboxButtonPressed" },
             new[] { "Belsavel.Game.UI.CurrencyItemView", "", "OnBuyButtonPressed" },
             new[] { "SettingsButtonController", "", "PressedSettingsButton" },
+            new[] { "Belsavel.Game.AsyncLoginConnectionErrorView", "retryButton", "OnRetryPressed" },
         };
 
         public static void WireButtons()
@@ -314,18 +318,6 @@ namespace Host
             var label = viewType.GetField(field) == null ? null : viewType.GetField(field).GetValue(view);
             var text = label == null ? null : label.GetType().GetProperty("text");
             return text == null ? "" : text.GetValue(label) as string;
-        }
-
-        static readonly System.Collections.Generic.HashSet<Button> Wired = new System.Collections.Generic.HashSet<Button>();
-
-        static void PressRetryIfShown()
-        {
-            var shown = Wired.FirstOrDefault(b => b != null && b.gameObject.activeInHierarchy && b.interactable);
-            if (shown != null)
-            {
-                Console.WriteLine("[Host] pressing retry");
-                EngineHost.Click(shown.gameObject.name);
-            }
         }
 
         static bool IsListening(int port)

@@ -77,11 +77,15 @@ namespace UnityEngine.EventSystems
 			return list;
 		}
 
-		// Calls every enabled handler of type T on the target; true if there was one.
+		// Calls every enabled handler of type T on the target; true if there was one. A handler that throws is logged, as in Unity.
 		public static bool Execute<T>(GameObject target, BaseEventData eventData, EventFunction<T> functor) where T : class, IEventSystemHandler
 		{
 			var handlers = Handlers<T>(target);
-			foreach (var h in handlers) functor(h, eventData);
+			foreach (var h in handlers)
+			{
+				try { functor(h, eventData); }
+				catch (System.Exception e) { Debug.LogException(e); }
+			}
 			return handlers.Count > 0;
 		}
 

@@ -23,8 +23,8 @@ namespace UnityEngine
 			data.pointerPress = pressed;
 			ExecuteEvents.Execute(pressed, data, ExecuteEvents.pointerUpHandler);
 			if (pressed == null || pressed != ExecuteEvents.GetEventHandler<IPointerClickHandler>(go)) return false;
-			ExecuteEvents.Execute(pressed, data, ExecuteEvents.pointerClickHandler);
 			foreach (var button in pressed.GetComponents<Button>()) if (!button.IsInteractable()) return false;
+			ExecuteEvents.Execute(pressed, data, ExecuteEvents.pointerClickHandler);
 			return true;
 		}
 
