@@ -115,8 +115,13 @@ namespace UnityEngine
         {
             foreach (var b in instances.Values.SelectMany(x => x)) if (b != null) EngineHost.DestroyNow(b);
         }
-        // Disabling an Animator rewinds it to its default state with default parameters, as Unity does.
-        internal void Rewind() { current = null; entered = false; pendingPlay = null; stateTime = 0; values.Clear(); }
+        // Disabling an Animator rewinds it to its default state with default parameters and disables its state
+        // behaviours (OnDisable), as Unity does.
+        internal void Rewind()
+        {
+            current = null; entered = false; pendingPlay = null; stateTime = 0; values.Clear();
+            foreach (var b in instances.Values.SelectMany(x => x).Where(x => x != null).Distinct()) EngineHost.Call(b, "OnDisable");
+        }
         internal override void OnCloned() { var c = controller; controller = null; instances.Clear(); runtimeAnimatorController = c; }
         internal override void OnDestroyedInternal() => ReleaseBehaviours();
 
