@@ -78,18 +78,7 @@ namespace Host
                 {
                     break;
                 }
-                try
-                {
-                    EngineHost.Step(FrameTime);
-                    ReportDialogs();
-                    if (SceneManager.GetActiveScene().name == Scenes.Main) Scenes.FillPrefabs();
-                    WireButtons();
-                }
-                catch (Exception e)
-                {
-                    // As in Unity: what throws during a frame is logged and the next frame runs.
-                    Debug.LogException(e);
-                }
+                RunFrame();
                 frame++;
                 if (frame % 10 == 0) ReportState(frame);
                 if (!interactive && _inputClosed && frame >= frames && Commands.IsEmpty && EngineHost.Frame >= _waitUntil)
@@ -102,6 +91,25 @@ namespace Host
             EngineHost.ApplicationQuit();
             if (_server != null) _server.Stop();
             return 0;
+        }
+
+        /// <summary>
+        /// One frame of the player, then what the main scene's prefabs hold and the buttons they wire.
+        /// </summary>
+        public static void RunFrame()
+        {
+            try
+            {
+                EngineHost.Step(FrameTime);
+                ReportDialogs();
+                if (SceneManager.GetActiveScene().name == Scenes.Main) Scenes.FillPrefabs();
+                WireButtons();
+            }
+            catch (Exception e)
+            {
+                // As in Unity: what throws during a frame is logged and the next frame runs.
+                Debug.LogException(e);
+            }
         }
 
         static string _lastReport;

@@ -1,0 +1,179 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Belsavel.Core;
+using Belsavel.Core.Initialization;
+using Belsavel.Game;
+using GameServerStandIn;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+using Object = UnityEngine.Object;
+using Program = Host.Program;
+using Scenes = Host.Scenes;
+
+// The engine stand-in is static: one game a test process, its tests one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+[CollectionDefinition("HostGame")]
+public class HostGameCollection : ICollectionFixture<HostGame>
+{
+}
+
+/// <summary>
+/// The host's own scenes, frame and button wiring, logged in to the game server stand-in on a free loopback port,
+/// shared by the tests of the "HostGame" collection. Waits are for the game's own states, within a cap of frames.
+/// </summary>
+public class HostGame : IDisposable
+{
+    public const int MaxFrames = 6000;
+
+    public readonly string Root;
+    public readonly GameServer Server;
+    public readonly string DataPath = Path.Combine(Path.GetTempPath(), "belsavel-host-tests-" + Guid.NewGuid().ToString("N"));
+
+    public HostGame()
+    {
+        Root = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(Root, "Belsavel.csproj")))
+        {
+            Root = Path.GetDirectoryName(Root);
+        }
+        Server = new GameServer(GameServer.FreePort(), Path.Combine(Root, "stubs", "GameServer", "data")) { Log = s => { } };
+        Server.Start();
+        EngineHost.Init(DataPath, Path.Combine(Root, "003_Belsavel", "Resources"));
+        Scenes.Register();
+        Start();
+    }
+
+    /// <summary>
+    /// As the host's start: the debug build's saved app config (LOCAL, a custom connect URL on loopback, to which
+    /// AppConfig appends ":8888/api.php", so the test port goes first), then the login scene; waits for the map.
+    /// </summary>
+    public void Start()
+    {
+        new AppConfigFieldsMessage { environment = AppConfig.BuildEnvironment.LOCAL, customConnectUrl = "127.0.0.1:" + Server.Port + "/test" }.SaveToPlayerPrefs();
+        SceneManager.LoadScene(Scenes.Login);
+        Assert.True(Until(() => ApplicationState == "Map" && GameObject.Find("WorldMapRootView") != null), "the game reached its map");
+    }
+
+    /// <summary>
+    /// A new start of the application in this process, keeping the player's folder: the objects go, and so do the
+    /// API address and set-up, which the game keeps per process.
+    /// </summary>
+    public void Restart()
+    {
+        foreach (var root in Object.FindObjectsOfType<Transform>().Where(t => t.parent == null))
+        {
+            Object.Destroy(root.gameObject);
+        }
+        Frames(1);
+        typeof(AppConfig).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        typeof(SharedInit).GetField("_isSetUp", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
+        Start();
+    }
+
+    public static void Frames(int n)
+    {
+        for (int i = 0; i < n; i++)
+        {
+            Program.RunFrame();
+            Thread.Sleep(2);
+        }
+    }
+
+    /// <summary>
+    /// Runs frames until the condition holds; false after MaxFrames.
+    /// </summary>
+    public static bool Until(Func<bool> done, int maxFrames = MaxFrames)
+    {
+        for (int frame = 0; frame < maxFrames; frame++)
+        {
+            if (done())
+            {
+                return true;
+            }
+            Frames(1);
+        }
+        return done();
+    }
+
+    /// <summary>
+    /// Presses the named object as soon as it takes the click.
+    /// </summary>
+    public static bool Click(string name)
+    {
+        return Until(() => EngineHost.Click(name));
+    }
+
+    public static string ApplicationState
+    {
+        get
+        {
+            var app = Object.FindObjectOfType<ApplicationController>();
+            var info = app == null ? default(AnimatorStateInfo) : app.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0);
+            return app == null ? "" : new[] { "Init", "Map", "Game" }.FirstOrDefault(n => info.IsName(n)) ?? "?";
+        }
+    }
+
+    public static string GameState
+    {
+        get { return Scenes.StateOf("GameController"); }
+    }
+
+    public static string BoardState
+    {
+        get { return Scenes.StateOf("BoardController"); }
+    }
+
+    /// <summary>
+    /// From the map: the level's node, then the start dialog's play button; waits for the board to take touches.
+    /// </summary>
+    public static void OpenLevel(int levelId)
+    {
+        Assert.True(Click("LevelNode_" + levelId + "/WorldMapLevelNodeRecipe"), "the level's node took the click");
+        Assert.True(Click("LevelStartDialog/playButton"), "the start dialog's play button took the click");
+        Assert.True(Until(() => GameState == "Playing" && BoardState == "Idle"), "the level is playing");
+    }
+
+    /// <summary>
+    /// Swipes the match the board suggests (its hint), once the board is idle; true when one was made.
+    /// </summary>
+    public static bool SwipeSuggestedMatch()
+    {
+        var board = Object.FindObjectOfType<AppBoardController>();
+        if (!Until(() => BoardState == "Idle" && board.levelState.suggestedMatch != null || GameState != "Playing"))
+        {
+            return false;
+        }
+        var match = board.levelState.suggestedMatch;
+        if (GameState != "Playing" || match == null)
+        {
+            return false;
+        }
+        int dx = match.slot2ToSwap.X - match.slot1ToSwap.X, dy = match.slot2ToSwap.Y - match.slot1ToSwap.Y;
+        var direction = dx > 0 ? "right" : dx < 0 ? "left" : dy > 0 ? "down" : "up";
+        int moves = AppGameController.Instance.MovesMade();
+        Program.Swipe(match.slot1ToSwap.X + " " + match.slot1ToSwap.Y + " " + direction);
+        return Until(() => AppGameController.Instance.MovesMade() > moves || GameState != "Playing");
+    }
+
+    /// <summary>
+    /// Plays the open level with the board's suggested matches until it ends; the game's state at the end.
+    /// </summary>
+    public static string PlayToEnd()
+    {
+        while (GameState == "Playing" && SwipeSuggestedMatch())
+        {
+        }
+        Until(() => GameState == "Won" || GameState == "Lost");
+        return GameState;
+    }
+
+    public void Dispose()
+    {
+        Server.Stop();
+    }
+}
