@@ -18,7 +18,7 @@ namespace Host
     /// engine stand-in, loads the login scene and runs frames. Typed commands: click NAME, swipe COL ROW DIR, board, find TEXT, wait FRAMES, fail MODE, quit.
     /// With stdin not a terminal it runs the piped commands, then a fixed number of frames, and exits.
     /// </summary>
-    public static class Program
+    public static partial class Program
     {
         const float FrameTime = 1f / 30f;
         static readonly ConcurrentQueue<string> Commands = new ConcurrentQueue<string>();

@@ -11,7 +11,7 @@ namespace Host
     /// the game's components, serialized settings taken from the resources folder. A component whose
     /// class is not in the build yet is reported and left out.
     /// </summary>
-    public static class Scenes
+    public static partial class Scenes
     {
         public const string Login = "LoginScene";
         public const string Loading = "LoadingScene";

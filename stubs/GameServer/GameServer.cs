@@ -24,7 +24,7 @@ namespace GameServerStandIn
     /// Answers POST .../api.php?messageType=&lt;full type name&gt; with a ResponseMessage computed from
     /// the request and the one player's state. GET /control?fail=&lt;mode&gt; switches the failure mode.
     /// </summary>
-    public class GameServer : IDisposable
+    public partial class GameServer : IDisposable
     {
         public const int DefaultPort = 8888;
 

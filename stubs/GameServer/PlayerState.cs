@@ -14,7 +14,7 @@ namespace GameServerStandIn
     /// events to the player's ones: energy, level progress, inventory, name. Each event version is
     /// applied once; the highest applied version is the context's change event version.
     /// </summary>
-    public class PlayerState
+    public partial class PlayerState
     {
         private readonly Dictionary<string, object> _models = new Dictionary<string, object>();
         public readonly List<string> AppliedEvents = new List<string>();
