@@ -10,7 +10,9 @@ namespace Belsavel
         public static void Assert(bool condition, string message)
         {
             if (!condition)
+            {
                 Debug.LogError("Assertion failed: " + message);
+            }
         }
     }
 }

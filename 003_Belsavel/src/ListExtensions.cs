@@ -12,9 +12,15 @@ namespace Belsavel
         /// </summary>
         public static bool IsEmpty<T>(this IEnumerable<T> sequence)
         {
-            if (sequence == null) return true;
+            if (sequence == null)
+            {
+                return true;
+            }
             var collection = sequence as ICollection<T>;
-            if (collection != null) return collection.Count == 0;
+            if (collection != null)
+            {
+                return collection.Count == 0;
+            }
             using (var enumerator = sequence.GetEnumerator())
             {
                 return !enumerator.MoveNext();

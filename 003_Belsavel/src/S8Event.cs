@@ -17,7 +17,10 @@ namespace Belsavel
 
         public void Invoke()
         {
-            foreach (var handler in _handlers.ToArray()) handler();
+            foreach (var handler in _handlers.ToArray())
+            {
+                handler();
+            }
         }
 
         public static S8Event operator +(S8Event e, Action handler)
@@ -29,7 +32,10 @@ namespace Belsavel
 
         public static S8Event operator -(S8Event e, Action handler)
         {
-            if (e != null) e.RemoveListener(handler);
+            if (e != null)
+            {
+                e.RemoveListener(handler);
+            }
             return e;
         }
     }
@@ -43,7 +49,10 @@ namespace Belsavel
 
         public void Invoke(T arg)
         {
-            foreach (var handler in _handlers.ToArray()) handler(arg);
+            foreach (var handler in _handlers.ToArray())
+            {
+                handler(arg);
+            }
         }
 
         public static S8Event<T> operator +(S8Event<T> e, Action<T> handler)
@@ -55,7 +64,10 @@ namespace Belsavel
 
         public static S8Event<T> operator -(S8Event<T> e, Action<T> handler)
         {
-            if (e != null) e.RemoveListener(handler);
+            if (e != null)
+            {
+                e.RemoveListener(handler);
+            }
             return e;
         }
     }
@@ -69,7 +81,10 @@ namespace Belsavel
 
         public void Invoke(T1 arg1, T2 arg2)
         {
-            foreach (var handler in _handlers.ToArray()) handler(arg1, arg2);
+            foreach (var handler in _handlers.ToArray())
+            {
+                handler(arg1, arg2);
+            }
         }
 
         public static S8Event<T1, T2> operator +(S8Event<T1, T2> e, Action<T1, T2> handler)
@@ -81,7 +96,10 @@ namespace Belsavel
 
         public static S8Event<T1, T2> operator -(S8Event<T1, T2> e, Action<T1, T2> handler)
         {
-            if (e != null) e.RemoveListener(handler);
+            if (e != null)
+            {
+                e.RemoveListener(handler);
+            }
             return e;
         }
     }

@@ -9,10 +9,19 @@ namespace Belsavel
         /// </summary>
         public static T GetFirst<T>(this IEnumerable<T> sequence)
         {
-            if (sequence == null) return default(T);
+            if (sequence == null)
+            {
+                return default(T);
+            }
             var list = sequence as IList<T>;
-            if (list != null) return list.Count > 0 ? list[0] : default(T);
-            foreach (T item in sequence) return item;
+            if (list != null)
+            {
+                return list.Count > 0 ? list[0] : default(T);
+            }
+            foreach (T item in sequence)
+            {
+                return item;
+            }
             return default(T);
         }
 

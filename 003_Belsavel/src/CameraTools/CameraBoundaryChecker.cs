@@ -52,7 +52,9 @@ namespace Belsavel.CameraTools
             Plane ground = new Plane(Vector3.up, new Vector3(0f, groundHeight, 0f));
             float enter;
             if (ground.Raycast(ray, out enter))
+            {
                 return ray.GetPoint(enter);
+            }
             return new Vector3(ray.origin.x, groundHeight, ray.origin.z);
         }
     }

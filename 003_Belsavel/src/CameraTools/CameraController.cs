@@ -18,19 +18,25 @@ namespace Belsavel.CameraTools
         private void Start()
         {
             if (_currentState == null)
+            {
                 EnterState(GetStartingState());
+            }
         }
 
         private void FixedUpdate()
         {
             if (_currentState != null)
+            {
                 _currentState.OnFixedUpdateState();
+            }
         }
 
         public CameraStateBehaviour GetStartingState()
         {
             if (_startingState == null)
+            {
                 _startingState = FindState(CameraStateBehaviour.CameraState.PlaneLocomotion);
+            }
             return _startingState;
         }
 
@@ -48,10 +54,14 @@ namespace Belsavel.CameraTools
                 return;
             }
             if (next == _currentState)
+            {
                 return;
+            }
 
             if (_currentState != null)
+            {
                 _currentState.OnExitState();
+            }
             EnterState(next);
         }
 
@@ -59,16 +69,24 @@ namespace Belsavel.CameraTools
         {
             _currentState = state;
             if (state != null)
+            {
                 state.OnEnterState();
+            }
         }
 
         private CameraStateBehaviour FindState(CameraStateBehaviour.CameraState stateID)
         {
             if (_startingState != null && _startingState.GetStateID() == stateID)
+            {
                 return _startingState;
+            }
             foreach (CameraStateBehaviour state in GetComponents<CameraStateBehaviour>())
+            {
                 if (state.GetStateID() == stateID)
+                {
                     return state;
+                }
+            }
             return null;
         }
     }

@@ -63,32 +63,42 @@ namespace Belsavel.CameraTools
             HasReachedDestination = false;
             transform.position = fromPosition;
             if (rotate)
+            {
                 transform.rotation = Quaternion.Euler(fromRotation);
+            }
         }
 
         public override void OnFixedUpdateState()
         {
             if (!_animating)
+            {
                 return;
+            }
 
             _elapsed += Time.fixedDeltaTime;
             float t = Mathf.SmoothStep(0f, 1f, _duration > 0f ? _elapsed / _duration : 1f);
             transform.position = Vector3.Lerp(_fromPosition, _toPosition, t);
             if (_rotate)
+            {
                 transform.rotation = Quaternion.Euler(
                     Mathf.LerpAngle(_fromRotation.x, _toRotation.x, t),
                     Mathf.LerpAngle(_fromRotation.y, _toRotation.y, t),
                     Mathf.LerpAngle(_fromRotation.z, _toRotation.z, t));
+            }
 
             if (_elapsed < _duration)
+            {
                 return;
+            }
 
             _animating = false;
             HasReachedDestination = true;
             Action onComplete = _onComplete;
             _onComplete = null;
             if (onComplete != null)
+            {
                 onComplete();
+            }
         }
     }
 }

@@ -27,7 +27,9 @@ namespace Belsavel.CameraTools
             float groundY = transform.position.y - boundaryChecker.CameraHeight;
             Vector3 forward = transform.forward;
             if (Mathf.Abs(forward.y) < 1e-4f)
+            {
                 return position;
+            }
             float distance = (groundY - position.y) / forward.y;
             Vector3 lookAt = position + forward * distance;
             return lookAt - Quaternion.Euler(rotation) * Vector3.forward * distance;

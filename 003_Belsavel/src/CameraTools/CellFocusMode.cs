@@ -19,7 +19,9 @@ namespace Belsavel.CameraTools
         public static void Enter(Cell cell)
         {
             if (FocusedCell != null)
+            {
                 Leave();
+            }
             FocusedCell = cell;
             OnCellFocusModeEntered(cell);
         }
@@ -29,7 +31,9 @@ namespace Belsavel.CameraTools
             Cell cell = FocusedCell;
             FocusedCell = null;
             if (cell != null)
+            {
                 OnCellFocusModeLeft(cell);
+            }
         }
     }
 }

@@ -27,12 +27,16 @@ namespace Belsavel.CellBoard
             get
             {
                 if (Data == null || Data.cells == null)
+                {
                     yield break;
+                }
                 foreach (object cell in Data.cells)
                 {
                     TCell typed = cell as TCell;
                     if (typed != null)
+                    {
                         yield return typed;
+                    }
                 }
             }
         }

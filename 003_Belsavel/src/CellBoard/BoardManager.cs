@@ -28,7 +28,9 @@ namespace Belsavel.CellBoard
             {
                 BoardMessage board = SharedBoard.IsInstantiated() ? SharedBoard.Instance.BoardInfo : null;
                 if (board == null)
+                {
                     return transform.position;
+                }
                 Vector3 size = CellBoardExtensions.ServerToClientVector(board.ServerWidth, 0f, board.ServerHeight);
                 return board.Position + size * 0.5f;
             }
@@ -40,7 +42,9 @@ namespace Belsavel.CellBoard
             Vector3? position = GetNearestFreePositionFromPoint(BoardCenter);
             Cell cell = CreateCell(itemId, position ?? BoardCenter);
             if (cell != null && creationCallback != null)
+            {
                 creationCallback(cell);
+            }
         }
 
         public Cell CreateCell(int itemId, Vector3 position)
@@ -74,12 +78,16 @@ namespace Belsavel.CellBoard
             var positions = new List<Vector3>();
             IntVector2 origin = GridPosition(cell.Position), size = cell.Size;
             for (int x = origin.x - 1; x <= origin.x + size.x; x++)
+            {
                 for (int y = origin.y - 1; y <= origin.y + size.y; y++)
                 {
                     bool onRing = x == origin.x - 1 || x == origin.x + size.x || y == origin.y - 1 || y == origin.y + size.y;
                     if (onRing && IsFree(x, y))
+                    {
                         positions.Add(new Vector3(x, cell.Position.y, y));
+                    }
                 }
+            }
             return positions;
         }
 
@@ -92,10 +100,18 @@ namespace Belsavel.CellBoard
         {
             IntVector2 origin = GridPosition(point);
             for (int radius = 0; radius <= kMaxSearchRadius; radius++)
+            {
                 for (int x = origin.x - radius; x <= origin.x + radius; x++)
+                {
                     for (int y = origin.y - radius; y <= origin.y + radius; y++)
+                    {
                         if (Math.Max(Math.Abs(x - origin.x), Math.Abs(y - origin.y)) == radius && IsFree(x, y))
+                        {
                             return new Vector3(x, point.y, y);
+                        }
+                    }
+                }
+            }
             return null;
         }
 
@@ -109,10 +125,14 @@ namespace Belsavel.CellBoard
             foreach (Cell cell in CellRegistry.Instance.Cells)
             {
                 if (cell == null)
+                {
                     continue;
+                }
                 IntVector2 origin = GridPosition(cell.Position), size = cell.Size;
                 if (x >= origin.x && x < origin.x + size.x && y >= origin.y && y < origin.y + size.y)
+                {
                     return false;
+                }
             }
             return true;
         }
@@ -121,12 +141,22 @@ namespace Belsavel.CellBoard
         {
             ulong next = 1;
             foreach (Cell cell in CellRegistry.Instance.Cells)
+            {
                 if (cell != null && cell.CellId >= next)
+                {
                     next = cell.CellId + 1;
+                }
+            }
             if (SharedBoard.IsInstantiated())
+            {
                 foreach (ICellMessage info in SharedBoard.Instance.Cells)
+                {
                     if (info.BaseCell.cellId >= next)
+                    {
                         next = info.BaseCell.cellId + 1;
+                    }
+                }
+            }
             return next;
         }
     }

@@ -27,7 +27,9 @@ namespace Belsavel.CellBoard
                 UserItemDictionaryMessage items = UserItemList.Instance.HasData() ? UserItemList.Instance.UserItems : null;
                 items = items ?? _localItems;
                 if (items.data == null)
+                {
                     items.data = new Dictionary<int, UserItemMessage>();
+                }
                 return items.data;
             }
         }
@@ -52,13 +54,17 @@ namespace Belsavel.CellBoard
         public void StoreBoardItem(ItemQuantityMessage itemQuantity)
         {
             if (itemQuantity != null)
+            {
                 StoreBoardItem(itemQuantity.itemId, itemQuantity.quantity);
+            }
         }
 
         public void StoreBoardItem(int itemId, int quantity, bool checkStorageCapacity = true, bool notifyListeners = false)
         {
             if (quantity <= 0)
+            {
                 return;
+            }
             if (checkStorageCapacity && !CanStoreBoardItem(new ItemQuantityMessage { itemId = itemId, quantity = quantity }))
             {
                 Belsavel.Core.S8Debug.LogWarning("BoardStorageManager: item " + itemId + " cannot be stored");
@@ -66,21 +72,31 @@ namespace Belsavel.CellBoard
             }
             UserItemMessage userItem;
             if (UserItems.TryGetValue(itemId, out userItem))
+            {
                 userItem.count += quantity;
+            }
             else
+            {
                 UserItems[itemId] = new UserItemMessage(itemId, quantity);
+            }
             if (notifyListeners)
+            {
                 OnStorageChanged(itemId);
+            }
         }
 
         public void UnstoreItem(ItemQuantityMessage itemQuantity)
         {
             UserItemMessage userItem;
             if (itemQuantity == null || !UserItems.TryGetValue(itemQuantity.itemId, out userItem))
+            {
                 return;
+            }
             userItem.count -= Math.Min(userItem.count, itemQuantity.quantity);
             if (userItem.count == 0)
+            {
                 UserItems.Remove(itemQuantity.itemId);
+            }
             OnStorageChanged(itemQuantity.itemId);
         }
     }

@@ -67,9 +67,13 @@ namespace Belsavel.CellBoard
         protected virtual void Awake()
         {
             if (pivot == null)
+            {
                 pivot = transform;
+            }
             if (item == null)
+            {
                 item = GetComponentInChildren<CellItem>();
+            }
         }
 
         protected virtual void OnDestroy()
@@ -94,7 +98,9 @@ namespace Belsavel.CellBoard
             if (item != null)
             {
                 if (reloadItem || item.ItemId != ItemId)
+                {
                     item.SetupWithCell(this);
+                }
             }
             CellItemRefreshed(this);
         }
@@ -103,7 +109,9 @@ namespace Belsavel.CellBoard
         public void FinalizeBuilding()
         {
             if (_cellInfo != null)
+            {
                 _cellInfo.BaseCell.startTime = 0;
+            }
             RefreshCellItem(true);
         }
 
@@ -111,7 +119,9 @@ namespace Belsavel.CellBoard
         {
             var itemMessage = Singleton<CellBoardItemList>.Instance.LoadById(itemId);
             if (itemMessage == null || itemMessage.CellBoardItem == null)
+            {
                 return null;
+            }
             return string.IsNullOrEmpty(itemMessage.CellBoardItem.prefabName) ? itemMessage.BaseItem.name : itemMessage.CellBoardItem.prefabName;
         }
 
@@ -128,7 +138,9 @@ namespace Belsavel.CellBoard
         public void SetItemColliderHeight(float height)
         {
             if (item == null)
+            {
                 return;
+            }
             item.colliderHeight = height;
             BoxCollider box = item.GetComponent<BoxCollider>();
             if (box != null)
@@ -148,8 +160,12 @@ namespace Belsavel.CellBoard
         public static Cell GetCellWithItemId(int itemId)
         {
             foreach (Cell cell in CellRegistry.Instance.Cells)
+            {
                 if (cell != null && cell.ItemId == itemId)
+                {
                     return cell;
+                }
+            }
             return null;
         }
 
@@ -157,8 +173,12 @@ namespace Belsavel.CellBoard
         {
             var cells = new List<Cell>();
             foreach (Cell cell in CellRegistry.Instance.Cells)
+            {
                 if (cell != null && cell.item != null && cell.item.Category == category)
+                {
                     cells.Add(cell);
+                }
+            }
             return cells;
         }
 

@@ -23,21 +23,27 @@ namespace Belsavel.CellBoard
         public void Register(Cell cell)
         {
             if (cell != null && cell.CellId != 0)
+            {
                 _cells[cell.CellId] = cell;
+            }
         }
 
         public void Unregister(Cell cell)
         {
             Cell registered;
             if (cell != null && _cells.TryGetValue(cell.CellId, out registered) && registered == cell)
+            {
                 _cells.Remove(cell.CellId);
+            }
         }
 
         public Cell GetCellById(ulong cellId)
         {
             Cell cell;
             if (!_cells.TryGetValue(cellId, out cell))
+            {
                 return null;
+            }
             if (cell == null)
             {
                 _cells.Remove(cellId);

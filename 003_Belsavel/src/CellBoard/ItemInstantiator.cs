@@ -22,7 +22,9 @@ namespace Belsavel.CellBoard
                     return;
                 }
                 if (callback != null)
+                {
                     callback(loaded);
+                }
             });
         }
 

@@ -22,7 +22,9 @@ namespace Belsavel.CellBoard
             foreach (var entry in _entries)
             {
                 if (entry.Key.CompareTo(key) > 0)
+                {
                     break;
+                }
                 current = entry.Value;
             }
             return current;

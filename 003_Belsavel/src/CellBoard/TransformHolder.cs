@@ -12,7 +12,9 @@ namespace Belsavel.CellBoard
         private void Awake()
         {
             if (transformRef == null)
+            {
                 transformRef = transform;
+            }
         }
     }
 }

@@ -21,7 +21,9 @@ namespace Belsavel.CellBoard
             get
             {
                 if (_queueCrafts == null)
+                {
                     _queueCrafts = new List<UserCellCraftQueueStateMessage>();
+                }
                 return _queueCrafts;
             }
         }

@@ -17,7 +17,9 @@ namespace Belsavel.CellBoard
         public static WallOrientation GetWallOrientation(IGridObject gridObject)
         {
             if (gridObject == null)
+            {
                 return WallOrientation.NONE;
+            }
             int quarterTurns = ((gridObject.GridRotation % 360) + 360) % 360 / 90;
             return quarterTurns % 2 == 0 ? WallOrientation.X : WallOrientation.Z;
         }

@@ -84,7 +84,10 @@ namespace Belsavel.Core
         private static IEnumerator NextFrame(Action action)
         {
             yield return null;
-            if (action != null) action();
+            if (action != null)
+            {
+                action();
+            }
         }
 
         private static MonoBehaviour Host
@@ -109,16 +112,25 @@ namespace Belsavel.Core
 
         public void Start()
         {
-            if (_running || _routine == null) return;
+            if (_running || _routine == null)
+            {
+                return;
+            }
             _running = true;
             Coroutine = (_behaviour != null ? _behaviour : Host).StartCoroutine(Run());
         }
 
         public void Stop()
         {
-            if (!_running) return;
+            if (!_running)
+            {
+                return;
+            }
             var owner = _behaviour != null ? _behaviour : _host;
-            if (owner != null && Coroutine != null) owner.StopCoroutine(Coroutine);
+            if (owner != null && Coroutine != null)
+            {
+                owner.StopCoroutine(Coroutine);
+            }
             Finish(true);
         }
 
@@ -145,7 +157,10 @@ namespace Belsavel.Core
                     UnityEngine.Debug.LogError(e.ToString());
                     hasNext = false;
                 }
-                if (!hasNext) break;
+                if (!hasNext)
+                {
+                    break;
+                }
                 yield return _routine.Current;
             }
             Finish(false);
@@ -153,10 +168,19 @@ namespace Belsavel.Core
 
         private void Finish(bool manuallyStopped)
         {
-            if (!_running) return;
+            if (!_running)
+            {
+                return;
+            }
             _running = false;
-            if (_onFinished != null) _onFinished(manuallyStopped);
-            if (CoroutineFinished != null) CoroutineFinished(manuallyStopped);
+            if (_onFinished != null)
+            {
+                _onFinished(manuallyStopped);
+            }
+            if (CoroutineFinished != null)
+            {
+                CoroutineFinished(manuallyStopped);
+            }
         }
     }
 }

@@ -14,7 +14,10 @@ namespace Belsavel.Core
         public void Increment(T key, int amount)
         {
             int count;
-            if (!_counts.TryGetValue(key, out count)) _order.Add(key);
+            if (!_counts.TryGetValue(key, out count))
+            {
+                _order.Add(key);
+            }
             _counts[key] = count + amount;
         }
 

@@ -43,7 +43,10 @@ namespace Belsavel.Core
         {
             add
             {
-                if (_didReceiveMemoryWarning == null) Application.lowMemory += RaiseMemoryWarning;
+                if (_didReceiveMemoryWarning == null)
+                {
+                    Application.lowMemory += RaiseMemoryWarning;
+                }
                 _didReceiveMemoryWarning += value;
             }
             remove { _didReceiveMemoryWarning -= value; }
@@ -51,7 +54,10 @@ namespace Belsavel.Core
 
         private static void RaiseMemoryWarning()
         {
-            if (_didReceiveMemoryWarning != null) _didReceiveMemoryWarning();
+            if (_didReceiveMemoryWarning != null)
+            {
+                _didReceiveMemoryWarning();
+            }
         }
 
         public static int ScreenWidth() { return Screen.width; }
@@ -65,7 +71,10 @@ namespace Belsavel.Core
         public static float DeviceSizeInInches()
         {
             float dpi = Screen.dpi;
-            if (dpi <= 0f) return 0f;
+            if (dpi <= 0f)
+            {
+                return 0f;
+            }
             return (float)Math.Sqrt((double)Screen.width * Screen.width + (double)Screen.height * Screen.height) / dpi;
         }
 

@@ -68,7 +68,10 @@ namespace Belsavel.Core
         public static void RemoveComponent<T>(this GameObject gameObject) where T : Component
         {
             var component = gameObject.GetComponent<T>();
-            if (component != null) UnityEngine.Object.Destroy(component);
+            if (component != null)
+            {
+                UnityEngine.Object.Destroy(component);
+            }
         }
 
         /// <summary>
@@ -81,7 +84,10 @@ namespace Belsavel.Core
             for (int i = 0; i < parent.childCount; i++)
             {
                 var component = parent.GetChild(i).GetComponent(typeof(T)) as T;
-                if (component != null) found.Add(component);
+                if (component != null)
+                {
+                    found.Add(component);
+                }
             }
             return found.ToArray();
         }
@@ -92,7 +98,10 @@ namespace Belsavel.Core
         /// </summary>
         public static void SetLayerRecursively(this GameObject gameObject, int layer, ICollection<GameObject> except = null)
         {
-            if (except != null && except.Contains(gameObject)) return;
+            if (except != null && except.Contains(gameObject))
+            {
+                return;
+            }
             gameObject.layer = layer;
             var parent = gameObject.transform;
             for (int i = 0; i < parent.childCount; i++)
@@ -143,8 +152,14 @@ namespace Belsavel.Core
             for (int i = parent.childCount - 1; i >= 0; i--)
             {
                 var child = parent.GetChild(i).gameObject;
-                if (immediate) UnityEngine.Object.DestroyImmediate(child);
-                else UnityEngine.Object.Destroy(child);
+                if (immediate)
+                {
+                    UnityEngine.Object.DestroyImmediate(child);
+                }
+                else
+                {
+                    UnityEngine.Object.Destroy(child);
+                }
             }
         }
 
@@ -156,7 +171,10 @@ namespace Belsavel.Core
         {
             foreach (GameObject gameObject in UnityEngine.Object.FindObjectsOfType(typeof(GameObject)))
             {
-                if (gameObject.transform.parent != null || gameObject.hideFlags == HideFlags.HideAndDontSave) continue;
+                if (gameObject.transform.parent != null || gameObject.hideFlags == HideFlags.HideAndDontSave)
+                {
+                    continue;
+                }
                 UnityEngine.Object.Destroy(gameObject);
             }
         }

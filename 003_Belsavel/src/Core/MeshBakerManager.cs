@@ -117,7 +117,9 @@ namespace Belsavel.Core {
 
         void UpdateMesh() {
             _meshChangedWhilePaused = _bakingPaused;
-            if (_bakingPaused) return;
+            if (_bakingPaused) {
+                return;
+            }
             // The combined mesh is applied before listeners are told it changed.
             meshbaker.Apply();
             MeshUpdated();

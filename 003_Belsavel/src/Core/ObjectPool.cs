@@ -16,11 +16,17 @@ namespace Belsavel.Core
         public GameObject InstantiateObject(string poolKey)
         {
             Stack<GameObject> pool;
-            if (poolKey == null || !_pools.TryGetValue(poolKey, out pool)) return null;
+            if (poolKey == null || !_pools.TryGetValue(poolKey, out pool))
+            {
+                return null;
+            }
             while (pool.Count > 0)
             {
                 var pooled = pool.Pop();
-                if (pooled == null) continue;
+                if (pooled == null)
+                {
+                    continue;
+                }
                 pooled.transform.SetParent(null, false);
                 pooled.SetActive(true);
                 return pooled;
@@ -48,15 +54,24 @@ namespace Belsavel.Core
         /// </summary>
         public bool AddObject(GameObject gameObject, string poolKey, int limit)
         {
-            if (gameObject == null || poolKey == null) return false;
+            if (gameObject == null || poolKey == null)
+            {
+                return false;
+            }
             Stack<GameObject> pool;
             if (!_pools.TryGetValue(poolKey, out pool))
             {
                 pool = new Stack<GameObject>();
                 _pools[poolKey] = pool;
             }
-            if (pool.Contains(gameObject)) return true;
-            if (pool.Count >= limit) return false;
+            if (pool.Contains(gameObject))
+            {
+                return true;
+            }
+            if (pool.Count >= limit)
+            {
+                return false;
+            }
             gameObject.SetActive(false);
             gameObject.transform.SetParent(transform, false);
             pool.Push(gameObject);
@@ -76,20 +91,35 @@ namespace Belsavel.Core
         public int ObjectCount(string poolKey)
         {
             Stack<GameObject> pool;
-            if (poolKey == null || !_pools.TryGetValue(poolKey, out pool)) return 0;
+            if (poolKey == null || !_pools.TryGetValue(poolKey, out pool))
+            {
+                return 0;
+            }
             int count = 0;
-            foreach (var pooled in pool) if (pooled != null) count++;
+            foreach (var pooled in pool)
+            {
+                if (pooled != null)
+                {
+                    count++;
+                }
+            }
             return count;
         }
 
         public void Trim(string poolKey, int newLimit)
         {
             Stack<GameObject> pool;
-            if (poolKey == null || !_pools.TryGetValue(poolKey, out pool)) return;
+            if (poolKey == null || !_pools.TryGetValue(poolKey, out pool))
+            {
+                return;
+            }
             while (pool.Count > Mathf.Max(0, newLimit))
             {
                 var pooled = pool.Pop();
-                if (pooled != null) Destroy(pooled);
+                if (pooled != null)
+                {
+                    Destroy(pooled);
+                }
             }
         }
 
@@ -97,7 +127,13 @@ namespace Belsavel.Core
         {
             foreach (var pool in _pools.Values)
             {
-                foreach (var pooled in pool) if (pooled != null) Destroy(pooled);
+                foreach (var pooled in pool)
+                {
+                    if (pooled != null)
+                    {
+                        Destroy(pooled);
+                    }
+                }
             }
             _pools.Clear();
         }
@@ -108,7 +144,10 @@ namespace Belsavel.Core
         public void Clear(bool includeFactoryPools)
         {
             Clear();
-            if (includeFactoryPools) ObjectPoolFactory.ClearKeyedPools();
+            if (includeFactoryPools)
+            {
+                ObjectPoolFactory.ClearKeyedPools();
+            }
         }
     }
 }

@@ -15,7 +15,10 @@ namespace Belsavel.Core
         {
             // The shared pool is resolved first, so its scene lookup never picks a keyed pool.
             var shared = ObjectPool.Instance;
-            if (string.IsNullOrEmpty(key)) return shared;
+            if (string.IsNullOrEmpty(key))
+            {
+                return shared;
+            }
             ObjectPool pool;
             if (!_keyedPools.TryGetValue(key, out pool) || pool == null)
             {
@@ -29,7 +32,13 @@ namespace Belsavel.Core
 
         public static void ClearKeyedPools()
         {
-            foreach (var pool in _keyedPools.Values) if (pool != null) pool.Clear();
+            foreach (var pool in _keyedPools.Values)
+            {
+                if (pool != null)
+                {
+                    pool.Clear();
+                }
+            }
         }
     }
 }

@@ -27,9 +27,15 @@ namespace Belsavel.Core
         /// </summary>
         public static long GetLong(string key, long defaultValue = 0)
         {
-            if (!PlayerPrefs.HasKey(key)) return defaultValue;
+            if (!PlayerPrefs.HasKey(key))
+            {
+                return defaultValue;
+            }
             long value;
-            if (long.TryParse(PlayerPrefs.GetString(key, string.Empty), NumberStyles.Integer, CultureInfo.InvariantCulture, out value)) return value;
+            if (long.TryParse(PlayerPrefs.GetString(key, string.Empty), NumberStyles.Integer, CultureInfo.InvariantCulture, out value))
+            {
+                return value;
+            }
             return PlayerPrefs.GetInt(key, (int)defaultValue);
         }
 

@@ -16,7 +16,9 @@ namespace Belsavel.Core
             rectTransform.anchorMax = point;
             rectTransform.pivot = point;
             if (keepPosition)
+            {
                 rectTransform.position = position;
+            }
         }
 
         private static Vector2 AnchorPoint(Anchor anchor)

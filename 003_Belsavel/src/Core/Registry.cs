@@ -18,7 +18,10 @@ namespace Belsavel.Core
 
         public void Register(T obj)
         {
-            if (obj != null) _objects[NameOf(obj)] = obj;
+            if (obj != null)
+            {
+                _objects[NameOf(obj)] = obj;
+            }
         }
 
         public void Unregister(T obj)
@@ -36,7 +39,10 @@ namespace Belsavel.Core
         public T NamedObject(string name)
         {
             T found;
-            if (name == null || !_objects.TryGetValue(name, out found)) return null;
+            if (name == null || !_objects.TryGetValue(name, out found))
+            {
+                return null;
+            }
             var unityObject = found as UnityEngine.Object;
             return ReferenceEquals(unityObject, null) || unityObject != null ? found : null;
         }

@@ -198,7 +198,14 @@ namespace Belsavel.Core {
 			mesh.colors = colors;
 			
 			var meshRenderer = GetComponent<MeshRenderer>();
-			if (shareMaterial) meshRenderer.sharedMaterial = material; else meshRenderer.material = material;
+			if (shareMaterial)
+			{
+				meshRenderer.sharedMaterial = material;
+			}
+			else
+			{
+				meshRenderer.material = material;
+			}
 			if (!string.IsNullOrEmpty(sortingLayer))
 			{
 				meshRenderer.sortingLayerName = sortingLayer;

@@ -37,7 +37,10 @@ namespace Belsavel.Core
         public static long UTCDateTimestamp(long timestamp)
         {
             long offset = timestamp % SecondsInDay;
-            if (offset < 0) offset += SecondsInDay;
+            if (offset < 0)
+            {
+                offset += SecondsInDay;
+            }
             return timestamp - offset;
         }
 
@@ -74,7 +77,10 @@ namespace Belsavel.Core
         public static string FormatTwoDigitDHOrHMSString(long seconds)
         {
             seconds = Math.Max(0, seconds);
-            if (seconds < SecondsInDay) return FormatInHMS(seconds);
+            if (seconds < SecondsInDay)
+            {
+                return FormatInHMS(seconds);
+            }
             return string.Format("{0:D2}d {1:D2}h", seconds / SecondsInDay, seconds / 3600 % 24);
         }
 

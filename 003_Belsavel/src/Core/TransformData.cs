@@ -26,7 +26,9 @@ namespace Belsavel.Core
         public static TransformData? MakeNullable(Vector3? position, Quaternion? rotation = null)
         {
             if (!position.HasValue)
+            {
                 return null;
+            }
             return new TransformData(position.Value, rotation ?? Quaternion.identity);
         }
     }

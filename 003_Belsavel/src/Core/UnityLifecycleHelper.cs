@@ -28,7 +28,10 @@ namespace Belsavel.Core
 
         private static void Register(List<Action> callbacks, Action callback)
         {
-            if (callback == null) return;
+            if (callback == null)
+            {
+                return;
+            }
             if (_host == null)
             {
                 var hostObject = new GameObject("UnityLifecycleHelper");
@@ -43,7 +46,10 @@ namespace Belsavel.Core
         {
             foreach (var callback in callbacks.ToArray())
             {
-                if (!callbacks.Contains(callback)) continue;
+                if (!callbacks.Contains(callback))
+                {
+                    continue;
+                }
                 try
                 {
                     callback();

@@ -58,7 +58,10 @@ namespace Belsavel.Core
             get { return MessageOrEmpty.level; }
             set
             {
-                if (Message == null) return;
+                if (Message == null)
+                {
+                    return;
+                }
                 Message.level = value;
                 RaiseChanged(UserInfoKeyType.Level);
             }
@@ -69,7 +72,10 @@ namespace Belsavel.Core
             get { return MessageOrEmpty.experience; }
             set
             {
-                if (Message == null) return;
+                if (Message == null)
+                {
+                    return;
+                }
                 Message.experience = value;
                 RaiseChanged(UserInfoKeyType.Experience);
             }
@@ -80,7 +86,10 @@ namespace Belsavel.Core
             get { return MessageOrEmpty.cash; }
             set
             {
-                if (Message == null) return;
+                if (Message == null)
+                {
+                    return;
+                }
                 Message.cash = value;
                 RaiseChanged(UserInfoKeyType.Cash);
             }
@@ -91,7 +100,10 @@ namespace Belsavel.Core
             get { return MessageOrEmpty.favorAmount; }
             set
             {
-                if (Message == null) return;
+                if (Message == null)
+                {
+                    return;
+                }
                 Message.favorAmount = value;
                 RaiseChanged(UserInfoKeyType.Favor);
             }
@@ -102,7 +114,10 @@ namespace Belsavel.Core
             get { return MessageOrEmpty.facebookId; }
             set
             {
-                if (Message == null) return;
+                if (Message == null)
+                {
+                    return;
+                }
                 Message.facebookId = value;
                 RaiseChanged(UserInfoKeyType.FacebookId);
             }
@@ -173,7 +188,10 @@ namespace Belsavel.Core
 
         public void UnlockItem(string itemId)
         {
-            if (Message == null) return;
+            if (Message == null)
+            {
+                return;
+            }
             if (Message.unlockedItemIds == null)
             {
                 Message.unlockedItemIds = new System.Collections.Generic.List<string>();

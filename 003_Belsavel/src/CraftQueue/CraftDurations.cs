@@ -18,7 +18,9 @@ namespace Belsavel.CraftQueue
         {
             long time = userCraftQueue.StartTime;
             for (int i = 0; i <= slotIndex && i < userCraftQueue.QueuedCraftCount; i++)
+            {
                 time += Of(userCraftQueue.QueuedCraftAtIndex(i).CraftId);
+            }
             return time;
         }
     }

@@ -18,8 +18,12 @@ namespace Belsavel.CraftQueue
         public bool IsCraftQueued(IUserCraftQueue userCraftQueue, int craftId)
         {
             for (int i = 0; i < userCraftQueue.QueuedCraftCount; i++)
+            {
                 if (userCraftQueue.QueuedCraftAtIndex(i).CraftId == craftId)
+                {
                     return true;
+                }
+            }
             return false;
         }
 
@@ -27,7 +31,9 @@ namespace Belsavel.CraftQueue
         {
             IUserCraftQueueState state = userCraftQueue.QueuedCraftAtIndex(slotIndex);
             if (state == null || state.IsInFinishedState())
+            {
                 return 0;
+            }
             return Math.Max(0, CraftDurations.FinishTime(userCraftQueue, slotIndex) - now);
         }
 
@@ -35,16 +41,22 @@ namespace Belsavel.CraftQueue
         {
             var remaining = new Dictionary<int, long>();
             for (int i = 0; i < userCraftQueue.QueuedCraftCount; i++)
+            {
                 remaining[i] = TimeRemainingUntilSlotFinishes(userCraftQueue, i, now);
+            }
             return remaining;
         }
 
         public bool EnqueueCraft(ICraftQueue craftQueue, IUserCraftQueue userCraftQueue, ICraftQueueChangeEventFactory changeEventFactory, int craftId)
         {
             if (craftQueue == null || userCraftQueue == null || !craftQueue.CanMakeCraft(craftId))
+            {
                 return false;
+            }
             if (userCraftQueue.QueuedCraftCount >= Math.Max(craftQueue.InitialQueueSlots, userCraftQueue.UnlockedSlotCount))
+            {
                 return false;
+            }
             int slotIndex = userCraftQueue.QueuedCraftCount;
             userCraftQueue.EnqueueCraft(craftId);
             SendChangeEvent(changeEventFactory.MakeEnqueueCraftChangeEvent(userCraftQueue, craftId, slotIndex));
@@ -62,7 +74,9 @@ namespace Belsavel.CraftQueue
             ICraftMessage craft = CraftAt(userCraftQueue, slotIndex);
             long remaining = TimeRemainingUntilSlotFinishes(userCraftQueue, slotIndex, now);
             if (craft == null || remaining <= 0)
+            {
                 return NullCurrencyCost.Instance;
+            }
             return new GameCurrencyCost((int)CurrencyType.Favor, craft.FertilizeCost(remaining));
         }
 
@@ -70,9 +84,13 @@ namespace Belsavel.CraftQueue
         {
             IUserCraftQueueState state = userCraftQueue == null ? null : userCraftQueue.QueuedCraftAtIndex(slotIndex);
             if (state == null || state.IsFertilized() || state.IsInFinishedState())
+            {
                 return false;
+            }
             if (!Pay(fertilizeFavorCost, fertilizeCurrencyCost))
+            {
                 return false;
+            }
             long now = TimeUtils.Now;
             long newStartTime = userCraftQueue.StartTime - (CraftDurations.FinishTime(userCraftQueue, slotIndex) - now);
             userCraftQueue.FertilizeSlot(slotIndex, newStartTime);
@@ -84,16 +102,22 @@ namespace Belsavel.CraftQueue
         {
             IUserCraftQueueState state = userCraftQueue == null ? null : userCraftQueue.QueuedCraftAtIndex(slotIndex);
             if (state == null)
+            {
                 return false;
+            }
             if (!state.IsInFinishedState() && TimeRemainingUntilSlotFinishes(userCraftQueue, slotIndex, TimeUtils.Now) > 0)
+            {
                 return false;
+            }
             ICraftMessage craft = CraftList.Instance.LoadById(state.CraftId);
             CraftProductMessage product = craft == null || craft.BaseCraft == null ? null : craft.BaseCraft.product;
             int itemId = product == null ? 0 : product.itemId;
             int quantity = product == null ? 0 : product.quantity;
             userCraftQueue.RemoveCraftAtSlot(slotIndex);
             if (itemId > 0 && quantity > 0)
+            {
                 BoardStorageManager.Instance.StoreBoardItem(itemId, quantity, false, true);
+            }
             SendChangeEvent(changeEventFactory.MakeStoreCraftChangeEvent(userCraftQueue, state.CraftId, itemId, quantity, slotIndex));
             return true;
         }
@@ -111,12 +135,18 @@ namespace Belsavel.CraftQueue
         public bool UnlockNextSlot(ICraftQueue cellCraftQueue, IUserCraftQueue userCraftQueue, ICraftQueueChangeEventFactory changeEventFactory, int favorCost, ICurrencyCost currencyCost)
         {
             if (cellCraftQueue == null || userCraftQueue == null)
+            {
                 return false;
+            }
             int nextSlotIndex = NextSlotIndex(cellCraftQueue, userCraftQueue);
             if (nextSlotIndex >= cellCraftQueue.MaxQueueSlots || !Pay(favorCost, currencyCost))
+            {
                 return false;
+            }
             if (userCraftQueue.UnlockedSlotCount < cellCraftQueue.InitialQueueSlots)
+            {
                 userCraftQueue.UnlockedSlotCount = cellCraftQueue.InitialQueueSlots;
+            }
             userCraftQueue.UnlockNextSlot();
             SendChangeEvent(changeEventFactory.MakeUnlockSlotChangeEvent(userCraftQueue, nextSlotIndex, favorCost, currencyCost));
             return true;
@@ -137,22 +167,32 @@ namespace Belsavel.CraftQueue
         {
             ILegacyCurrencyManager legacy = LegacyCurrencyManagerFactory.GetCurrencyManager();
             if (favorCost > 0 && !legacy.CheckIfUserCanAfford(favorCost, CurrencyType.Favor))
+            {
                 return false;
+            }
             ICurrencyManager currencies = CurrencyManagerFactory.GetCurrencyManager();
             bool hasCost = currencyCost != null && currencyCost.IsValid();
             if (hasCost && !currencies.CheckIfUserCanAffordAll(currencyCost))
+            {
                 return false;
+            }
             if (favorCost > 0)
+            {
                 legacy.SpendCurrency(favorCost, CurrencyType.Favor);
+            }
             if (hasCost)
+            {
                 currencies.SpendAllCurrency(currencyCost);
+            }
             return true;
         }
 
         private static void SendChangeEvent(IChangeEvent changeEvent)
         {
             if (changeEvent != null)
+            {
                 ChangeEventController.Instance.AddChangeEvent(changeEvent);
+            }
         }
     }
 }

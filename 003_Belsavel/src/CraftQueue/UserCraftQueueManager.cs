@@ -23,14 +23,18 @@ namespace Belsavel.CraftQueue
         public void CompleteCraftsUpToSlot(IUserCraftQueue userCraftQueue, int slotIndex)
         {
             for (int i = 0; i <= slotIndex && i < userCraftQueue.QueuedCraftCount; i++)
+            {
                 userCraftQueue.QueuedCraftAtIndex(i).SetCompleted();
+            }
         }
 
         public void FertilizeSlot(IUserCraftQueue userCraftQueue, int slotIndex, long newStartTime)
         {
             IUserCraftQueueState state = userCraftQueue.QueuedCraftAtIndex(slotIndex);
             if (state == null)
+            {
                 return;
+            }
             state.SetFertilized();
             userCraftQueue.StartTime = newStartTime;
             CompleteCraftsUpToSlot(userCraftQueue, slotIndex);
@@ -40,14 +44,20 @@ namespace Belsavel.CraftQueue
         {
             IUserCraftQueueState state = userCraftQueue.QueuedCraftAtIndex(slotIndex);
             if (state == null)
+            {
                 return;
+            }
             // The crafts behind the removed one move up: they start that much earlier.
             long finish = CraftDurations.FinishTime(userCraftQueue, slotIndex);
             userCraftQueue.RemoveQueuedCraftAtIndex(slotIndex);
             if (slotIndex == 0)
+            {
                 userCraftQueue.StartTime = finish;
+            }
             else
+            {
                 userCraftQueue.StartTime += CraftDurations.Of(state.CraftId);
+            }
         }
 
         public void UnlockNextSlot(IUserCraftQueue userCraftQueue)

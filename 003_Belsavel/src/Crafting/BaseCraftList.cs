@@ -21,7 +21,9 @@ namespace Belsavel.Crafting
     {
       object craft;
       if (Data == null || Data.data == null || !Data.data.TryGetValue(craftId, out craft) || !(craft is T))
+      {
         return default(T);
+      }
       return (T)craft;
     }
 

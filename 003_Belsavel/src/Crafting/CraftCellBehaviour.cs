@@ -24,7 +24,9 @@ namespace Belsavel.Crafting
 			get
 			{
 				if (_userCraftQueue == null || _userCraftQueue.CellId != Cell.CellId)
+				{
 					_userCraftQueue = new UserCellCraftQueue(new UserCellCraftQueueMessage(), Cell.CellId);
+				}
 				return _userCraftQueue;
 			}
 		}
@@ -45,10 +47,14 @@ namespace Belsavel.Crafting
 		public bool HarvestCraft()
 		{
 			if (UserCraftQueue.QueuedCraftCount == 0)
+			{
 				return false;
+			}
 			var manager = CellCraftQueueManagerFactory.GetCellCraftQueueManager();
 			if (manager.TimeRemainingUntilSlotFinishes(UserCraftQueue, 0, TimeUtils.Now) > 0)
+			{
 				return false;
+			}
 			return manager.StoreCellCraft(Cell.ItemId, UserCraftQueue, 0);
 		}
 	}

@@ -20,22 +20,34 @@ namespace Belsavel.Events
                 listeners = new List<object>();
                 _listeners[typeof(T)] = listeners;
             }
-            if (!listeners.Contains(listener)) listeners.Add(listener);
+            if (!listeners.Contains(listener))
+            {
+                listeners.Add(listener);
+            }
         }
 
         public static void DetachListener<T>(IEventListener<T> listener)
         {
             List<object> listeners;
-            if (_listeners.TryGetValue(typeof(T), out listeners)) listeners.Remove(listener);
+            if (_listeners.TryGetValue(typeof(T), out listeners))
+            {
+                listeners.Remove(listener);
+            }
         }
 
         public static void Broadcast<T>(T eventToSend)
         {
             List<object> listeners;
-            if (!_listeners.TryGetValue(typeof(T), out listeners)) return;
+            if (!_listeners.TryGetValue(typeof(T), out listeners))
+            {
+                return;
+            }
             foreach (IEventListener<T> listener in listeners.ToArray())
             {
-                if (listeners.Contains(listener)) listener.OnEventReceived(eventToSend);
+                if (listeners.Contains(listener))
+                {
+                    listener.OnEventReceived(eventToSend);
+                }
             }
         }
 

@@ -93,7 +93,9 @@ namespace Belsavel.Game
                     // sides.
                     if ((specialSwapType == SpecialSwapType.None || specialSwapType == SpecialSwapType.TypeDestroyer)
                         && slot.CompareTo(neighborSlot) > 0)
+                    {
                         continue;
+                    }
 
                     // This is a trial swap on the real board. Both branches below must reach
                     // ResetSwappedSlots to undo it.

@@ -54,10 +54,22 @@ namespace Belsavel.Game
 
 		static ConveyorBeltDirection DirectionBetween(int fromX, int fromY, int toX, int toY)
 		{
-			if (toX > fromX) return ConveyorBeltDirection.Right;
-			if (toX < fromX) return ConveyorBeltDirection.Left;
-			if (toY < fromY) return ConveyorBeltDirection.Up;
-			if (toY > fromY) return ConveyorBeltDirection.Down;
+			if (toX > fromX)
+			{
+				return ConveyorBeltDirection.Right;
+			}
+			if (toX < fromX)
+			{
+				return ConveyorBeltDirection.Left;
+			}
+			if (toY < fromY)
+			{
+				return ConveyorBeltDirection.Up;
+			}
+			if (toY > fromY)
+			{
+				return ConveyorBeltDirection.Down;
+			}
 			return ConveyorBeltDirection.None;
 		}
 
@@ -69,8 +81,14 @@ namespace Belsavel.Game
 		{
 			ConveyorBeltDirection incoming = previous == null ? ConveyorBeltDirection.None : DirectionFromPrevious(previous);
 			ConveyorBeltDirection outgoing = next == null ? ConveyorBeltDirection.None : DirectionBetween(message.x, message.y, next.message.x, next.message.y);
-			if (incoming == ConveyorBeltDirection.None) incoming = outgoing;
-			if (outgoing == ConveyorBeltDirection.None) outgoing = incoming;
+			if (incoming == ConveyorBeltDirection.None)
+			{
+				incoming = outgoing;
+			}
+			if (outgoing == ConveyorBeltDirection.None)
+			{
+				outgoing = incoming;
+			}
 			message.direction = incoming == outgoing ? incoming : Corner(incoming, outgoing);
 			UpdateRotation();
 		}

@@ -84,9 +84,13 @@ namespace Belsavel.Game
         public static void StartReplayEventFreeTokensAnimation(int tokenCount)
         {
             if (ReplayEventFreeTokensAnimationStarted != null)
+            {
                 ReplayEventFreeTokensAnimationStarted(tokenCount);
+            }
             else
+            {
                 OnFreeReplayTokensGiven();
+            }
         }
         #endregion
 

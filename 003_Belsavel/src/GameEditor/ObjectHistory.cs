@@ -21,7 +21,9 @@ namespace Belsavel.GameEditor
         public void AddCheckpoint(object state)
         {
             if (_current < _checkpoints.Count - 1)
+            {
                 _checkpoints.RemoveRange(_current + 1, _checkpoints.Count - _current - 1);
+            }
             _checkpoints.Add(state);
             _current = _checkpoints.Count - 1;
         }
@@ -30,7 +32,9 @@ namespace Belsavel.GameEditor
         public T Undo<T>() where T : class
         {
             if (_current <= 0)
+            {
                 return null;
+            }
             _current--;
             return _checkpoints[_current] as T;
         }
@@ -39,7 +43,9 @@ namespace Belsavel.GameEditor
         public T Redo<T>() where T : class
         {
             if (_current >= _checkpoints.Count - 1)
+            {
                 return null;
+            }
             _current++;
             return _checkpoints[_current] as T;
         }

@@ -17,22 +17,30 @@ namespace Belsavel.GameModes
 		public void Subscribe(IGameModeListener[] listeners)
 		{
 			if (listeners == null)
+			{
 				return;
+			}
 			foreach (IGameModeListener listener in listeners)
+			{
 				AddSubscriber(listener);
+			}
 		}
 
 		public void Unsubscribe()
 		{
 			foreach (IGameModeListener listener in _listeners)
+			{
 				listener.IsSubscribed = false;
+			}
 			_listeners.Clear();
 		}
 
 		protected void AddSubscriber(IGameModeListener listener)
 		{
 			if (listener == null || listener.IsSubscribed)
+			{
 				return;
+			}
 			listener.IsSubscribed = true;
 			_listeners.Add(listener);
 		}
@@ -40,7 +48,9 @@ namespace Belsavel.GameModes
 		protected void RemoveSubscriber(IGameModeListener listener)
 		{
 			if (listener != null && _listeners.Remove(listener))
+			{
 				listener.IsSubscribed = false;
+			}
 		}
 
 		protected virtual IEnumerable<IGameModeListener> Listeners
@@ -51,13 +61,17 @@ namespace Belsavel.GameModes
 		private void Notify(Action<IGameModeListener> call)
 		{
 			foreach (IGameModeListener listener in new List<IGameModeListener>(Listeners))
+			{
 				call(listener);
+			}
 		}
 
 		public virtual void WillEnterGameMode()
 		{
 			if (WillEnterGameModeEvent != null)
+			{
 				WillEnterGameModeEvent(GetType());
+			}
 			Notify(l => l.WillEnterGameMode());
 		}
 
@@ -70,7 +84,9 @@ namespace Belsavel.GameModes
 		public virtual void WillLeaveGameMode()
 		{
 			if (WillLeaveGameModeEvent != null)
+			{
 				WillLeaveGameModeEvent(GetType());
+			}
 			Notify(l => l.WillLeaveGameMode());
 		}
 
@@ -88,7 +104,9 @@ namespace Belsavel.GameModes
 		public static void AddListener(IGameModeListener<T> listener)
 		{
 			if (listener != null && !s_listeners.Contains(listener))
+			{
 				s_listeners.Add(listener);
+			}
 		}
 
 		public static void RemoveListener(IGameModeListener<T> listener)
@@ -101,10 +119,16 @@ namespace Belsavel.GameModes
 			get
 			{
 				foreach (IGameModeListener listener in base.Listeners)
+				{
 					yield return listener;
+				}
 				foreach (IGameModeListener<T> listener in s_listeners)
+				{
 					if (!listener.IsSubscribed)
+					{
 						yield return listener;
+					}
+				}
 			}
 		}
 	}

@@ -34,7 +34,9 @@ namespace Belsavel.GlobalCraftQueue
 		{
 			GameContextController controller = UnityEngine.Object.FindObjectOfType<GameContextController>();
 			if (controller == null || _queues != null)
+			{
 				return;
+			}
 			_queues = new QueueModel();
 			_queues.InitGameContextModel(controller, kGlobalCraftQueuesPropertyName, CacheDataType.SDV, true);
 			_userQueues = new UserQueueModel();
@@ -43,8 +45,14 @@ namespace Belsavel.GlobalCraftQueue
 
 		public void Dispose()
 		{
-			if (_queues != null) _queues.Dispose();
-			if (_userQueues != null) _userQueues.Dispose();
+			if (_queues != null)
+			{
+				_queues.Dispose();
+			}
+			if (_userQueues != null)
+			{
+				_userQueues.Dispose();
+			}
 			_queues = null;
 			_userQueues = null;
 		}
@@ -54,7 +62,9 @@ namespace Belsavel.GlobalCraftQueue
 			object message;
 			var data = _queues == null ? null : _queues.Value;
 			if (data == null || data.data == null || !data.data.TryGetValue(craftQueueId, out message) || !(message is IGlobalCraftQueueMessage))
+			{
 				return null;
+			}
 			var queue = new DefaultGlobalCraftQueue();
 			queue.SetupWithMessage((IGlobalCraftQueueMessage)message);
 			return queue;
@@ -79,7 +89,9 @@ namespace Belsavel.GlobalCraftQueue
 		{
 			UserGlobalCraftQueue userQueue = GetUserQueue(craftQueueId);
 			if (userQueue == null)
+			{
 				return 0;
+			}
 			ICurrencyCost cost = CraftQueueManagerFactory.GetCraftQueueManager().GetFertilizeCurrencyCost(userQueue, slotIndex, now);
 			ICurrencyAmount amount = cost.GetCurrencyAmount((int)CurrencyType.Favor);
 			return amount == null ? 0 : (int)amount.Amount;
@@ -108,7 +120,9 @@ namespace Belsavel.GlobalCraftQueue
 		{
 			UserGlobalCraftQueue userQueue = GetUserQueue(craftQueueId);
 			if (userQueue == null)
+			{
 				return false;
+			}
 			var manager = CraftQueueManagerFactory.GetCraftQueueManager();
 			long now = TimeUtils.Now;
 			return manager.FertilizeCraft(GetQueue(craftQueueId), userQueue, GlobalCraftQueueChangeEventFactory.GetGlobalCraftQueueChangeEventFactory(), slotIndex,
@@ -125,7 +139,9 @@ namespace Belsavel.GlobalCraftQueue
 			IGlobalCraftQueue queue = GetQueue(craftQueueId);
 			UserGlobalCraftQueue userQueue = GetUserQueue(craftQueueId);
 			if (queue == null || userQueue == null)
+			{
 				return false;
+			}
 			var manager = CraftQueueManagerFactory.GetCraftQueueManager();
 			return manager.UnlockNextSlot(queue, userQueue, GlobalCraftQueueChangeEventFactory.GetGlobalCraftQueueChangeEventFactory(),
 				manager.UnlockNextSlotFavorCost(queue, userQueue), manager.UnlockNextSlotCurrencyCost(queue, userQueue));
@@ -134,13 +150,17 @@ namespace Belsavel.GlobalCraftQueue
 		public void AddGlobalCraftQueuesIfMissing(List<int> craftQueueIds)
 		{
 			foreach (int craftQueueId in craftQueueIds)
+			{
 				AddIndividualGlobalCraftQueueIfMissing(craftQueueId);
+			}
 		}
 
 		public void AddIndividualGlobalCraftQueueIfMissing(int craftQueueId)
 		{
 			if (UserQueueMessages.ContainsKey(craftQueueId))
+			{
 				return;
+			}
 			IGlobalCraftQueue queue = GetQueue(craftQueueId);
 			var message = new UserGlobalCraftQueueMessage(craftQueueId);
 			message.unlockedSlots = queue == null ? 0 : queue.InitialQueueSlots;
@@ -153,7 +173,9 @@ namespace Belsavel.GlobalCraftQueue
 			IGlobalCraftQueue queue = GetQueue(globalCraftQueueId);
 			UserGlobalCraftQueue userQueue = GetUserQueue(globalCraftQueueId);
 			if (queue == null || userQueue == null)
+			{
 				return false;
+			}
 			return userQueue.QueuedCraftCount >= System.Math.Max(queue.InitialQueueSlots, userQueue.UnlockedSlotCount);
 		}
 
@@ -168,13 +190,19 @@ namespace Belsavel.GlobalCraftQueue
 		{
 			IGlobalCraftQueue queue = GetQueue(globalCraftQueueId);
 			if (queue == null)
+			{
 				return 0;
+			}
 			foreach (Cell cell in CellRegistry.Instance.Cells)
 			{
 				if (cell == null || cell.item == null || cell.item.Category != queue.Category)
+				{
 					continue;
+				}
 				if (queue.Subcategory == 0 || cell.item.SubCategory == queue.Subcategory)
+				{
 					return cell.CellId;
+				}
 			}
 			return 0;
 		}

@@ -92,21 +92,33 @@ namespace Belsavel.InputHandling
 			case TouchPhase.Began:
 				_touchValid = AllValidatorsAccept(position);
 				UnvalidatedTouchBegin(_eventData);
-				if (_touchValid) TouchBegin(_eventData);
+				if (_touchValid)
+				{
+					TouchBegin(_eventData);
+				}
 				break;
 			case TouchPhase.Moved:
 			case TouchPhase.Stationary:
 				UnvalidatedTouchMove(_eventData);
-				if (_touchValid) TouchMove(_eventData);
+				if (_touchValid)
+				{
+					TouchMove(_eventData);
+				}
 				break;
 			case TouchPhase.Ended:
 				UnvalidatedTouchEnd(_eventData);
-				if (_touchValid) TouchEnd(_eventData);
+				if (_touchValid)
+				{
+					TouchEnd(_eventData);
+				}
 				_touchValid = false;
 				break;
 			case TouchPhase.Canceled:
 				UnvalidatedTouchEnd(_eventData);
-				if (_touchValid) TouchCancel(_eventData);
+				if (_touchValid)
+				{
+					TouchCancel(_eventData);
+				}
 				_touchValid = false;
 				break;
 			}

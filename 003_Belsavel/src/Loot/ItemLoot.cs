@@ -28,19 +28,29 @@ namespace Belsavel.Loot
 		public bool VerifyChangeEvent(ILootDropChangeEvent changeEvent, long now)
 		{
 			if (_message.startTime > 0 && now < _message.startTime)
+			{
 				return false;
+			}
 			if (_message.endTime > 0 && now > _message.endTime)
+			{
 				return false;
+			}
 			int level = Singleton<UserInfo>.Instance.Level;
 			if (level < _message.minLevel || (_message.maxLevel > 0 && level > _message.maxLevel))
+			{
 				return false;
+			}
 			IItemIdLootConditionChangeEvent itemEvent = changeEvent as IItemIdLootConditionChangeEvent;
 			if (itemEvent != null)
 			{
 				if (_message.itemId > 0 && itemEvent.ItemId != _message.itemId)
+				{
 					return false;
+				}
 				if (_message.secondaryItemId > 0 && itemEvent.SecondaryItemId != _message.secondaryItemId)
+				{
 					return false;
+				}
 			}
 			return true;
 		}

@@ -18,7 +18,9 @@ namespace Belsavel.Loot
 		{
 			List<ILootDrop> drops;
 			if (!_lootDrops.TryGetValue(itemLootId, out drops))
+			{
 				_lootDrops[itemLootId] = drops = new List<ILootDrop>();
+			}
 			return drops;
 		}
 	}

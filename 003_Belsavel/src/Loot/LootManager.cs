@@ -32,12 +32,14 @@ namespace Belsavel.Loot
 		{
 			var counts = new Dictionary<int, int>();
 			foreach (int itemLootId in lootDropsForItemLoot.ItemLootIds)
+			{
 				foreach (ILootDrop drop in lootDropsForItemLoot.LootDrops(itemLootId))
 				{
 					int count;
 					counts.TryGetValue(drop.LootDropId, out count);
 					counts[drop.LootDropId] = count + 1;
 				}
+			}
 			return counts;
 		}
 
@@ -50,43 +52,59 @@ namespace Belsavel.Loot
 				{
 					IRewardDescriptor reward = drop.GetReward();
 					if (reward != null)
+					{
 						rewards.Add(reward);
+					}
 					TrackRoll(drop.LootDropId);
 				}
 				if (rewards.Count > 0)
+				{
 					_dropHandlerFactory.ApplyReward(rewards, lootDropChangeEvent, itemLootId);
+				}
 			}
 		}
 
 		public void SelectLootForLootEntries(List<string> lootEntryKeys, string hashStringPrefix, List<ILootDrop> outLootDropIds, long now)
 		{
 			foreach (string key in lootEntryKeys)
+			{
 				SelectLootForLootEntry(key, hashStringPrefix, outLootDropIds, now);
+			}
 		}
 
 		public void SelectLootForLootEntry(string lootEntryKey, string hashStringPrefix, List<ILootDrop> outLootDrops, long now)
 		{
 			LootEntryMessage entry = LootEntryList.Instance.LoadByEntryKey(lootEntryKey);
 			if (entry == null || entry.lootPoolKeys == null)
+			{
 				return;
+			}
 			int level = Singleton<UserInfo>.Instance.Level;
 			if (level < entry.minLevel || (entry.maxLevel > 0 && level > entry.maxLevel))
+			{
 				return;
+			}
 			foreach (string poolKey in entry.lootPoolKeys)
 			{
 				LootPoolMessage poolMessage = LootPoolList.Instance.LoadByDropKey(poolKey);
 				if (poolMessage == null)
+				{
 					continue;
+				}
 				ILootDrop drop = new LootPool(poolMessage).SelectReward(hashStringPrefix + ":" + lootEntryKey + ":" + poolKey, now);
 				if (drop != null)
+				{
 					outLootDrops.Add(drop);
+				}
 			}
 		}
 
 		public void SelectLootForItemLootEntries(List<ItemLootEntry> itemLootEntries, string hashStringPrefix, LootDropsForItemLoot outLootDrops, long now)
 		{
 			foreach (ItemLootEntry itemLootEntry in itemLootEntries)
+			{
 				SelectLootForLootEntry(itemLootEntry.lootEntryKey, hashStringPrefix + ":" + itemLootEntry.itemLootId, outLootDrops.LootDrops(itemLootEntry.itemLootId), now);
+			}
 		}
 
 		public bool ShouldForceLootDrop(ILootDrop lootDrop)
@@ -103,7 +121,9 @@ namespace Belsavel.Loot
 		{
 			UserLootTrackingList tracking = UserLootTrackingList.Instance;
 			if (!tracking.HasData())
+			{
 				return;
+			}
 			UserLootTrackingMessage message = tracking.LoadByDropId(lootDropId);
 			tracking.UpdateOrAddUserLootTracking(new UserLootTrackingMessage(lootDropId, message == null ? 1 : message.numRolled + 1));
 		}

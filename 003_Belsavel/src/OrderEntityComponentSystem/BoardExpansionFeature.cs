@@ -13,7 +13,9 @@ namespace Belsavel.OrderEntityComponentSystem
 		{
 			IExpansionMessage expansion = SharedExpansionList.Instance.GetExpansionById(expansionId);
 			if (expansion == null)
+			{
 				return false;
+			}
 			BoardMessage board = SharedBoard.Instance.BoardInfo;
 			return board == null || !board.UserExpansions.data.ContainsKey(expansionId);
 		}
@@ -21,12 +23,16 @@ namespace Belsavel.OrderEntityComponentSystem
 		public static bool GrantExpansion(int expansionId)
 		{
 			if (!CanGrantExpansion(expansionId))
+			{
 				return false;
+			}
 			IExpansionMessage expansion = SharedExpansionList.Instance.GetExpansionById(expansionId);
 			UserInfo.Instance.UnlockItem(expansion.BaseExpansion.GetExpansionKey());
 			BoardMessage board = SharedBoard.Instance.BoardInfo;
 			if (board != null)
+			{
 				board.UserExpansions.data[expansionId] = new UserExpansionMessage(expansionId, TimeUtils.Now);
+			}
 			return true;
 		}
 	}

@@ -27,7 +27,9 @@ namespace Belsavel.PerformanceTracking
         {
             _framesSinceLastSample++;
             if (Time.time - _timeLastSampleTaken >= sampleIntervalSeconds)
+            {
                 TakeSample();
+            }
         }
 
         public virtual void ResetTracking()
@@ -45,7 +47,9 @@ namespace Belsavel.PerformanceTracking
             float elapsed = now - _timeLastSampleTaken;
             _timeLastSampleTaken = now;
             if (elapsed <= 0f || _framesSinceLastSample == 0)
+            {
                 return;
+            }
 
             _frameRate = _framesSinceLastSample / elapsed;
             float frameTime = elapsed * 1000f / _framesSinceLastSample;

@@ -24,20 +24,26 @@ namespace Belsavel.PerformanceTracking
         {
             _enabled = enabled;
             if (!enabled)
+            {
                 _timers.Clear();
+            }
         }
 
         public void StartTimer(string key)
         {
             if (_enabled && !string.IsNullOrEmpty(key))
+            {
                 _timers[key] = Stopwatch.StartNew();
+            }
         }
 
         public void StopTimer(string key)
         {
             Stopwatch timer;
             if (key == null || !_timers.TryGetValue(key, out timer))
+            {
                 return;
+            }
             _timers.Remove(key);
             OnTimerComplete(key, timer.ElapsedMilliseconds, false);
         }
@@ -45,11 +51,17 @@ namespace Belsavel.PerformanceTracking
         protected virtual void Update()
         {
             if (_timers.Count == 0)
+            {
                 return;
+            }
             var timedOut = new List<string>();
             foreach (var pair in _timers)
+            {
                 if (pair.Value.ElapsedMilliseconds > timeoutMs)
+                {
                     timedOut.Add(pair.Key);
+                }
+            }
             foreach (string key in timedOut)
             {
                 long elapsed = _timers[key].ElapsedMilliseconds;

@@ -17,7 +17,9 @@ namespace Belsavel.QuestActions
         public void PerformAction(string action)
         {
             if (string.IsNullOrEmpty(action))
+            {
                 return;
+            }
 
             string[] components = action.Split(':');
             var candidates = Actions.Where(a => string.Equals(a.GetCommand(), components[0], StringComparison.OrdinalIgnoreCase))
@@ -25,7 +27,9 @@ namespace Belsavel.QuestActions
             foreach (var candidate in candidates)
             {
                 if (candidate.Perform(components))
+                {
                     return;
+                }
             }
             Debug.LogWarning("No quest action performed: " + action);
         }

@@ -25,7 +25,10 @@ namespace Belsavel.Quests
         public bool Matches(IMatchable matchable)
         {
             var item = matchable as IItemMatchable;
-            if (item == null) return false;
+            if (item == null)
+            {
+                return false;
+            }
             var itemMessage = CellBoardItemList.Instance.LoadById(item.ItemId);
             var cellBoardItem = itemMessage != null ? itemMessage.CellBoardItem : null;
             return cellBoardItem != null && cellBoardItem.category == _category

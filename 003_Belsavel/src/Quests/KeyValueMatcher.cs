@@ -27,11 +27,20 @@ namespace Belsavel.Quests
         public bool Matches(IMatchable matchable)
         {
             var holder = matchable as IKeyValueMatchableHolder;
-            if (holder == null || holder.Matchables == null) return false;
-            if (_key == null) return true;
+            if (holder == null || holder.Matchables == null)
+            {
+                return false;
+            }
+            if (_key == null)
+            {
+                return true;
+            }
             foreach (var pair in holder.Matchables)
             {
-                if (pair.Key == _key && ValueMatches(pair.Value)) return true;
+                if (pair.Key == _key && ValueMatches(pair.Value))
+                {
+                    return true;
+                }
             }
             return false;
         }

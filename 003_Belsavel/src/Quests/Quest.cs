@@ -122,16 +122,46 @@ namespace Belsavel.Quests
 				if (_rewards == null)
 				{
 					_rewards = new List<IReward>();
-					if (_message.rewardFavorPoints > 0) _rewards.Add(new FavorReward(_message.rewardFavorPoints));
-					if (_message.rewardCash > 0) _rewards.Add(new CashReward(_message.rewardCash));
-					if (_message.rewardExperience > 0) _rewards.Add(new ExperienceReward(_message.rewardExperience));
-					if (_message.rewardFood > 0) _rewards.Add(new FoodReward(_message.rewardFood));
-					if (_message.rewardStars > 0) _rewards.Add(new StarsReward(_message.rewardStars));
-					if (_message.rewardEnergy > 0) _rewards.Add(new EnergyReward(_message.rewardEnergy));
-					if (_message.rewardItemId > 0) _rewards.Add(new ItemReward(_message.rewardItemId, _message.rewardItemQuantity > 0 ? _message.rewardItemQuantity : 1));
-					if (_message.rewardUnlockItemId > 0) _rewards.Add(new UnlockItemReward(_message.rewardUnlockItemId));
-					if (_message.rewardUnlockCraftId > 0) _rewards.Add(new UnlockCraftReward(_message.rewardUnlockCraftId));
-					if (_message.rewardUnlockExpansionId > 0) _rewards.Add(new UnlockExpansionReward(_message.rewardUnlockExpansionId));
+					if (_message.rewardFavorPoints > 0)
+					{
+						_rewards.Add(new FavorReward(_message.rewardFavorPoints));
+					}
+					if (_message.rewardCash > 0)
+					{
+						_rewards.Add(new CashReward(_message.rewardCash));
+					}
+					if (_message.rewardExperience > 0)
+					{
+						_rewards.Add(new ExperienceReward(_message.rewardExperience));
+					}
+					if (_message.rewardFood > 0)
+					{
+						_rewards.Add(new FoodReward(_message.rewardFood));
+					}
+					if (_message.rewardStars > 0)
+					{
+						_rewards.Add(new StarsReward(_message.rewardStars));
+					}
+					if (_message.rewardEnergy > 0)
+					{
+						_rewards.Add(new EnergyReward(_message.rewardEnergy));
+					}
+					if (_message.rewardItemId > 0)
+					{
+						_rewards.Add(new ItemReward(_message.rewardItemId, _message.rewardItemQuantity > 0 ? _message.rewardItemQuantity : 1));
+					}
+					if (_message.rewardUnlockItemId > 0)
+					{
+						_rewards.Add(new UnlockItemReward(_message.rewardUnlockItemId));
+					}
+					if (_message.rewardUnlockCraftId > 0)
+					{
+						_rewards.Add(new UnlockCraftReward(_message.rewardUnlockCraftId));
+					}
+					if (_message.rewardUnlockExpansionId > 0)
+					{
+						_rewards.Add(new UnlockExpansionReward(_message.rewardUnlockExpansionId));
+					}
 				}
 				return _rewards;
 			}
@@ -158,14 +188,20 @@ namespace Belsavel.Quests
 			{
 				foreach (var parentId in _message.parentIds)
 				{
-					if (!progress.IsQuestComplete(parentId)) return false;
+					if (!progress.IsQuestComplete(parentId))
+					{
+						return false;
+					}
 				}
 			}
 			if (_message.orParentIds != null && _message.orParentIds.Length > 0)
 			{
 				foreach (var parentId in _message.orParentIds)
 				{
-					if (progress.IsQuestComplete(parentId)) return true;
+					if (progress.IsQuestComplete(parentId))
+					{
+						return true;
+					}
 				}
 				return false;
 			}
@@ -229,7 +265,10 @@ namespace Belsavel.Quests
 			}
 			foreach (var task in _tasks)
 			{
-				if (!task.IsComplete()) return false;
+				if (!task.IsComplete())
+				{
+					return false;
+				}
 			}
 			return true;
 		}

@@ -32,9 +32,13 @@ namespace Belsavel.Rewards
 		{
 			IDisplayValue<int> value;
 			if (s_intValues.TryGetValue(key, out value))
+			{
 				value.AdjustDisplayValue(adjustment);
+			}
 			else
+			{
 				AdjustDisplayValue(key, (long)adjustment);
+			}
 		}
 
 		public static void AdjustDisplayValue(string key, long adjustment)
@@ -42,9 +46,13 @@ namespace Belsavel.Rewards
 			IDisplayValue<long> value;
 			IDisplayValue<int> intValue;
 			if (s_longValues.TryGetValue(key, out value))
+			{
 				value.AdjustDisplayValue(adjustment);
+			}
 			else if (s_intValues.TryGetValue(key, out intValue))
+			{
 				intValue.AdjustDisplayValue((int)adjustment);
+			}
 		}
 	}
 

@@ -13,8 +13,12 @@ namespace Belsavel.S8Linq
         {
             var result = new List<TSource>();
             foreach (TSource item in source)
+            {
                 if (predicate(item))
+                {
                     result.Add(item);
+                }
+            }
             return result;
         }
 
@@ -22,7 +26,9 @@ namespace Belsavel.S8Linq
         {
             var result = new List<TResult>();
             foreach (TSource item in source)
+            {
                 result.Add(selector(item));
+            }
             return result;
         }
 
@@ -30,7 +36,9 @@ namespace Belsavel.S8Linq
         {
             var result = new List<TResult>(source.Length);
             for (int i = 0; i < source.Length; i++)
+            {
                 result.Add(selector(source[i]));
+            }
             return result;
         }
 
@@ -38,15 +46,21 @@ namespace Belsavel.S8Linq
         public static TSource TakeFirst<TSource>(this IEnumerable<TSource> source)
         {
             foreach (TSource item in source)
+            {
                 return item;
+            }
             return default(TSource);
         }
 
         public static bool All<TSource>(this IEnumerable<TSource> source, Func<TSource, bool> predicate)
         {
             foreach (TSource item in source)
+            {
                 if (!predicate(item))
+                {
                     return false;
+                }
+            }
             return true;
         }
 
@@ -59,7 +73,9 @@ namespace Belsavel.S8Linq
         {
             var result = new List<TResult>();
             foreach (object item in source)
+            {
                 result.Add((TResult)item);
+            }
             return result;
         }
 
@@ -67,7 +83,9 @@ namespace Belsavel.S8Linq
         {
             var result = new List<TResult>(source.Count);
             for (int i = 0; i < source.Count; i++)
+            {
                 result.Add(source[i]);
+            }
             return result;
         }
     }

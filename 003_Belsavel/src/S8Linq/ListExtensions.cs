@@ -12,8 +12,12 @@ namespace Belsavel.S8Linq
         {
             var result = new List<TSource>();
             for (int i = 0; i < source.Count; i++)
+            {
                 if (predicate(source[i]))
+                {
                     result.Add(source[i]);
+                }
+            }
             return result;
         }
 
@@ -21,7 +25,9 @@ namespace Belsavel.S8Linq
         {
             var result = new List<TResult>(source.Count);
             for (int i = 0; i < source.Count; i++)
+            {
                 result.Add(selector(source[i]));
+            }
             return result;
         }
 
@@ -29,15 +35,21 @@ namespace Belsavel.S8Linq
         {
             int sum = 0;
             for (int i = 0; i < source.Count; i++)
+            {
                 sum += selector(source[i]);
+            }
             return sum;
         }
 
         public static TSource FirstOrDefault<TSource>(this IList<TSource> source, Func<TSource, bool> predicate)
         {
             for (int i = 0; i < source.Count; i++)
+            {
                 if (predicate(source[i]))
+                {
                     return source[i];
+                }
+            }
             return default(TSource);
         }
     }

@@ -18,7 +18,9 @@ namespace Belsavel.Tutorials
 		public void AddAction(ITutorialAction action)
 		{
 			if (action != null)
+			{
 				_actions.Add(action);
+			}
 		}
 
 		public void StartProcessing()
@@ -35,10 +37,14 @@ namespace Belsavel.Tutorials
 			while (_processing && _startedCount < _actions.Count)
 			{
 				if (_startedCount > 0 && !_actions[_startedCount - 1].IsFinishedLoading())
+				{
 					return;
+				}
 				ITutorialAction next = _actions[_startedCount];
 				if (_sinceLastStart.ElapsedMilliseconds < next.DelayMs)
+				{
 					return;
+				}
 				_startedCount++;
 				_sinceLastStart.Reset();
 				_sinceLastStart.Start();
@@ -49,10 +55,16 @@ namespace Belsavel.Tutorials
 		public bool AreAllExitConditionsMet()
 		{
 			if (_startedCount < _actions.Count)
+			{
 				return false;
+			}
 			foreach (ITutorialAction action in _actions)
+			{
 				if (!action.IsFinishedLoading() || !action.IsExitConditionMet())
+				{
 					return false;
+				}
+			}
 			return true;
 		}
 
@@ -60,7 +72,9 @@ namespace Belsavel.Tutorials
 		{
 			_processing = false;
 			for (int i = 0; i < _startedCount; i++)
+			{
 				_actions[i].OnActionEnded();
+			}
 			_startedCount = 0;
 			_sinceLastStart.Reset();
 		}

@@ -21,10 +21,14 @@ namespace Belsavel.Tutorials
 		public void AddTutorial(ITutorial tutorial)
 		{
 			if (tutorial == null)
+			{
 				return;
+			}
 			ITutorial previous;
 			if (_tutorials.TryGetValue(tutorial.TutorialId, out previous))
+			{
 				Unhook(previous);
+			}
 			_tutorials[tutorial.TutorialId] = tutorial;
 			tutorial.TutorialAdvancedToStep += HandleAdvancedToStep;
 			tutorial.TutorialComplete += HandleComplete;
@@ -41,7 +45,9 @@ namespace Belsavel.Tutorials
 				return;
 			}
 			if (CurrentTutorial != null && CurrentTutorial != tutorial && CurrentTutorial.IsPlaying())
+			{
 				CurrentTutorial.Stop();
+			}
 			CurrentTutorial = tutorial;
 			tutorial.Play();
 		}
@@ -61,14 +67,18 @@ namespace Belsavel.Tutorials
 		private void HandleComplete(ITutorial tutorial)
 		{
 			if (CurrentTutorial == tutorial)
+			{
 				CurrentTutorial = null;
+			}
 			TutorialComplete(tutorial.TutorialId);
 		}
 
 		private void HandleSkipped(ITutorial tutorial)
 		{
 			if (CurrentTutorial == tutorial)
+			{
 				CurrentTutorial = null;
+			}
 			TutorialSkipped(tutorial.TutorialId);
 		}
 	}

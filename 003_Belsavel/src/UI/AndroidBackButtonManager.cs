@@ -17,26 +17,34 @@ namespace Belsavel.UI
             add
             {
                 if (value != null)
+                {
                     _handlers.Add(value);
+                }
             }
             remove
             {
                 int index = _handlers.LastIndexOf(value);
                 if (index >= 0)
+                {
                     _handlers.RemoveAt(index);
+                }
             }
         }
 
         private void Update()
         {
             if (Input.GetKeyDown(KeyCode.Escape))
+            {
                 BackButtonPressed();
+            }
         }
 
         private void BackButtonPressed()
         {
             if (_handlers.Count > 0)
+            {
                 _handlers[_handlers.Count - 1]();
+            }
         }
     }
 }

@@ -28,7 +28,10 @@ namespace Belsavel.UI
         {
             get
             {
-                if (_animator == null) _animator = GetComponent<Animator>();
+                if (_animator == null)
+                {
+                    _animator = GetComponent<Animator>();
+                }
                 return _animator;
             }
         }
@@ -58,10 +61,19 @@ namespace Belsavel.UI
         private void Poll()
         {
             var animator = Animator;
-            if (animator == null || !animator.isInitialized) return;
+            if (animator == null || !animator.isInitialized)
+            {
+                return;
+            }
             var info = animator.GetCurrentAnimatorStateInfo(0);
-            if (_hasState && info.fullPathHash == _fullPathHash) return;
-            if (_hasState) Fire(AnimatorStateEventBitmask.StateExit, _shortNameHash, _fullPathHash);
+            if (_hasState && info.fullPathHash == _fullPathHash)
+            {
+                return;
+            }
+            if (_hasState)
+            {
+                Fire(AnimatorStateEventBitmask.StateExit, _shortNameHash, _fullPathHash);
+            }
             _hasState = true;
             _shortNameHash = info.shortNameHash;
             _fullPathHash = info.fullPathHash;
@@ -75,9 +87,15 @@ namespace Belsavel.UI
         {
             foreach (var registration in _registrations.ToArray())
             {
-                if ((registration.events & stateEvent) == 0) continue;
+                if ((registration.events & stateEvent) == 0)
+                {
+                    continue;
+                }
                 int hash = registration.hashType == HashType.FullPath ? fullPathHash : shortNameHash;
-                if (Animator.StringToHash(registration.stateName) == hash) registration.callback();
+                if (Animator.StringToHash(registration.stateName) == hash)
+                {
+                    registration.callback();
+                }
             }
         }
     }

@@ -45,7 +45,9 @@ namespace Belsavel.UI
         public void Subscribe(ICollectionViewCallbackSubscriber subscriber)
         {
             if (subscriber != null && !_subscribers.Contains(subscriber))
+            {
                 _subscribers.Add(subscriber);
+            }
         }
 
         public void Unsubscribe(ICollectionViewCallbackSubscriber subscriber)
@@ -59,7 +61,9 @@ namespace Belsavel.UI
             int generation = ++_generation;
             int count = DataProvider != null ? DataProvider.GetElementsCount() : 0;
             for (int i = 0; i < count; i++)
+            {
                 _elements.Add(null);
+            }
 
             _pending = count;
             if (count == 0)
@@ -76,13 +80,19 @@ namespace Belsavel.UI
                     if (generation != _generation)
                     {
                         if (element != null)
+                        {
                             Destroy(element);
+                        }
                         return;
                     }
                     if (element != null)
+                    {
                         PlaceElement(element, index);
+                    }
                     if (--_pending == 0)
+                    {
                         LayoutComplete();
+                    }
                 });
             }
         }
@@ -90,7 +100,9 @@ namespace Belsavel.UI
         public void ReloadIndex(int index)
         {
             if (index < 0 || index >= _elements.Count || _elements[index] == null)
+            {
                 return;
+            }
             var element = _elements[index].GetComponent<ICollectionViewElement>();
             if (element != null && ElementCallbackSubscriber != null)
             {
@@ -105,11 +117,15 @@ namespace Belsavel.UI
         public void MoveToIndex(int index, float horizontalPadding = 0f, float verticalPadding = 0f, bool animated = false)
         {
             if (index < 0 || index >= _elements.Count || _elements[index] == null || Container == null)
+            {
                 return;
+            }
             var element = _elements[index].transform as RectTransform;
             if (element != null)
+            {
                 Container.anchoredPosition = new Vector2(horizontalPadding - element.anchoredPosition.x,
                     -verticalPadding - element.anchoredPosition.y);
+            }
         }
 
         private void LoadElement(string prefabName, OnLoadCallback callback)
@@ -133,18 +149,26 @@ namespace Belsavel.UI
             var size = DataProvider.GetElementSize(index);
             var rect = element.transform as RectTransform;
             if (size != null && rect != null)
+            {
                 rect.sizeDelta = new Vector2(size.width, size.height);
+            }
 
             var collectionElement = element.GetComponent<ICollectionViewElement>();
             if (collectionElement == null)
+            {
                 return;
+            }
             collectionElement.Index = index;
 
             var selectable = collectionElement as ISelectableElement;
             if (selectable != null && ElementSelector != null)
+            {
                 ElementSelector.SetupSelectionObject(selectable);
+            }
             if (ElementCallbackSubscriber != null)
+            {
                 ElementCallbackSubscriber.OnSetupElement(collectionElement);
+            }
         }
 
         private void Clear()
@@ -152,15 +176,21 @@ namespace Belsavel.UI
             foreach (var element in _elements)
             {
                 if (element == null)
+                {
                     continue;
+                }
                 var collectionElement = element.GetComponent<ICollectionViewElement>();
                 if (collectionElement != null)
                 {
                     var selectable = collectionElement as ISelectableElement;
                     if (selectable != null && ElementSelector != null)
+                    {
                         ElementSelector.CleanupSelectionObject(selectable);
+                    }
                     if (ElementCallbackSubscriber != null)
+                    {
                         ElementCallbackSubscriber.OnCleanupElement(collectionElement);
+                    }
                 }
                 Destroy(element);
             }
@@ -170,7 +200,9 @@ namespace Belsavel.UI
         private void LayoutComplete()
         {
             foreach (var subscriber in _subscribers.ToArray())
+            {
                 subscriber.OnCollectionLayoutComplete(this);
+            }
         }
     }
 }

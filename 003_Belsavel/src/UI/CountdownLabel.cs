@@ -50,28 +50,40 @@ namespace Belsavel.UI
         private void Update()
         {
             if (_running)
+            {
                 Tick();
+            }
         }
 
         private void Tick()
         {
             long remaining = Math.Max(0L, (long)Math.Ceiling(_endTime - Time.realtimeSinceStartup));
             if (remaining == _shownSeconds)
+            {
                 return;
+            }
 
             _shownSeconds = remaining;
             if (_label == null)
+            {
                 _label = GetComponent<FontController>();
+            }
             if (_label != null && _format != null)
+            {
                 _label.text = _format(remaining);
+            }
             if (_onTick != null)
+            {
                 _onTick(remaining);
+            }
 
             if (remaining == 0)
             {
                 _running = false;
                 if (_onComplete != null)
+                {
                     _onComplete();
+                }
             }
         }
     }

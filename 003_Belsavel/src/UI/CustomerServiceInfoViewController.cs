@@ -30,7 +30,9 @@ namespace Belsavel.UI
         public void CloseDialog()
         {
             if (_dialog != null)
+            {
                 _dialog.Hide();
+            }
         }
 
         public void OnViewDismiss(GameObject view)

@@ -14,7 +14,9 @@ namespace Belsavel.UI
         {
             var view = GetComponent<ManagedView>();
             if (view != null)
+            {
                 view.Hide();
+            }
         }
     }
 }

@@ -16,13 +16,17 @@ namespace Belsavel.UI
         public void StoreElementForReuse(GameObject element)
         {
             if (element != null)
+            {
                 StoreElementForReuse(element, element.name);
+            }
         }
 
         public void StoreElementForReuse(GameObject element, string reuseIdentifier)
         {
             if (element == null)
+            {
                 return;
+            }
 
             Stack<GameObject> stack;
             if (!_elements.TryGetValue(reuseIdentifier, out stack))
@@ -31,10 +35,14 @@ namespace Belsavel.UI
                 _elements.Add(reuseIdentifier, stack);
             }
             if (stack.Contains(element))
+            {
                 return;
+            }
 
             foreach (var recyclable in element.GetComponents<IRecyclable>())
+            {
                 recyclable.OnStore();
+            }
             element.transform.SetParent(ReusableElementsContainer != null ? ReusableElementsContainer : transform, false);
             stack.Push(element);
         }
@@ -46,15 +54,21 @@ namespace Belsavel.UI
         {
             Stack<GameObject> stack;
             if (reuseIdentifier == null || !_elements.TryGetValue(reuseIdentifier, out stack))
+            {
                 return null;
+            }
 
             while (stack.Count > 0)
             {
                 var element = stack.Pop();
                 if (element == null)
+                {
                     continue;
+                }
                 foreach (var recyclable in element.GetComponents<IRecyclable>())
+                {
                     recyclable.OnReuse();
+                }
                 return element;
             }
             return null;

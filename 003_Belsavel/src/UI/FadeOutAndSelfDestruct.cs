@@ -27,7 +27,9 @@ namespace Belsavel.UI
             float remaining = _duration > 0f ? 1f - _elapsed / _duration : 0f;
             _canvasGroup.alpha = Mathf.Clamp01(remaining);
             if (remaining <= 0f)
+            {
                 Destroy(gameObject);
+            }
         }
     }
 }

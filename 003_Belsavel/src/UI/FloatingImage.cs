@@ -25,11 +25,15 @@ namespace Belsavel.UI
 
                 var image = popup.GetComponentInChildren<Image>();
                 if (image != null && !string.IsNullOrEmpty(imageName))
+                {
                     image.AsyncLoadSprite(imageName);
+                }
 
                 popup.Show();
                 if (onLoaded != null)
+                {
                     onLoaded(image);
+                }
             });
         }
     }

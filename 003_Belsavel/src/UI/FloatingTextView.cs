@@ -31,15 +31,23 @@ namespace Belsavel.UI
         public void Configure(IFloatingTextViewController controller)
         {
             if (_controller != controller)
+            {
                 Release();
+            }
             _controller = controller;
 
             if (_label == null)
+            {
                 _label = GetComponentInChildren<FontController>();
+            }
             if (_label != null)
+            {
                 _label.SetTextIfStringNotNull(controller.Text);
+            }
             if (_image != null && !string.IsNullOrEmpty(controller.Image))
+            {
                 _image.AsyncLoadSprite(controller.Image);
+            }
 
             Helper.Unsubscribe(this);
             Helper.Subscribe(this);
@@ -67,7 +75,9 @@ namespace Belsavel.UI
         {
             yield return new WaitForSeconds(_displaySeconds);
             if (controller != null && controller == _controller)
+            {
                 controller.DismissFloatingText();
+            }
         }
 
         // Called after dismiss subscribers ran, so the controller still hears this dismissal.
@@ -76,7 +86,9 @@ namespace Belsavel.UI
             var subscriber = _controller as IViewEventSubscriber;
             _controller = null;
             if (subscriber != null)
+            {
                 Helper.Unsubscribe(subscriber);
+            }
             Helper.Unsubscribe(this);
         }
     }

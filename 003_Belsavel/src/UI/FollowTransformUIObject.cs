@@ -32,12 +32,16 @@ namespace Belsavel.UI
             if (TargetTransform == null || !TargetTransform.gameObject.activeInHierarchy)
             {
                 if (_destroyIfTargetLost)
+                {
                     Destroy(gameObject);
+                }
                 return;
             }
 
             if (_canvas == null)
+            {
                 _canvas = GetComponentInParent<Canvas>();
+            }
             var canvasRect = _canvas != null ? _canvas.transform as RectTransform : null;
             if (canvasRect == null)
             {
@@ -48,7 +52,9 @@ namespace Belsavel.UI
             Vector2 screenPoint = RectTransformUtility.WorldToScreenPoint(Camera.main, TargetTransform.position);
             Vector3 worldPoint;
             if (RectTransformUtility.ScreenPointToWorldPointInRectangle(canvasRect, screenPoint, _canvas.worldCamera, out worldPoint))
+            {
                 transform.position = worldPoint + _offset;
+            }
         }
     }
 }

@@ -24,16 +24,28 @@ namespace Belsavel.UI
             get
             {
                 Link();
-                if (_tmpText != null) return _tmpText.text;
-                if (_uiText != null) return _uiText.text;
+                if (_tmpText != null)
+                {
+                    return _tmpText.text;
+                }
+                if (_uiText != null)
+                {
+                    return _uiText.text;
+                }
                 return _text;
             }
             set
             {
                 Link();
                 _text = value ?? string.Empty;
-                if (_tmpText != null) _tmpText.text = _text;
-                if (_uiText != null) _uiText.text = _text;
+                if (_tmpText != null)
+                {
+                    _tmpText.text = _text;
+                }
+                if (_uiText != null)
+                {
+                    _uiText.text = _text;
+                }
             }
         }
 
@@ -42,16 +54,28 @@ namespace Belsavel.UI
             get
             {
                 Link();
-                if (_tmpText != null) return _tmpText.color;
-                if (_uiText != null) return _uiText.color;
+                if (_tmpText != null)
+                {
+                    return _tmpText.color;
+                }
+                if (_uiText != null)
+                {
+                    return _uiText.color;
+                }
                 return _color;
             }
             set
             {
                 Link();
                 _color = value;
-                if (_tmpText != null) _tmpText.color = value;
-                if (_uiText != null) _uiText.color = value;
+                if (_tmpText != null)
+                {
+                    _tmpText.color = value;
+                }
+                if (_uiText != null)
+                {
+                    _uiText.color = value;
+                }
             }
         }
 
@@ -61,7 +85,9 @@ namespace Belsavel.UI
         public void SetTextIfStringNotNull(string value)
         {
             if (value != null)
+            {
                 text = value;
+            }
         }
 
         private void Awake()
@@ -72,11 +98,15 @@ namespace Belsavel.UI
         private void Link()
         {
             if (_linked && (_tmpText != null || _uiText != null))
+            {
                 return;
+            }
             _linked = true;
             _tmpText = GetComponent<TMPro.TMP_Text>();
             if (_tmpText == null)
+            {
                 _uiText = GetComponent<Text>();
+            }
         }
     }
 }

@@ -18,13 +18,17 @@ namespace Belsavel.UI
         public void ConfirmPositiveButtonPressed()
         {
             if (_controller != null && _controller.confirmPositive != null)
+            {
                 _controller.confirmPositive();
+            }
         }
 
         public void ConfirmNegativeButtonPressed()
         {
             if (_controller != null && _controller.confirmNegative != null)
+            {
                 _controller.confirmNegative();
+            }
         }
     }
 }

@@ -56,9 +56,13 @@ namespace Belsavel.UI
             Helper.ViewDismiss();
             var manager = Reusable ? ViewManager.GetParentViewManager(transform) : null;
             if (manager != null)
+            {
                 manager.StoreForReuse(gameObject, gameObject.name);
+            }
             else
+            {
                 Destroy(gameObject);
+            }
         }
     }
 }

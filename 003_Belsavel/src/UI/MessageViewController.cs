@@ -31,7 +31,9 @@ namespace Belsavel.UI
                 assetPrefabName, okButtonText, hideCancelButton ? null : cancelButtonText, okAction, cancelAction,
                 false, autoAssignAndroidBackButton, shouldSnapshot);
             if (dismissAction != null)
+            {
                 _controller.SetPostDismissCallback(dismissAction);
+            }
         }
 
         public MessageViewController(string text, string secondaryText, string prefabName, string primaryButtonKey)

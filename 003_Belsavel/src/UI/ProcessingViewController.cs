@@ -36,7 +36,9 @@ namespace Belsavel.UI
             var current = _current;
             _current = null;
             if (current != null)
+            {
                 current.DismissView();
+            }
         }
 
         private void ShowView()
@@ -59,7 +61,9 @@ namespace Belsavel.UI
                 _dialog = dialog;
                 var label = dialog.GetComponentInChildren<FontController>();
                 if (label != null)
+                {
                     label.SetTextIfStringNotNull(_message);
+                }
 
                 dialog.GetOrAddComponent<AndroidBackNoOpBehavior>();
                 dialog.SubscribeToViewEvents(this);
@@ -71,9 +75,13 @@ namespace Belsavel.UI
         {
             _dismissed = true;
             if (_dialog != null)
+            {
                 _dialog.Hide();
+            }
             else if (_request != null)
+            {
                 _request.Remove();
+            }
         }
 
         public void OnViewDismiss(GameObject view)

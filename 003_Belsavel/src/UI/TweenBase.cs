@@ -15,7 +15,9 @@ namespace Belsavel.UI
             get
             {
                 if (_parentController == null)
+                {
                     _parentController = GetComponentInParent<TweenControllerBase>();
+                }
                 return _parentController;
             }
         }
@@ -23,13 +25,17 @@ namespace Belsavel.UI
         protected virtual void Awake()
         {
             if (ParentController != null)
+            {
                 ParentController.RegisterChild(this);
+            }
         }
 
         protected virtual void OnDestroy()
         {
             if (_parentController != null)
+            {
                 _parentController.UnregisterChild(this);
+            }
         }
 
         public virtual void UpdateTween(float clipTime)

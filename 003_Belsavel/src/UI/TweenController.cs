@@ -25,14 +25,18 @@ namespace Belsavel.UI
         {
             var tween = child as TweenBase;
             if (tween != null && !_tweens.Contains(tween))
+            {
                 _tweens.Add(tween);
+            }
         }
 
         public override void UnregisterChild(object child)
         {
             var tween = child as TweenBase;
             if (tween != null)
+            {
                 _tweens.Remove(tween);
+            }
         }
 
         protected override void UpdateChildren()
@@ -44,14 +48,18 @@ namespace Belsavel.UI
                 foreach (var tween in GetComponentsInChildren<TweenBase>(true))
                 {
                     if (tween.ParentController == this)
+                    {
                         RegisterChild(tween);
+                    }
                 }
             }
 
             foreach (var tween in _tweens.ToArray())
             {
                 if (tween != null && tween.enabled)
+                {
                     tween.UpdateTween(ClipTime);
+                }
             }
         }
     }

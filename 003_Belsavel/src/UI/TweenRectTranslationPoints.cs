@@ -45,9 +45,13 @@ namespace Belsavel.UI
             var position = LerpUnclamped(_source, _target, TranslationCurve.Evaluate(clipTime));
             var rectTransform = transform as RectTransform;
             if (rectTransform != null)
+            {
                 rectTransform.anchoredPosition3D = position;
+            }
             else
+            {
                 transform.localPosition = position;
+            }
         }
     }
 }

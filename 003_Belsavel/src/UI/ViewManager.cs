@@ -41,7 +41,9 @@ namespace Belsavel.UI
         public void ManageView(GameObject view, string prefabName)
         {
             if (view == null)
+            {
                 return;
+            }
 
             view.name = prefabName;
             view.transform.SetParent(transform, false);
@@ -59,7 +61,9 @@ namespace Belsavel.UI
             foreach (var pair in _managedViews)
             {
                 if (pair.Key != null && pair.Value == prefabName && pair.Key.transform.parent == transform)
+                {
                     return pair.Key;
+                }
             }
             return null;
         }
@@ -70,13 +74,17 @@ namespace Belsavel.UI
         public void MoveToTop(GameObject view)
         {
             if (IsUnderManager(view))
+            {
                 view.transform.SetAsLastSibling();
+            }
         }
 
         public void MoveToBottom(GameObject view)
         {
             if (IsUnderManager(view))
+            {
                 view.transform.SetSiblingIndex(0);
+            }
         }
 
         /// <summary>
@@ -85,7 +93,9 @@ namespace Belsavel.UI
         public void MoveAboveView(GameObject view, GameObject other)
         {
             if (view == null || other == null || view.transform.parent != transform || other.transform.parent != transform)
+            {
                 return;
+            }
 
             int otherIndex = other.transform.GetSiblingIndex();
             int viewIndex = view.transform.GetSiblingIndex();
@@ -103,14 +113,20 @@ namespace Belsavel.UI
             {
                 var child = transform.GetChild(i);
                 if (!child.gameObject.activeSelf)
+                {
                     continue;
+                }
                 var helper = child.GetComponent<ViewShowHideHelper>();
                 if (helper != null && (helper.CurrentState == ViewShowHideHelper.ViewState.ViewStateHidden
                     || helper.CurrentState == ViewShowHideHelper.ViewState.ViewStateHiding))
+                {
                     continue;
+                }
                 var component = child.GetComponent<T>();
                 if (component != null)
+                {
                     found.Add(component);
+                }
             }
             return found.ToArray();
         }
@@ -130,9 +146,13 @@ namespace Belsavel.UI
             {
                 var child = transform.GetChild(i);
                 if (!child.gameObject.activeSelf || !_managedViews.ContainsKey(child.gameObject))
+                {
                     continue;
+                }
                 if (names.Length > 0)
+                {
                     names.Append(',');
+                }
                 names.Append(child.name);
             }
             return names.ToString();

@@ -48,17 +48,23 @@ namespace Belsavel.UI
         public void Push(IPresentationAction action, ViewPresentation type)
         {
             if (action == null || !action.ShouldPushAction(this))
+            {
                 return;
+            }
 
             var subscriber = action as IPresentationEventSubscriber;
             if (subscriber != null)
+            {
                 subscriber.OnWillPushAction(this);
+            }
 
             foreach (var other in AllActions())
             {
                 var otherSubscriber = other as IOtherPresentationEventSubscriber;
                 if (otherSubscriber != null)
+                {
                     otherSubscriber.OnWillPushOtherAction(this, action);
+                }
             }
 
             // Stable insert: after every queued action that does not sort after the new one, and
@@ -66,7 +72,9 @@ namespace Belsavel.UI
             var queue = Queue(type);
             int index = 0;
             while (index < queue.Count && (_started.Contains(queue[index]) || queue[index].CompareTo(action) <= 0))
+            {
                 index++;
+            }
             queue.Insert(index, action);
 
             ProcessNext();
@@ -75,26 +83,36 @@ namespace Belsavel.UI
         public IPresentationAction Remove(IPresentationAction action)
         {
             if (action == null)
+            {
                 return null;
+            }
 
             IPresentationAction removed = TakeOut(_immediate, action) ?? TakeOut(_background, action);
             if (removed == null)
+            {
                 return null;
+            }
 
             _started.Remove(removed);
             _dueTimes.Remove(removed);
             if (removed == _currentBackground)
+            {
                 _currentBackground = null;
+            }
 
             var subscriber = removed as IPresentationEventSubscriber;
             if (subscriber != null)
+            {
                 subscriber.OnDidRemoveAction(this);
+            }
 
             foreach (var other in AllActions())
             {
                 var otherSubscriber = other as IOtherPresentationEventSubscriber;
                 if (otherSubscriber != null)
+                {
                     otherSubscriber.OnDidRemoveOtherAction(this, removed);
+                }
             }
 
             ProcessNext();
@@ -104,7 +122,9 @@ namespace Belsavel.UI
         public IPresentationAction Find(IPresentationAction action, ViewPresentation type)
         {
             if (action == null)
+            {
                 return null;
+            }
             return Queue(type).Find(queued => action.Equals(queued));
         }
 
@@ -116,7 +136,9 @@ namespace Belsavel.UI
             foreach (var queued in AllActions())
             {
                 if (queued.PresentationAction == presentationAction)
+                {
                     Remove(queued);
+                }
             }
         }
 
@@ -125,17 +147,23 @@ namespace Belsavel.UI
             var text = new StringBuilder();
             text.Append("Immediate:\n");
             foreach (var action in _immediate)
+            {
                 text.Append(_started.Contains(action) ? "  * " : "    ").Append(Describe(action)).Append('\n');
+            }
             text.Append(_backgroundPaused ? "Background (paused):\n" : "Background:\n");
             foreach (var action in _background)
+            {
                 text.Append(_started.Contains(action) ? "  * " : "    ").Append(Describe(action)).Append('\n');
+            }
             return text.ToString();
         }
 
         private void Update()
         {
             if (_immediate.Exists(action => !_started.Contains(action)) || (_currentBackground == null && _background.Count > 0))
+            {
                 ProcessNext();
+            }
         }
 
         private void Reset()
@@ -153,11 +181,15 @@ namespace Belsavel.UI
             foreach (var action in _immediate.ToArray())
             {
                 if (!_started.Contains(action) && _immediate.Exists(queued => ReferenceEquals(queued, action)) && IsDue(action))
+                {
                     Present(action);
+                }
             }
 
             if (_immediate.Count > 0 || _backgroundPaused || _background.Count == 0 || _currentBackground != null)
+            {
                 return;
+            }
 
             var head = _background[0];
             if (IsDue(head))
@@ -210,9 +242,13 @@ namespace Belsavel.UI
         {
             int index = queue.FindIndex(queued => ReferenceEquals(queued, action));
             if (index < 0)
+            {
                 index = queue.FindIndex(queued => action.Equals(queued));
+            }
             if (index < 0)
+            {
                 return null;
+            }
             var removed = queue[index];
             queue.RemoveAt(index);
             return removed;

@@ -45,7 +45,9 @@ namespace Belsavel.UI
         public void DoShowView()
         {
             if (_state == ViewState.ViewStateShowing || _state == ViewState.ViewStateIdle)
+            {
                 return;
+            }
 
             gameObject.SetActive(true);
             _state = ViewState.ViewStateShowing;
@@ -64,7 +66,9 @@ namespace Belsavel.UI
         public void DoHideView()
         {
             if (_state == ViewState.ViewStateHidden || _state == ViewState.ViewStateHiding)
+            {
                 return;
+            }
 
             _state = ViewState.ViewStateHiding;
             _subscriptions.BroadcastEvent<IViewHideBeginSubscriber>(gameObject);
@@ -75,7 +79,9 @@ namespace Belsavel.UI
                 CoroutineHelper.DoAfterDelay(withoutAnimation.destructionDelay, finished =>
                 {
                     if (this != null)
+                    {
                         HideComplete();
+                    }
                 });
                 return;
             }
@@ -101,7 +107,9 @@ namespace Belsavel.UI
         private void ShowComplete()
         {
             if (_state != ViewState.ViewStateShowing)
+            {
                 return;
+            }
 
             _state = ViewState.ViewStateIdle;
             _subscriptions.BroadcastEvent<IViewShowEndSubscriber>(gameObject);
@@ -110,12 +118,16 @@ namespace Belsavel.UI
         private void HideComplete()
         {
             if (_state != ViewState.ViewStateHiding)
+            {
                 return;
+            }
 
             _state = ViewState.ViewStateHidden;
             _subscriptions.BroadcastEvent<IViewHideEndSubscriber>(gameObject);
             if (OnHidden != null)
+            {
                 OnHidden();
+            }
         }
     }
 }

@@ -28,7 +28,9 @@ namespace Belsavel.UI
         {
             int priority;
             if (viewType != null && _priorities.TryGetValue(viewType.Name, out priority))
+            {
                 return priority;
+            }
             return DefaultPriority;
         }
     }

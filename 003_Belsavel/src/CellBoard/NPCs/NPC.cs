@@ -40,14 +40,18 @@ namespace Belsavel.CellBoard.NPCs
 		public void PauseNavigation()
 		{
 			if (MovementHandler != null)
+			{
 				MovementHandler.PauseMovement();
+			}
 			NPCEventManager.NPCNavigationPaused();
 		}
 
 		public void ResumeNavigation()
 		{
 			if (MovementHandler != null)
+			{
 				MovementHandler.ResumeMovement();
+			}
 			NPCEventManager.NPCNavigationResumed();
 		}
 
@@ -55,20 +59,26 @@ namespace Belsavel.CellBoard.NPCs
 		public void RestartNavigation()
 		{
 			if (MovementHandler != null)
+			{
 				MovementHandler.Reset();
+			}
 			HeadTo(CurrentWaypoint);
 		}
 
 		public void StopNavigation()
 		{
 			if (MovementHandler != null)
+			{
 				MovementHandler.StopMovement();
+			}
 		}
 
 		public void DestroyNPC()
 		{
 			if (_destroyed)
+			{
 				return;
+			}
 			_destroyed = true;
 			StopNavigation();
 			NPCDeSpawned(gameObject);
@@ -79,7 +89,9 @@ namespace Belsavel.CellBoard.NPCs
 		private void HeadToNextWaypoint()
 		{
 			if (waypoints.Length == 0)
+			{
 				return;
+			}
 			_waypointIndex = (_waypointIndex + 1) % waypoints.Length;
 			HeadTo(CurrentWaypoint);
 		}
@@ -87,7 +99,9 @@ namespace Belsavel.CellBoard.NPCs
 		private void HeadTo(NPCWaypoint waypoint)
 		{
 			if (waypoint == null || _destroyed)
+			{
 				return;
+			}
 			if (MovementHandler == null)
 			{
 				NPCFoundNoPathToWaypoint(this, waypoint);

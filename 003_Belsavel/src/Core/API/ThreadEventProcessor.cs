@@ -33,7 +33,10 @@ namespace Belsavel.Core.API
                 Action action;
                 lock (_actions)
                 {
-                    if (_actions.Count == 0) return;
+                    if (_actions.Count == 0)
+                    {
+                        return;
+                    }
                     action = _actions.Dequeue();
                 }
                 try

@@ -26,9 +26,13 @@ namespace Belsavel.Core.GameContext
         public void SetProgressForTaskIndex(int taskIndex, double value)
         {
             if (progress == null)
+            {
                 progress = new List<double>();
+            }
             while (progress.Count <= taskIndex)
+            {
                 progress.Add(0);
+            }
             progress[taskIndex] = value;
         }
 

@@ -16,7 +16,9 @@ namespace Belsavel.Core.MeshMerge
 			{
 				MeshFilter filter = GetComponent<MeshFilter>();
 				if (filter != null)
+				{
 					return filter.sharedMesh;
+				}
 				SkinnedMeshRenderer skinned = GetComponent<SkinnedMeshRenderer>();
 				return skinned != null ? skinned.sharedMesh : null;
 			}
@@ -40,7 +42,9 @@ namespace Belsavel.Core.MeshMerge
 		public void DisableMerge()
 		{
 			if (_mergeDisabled)
+			{
 				return;
+			}
 			_mergeDisabled = true;
 			MeshMergeManager.Instance.Unregister(this);
 		}
@@ -48,16 +52,22 @@ namespace Belsavel.Core.MeshMerge
 		public void ReenableMerge()
 		{
 			if (!_mergeDisabled)
+			{
 				return;
+			}
 			_mergeDisabled = false;
 			if (gameObject.activeInHierarchy)
+			{
 				MeshMergeManager.Instance.Register(this);
+			}
 		}
 
 		private void OnDestroy()
 		{
 			if (MeshMergeManager.IsInstantiated())
+			{
 				MeshMergeManager.Instance.Unregister(this);
+			}
 		}
 	}
 }

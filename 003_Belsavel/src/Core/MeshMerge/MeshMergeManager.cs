@@ -25,20 +25,30 @@ namespace Belsavel.Core.MeshMerge
 		public void Register(MeshMergeComponent component)
 		{
 			if (component == null || component.IsMergeDisabled)
+			{
 				return;
+			}
 			string key = GroupKey(component);
 			List<MeshMergeComponent> group;
 			if (!_groups.TryGetValue(key, out group))
+			{
 				_groups[key] = group = new List<MeshMergeComponent>();
+			}
 			if (!group.Contains(component))
+			{
 				group.Add(component);
+			}
 		}
 
 		public void Unregister(MeshMergeComponent component)
 		{
 			foreach (var pair in _groups)
+			{
 				if (pair.Value.Remove(component))
+				{
 					return;
+				}
+			}
 		}
 
 		private static string GroupKey(MeshMergeComponent component)

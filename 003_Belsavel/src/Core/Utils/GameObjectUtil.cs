@@ -27,7 +27,10 @@ namespace Belsavel.Core.Utils
         /// </summary>
         public static void DestroyOrAddToObjectPool(GameObject gameObject)
         {
-            if (gameObject == null) return;
+            if (gameObject == null)
+            {
+                return;
+            }
             var transform = gameObject.transform;
             transform.localPosition = Vector3.zero;
             transform.localRotation = Quaternion.identity;
@@ -40,7 +43,10 @@ namespace Belsavel.Core.Utils
 
         public static void DestroyOrAddToObjectPool(this Component component)
         {
-            if (component != null) DestroyOrAddToObjectPool(component.gameObject);
+            if (component != null)
+            {
+                DestroyOrAddToObjectPool(component.gameObject);
+            }
         }
     }
 }

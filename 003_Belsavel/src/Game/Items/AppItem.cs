@@ -24,7 +24,9 @@ namespace Belsavel.Game.Items
         /// </summary>
         public int FavorCost { get {
             if(BonusType == BonusType.BonusTypeExtraMoves)
+            {
                 return ExtraMovesUpsellFavorCostHook.GetFavorCost (this, _message.favorCost);
+            }
             return _message.favorCost;}}
     }
 

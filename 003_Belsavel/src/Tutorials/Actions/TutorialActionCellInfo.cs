@@ -18,7 +18,9 @@ namespace Belsavel.Tutorials.Actions
 		public void LoadFromMessage(TutorialActionMessage message)
 		{
 			if (message.cellInfo == null)
+			{
 				return;
+			}
 			CellId = message.cellInfo.cellId;
 			ItemId = message.cellInfo.itemId;
 		}
@@ -29,7 +31,9 @@ namespace Belsavel.Tutorials.Actions
 			{
 				Cell cell = Cell.GetCellWithCellId(CellId);
 				if (cell != null)
+				{
 					return cell;
+				}
 			}
 			return ItemId != 0 ? Cell.GetCellWithItemId(ItemId) : null;
 		}

@@ -40,14 +40,24 @@ namespace Belsavel.Tutorials.Actions
 			{
 				GameObject found = GameObject.Find(objectName);
 				if (found == null)
+				{
 					Debug.LogWarning("TutorialActionGameObjectInfo: no object named " + objectName + (_owner != null ? " for " + _owner.GetType().Name : ""));
+				}
 				else if (!objects.Contains(found))
+				{
 					objects.Add(found);
+				}
 			}
 			foreach (string tagName in tagNames)
+			{
 				foreach (GameObject found in GameObject.FindGameObjectsWithTag(tagName))
+				{
 					if (!objects.Contains(found))
+					{
 						objects.Add(found);
+					}
+				}
+			}
 			return objects.ToArray();
 		}
 
@@ -59,7 +69,9 @@ namespace Belsavel.Tutorials.Actions
 			{
 				T component = go.GetComponent<T>();
 				if (component != null)
+				{
 					components.Add(component);
+				}
 			}
 			return components;
 		}

@@ -21,7 +21,9 @@ namespace Belsavel.Tutorials.Actions
 		{
 			var info = message.positionInfo;
 			if (info == null)
+			{
 				return;
+			}
 			Position = new Vector3(info.xPosition, info.yPosition, info.zPosition);
 			Direction = info.direction;
 			Distance = info.distance;

@@ -61,7 +61,9 @@ namespace Belsavel.UI.RectanglePacking
                 }
                 tops.Add(y + rectangleHeight);
                 if (y + rectangleHeight < lowestTop)
+                {
                     lowestTop = y + rectangleHeight;
+                }
                 if (y + rectangleHeight <= Height && y < bestY)
                 {
                     bestY = y;
@@ -79,7 +81,9 @@ namespace Belsavel.UI.RectanglePacking
             for (int i = 0; i < bestIndex; i++)
             {
                 if (tops[i] != int.MaxValue && tops[i] > Height && tops[i] - Height < lowestFreeHeightDeficit)
+                {
                     lowestFreeHeightDeficit = tops[i] - Height;
+                }
             }
 
             rectangleXOffset = _skyline[bestIndex].X;
@@ -94,11 +98,15 @@ namespace Belsavel.UI.RectanglePacking
             y = 0;
             int x = _skyline[index].X;
             if (x + width > Width)
+            {
                 return false;
+            }
             for (int i = index; i < _skyline.Count && _skyline[i].X < x + width; i++)
             {
                 if (_skyline[i].Y > y)
+                {
                     y = _skyline[i].Y;
+                }
             }
             return true;
         }
@@ -115,11 +123,17 @@ namespace Belsavel.UI.RectanglePacking
                     continue;
                 }
                 if (segment.X < x)
+                {
                     raised.Add(new Segment { X = segment.X, Y = segment.Y, Width = x - segment.X });
+                }
                 if (segment.X <= x)
+                {
                     raised.Add(new Segment { X = x, Y = top, Width = width });
+                }
                 if (end > x + width)
+                {
                     raised.Add(new Segment { X = x + width, Y = segment.Y, Width = end - x - width });
+                }
             }
 
             _skyline.Clear();
@@ -127,9 +141,13 @@ namespace Belsavel.UI.RectanglePacking
             {
                 int last = _skyline.Count - 1;
                 if (last >= 0 && _skyline[last].Y == segment.Y)
+                {
                     _skyline[last] = new Segment { X = _skyline[last].X, Y = segment.Y, Width = _skyline[last].Width + segment.Width };
+                }
                 else
+                {
                     _skyline.Add(segment);
+                }
             }
         }
     }

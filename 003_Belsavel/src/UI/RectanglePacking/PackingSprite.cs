@@ -26,9 +26,13 @@ namespace Belsavel.UI.RectanglePacking
         {
             _packedRectangles.Add(rectangle);
             if (rectangle.Position.x + rectangle.Size.x > Width)
+            {
                 Width = rectangle.Position.x + rectangle.Size.x;
+            }
             if (rectangle.Position.y + rectangle.Size.y > Height)
+            {
                 Height = rectangle.Position.y + rectangle.Size.y;
+            }
         }
     }
 }

@@ -24,21 +24,27 @@ namespace Belsavel.UI.Snapshotter
             {
                 _enabled = value;
                 if (!value)
+                {
                     _displayCount = 0;
+                }
             }
         }
 
         public static void PauseAndDisplay()
         {
             if (!_enabled)
+            {
                 return;
+            }
             _displayCount++;
         }
 
         public static void ResumeAndHide()
         {
             if (_displayCount > 0)
+            {
                 _displayCount--;
+            }
         }
     }
 }

@@ -25,14 +25,18 @@ public class SnapshotRemovalBehavior : MonoBehaviour, IViewEventSubscriber, IVie
     {
         var helper = GetComponent<ViewShowHideHelper>();
         if (helper != null)
+        {
             helper.Unsubscribe(this);
+        }
         RemoveSnapshot();
     }
 
     private void RemoveSnapshot()
     {
         if (_removed)
+        {
             return;
+        }
         _removed = true;
         MainCanvasSnapshotter.ResumeAndHide();
     }
