@@ -1,6 +1,7 @@
 using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
+using Belsavel.S8Protobuf;
 
 namespace Belsavel.Core.Protobuf
 {

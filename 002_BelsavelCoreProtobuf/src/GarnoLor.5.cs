@@ -1,6 +1,8 @@
 using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
+using S8Analytics;
+using Belsavel.Core.Protobuf.Message;
 using Belsavel.Items;
 using Belsavel.Loot;
 using Belsavel.LimitedTimeEvents.KingOfTheHill;

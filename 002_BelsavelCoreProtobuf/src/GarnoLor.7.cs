@@ -2,6 +2,10 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
 using ProtoBuf;
+using Belsavel.StormLib;
+using Belsavel.StormLib.Networking;
+using Belsavel.StormLib.Protocol;
+using Belsavel.FacebookSocial.Protobuf;
 
 namespace Belsavel.Core.Protobuf
 {

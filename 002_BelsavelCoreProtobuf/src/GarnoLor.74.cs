@@ -1,3 +1,4 @@
+using S8Protobuf;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;

@@ -1,3 +1,4 @@
+using Belsavel.Core.GameActions;
 using Belsavel.CameraTools;
 using UnityEngine;
 

@@ -1,6 +1,10 @@
 using System.Collections.Generic;
 using Belsavel.Core;
+using Belsavel.Core.Controllers;
+using Belsavel.Core.Views;
 using UnityEngine;
+using Belsavel.Core.Assets;
+using Belsavel.Core.ContainerTypes;
 
 namespace Belsavel.CellBoard
 {

@@ -1,10 +1,14 @@
 using UnityEngine;
 using System;
 using Belsavel.Core;
+using Belsavel.CardLab;
 using Belsavel.Items;
+using Belsavel.Character;
 using Belsavel.Currency;
 using Belsavel.InputHandling;
 using Belsavel.UI;
+using Belsavel.Tutorial;
+using Belsavel.Inventory;
 
 namespace Belsavel.CellBoard
 {

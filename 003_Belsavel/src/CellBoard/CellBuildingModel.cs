@@ -1,3 +1,4 @@
+using Belsavel.CardLab;
 using Belsavel.Core;
 using Belsavel.Currency;
 using Belsavel.Items;

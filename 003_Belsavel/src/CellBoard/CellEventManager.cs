@@ -2,6 +2,8 @@ using UnityEngine;
 using System;
 using Belsavel.Core;
 using Belsavel.InputHandling;
+using Belsavel.Character;
+using Belsavel.Tutorial;
 
 namespace Belsavel.CellBoard
 {

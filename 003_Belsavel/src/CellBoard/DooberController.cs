@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using Belsavel.Core;
+using Belsavel.SimpleAL.Utility;
 
 using UnityEngine;
 

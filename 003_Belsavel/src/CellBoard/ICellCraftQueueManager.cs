@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Belsavel.Core;
 using Belsavel.Core.ChangeEvents;
+using Belsavel.Core.DependencyInjection;
 using Belsavel.CraftQueue;
 using Belsavel.Currency;
 

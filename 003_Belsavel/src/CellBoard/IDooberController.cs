@@ -1,4 +1,5 @@
 using Belsavel.Core;
+using Belsavel.Core.DependencyInjection;
 using UnityEngine;
 
 namespace Belsavel.CellBoard

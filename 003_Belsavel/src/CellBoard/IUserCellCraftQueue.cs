@@ -1,4 +1,5 @@
 using Belsavel.Core;
+using Belsavel.Core.ChangeEvents.UserData;
 using Belsavel.CraftQueue;
 
 namespace Belsavel.CellBoard

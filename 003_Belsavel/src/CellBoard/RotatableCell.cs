@@ -3,6 +3,8 @@ using ModestTree;
 using Belsavel.Core;
 using Belsavel.GameModes;
 using Belsavel.InputHandling;
+using Belsavel.Utils;
+using Belsavel.SimpleAL.Utility;
 
 namespace Belsavel.CellBoard {
     public class RotatableCell : RotatableObject, IGameModeListener, IGameModeListener<EditableItemEditMode> {

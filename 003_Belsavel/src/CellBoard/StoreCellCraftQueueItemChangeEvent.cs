@@ -1,8 +1,10 @@
 using Belsavel.CraftQueue;
 using Belsavel.Core.ChangeEvents;
 using Belsavel.Core;
+using Belsavel.Core.MessageProcessors;
 using Belsavel.Loot;
 using Belsavel.Items;
+using Belsavel.DynEnum;
 using Belsavel.Core.Protobuf;
 
 using UnityEngine;

@@ -1,3 +1,4 @@
+using Belsavel.Core.DependencyInjection;
 
 namespace Belsavel.CraftQueue
 {

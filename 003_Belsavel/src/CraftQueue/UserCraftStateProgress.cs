@@ -1,3 +1,4 @@
+using Belsavel.Core.ChangeEvents.UserData;
 
 namespace Belsavel.CraftQueue
 {

@@ -30,7 +30,7 @@ namespace Belsavel.Game {
 			switch (TouchInput.Phase) 
 			{
 			case TouchPhase.Began:
-				if(Singleton<EditorBoardController>.Instance.editedLevel.goal.levelType == LevelType.Mining &&
+				if(Singleton<EditorBoardController>.Instance.editedLevel.goal.levelType == LevelType.Deep &&
 					!Singleton<EditorBoardController>.Instance.disabled &&
 			    	TouchInput.IsTouching)
 			  	{

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Belsavel.Game.Board;
 using Belsavel.Audio;
 
 namespace Belsavel.Game
@@ -27,7 +28,7 @@ public class TileBehaviour : MonoBehaviour
         child.SetParent(transform, worldPositionStays);
     }
 
-    public void Update()
+    private void Update()
     {
         var tileState = this.tile.TileState;
         

@@ -68,7 +68,7 @@ namespace Belsavel.Game
 				get { return Recipe.RecipeType.RecipeTypeOrangutanBreakable; }
 			}
 
-			public bool FulfillsRecipe(Recipe.RecipeType recipeType)
+			public bool FulfillsRecipe(Recipe.RecipeType recipeType, bool forGlobalEvent = false)
 			{
 				// Fulfills only the orangutan breakable recipe, and only once its count reaches
 				// zero.

@@ -91,7 +91,7 @@ namespace Belsavel.Game {
             parent.tileBehaviour.AddChild(gameObject.transform);
             parent.AddDisplacement();
 
-            _fileName = AppConstants.Instance.TilePrefabs.propertyTiles.data[(int)TilePrimaryPropertyType.Morph];
+            _fileName = GameContext.Instance.TilePrefabs.propertyTiles.data[(int)TilePrimaryPropertyType.Morph];
             // Runs once the prefab has loaded. The previous property's visuals are destroyed only
             // here, so the old look stays until the new one exists.
             _prefabLoader = AppPrefabLoader.InstantiateOnObject(gameObject, _fileName, delegate(GameObject loadedObject) {
@@ -112,7 +112,7 @@ namespace Belsavel.Game {
         }
         
         private string FileNameForDescriptor(Tile.Color type) {
-            return AppConstants.Instance.TilePrefabs.propertyTiles.data[(int)TilePrimaryPropertyType.Morph];
+            return GameContext.Instance.TilePrefabs.propertyTiles.data[(int)TilePrimaryPropertyType.Morph];
         }
         
         public void DestroyGameObject(bool shouldScore = false, bool isRecipe = false, bool isBlastRemoval = false) {
@@ -126,7 +126,7 @@ namespace Belsavel.Game {
                 _prefabLoader.Cancel();
             }
             
-            PrefabLoader.DestroyObject(_tileGameObject, _fileName, AppConstants.Instance.ObjectPoolLimits);
+            PrefabLoader.DestroyObject(_tileGameObject, _fileName, GameContext.Instance.ObjectPoolLimits);
             _tileGameObject = null;
 
             GameObjectUtil.DestroyOrAddToObjectPool(gameObject);
@@ -323,7 +323,7 @@ namespace Belsavel.Game {
             /// RecipeTypeMorphAny matches even an uncoloured tile. RecipeTypeColoredAny matches any
             /// colour except None and White.
             /// </summary>
-            public bool FulfillsRecipe(Recipe.RecipeType recipeType) {
+            public bool FulfillsRecipe(Recipe.RecipeType recipeType, bool forGlobalEvent = false) {
                 int t = (int)recipeType;
                 int tt = message.color;
 

@@ -106,7 +106,7 @@ namespace Belsavel.Game
                 }
             }
 
-            public bool FulfillsRecipe(Recipe.RecipeType recipeType)
+            public bool FulfillsRecipe(Recipe.RecipeType recipeType, bool forGlobalEvent = false)
             {
                 // Matches only its own recipe type, whatever the remaining layer count.
                 if (recipeType == Recipe.RecipeType.RecipeTypeTileObstacleSuperLayeredBreakable)

@@ -95,7 +95,7 @@ namespace Belsavel.Game
                 }
             }
 
-            public bool FulfillsRecipe(Recipe.RecipeType recipeType)
+            public bool FulfillsRecipe(Recipe.RecipeType recipeType, bool forGlobalEvent = false)
             {
                 // Fulfils the recipe only once the count reaches zero, that is, after every layer
                 // is cleared.

@@ -69,8 +69,6 @@ namespace Belsavel.Game
         public static event Action ReplayEventNameChangeComplete = () => {};
         public static event Action KingOfTheHillEventNameChangeComplete = () => {};
         public static event Action FreeReplayTokensGiven = () => {};
-        // The view that flies the free tokens in; it raises FreeReplayTokensGiven when done.
-        public static event Action<int> ReplayEventFreeTokensAnimationStarted;
 
         public static void OnReplayTokensButtonPressed() { ReplayTokensButtonPressed(); }
         public static void OnReplayEventLeaderboardButtonPressed() { ReplayEventLeaderboardButtonPressed(); }
@@ -80,17 +78,9 @@ namespace Belsavel.Game
         public static void OnKingOfTheHillEventNameChangeComplete() { KingOfTheHillEventNameChangeComplete(); }
         public static void OnFreeReplayTokensGiven() { FreeReplayTokensGiven(); }
 
-        // With no view to animate the tokens they count as given at once.
         public static void StartReplayEventFreeTokensAnimation(int tokenCount)
         {
-            if (ReplayEventFreeTokensAnimationStarted != null)
-            {
-                ReplayEventFreeTokensAnimationStarted(tokenCount);
-            }
-            else
-            {
-                OnFreeReplayTokensGiven();
-            }
+            OnFreeReplayTokensGiven();
         }
         #endregion
 

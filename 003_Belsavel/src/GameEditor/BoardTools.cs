@@ -128,7 +128,7 @@ namespace Belsavel.GameEditor {
 
 				// A chain with no regions left is removed from the slot entirely.
 				if (chain.message.regions.Count == 0) {
-					slot.RemoveProperty(type, null);
+					slot.RemoveProperty(type);
 				}
 
 				HashSet<TileSlotPropertyChain> regionChains;
@@ -248,7 +248,7 @@ namespace Belsavel.GameEditor {
 					return;
 				} else {
 					// remove the old property because the count differs.
-					slot.RemoveProperty(type, null);
+					slot.RemoveProperty(type);
 				}
 			}
 			TileSlotPropertyPlateMessage message = new TileSlotPropertyPlateMessage();
@@ -314,7 +314,7 @@ namespace Belsavel.GameEditor {
 			if (wall == null) {
 				TileSlotPropertyWallMessage message = new TileSlotPropertyWallMessage();
 				// The enum value is also stored in the message so the saved wall keeps its type.
-				message.type = _wallType;
+				message.type = (int)_wallType;
 				message.permanent = _permanent;
 				message.count = 1;
 				TileSlotProperty property = TileSlotPropertyFactory.TileSlotPropertyForProtobufMessage(_wallType, message);

@@ -1,4 +1,5 @@
 using Belsavel.Game;
+using Belsavel.ProtobufMessages;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -3,6 +3,7 @@ using Belsavel.Game;
 using Belsavel.Puzzle;
 using UnityEngine;
 using Belsavel.Core.Initialization;
+using Belsavel.Studio;
 using Belsavel.Levels;
 
 namespace Belsavel.GameEditor

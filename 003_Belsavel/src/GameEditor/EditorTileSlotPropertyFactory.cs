@@ -17,7 +17,7 @@ namespace Belsavel.GameEditor
 			
 			switch (type)
 			{
-			case TileSlotPropertyType.Butterfly:
+			case TileSlotPropertyType.TypeButterfly:
 			{
 				var butterfly = new TileSlotPropertyButterfly();
 				butterfly.SetupWithMessage(msg);

@@ -251,7 +251,7 @@ namespace Belsavel.GameEditor
 	/// List row that shows a world id and the first and last entries of its level id array, e.g.
 	/// "181 - 240".
 	/// </summary>
-	public class LevelEditorWorldBrowserItem : MonoBehaviour, Belsavel.Core.IConfigurable<LevelEditorWorldBrowserController>, ICollectionViewElement
+	public class LevelEditorWorldBrowserItem : MonoBehaviour, IConfigurable<LevelEditorWorldBrowserController>, ICollectionViewElement
 	{
 		public int Index { get; set; }
 

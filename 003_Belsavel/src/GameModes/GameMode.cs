@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 
 using Belsavel.Core;
+using Belsavel.Core.Util;
 
 
 namespace Belsavel.GameModes

@@ -2,6 +2,7 @@ using ProtoBuf;
 
 using Belsavel.Core;
 using Belsavel.Core.ChangeEvents;
+using Belsavel.Core.ChangeEvents.Processor;
 using Belsavel.Core.Protobuf;
 
 

@@ -2,6 +2,7 @@ using Belsavel.CellBoard;
 using Belsavel.Core;
 using System;
 using System.Collections.Generic;
+using Belsavel.Unity;
 using Belsavel.Items;
 using Belsavel.Items.Internal;
 using Belsavel.S8Linq;

@@ -1,4 +1,5 @@
 using Belsavel.CurrencyShop;
+using Belsavel.DataMessages;
 using Belsavel.Rewards;
 
 namespace Belsavel.RewardGroupBundles

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using Belsavel.Audio;
+using Belsavel.CellBoard.View;
 using Belsavel.Core;
 using Belsavel.Currency;
 using Belsavel.Events;

@@ -1,7 +1,11 @@
 using Belsavel.CellBoard;
+using Belsavel.CellBoard.Random;
 using Belsavel.Core;
 using Belsavel.Items;
 using Belsavel.Events;
+using Belsavel.CellBoard.Economy;
+using Belsavel.CellBoard.Animations;
+using Belsavel.CellBoard.BoardBlocks;
 
 namespace Belsavel.Rewards
 {

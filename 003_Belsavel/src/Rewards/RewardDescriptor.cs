@@ -1,3 +1,4 @@
+using Belsavel.Framework;
 using UnityEngine;
 
 namespace Belsavel.Rewards

@@ -5,6 +5,9 @@ using System.Collections.Generic;
 
 
 using Belsavel.CellBoard;
+using Belsavel.CellBoard.Orders.InGame;
+using Belsavel.CellBoard.Random;
+using Belsavel.Orders;
 
 namespace Belsavel.Rewards
 {

@@ -1,3 +1,4 @@
+using Belsavel.Framework;
 
 namespace Belsavel.Rewards
 {

@@ -1,5 +1,6 @@
 using System;
 using Belsavel.CellBoard;
+using Belsavel.CellBoard.BoardBlocks;
 using Belsavel.Core;
 using Belsavel.Events;
 using Belsavel.Crafting;

@@ -1,6 +1,7 @@
 using ProtoBuf;
 using Belsavel.Core;
 using Belsavel.Core.ChangeEvents;
+using Belsavel.Core.DebugConsole;
 using Belsavel.Core.Protobuf;
 
 namespace Belsavel.Tutorials

@@ -1,3 +1,4 @@
+using Belsavel.LifeCycle;
 
 namespace Belsavel.Core.API
 {

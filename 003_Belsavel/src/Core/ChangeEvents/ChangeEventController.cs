@@ -17,7 +17,7 @@ namespace Belsavel.Core.ChangeEvents
     /// it sends an ApplyChangesMessage to carry them. A successful response acknowledges the
     /// events it carried, raising the context's change event version; a sync error drops them.
     /// </summary>
-    public class ChangeEventController : Singleton<ChangeEventController>, IChangeEventControllerInternal, IAPIRequestObserver
+    public class ChangeEventController : Singleton<ChangeEventController>, IChangeEventControllerInternal
     {
         public delegate void WillSendChangeEventsCallback();
 
@@ -265,14 +265,6 @@ namespace Belsavel.Core.ChangeEvents
             base.OnDestroy();
         }
 
-        public void OnAPIRequestSuccess(IAPIRequest request, ResponseMessage response)
-        {
-        }
-
-        public void OnAPIRequestError(IAPIRequest request, ResponseMessage response)
-        {
-        }
-
         /// <summary>
         /// Gives an event built without its header (version and time) a new one.
         /// </summary>
@@ -322,7 +314,6 @@ namespace Belsavel.Core.ChangeEvents
             new RequestBuilder(message)
                 .WithIsSynchronous(synchronous)
                 .WithUpdateTimeSkew(updateTimeSkew)
-                .WithObserver(this)
                 .Perform();
         }
 

@@ -1,5 +1,6 @@
 using System;
 using Belsavel.Core.API;
+using Belsavel.Core.Protobuf.ChangeEvents;
 using Belsavel.Core.Protobuf;
 using Belsavel.Core.GameContext;
 

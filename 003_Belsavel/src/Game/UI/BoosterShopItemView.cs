@@ -2,6 +2,7 @@ using Belsavel.JalneLio;
 using Belsavel.Currency;
 using Belsavel.Core;
 using Belsavel.UI;
+using Belsavel.Debug;
 using Belsavel.Items;
 using UnityEngine;
 using UnityEngine.UI;
