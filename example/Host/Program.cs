@@ -296,6 +296,7 @@ namespace Host
             new[] { "Belsavel.Game.UI.CurrencyItemView", "", "OnBuyButtonPressed" },
             new[] { "SettingsButtonController", "", "PressedSettingsButton" },
             new[] { "Belsavel.Game.AsyncLoginConnectionErrorView", "retryButton", "OnRetryPressed" },
+            new[] { "Belsavel.Game.UI.QuestsSliderView", "", "SlideButtonPressed" },
         };
 
         public static void WireButtons()

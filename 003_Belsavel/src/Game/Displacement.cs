@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace Belsavel.Game
 {
-    public class Displacement : MonoBehaviour
+    public class Displacement
     {
         public Vector3 offset;
         public bool enabled;
