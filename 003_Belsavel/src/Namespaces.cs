@@ -7,12 +7,7 @@ namespace Belsavel.Agg.Enum { }
 namespace Belsavel.Analytics { }
 namespace Belsavel.Animations { }
 namespace Belsavel.CardLab { }
-namespace Belsavel.CellBoard.Animations { }
-namespace Belsavel.CellBoard.BoardBlocks { }
-namespace Belsavel.CellBoard.Economy { }
-namespace Belsavel.CellBoard.Orders.InGame { }
-namespace Belsavel.CellBoard.Random { }
-namespace Belsavel.CellBoard.View { }
+namespace Belsavel.CellBoard { namespace Animations { } namespace BoardBlocks { } namespace Economy { } namespace Orders.InGame { } namespace Random { } namespace View { } }
 namespace Belsavel.Character { }
 namespace Belsavel.Combat { }
 namespace Belsavel.Core.Alerts { }

@@ -22,9 +22,14 @@ namespace GameServerStandIn
         public string SessionToken { get; private set; }
         public uint ChangeEventVersion { get; private set; }
 
+        /// <summary>
+        /// Seconds the server's clock runs ahead of this machine's.
+        /// </summary>
+        public static long ClockOffset;
+
         public static long UnixTime
         {
-            get { return DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
+            get { return DateTimeOffset.UtcNow.ToUnixTimeSeconds() + ClockOffset; }
         }
 
         public PlayerState(GameData data)

@@ -50,20 +50,21 @@ public class HostGame : IDisposable
 
     /// <summary>
     /// As the host's start: the debug build's saved app config (LOCAL, a custom connect URL on loopback, to which
-    /// AppConfig appends ":8888/api.php", so the test port goes first), then the login scene; waits for the map.
+    /// AppConfig appends ":8888/api.php", so the test port goes first), then the login scene; waits for the map
+    /// unless told not to.
     /// </summary>
-    public void Start()
+    public void Start(bool toTheMap = true)
     {
         new AppConfigFieldsMessage { environment = AppConfig.BuildEnvironment.LOCAL, customConnectUrl = "127.0.0.1:" + Server.Port + "/test" }.SaveToPlayerPrefs();
         SceneManager.LoadScene(Scenes.Login);
-        Assert.True(Until(() => ApplicationState == "Map" && GameObject.Find("WorldMapRootView") != null), "the game reached its map");
+        Assert.True(!toTheMap || Until(() => ApplicationState == "Map" && GameObject.Find("WorldMapRootView") != null), "the game reached its map");
     }
 
     /// <summary>
     /// A new start of the application in this process, keeping the player's folder: the objects go, and so do the
-    /// API address and set-up, which the game keeps per process.
+    /// API address, set-up and login outcome, which the game keeps per process.
     /// </summary>
-    public void Restart()
+    public void Restart(bool toTheMap = true)
     {
         foreach (var root in Object.FindObjectsOfType<Transform>().Where(t => t.parent == null))
         {
@@ -72,7 +73,8 @@ public class HostGame : IDisposable
         Frames(1);
         typeof(AppConfig).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         typeof(SharedInit).GetField("_isSetUp", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
-        Start();
+        AsyncLoginConnectionErrorController.loginFailed = AsyncLoginConnectionErrorController.loginSucceeded = false;
+        Start(toTheMap);
     }
 
     public static void Frames(int n)

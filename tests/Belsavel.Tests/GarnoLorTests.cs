@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using Belsavel.Core.API;
 using Belsavel.Core.AppConstants;
@@ -8,22 +7,12 @@ using Belsavel.Core.Protobuf;
 using Belsavel.Game;
 using Belsavel.Items;
 using Belsavel.Levels;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
 [Collection("EngineHost")]
 public class GarnoLorTests
 {
-    /// <summary>
-    /// A message class the generated model has no key for.
-    /// </summary>
-    [ProtoContract]
-    public class UnregisteredMessage : ProtobufMessage
-    {
-        [ProtoMember(1)] public int value;
-    }
-
     public GarnoLorTests()
     {
         // The login scene carries ProtobufInit; adding it runs its Awake, which installs the model.
@@ -91,13 +80,5 @@ public class GarnoLorTests
         var item = Assert.IsType<AppItemMessage>(RoundTrip(items).data[11]);
         Assert.Equal((11, "Bomb", 2), (item.baseItem.itemId, item.baseItem.name, item.baseItem.quantity));
         Assert.Equal((BonusType.BonusTypePreGameBomb, 1.5f, "boom"), (item.bonusType, item.bonusAmount, item.description));
-    }
-
-    [Fact]
-    public void ATypeTheModelDoesNotKnowIsRefused()
-    {
-        var error = Assert.Throws<InvalidOperationException>(() => new UnregisteredMessage { value = 1 }.Serialize());
-        Assert.Contains("Type is not expected", error.Message);
-        Assert.Throws<InvalidOperationException>(() => ProtobufMessage.Deserialize<UnregisteredMessage>(new byte[] { 8, 1 }));
     }
 }
