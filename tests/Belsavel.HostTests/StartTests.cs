@@ -142,9 +142,7 @@ public class StartTests
     [Fact]
     public void OpeningALevelFromItsNodeStartsItsBoardAndTheServerTakesItsStart()
     {
-        Assert.True(HostGame.Click("LevelNode_1/WorldMapLevelNodeRecipe"));
-        Assert.True(HostGame.Click("LevelStartDialog/playButton"));
-        Assert.True(HostGame.Until(() => HostGame.GameState == "Playing" && HostGame.BoardState == "Idle"), "the level is playing");
+        HostGame.OpenLevel(1);
         // Level 1's board (five rows of five slots) and moves, as the server's level data has them.
         var board = Object.FindObjectOfType<AppPuzzleBoard>();
         var slots = Enumerable.Range(0, board.Width * board.Height).Select(i => board.SlotAtPosition<TileSlot>(i % board.Width, i / board.Width));
