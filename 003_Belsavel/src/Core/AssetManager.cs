@@ -74,7 +74,7 @@ namespace Belsavel.Core
 		}
 
 		/// <summary>
-		/// A placeholder file "x.prefab.json" (settings for the engine stand-in) lists as "x.prefab".
+		/// A settings file "x.prefab.json" lists as the asset "x.prefab".
 		/// </summary>
 		private void ReadClientManifest()
 		{
