@@ -102,6 +102,7 @@ namespace Host
             {
                 EngineHost.Step(FrameTime);
                 ReportDialogs();
+                ReportViewTexts();
                 if (SceneManager.GetActiveScene().name == Scenes.Main) Scenes.FillPrefabs();
                 WireButtons();
             }
@@ -296,6 +297,25 @@ namespace Host
             new[] { "Belsavel.Game.UI.CurrencyItemView", "", "OnBuyButtonPressed" },
             new[] { "SettingsButtonController", "", "PressedSettingsButton" },
             new[] { "Belsavel.Game.AsyncLoginConnectionErrorView", "retryButton", "OnRetryPressed" },
+            new[] { "Belsavel.Game.UI.HUDView", "_energyButton", "OnEnergyButtonPressed" },
+            new[] { "Belsavel.Game.UI.HUDView", "_currencyButton", "OnCurrencyButtonPressed" },
+            new[] { "Belsavel.Game.UI.HUDView", "_replayEventInfoButtonView", "OnReplayEventButtonPressed" },
+            new[] { "Belsavel.DailyBonus.DailyBonusNoticeView", "CollectButton", "ButtonPressed" },
+            new[] { "Belsavel.DisplayNotice.UI.AnnouncementNoticeView", "MainActionButton", "OnMainActionPressed" },
+            new[] { "Belsavel.DisplayNotice.UI.RateThisGameNoticeView", "RateButton", "RateButtonPressed" },
+            new[] { "Belsavel.BundlePacks.UI.BundlePackView", "BuyButton", "OnBuyButtonPressed" },
+            new[] { "Belsavel.BundlePacks.UI.BundlePackView", "CloseButton", "OnCloseButtonPressed" },
+            new[] { "Belsavel.Game.UI.MembershipMOTDView", "BuyButton", "OnBuyButtonPressed" },
+            new[] { "Belsavel.Game.UI.MembershipMOTDView", "CloseButton", "OnCloseButtonPressed" },
+            new[] { "Belsavel.Game.UI.MembershipExpireView", "BuyButton", "OnBuyButtonPressed" },
+            new[] { "Belsavel.Game.UI.MembershipExpireView", "CloseButton", "OnCloseButtonPressed" },
+            new[] { "Belsavel.Game.CurrencyShopView", "CloseButton", "CancelPurchase" },
+            new[] { "Belsavel.Game.UI.AppMessageView", "_positiveButton", "ConfirmPositiveButtonPressed" },
+            new[] { "Belsavel.UI.Dialog", "_positiveButton", "Hide" },
+            new[] { "Belsavel.Game.UI.AppMessageView", "_negativeButton", "ConfirmNegativeButtonPressed" },
+            new[] { "Belsavel.UI.Dialog", "_negativeButton", "Hide" },
+            new[] { "Belsavel.Energy.OutOfEnergyPromotionsView", "InstallButton", "InstallOrPlayPressed" },
+            new[] { "Belsavel.UI.Dialog", "HideButton", "Hide" },
         };
 
         public static void WireButtons()
@@ -309,7 +329,7 @@ namespace Host
                     var holder = wiring[1].Length == 0 ? view : field != null ? field.GetValue(view) : view.transform.Find(wiring[1]);
                     var go = holder as GameObject ?? (holder as Component)?.gameObject;
                     var button = go == null ? null : go.GetComponent<Button>() ?? go.AddComponent<Button>();
-                    if (button == null || !EditorWired.Add(button)) continue;
+                    if (button == null || !EditorWired.Add(Tuple.Create(button, wiring))) continue;
                     var press = viewType.GetMethod(wiring[2]);
                     var target = view;
                     button.onClick.AddListener(() => press.Invoke(target, null));
@@ -317,7 +337,8 @@ namespace Host
             }
         }
 
-        static readonly System.Collections.Generic.HashSet<Button> EditorWired = new System.Collections.Generic.HashSet<Button>();
+        // A button gets each row's listener once (a prefab may wire two calls to one button).
+        static readonly System.Collections.Generic.HashSet<Tuple<Button, string[]>> EditorWired = new System.Collections.Generic.HashSet<Tuple<Button, string[]>>();
 
         static readonly System.Collections.Generic.Dictionary<UnityEngine.Object, string> DialogTexts = new System.Collections.Generic.Dictionary<UnityEngine.Object, string>();
 

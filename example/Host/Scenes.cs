@@ -76,6 +76,7 @@ namespace Host
             Make("LoginSplash", "LoginSplash");
             Make("WorldMap", "WorldMap", "Belsavel.Game.WorldMapController");
             Make("SettingsButton", null, "SettingsButtonController");
+            Make("MembershipExpireDialogPresenter", null, "Belsavel.Game.UI.MembershipExpireDialogPresenter");
             Make("Slots", null);
             Make("Border", null);
 
@@ -129,6 +130,7 @@ namespace Host
             AddButtons("LevelWinDialog", "NextButton", "ReplayButton", "CloseButton");
             AddButtons("LevelLoseDialog", "ReplayButton", "GiveUpButton");
             AddButtons("LevelLoseUpsellDialog", "BoostButton", "GiveUpButton");
+            FillHudPrefabs();
             // A tile is a quad whose top corners TilePhysics bends.
             var tiles = Singleton<Belsavel.AppConstants>.Instance.TilePrefabs;
             foreach (var name in tiles == null ? new string[0] : tiles.normalTiles.data.Values.ToArray())

@@ -255,13 +255,28 @@ namespace GameServerStandIn
                     {
                         AddModel(response, key, Player.Model(key));
                     }
+                    Player.NoticesSent();
                     changed.Clear();
+                    break;
+                case "CollectMembershipMessage":
+                    var collect = (Belsavel.Core.API.CollectMembershipMessage) request;
+                    if (Player.CollectMembership(collect.membershipId, collect.collectTime))
+                    {
+                        changed.Add("UserInfo");
+                        changed.Add("UserMembershipList");
+                    }
+                    else
+                    {
+                        response.callResult.success = false;
+                        response.callResult.error = new ErrorMessage("No membership of that id to collect.", 400);
+                    }
                     break;
                 case "GooglePlayTransactionMessage":
                 case "AppleStoreTransactionMessage":
                 case "AmazonMarketTransactionMessage":
                     // No store here can vouch for a receipt: every purchase is refused, nothing is granted.
                     Log(type.Name + ": purchase not validated, refused");
+                    Player.RefusedReceipts.Add(type.Name + ": " + MessageBuilder.GetMember(request, "data"));
                     response.callResult.success = false;
                     response.callResult.error = new ErrorMessage("Purchase could not be validated.", 402);
                     break;
@@ -340,7 +355,7 @@ namespace GameServerStandIn
                 case "FacebookUpdateGameFriendsMessage": return new[] { "FacebookFriendsPlayingGame" };
                 case "GetInstalledBinaryListMessage": return new[] { "InstalledBinaryList" };
                 case "GetReplayEventLeaderboardMessage": return new[] { "ReplayEventProgressLeaderboard", "UserReplayEventLeaderboardInfo" };
-                case "FacebookLoginMessage": case "FacebookLogoutMessage": case "CollectMembershipMessage": return new[] { "UserInfo" };
+                case "FacebookLoginMessage": case "FacebookLogoutMessage": return new[] { "UserInfo" };
                 default: return new string[0];
             }
         }

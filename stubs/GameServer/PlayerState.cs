@@ -11,7 +11,7 @@ namespace GameServerStandIn
 {
     /// <summary>
     /// Holds every model the server answers with (built once from the data files) and applies change
-    /// events to the player's ones: energy, level progress, inventory, name. Each event version is
+    /// events to the player's ones: energy (Energy.cs), level progress, inventory, name. Each event version is
     /// applied once; the highest applied version is the context's change event version.
     /// </summary>
     public partial class PlayerState
@@ -53,6 +53,7 @@ namespace GameServerStandIn
         public void StartSession()
         {
             SessionToken = Guid.NewGuid().ToString("N");
+            StartTimedOffers();
         }
 
         private object UserInfo
@@ -108,9 +109,10 @@ namespace GameServerStandIn
                 }
                 ChangeEventVersion = version;
                 var name = changeEvent.GetType().Name;
-                AppliedEvents.Add(name + "#" + version);
                 log(string.Format("change event {0} v{1}", name, version));
                 ApplyOne(name, changeEvent);
+                // Listed once applied, so a reader that sees it sees its effect.
+                AppliedEvents.Add(name + "#" + version);
                 changed.Add("UserInfo");
             }
             return inSync;
@@ -121,11 +123,7 @@ namespace GameServerStandIn
             switch (name)
             {
                 case "StartLevelChangeEventMessage":
-                    int energy = UserInt("energy");
-                    if (energy > 0)
-                    {
-                        MessageBuilder.SetMember(UserInfo, "energy", energy - 1);
-                    }
+                    StartLevel(e);
                     break;
                 case "FinishLevelChangeEventMessage":
                     int level = Convert.ToInt32(MessageBuilder.GetMember(e, "levelNumber"));
@@ -134,6 +132,7 @@ namespace GameServerStandIn
                     {
                         SetLevelProgress(level, Convert.ToInt32(MessageBuilder.GetMember(e, "score")), stars);
                     }
+                    FinishLevelEnergy(level, stars);
                     break;
                 case "AppBuyItemChangeEventMessage":
                     var bought = ItemOf(Convert.ToInt32(MessageBuilder.GetMember(e, "itemId")));
@@ -148,6 +147,10 @@ namespace GameServerStandIn
                     break;
                 case "AppUseItemChangeEventMessage":
                     AddItem(Convert.ToInt32(MessageBuilder.GetMember(e, "bonusType")), -Math.Max(1, Convert.ToInt32(MessageBuilder.GetMember(e, "quantity"))));
+                    UseItemEnergy(Convert.ToInt32(MessageBuilder.GetMember(e, "bonusType")));
+                    break;
+                case "InfiniteEnergyChangeEventMessage":
+                    SetInfiniteEnergy(e);
                     break;
                 case "DebugSetUserLevelChangeEventMessage":
                     MessageBuilder.SetMember(UserInfo, "level", MessageBuilder.GetMember(e, "level"));

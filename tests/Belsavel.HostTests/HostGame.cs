@@ -42,6 +42,9 @@ public class HostGame : IDisposable
             Root = Path.GetDirectoryName(Root);
         }
         Server = new GameServer(GameServer.FreePort(), Path.Combine(Root, "stubs", "GameServer", "data")) { Log = s => { } };
+        // The shipped notices would queue their dialogs before every other background dialog: the tests start
+        // with none pending, and a test that needs one gives it.
+        Server.Player.NoticesSent();
         Server.Start();
         EngineHost.Init(DataPath, Path.Combine(Root, "003_Belsavel", "Resources"));
         Scenes.Register();

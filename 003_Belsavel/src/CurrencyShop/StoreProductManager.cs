@@ -12,7 +12,8 @@ namespace Belsavel.CurrencyShop
 	/// The store catalogue (game context property "StoreProducts") joined with what the app store's
 	/// billing service knows of each product, and purchases through that billing service: a paid
 	/// purchase is sent to the server as a Google Play transaction, which validates it and answers
-	/// with the new balances. The billing service of this player answers every purchase unpaid.
+	/// with the new balances. The transaction stays in the cached-transaction list until the server
+	/// has accepted it, and the cached ones are sent again after each login.
 	/// </summary>
 	public class StoreProductManager : GameContextModel<StoreProductListMessage>
 	{
@@ -20,6 +21,7 @@ namespace Belsavel.CurrencyShop
 
 		private readonly Dictionary<string, IStoreProduct> _products = new Dictionary<string, IStoreProduct>();
 		private IStoreProduct[] _productList = new IStoreProduct[0];
+		private ICachedTransactionList _cachedTransactions;
 
 		public static StoreProductManager Instance
 		{
@@ -31,6 +33,30 @@ namespace Belsavel.CurrencyShop
 			PropertyName = kPropertyName;
 			CacheType = CacheDataType.System;
 			Optional = true;
+			LoginController.OnLoginSuccess += (request, response) => ProcessCachedTransactions();
+		}
+
+		private ICachedTransactionList CachedTransactions
+		{
+			get
+			{
+				if (_cachedTransactions == null)
+				{
+					_cachedTransactions = CachedTransactionFactory.MakeCachedTransactionList();
+				}
+				return _cachedTransactions;
+			}
+		}
+
+		/// <summary>
+		/// Sends every transaction the server has not accepted yet once more.
+		/// </summary>
+		public void ProcessCachedTransactions()
+		{
+			foreach (var transaction in new List<ICachedTransaction>(CachedTransactions.ReadCachedTransactions()))
+			{
+				transaction.Process(new TransactionObserver(this, transaction, null, null));
+			}
 		}
 
 		public bool HasProducts()
@@ -156,25 +182,36 @@ namespace Belsavel.CurrencyShop
 					}
 					return;
 				}
-				var transaction = new GooglePlayTransactionMessage();
-				transaction.Load(purchase);
-				new RequestBuilder(transaction).WithObserver(new TransactionObserver(successCallback, errorCallback)).Perform();
+				var transaction = CachedTransactionFactory.MakeCachedTransaction(purchase);
+				CachedTransactions.AddCachedTransaction(transaction);
+				CachedTransactions.WriteCachedTransactions();
+				transaction.Process(new TransactionObserver(this, transaction, successCallback, errorCallback));
 			});
 		}
 
+		/// <summary>
+		/// An accepted transaction leaves the cached list; a refused one stays in it.
+		/// </summary>
 		private class TransactionObserver : IAPIRequestObserver
 		{
+			private readonly StoreProductManager _manager;
+			private readonly ICachedTransaction _transaction;
 			private readonly Action _success;
 			private readonly Action<string> _error;
 
-			public TransactionObserver(Action success, Action<string> error)
+			public TransactionObserver(StoreProductManager manager, ICachedTransaction transaction, Action success, Action<string> error)
 			{
+				_manager = manager;
+				_transaction = transaction;
 				_success = success;
 				_error = error;
 			}
 
 			public void OnAPIRequestSuccess(IAPIRequest request, ResponseMessage response)
 			{
+				_manager.CachedTransactions.RemoveCachedTransaction(_transaction.TransactionId);
+				_manager.CachedTransactions.WriteCachedTransactions();
+				_transaction.HandleTransactionProcessed();
 				if (_success != null)
 				{
 					_success();

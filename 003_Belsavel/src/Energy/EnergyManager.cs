@@ -12,8 +12,6 @@ namespace Belsavel.Energy
     /// </summary>
     public class EnergyManager : GameContextModel<IUserInfoMessage, EnergyManager>, IEnergyManager
     {
-        private const int kDefaultRecoveryTime = 1800;
-
         private UserInfoMessage User
         {
             get { return Data != null && Data.UserInfo != null ? Data.UserInfo : null; }
@@ -30,11 +28,7 @@ namespace Belsavel.Energy
 
         private static int RecoveryTime
         {
-            get
-            {
-                int time = AppConstants.IsAvailable() ? AppConstants.Instance.EnergyRecoveryTime : 0;
-                return time > 0 ? time : kDefaultRecoveryTime;
-            }
+            get { return AppConstants.Instance.EnergyRecoveryTime; }
         }
 
         private static int Increment

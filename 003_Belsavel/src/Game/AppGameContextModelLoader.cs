@@ -81,6 +81,7 @@ namespace Belsavel.Game
 
             itemList.InitGameContextModel (gameContextController, "Items", CacheDataType.SDV, false);
             Belsavel.Game.AppItemList.Instance.InitGameContextModel(gameContextController, "Items", CacheDataType.SDV, false);
+            Belsavel.Core.ItemList.Instance.InitGameContextModel(gameContextController, "Items", CacheDataType.SDV, false);
             _disposableModels.Add (Belsavel.Game.AppItemList.Instance);
 
             ContentPackages.Instance.InitGameContextModel(gameContextController, "ContentPackages", CacheDataType.System,

@@ -12,6 +12,8 @@ using Belsavel.Puzzle;
 using Belsavel.Energy;
 using Belsavel.UI;
 using Belsavel.Game;
+using Belsavel.Core.GameContext;
+using Belsavel.DisplayNotice;
 
 namespace Belsavel.Game
 {
@@ -213,6 +215,16 @@ namespace Belsavel.Game
             }
 
             ShowSaleDialog();
+
+            // The notices the login brought, then those of each later update.
+            DisplayNotices.Instance.PresentNotices();
+            GameContextController.OnGameContextUpdated += HandleOnGameContextUpdated;
+        }
+
+        private void HandleOnGameContextUpdated(Dictionary<string, object> updatedKeys) {
+            if (updatedKeys.ContainsKey("DisplayNotices")) {
+                DisplayNotices.Instance.PresentNotices();
+            }
         }
 
         void SetupFirstTimeRotationSettings() {
@@ -225,6 +237,7 @@ namespace Belsavel.Game
 
         protected override void OnDestroy() {
             ProfileEvents.OnSoomlaProfileInitialized -= ShowAppStartDialog;
+            GameContextController.OnGameContextUpdated -= HandleOnGameContextUpdated;
 
             if (_questUIDisposer != null) {
                 _questUIDisposer.Dispose();

@@ -13,6 +13,9 @@ namespace Belsavel.Game
 	{
 		public static readonly string stateName = "Map";
 
+		// The HUD over the map, presented on the first entry; it shows and hides with the map.
+		private HUDViewController _hudViewController;
+
 		#region ApplicationStateBehaviour
 
 		public override void OnStateEnter (Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
@@ -32,6 +35,12 @@ namespace Belsavel.Game
 				applicationController._firstLoad = false;
 			}
 			
+			if (_hudViewController == null)
+			{
+				_hudViewController = new HUDViewController(applicationController.WorldMapController);
+				HUDViewController.Present(_hudViewController);
+			}
+
 			// Create the loading screen.
 			var loadingScreen = new LoadingFullScreenViewController(
 			  Singleton<ApplicationController>.Instance.WorldMapLoadCompletionCoroutine(),

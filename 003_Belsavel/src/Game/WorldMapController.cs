@@ -13,11 +13,12 @@ using Belsavel.Audio;
 namespace Belsavel.Game
 {
 	public class WorldMapController : MonoBehaviour, ITableViewDataSource {
-		// What the HUD over the map shows; this map has normal worlds only, so the state stays NormalWorld.
+		// What the HUD over the map shows: the world's HUD while the map is shown (this map has normal worlds only),
+		// Expanded while a level is expanded over the hidden map. Raised each time the map is shown or hidden.
 		public enum WorldMapHUDState { WorldMapHUDStateNormalWorld, WorldMapHUDStateLimitedTimeWorld, WorldMapHUDStateKingOfTheHillWorld, Expanded }
 		public event System.Action<WorldMapHUDState, bool> WorldMapHUDStateUpdated = delegate { };
-		public WorldMapHUDState CurrentWorldMapHUDState { get { return WorldMapHUDState.WorldMapHUDStateNormalWorld; } }
-		public bool IsInSpecialWorld() { return CurrentWorldMapHUDState != WorldMapHUDState.WorldMapHUDStateNormalWorld; }
+		public WorldMapHUDState CurrentWorldMapHUDState { get { return _isActive ? WorldMapHUDState.WorldMapHUDStateNormalWorld : WorldMapHUDState.Expanded; } }
+		public bool IsInSpecialWorld() { return CurrentWorldMapHUDState == WorldMapHUDState.WorldMapHUDStateLimitedTimeWorld || CurrentWorldMapHUDState == WorldMapHUDState.WorldMapHUDStateKingOfTheHillWorld; }
 		// Raised for a newly completed level with the level ids of the world shown.
 		public event System.Action<int, int[]> LevelCompleted = delegate { };
 		public bool Interactable { get { return _allowWorldMapInteractions; } }
@@ -83,6 +84,7 @@ namespace Belsavel.Game
 				if(_isActive && _currentWorldId != -1) {
 					Singleton<AudioController>.Instance.PlayBGMusic("bg_world_1.wav", false, true);
 				}
+				WorldMapHUDStateUpdated(CurrentWorldMapHUDState, _isActive);
 			}
 		}
 		

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using Belsavel.Core;
-using Belsavel.Core.Protobuf;
 using UnityEngine;
 
 namespace Belsavel.Items
@@ -47,14 +46,15 @@ namespace Belsavel.Items
             get { return Data.data.Values; }
         }
 
-        // The server sends the items as a list message; it is read into the dictionary by item id.
+        // The server sends the items as a list message (values of T or of a type implementing it); it is read
+        // into the dictionary by item id.
         protected override bool TryConvertData(object value, out ItemDictionaryMessage data)
         {
-            var list = value as ProtobufList<T>;
-            data = list == null ? null : new ItemDictionaryMessage();
-            if (list != null && list.values != null)
+            var values = value.GetType().GetField("values");
+            data = values == null || !typeof(IEnumerable<T>).IsAssignableFrom(values.FieldType) ? null : new ItemDictionaryMessage();
+            if (data != null && values.GetValue(value) != null)
             {
-                foreach (T item in list.values)
+                foreach (T item in (IEnumerable<T>)values.GetValue(value))
                 {
                     data.data[item.BaseItem.itemId] = item;
                 }

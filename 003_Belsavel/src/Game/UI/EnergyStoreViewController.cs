@@ -119,7 +119,13 @@ namespace Belsavel.Game.UI
 			}
 			if (showOutOfEnergyPromotionDialog)
 			{
-				OutOfEnergyPromotionsViewController.Present(new OutOfEnergyPromotionsViewController { prefabName = "OutOfEnergyPromotionsDialog" }, ViewPresentation.Immediate);
+				OutOfEnergyPromotionsViewController.Present(new OutOfEnergyPromotionsViewController
+				{
+					prefabName = "OutOfEnergyPromotionsDialog",
+					descriptionText = AppStrings.Instance.StringForKey("OUT_OF_ENERGY_PROMOTION:DESCRIPTION"),
+					playText = AppStrings.Instance.StringForKey("OUT_OF_ENERGY_PROMOTION:PLAY"),
+					installText = AppStrings.Instance.StringForKey("OUT_OF_ENERGY_PROMOTION:INSTALL")
+				}, ViewPresentation.Immediate);
 			}
 		}
 	}

@@ -1,0 +1,88 @@
+using System.Linq;
+using Belsavel.Core;
+using Belsavel.Core.ChangeEvents;
+using Belsavel.Core.GameContext;
+using Belsavel.Energy;
+using Belsavel.Game;
+using Belsavel.UI;
+using UnityEngine;
+using Xunit;
+
+[Collection("HostGame")]
+public class EnergyTests
+{
+    private readonly HostGame _game;
+
+    public EnergyTests(HostGame game)
+    {
+        _game = game;
+    }
+
+    private AppUserInfoMessage User
+    {
+        get { return (AppUserInfoMessage) _game.Server.Player.Model("UserInfo"); }
+    }
+
+    /// <summary>
+    /// True once an answer carrying UserInfo arrives after the server applied a change event of that name.
+    /// </summary>
+    private System.Func<bool> AnsweredAfter(string changeEvent)
+    {
+        bool answered = false;
+        int applied = _game.Server.Player.AppliedEvents.Count(e => e.StartsWith(changeEvent));
+        GameContextController.GameContextUpdatedCallback handler = null;
+        handler = updated =>
+        {
+            if (updated.ContainsKey("UserInfo") && _game.Server.Player.AppliedEvents.Count(e => e.StartsWith(changeEvent)) > applied)
+            {
+                answered = true;
+                GameContextController.OnGameContextUpdated -= handler;
+            }
+        };
+        GameContextController.OnGameContextUpdated += handler;
+        return () => answered;
+    }
+
+    [Fact]
+    public void RefillSurvivesTheServerAnswer()
+    {
+        User.userInfo.energy = 0;
+        User.userInfo.energyLastCheckpoint = (int) TimeUtils.UnixTime;
+        User.userInfo.favorAmount = 20;
+        _game.Restart();
+        Assert.Equal(0, EnergyManager.Instance.Energy());
+
+        var answered = AnsweredAfter("AppUseItemChangeEventMessage");
+        Assert.True(HostGame.Click("HUDRootView/_energyButton"));
+        Assert.True(HostGame.Click("EnergyAskFriendDialog/_refillButton"));
+        // As the change events' timer would send them.
+        Singleton<ChangeEventController>.Instance.FlushChangeEvents();
+        Assert.True(HostGame.Until(answered), "the server answered the refill");
+        int max = User.userInfo.maxEnergy;
+        Assert.Equal(max, _game.Server.Player.Energy());
+        Assert.Equal(max, EnergyManager.Instance.Energy());
+        Assert.True(HostGame.Until(() => GameObject.Find("HUDRootView/_energyAmountText").GetComponent<FontController>().text == max.ToString()), "the HUD shows the lives: " + GameObject.Find("HUDRootView/_energyAmountText").GetComponent<FontController>().text);
+        Assert.True(HostGame.Click("EnergyRefilledDialog/HideButton"));
+    }
+
+    [Fact]
+    public void LevelStartWithInfiniteEnergyKeepsTheLives()
+    {
+        User.userInfo.energy = 3;
+        User.userInfo.energyLastCheckpoint = (int) TimeUtils.UnixTime;
+        User.puzzleUserInfo.infiniteEnergyLastCheckPoint = (int) TimeUtils.UnixTime;
+        User.puzzleUserInfo.timeForInfiniteEnergy = 3600;
+        _game.Restart();
+        Assert.True(EnergyManager.Instance.IsInfiniteEnergyActive());
+
+        var answered = AnsweredAfter("StartLevelChangeEventMessage");
+        HostGame.OpenLevel(1);
+        Singleton<ChangeEventController>.Instance.FlushChangeEvents();
+        Assert.True(HostGame.Until(answered), "the server answered the level start");
+        Assert.Equal(3, _game.Server.Player.Energy());
+        Assert.Equal(3, EnergyManager.Instance.Energy());
+
+        User.puzzleUserInfo.timeForInfiniteEnergy = 0;
+        _game.Restart();
+    }
+}

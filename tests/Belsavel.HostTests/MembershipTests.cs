@@ -1,0 +1,42 @@
+using Belsavel.Core;
+using Belsavel.Membership;
+using UnityEngine;
+using Xunit;
+
+[Collection("HostGame")]
+public class MembershipTests
+{
+    private readonly HostGame _game;
+
+    public MembershipTests(HostGame game)
+    {
+        _game = game;
+    }
+
+    [Fact]
+    public void MembershipExpiringRaisesItsDialog()
+    {
+        // A membership collected every minute whose last interval ends two seconds after the next login.
+        var package = ((MembershipPackageListMessage) _game.Server.Player.Model("MembershipPackageList")).values[0];
+        var membership = ((UserMembershipListMessage) _game.Server.Player.Model("UserMembershipList")).values[0];
+        package.collectionInterval = 60;
+        membership.startTime = TimeUtils.UnixTime - 600;
+        membership.endTime = TimeUtils.UnixTime - 58;
+        membership.lastCollectedTime = 0;
+        _game.Restart();
+        bool expired = false;
+        MembershipPackageManagerFactory.GetMembershipPackageManager().OnActiveMembershipExpired += p => expired = true;
+        // The expiry timer runs on the game's clock, the membership's end on the machine's.
+        Assert.True(HostGame.Until(() => expired && TimeUtils.Now > membership.endTime + package.collectionInterval), "the membership expired");
+
+        // The dialog waits for the HUD's Expanded state (a level expanded over the map), then for its turn among
+        // the background dialogs (after the level).
+        HostGame.OpenLevel(1);
+        Assert.Equal("Won", HostGame.PlayToEnd());
+        // The win dialog's close button goes back to the map once the dialog lets the player leave.
+        Assert.True(HostGame.Until(() => { EngineHost.Click("LevelWinDialog/CloseButton"); return HostGame.ApplicationState == "Map"; }), "back on the map");
+        Assert.True(HostGame.Until(() => GameObject.Find("VIPExpiringDialog") != null), "the expiring membership's dialog is shown");
+        Assert.True(HostGame.Click("VIPExpiringDialog/CloseButton"));
+        Assert.True(HostGame.Until(() => GameObject.Find("VIPExpiringDialog") == null && HostGame.ApplicationState == "Map"));
+    }
+}
