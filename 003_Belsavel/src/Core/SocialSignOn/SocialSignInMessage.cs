@@ -15,5 +15,10 @@ namespace Belsavel.Core.SocialSignOn
         public LoginMessage loginMessage;
         [ProtoMember(3)]
         public string apiVersion;
+
+        public SocialSignInMessage()
+        {
+            RequestMessage = new RequestMessage("socialSignIn");
+        }
     }
 }

@@ -15,5 +15,10 @@ namespace Belsavel.Core.SocialSignOn
         public StringToStringDictionaryMessage socialIds;
         [ProtoMember(3)]
         public string apiVersion;
+
+        public SocialUserProfileRequestMessage()
+        {
+            RequestMessage = new RequestMessage("socialUserProfile");
+        }
     }
 }

@@ -7,8 +7,7 @@ using ProtoBuf;
 namespace Belsavel.Game.ChangeEvents
 {
 /// <summary>
-/// Reports accepted requests to the server. The empty constructor is used for deserialization and
-/// leaves ChangeEventMessage unset.
+/// Reports accepted requests to the server.
 /// </summary>
 [ProtoContract]
 public class ThirdPartyAcceptRequestChangeEventMessage : ProtobufMessage, IChangeEvent 
@@ -19,11 +18,11 @@ public class ThirdPartyAcceptRequestChangeEventMessage : ProtobufMessage, IChang
 
     public ThirdPartyAcceptRequestChangeEventMessage() 
     {
+        ChangeEventMessage = new ChangeEventMessage();
     }
     
     public ThirdPartyAcceptRequestChangeEventMessage(List<string> requestIds) : this()
     {
-        ChangeEventMessage = new ChangeEventMessage();
         // Keeps the caller's list itself, so later edits to it show up in this message.
         this.requestIds = requestIds;
     }

@@ -16,6 +16,7 @@ public class ThirdPartyCollectAndResendGiftChangeEventMessage : ProtobufMessage,
 
     public ThirdPartyCollectAndResendGiftChangeEventMessage() 
     {
+        ChangeEventMessage = new ChangeEventMessage();
     }
     
     /// <summary>
@@ -24,8 +25,6 @@ public class ThirdPartyCollectAndResendGiftChangeEventMessage : ProtobufMessage,
     /// </summary>
     public ThirdPartyCollectAndResendGiftChangeEventMessage(List<string> giftIds, Dictionary<string,int> fbuidToGiftItemIdMap) : this()
     {
-        ChangeEventMessage = new ChangeEventMessage();
-        
         this.giftIds = giftIds;
 		this.fbuidToGiftItemIdMap = new StringToIntDictionaryMessage();
 		// This holds a reference to the caller's dictionary, so later edits to that dictionary

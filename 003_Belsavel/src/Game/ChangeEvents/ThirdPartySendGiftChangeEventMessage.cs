@@ -7,8 +7,7 @@ using ProtoBuf;
 namespace Belsavel.Game.ChangeEvents
 {
 /// <summary>
-/// Reports one gift item id sent to the listed friends. The empty constructor is used for
-/// deserialization.
+/// Reports one gift item id sent to the listed friends.
 /// </summary>
 [ProtoContract]
 public class ThirdPartySendGiftChangeEventMessage : ProtobufMessage, IChangeEvent 
@@ -20,12 +19,11 @@ public class ThirdPartySendGiftChangeEventMessage : ProtobufMessage, IChangeEven
 
     public ThirdPartySendGiftChangeEventMessage() 
     {
+        ChangeEventMessage = new ChangeEventMessage();
     }
     
     public ThirdPartySendGiftChangeEventMessage(List<string> fbuids, int giftItemId) : this()
     {
-        // Member 1 is required, so a message built for sending always has it filled.
-        ChangeEventMessage = new ChangeEventMessage();
         this.fbuids = fbuids;
 		this.giftItemId = giftItemId;
     }

@@ -20,14 +20,11 @@ public class ThirdPartySendRequestChangeEventMessage : ProtobufMessage, IChangeE
 
     public ThirdPartySendRequestChangeEventMessage() 
     {
+        ChangeEventMessage = new ChangeEventMessage();
     }
     
     public ThirdPartySendRequestChangeEventMessage(List<string> fbuids, int requestItemId) : this()
     {
-        // Member 1 is required, so it is created here, while the empty constructor leaves it for
-        // deserialization.
-        ChangeEventMessage = new ChangeEventMessage();
-
         this.fbuids = fbuids;
 		this.requestItemId = requestItemId;
     }
