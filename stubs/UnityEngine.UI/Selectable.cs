@@ -80,6 +80,10 @@ namespace UnityEngine.UI
 			}
 		}
 
+		// As in Unity, a toggle joins its group while enabled (so a cloned dialog's toggles join the cloned group).
+		protected override void OnEnable() { if (m_Group != null) m_Group.RegisterToggle(this); }
+		protected override void OnDisable() { if (m_Group != null) m_Group.UnregisterToggle(this); }
+
 		public bool isOn { get { return m_IsOn; } set { Set(value, true); } }
 
 		internal void Set(bool value, bool sendCallback)

@@ -110,7 +110,7 @@ namespace UnityEngine
             !f.IsStatic && !f.IsNotSerialized && (f.IsPublic || f.IsDefined(typeof(SerializeField), true)) && !typeof(Delegate).IsAssignableFrom(f.FieldType);
 
         // Unity's rules: engine objects are referenced (remapped inside the cloned tree), arrays/lists and [Serializable]
-        // classes are copied, other classes are not serialized (the clone keeps what its constructor made).
+        // classes and structs are copied, other classes are not serialized (the clone keeps what its constructor made).
         static object CopyValue(object v, Dictionary<object, object> map, int depth, bool standIn)
         {
             switch (v)
@@ -121,7 +121,7 @@ namespace UnityEngine
                 case Delegate _: return standIn ? v : Skip;
             }
             var type = v.GetType();
-            if (type.IsValueType) return v;
+            if (type.IsValueType && (type.IsPrimitive || type.IsEnum || !type.IsSerializable || IsStandIn(type) || (type.Namespace ?? "").StartsWith("System"))) return v;
             if (depth > 8) return Skip;
             if (v is Array arr)
             {
@@ -135,7 +135,7 @@ namespace UnityEngine
                 foreach (var x in list) { var c = CopyValue(x, map, depth + 1, standIn); nl.Add(c == Skip ? null : c); }
                 return nl;
             }
-            bool hasCtor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null;
+            bool hasCtor = type.IsValueType || type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null;
             bool bcl = type.Namespace != null && type.Namespace.StartsWith("System");
             if (!hasCtor || bcl || !(type.IsSerializable || standIn)) return standIn ? v : Skip;
             var copy = Activator.CreateInstance(type, true);
