@@ -68,6 +68,7 @@ public class AppConstants : GameContextModel<AppConstantsMessage, AppConstants>
     public Dictionary<int, string> ItemIconMapping { get { return M.itemIconMapping != null ? M.itemIconMapping.data : null; } }
     public int KingOfTheHillSpecialWorldTutorialId { get { return M.kingOfTheHillSpecialWorldTutorialId; } }
     public int KingOfTheHillWorldMapTutorialId { get { return M.kingOfTheHillWorldMapTutorialId; } }
+    public int LeaderboardCacheTime { get { return M.leaderboardCacheTime; } }
     public List<string> LoadingScreenImages { get { return M.loadingScreenImages; } }
     public LocalNotificationConstantsMessage LocalNotificationConstants { get { return M.localNotificationConstants; } }
     public List<LocalNotificationMessage> LocalNotifications { get { return M.localNotifications; } }

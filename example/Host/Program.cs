@@ -15,7 +15,7 @@ namespace Host
     /// <summary>
     /// dotnet run --project example/Host [-- --no-server] [--fail MODE] [--frames N] [--data-path DIR]
     /// Starts the game server stand-in on 127.0.0.1:8888 (unless one is listening already), starts the
-    /// engine stand-in, loads the login scene and runs frames. Typed commands: click NAME, swipe COL ROW DIR, board, find TEXT, wait FRAMES, fail MODE, quit.
+    /// engine stand-in, loads the login scene and runs frames. Typed commands: click NAME, swipe COL ROW DIR, board, find TEXT, wait FRAMES, fail MODE, facebook USER, quit.
     /// With stdin not a terminal it runs the piped commands, then a fixed number of frames, and exits.
     /// </summary>
     public static partial class Program
@@ -69,7 +69,7 @@ namespace Host
             new Thread(ReadInput) { IsBackground = true }.Start();
             if (interactive)
             {
-                Console.WriteLine("[Host] commands: click NAME, swipe COL ROW left|right|up|down, board, find TEXT, wait FRAMES, fail none|no-answer|empty|failed|maintenance, quit");
+                Console.WriteLine("[Host] commands: click NAME, swipe COL ROW left|right|up|down, board, find TEXT, wait FRAMES, fail none|no-answer|empty|failed|maintenance, facebook USER, quit");
             }
             int frame = 0;
             while (!EngineHost.QuitRequested)
@@ -102,6 +102,7 @@ namespace Host
             {
                 EngineHost.Step(FrameTime);
                 ReportDialogs();
+                ReportLeaderboards();
                 if (SceneManager.GetActiveScene().name == Scenes.Main) Scenes.FillPrefabs();
                 WireButtons();
             }
@@ -237,6 +238,9 @@ namespace Host
                     case "board":
                         PrintBoard();
                         break;
+                    case "facebook":
+                        FacebookUser(parts.Length > 1 ? parts[1] : null);
+                        break;
                     case "wait":
                         int wait;
                         _waitUntil = EngineHost.Frame + (parts.Length > 1 && int.TryParse(parts[1], out wait) ? wait : 30);
@@ -247,7 +251,7 @@ namespace Host
                         catch (ArgumentException e) { Console.WriteLine("[Host] " + e.Message); }
                         break;
                     default:
-                        Console.WriteLine("[Host] commands: click NAME, swipe COL ROW left|right|up|down, board, find TEXT, wait FRAMES, fail MODE, quit");
+                        Console.WriteLine("[Host] commands: click NAME, swipe COL ROW left|right|up|down, board, find TEXT, wait FRAMES, fail MODE, facebook USER, quit");
                         break;
                 }
             }
@@ -276,6 +280,7 @@ namespace Host
         /// <summary>
         /// The button events the game's prefabs wire in the editor: view type, the field holding the button's
         /// object (or the child of that name; empty: the view's own object), the view method the press calls.
+        /// A button may take several rows, as its click list in the editor does.
         /// </summary>
         static readonly string[][] EditorButtons =
         {
@@ -296,6 +301,14 @@ namespace Host
             new[] { "Belsavel.Game.UI.CurrencyItemView", "", "OnBuyButtonPressed" },
             new[] { "SettingsButtonController", "", "PressedSettingsButton" },
             new[] { "Belsavel.Game.AsyncLoginConnectionErrorView", "retryButton", "OnRetryPressed" },
+            new[] { "Belsavel.Game.UI.WorldMapView", "FacebookButton", "OnFacebookButtonPressed" },
+            new[] { "SettingsView", "_fbConnectButton", "FacebookConnectButtonPressed" },
+            new[] { "Belsavel.Game.AppConflictingSocialUserView", "SelectButton", "OnSelectionPressed" },
+            new[] { "Belsavel.Game.AppSocialUserConfirmationView", "ConfirmButton", "OnSelectionConfirmed" },
+            new[] { "Belsavel.Game.InviteIntroDialogView", "InviteButton", "OnInviteButtonTapped" },
+            new[] { "Belsavel.Game.UI.AppMessageView", "_positiveButton", "ConfirmPositiveButtonPressed" },
+            new[] { "Belsavel.UI.Dialog", "CloseButton", "Hide" },
+            new[] { "Belsavel.UI.Dialog", "_positiveButton", "Hide" },
         };
 
         public static void WireButtons()
@@ -309,15 +322,15 @@ namespace Host
                     var holder = wiring[1].Length == 0 ? view : field != null ? field.GetValue(view) : view.transform.Find(wiring[1]);
                     var go = holder as GameObject ?? (holder as Component)?.gameObject;
                     var button = go == null ? null : go.GetComponent<Button>() ?? go.AddComponent<Button>();
-                    if (button == null || !EditorWired.Add(button)) continue;
+                    if (button == null || !EditorWired.Add(Tuple.Create(button, wiring))) continue;
                     var press = viewType.GetMethod(wiring[2]);
                     var target = view;
-                    button.onClick.AddListener(() => press.Invoke(target, null));
+                    button.onClick.AddListener(() => press.Invoke(target, BindingFlags.DoNotWrapExceptions, null, null, null));
                 }
             }
         }
 
-        static readonly System.Collections.Generic.HashSet<Button> EditorWired = new System.Collections.Generic.HashSet<Button>();
+        static readonly System.Collections.Generic.HashSet<Tuple<Button, string[]>> EditorWired = new System.Collections.Generic.HashSet<Tuple<Button, string[]>>();
 
         static readonly System.Collections.Generic.Dictionary<UnityEngine.Object, string> DialogTexts = new System.Collections.Generic.Dictionary<UnityEngine.Object, string>();
 

@@ -21,7 +21,7 @@ namespace Host
         {
             EngineHost.RegisterScene(Login, () => Build(BuildLoginScene));
             EngineHost.RegisterScene("resources_preload_scene", () => Build(() => Make("ResourcesPreload", null)));
-            EngineHost.RegisterScene(Loading, () => Build(() => Make("LoadingSplash", "LoginSplash")));
+            EngineHost.RegisterScene(Loading, () => Build(() => { Make("MainCanvas", null, "UnityEngine.Canvas", "Belsavel.UI.ViewManager"); Make("LoadingSplash", "LoginSplash"); }));
             EngineHost.RegisterScene(Main, () => Build(BuildMainScene));
         }
 
@@ -129,6 +129,7 @@ namespace Host
             AddButtons("LevelWinDialog", "NextButton", "ReplayButton", "CloseButton");
             AddButtons("LevelLoseDialog", "ReplayButton", "GiveUpButton");
             AddButtons("LevelLoseUpsellDialog", "BoostButton", "GiveUpButton");
+            FillSocialPrefabs();
             // A tile is a quad whose top corners TilePhysics bends.
             var tiles = Singleton<Belsavel.AppConstants>.Instance.TilePrefabs;
             foreach (var name in tiles == null ? new string[0] : tiles.normalTiles.data.Values.ToArray())

@@ -44,6 +44,7 @@ namespace GameServerStandIn
             ProtobufInit.Initialize();
             Data = new GameData(dataDirectory ?? DefaultDataDirectory);
             Player = new PlayerState(Data);
+            JoinPlayers(dataDirectory ?? DefaultDataDirectory);
         }
 
         public static string DefaultDataDirectory
@@ -250,7 +251,7 @@ namespace GameServerStandIn
             {
                 case "LoginMessage":
                     Player.StartSession();
-                    response.callResult.returnMessage = new SelfDescribingProtobufMessage(new LoginResponseMessage { socialIdsWithSocialAccount = new StringToStringDictionaryMessage() });
+                    response.callResult.returnMessage = new SelfDescribingProtobufMessage(new LoginResponseMessage { socialIdsWithSocialAccount = SocialIdsOf(Player) });
                     foreach (var key in Data.Keys.Where(k => k != "MaintenanceNotices"))
                     {
                         AddModel(response, key, Player.Model(key));
@@ -273,6 +274,17 @@ namespace GameServerStandIn
                     Player.UnlockAllLevels();
                     changed.Add("UserInfo");
                     break;
+                case "SocialUserProfileRequestMessage":
+                    AnswerSocialUserProfile((Belsavel.Core.SocialSignOn.SocialUserProfileRequestMessage) request, response);
+                    break;
+                case "SocialSignInMessage":
+                    AnswerSocialSignIn((Belsavel.Core.SocialSignOn.SocialSignInMessage) request, response, changed);
+                    break;
+                case "FacebookUpdateGameFriendsMessage":
+                case "GetLeaderboardMessage":
+                case "GetGroupDataMessage":
+                    AnswerFriends(request, changed);
+                    break;
                 case "CollectEventCompletedRewardsMessage":
                     var reply = MessageBuilder.FindType("Belsavel.LimitedTimeEvents.CollectEventCompletedRewardsResponseMessage");
                     if (reply != null)
@@ -288,7 +300,7 @@ namespace GameServerStandIn
                         changed.Add(key);
                     }
                     // A request whose caller reads a return message (XRequestMessage/XMessage -> XResponseMessage)
-                    // gets one: nothing in it beyond what this server knows (no social accounts, no transfer).
+                    // gets one: nothing in it beyond what this server knows (no transfer).
                     var replyType = ReplyTypeFor(type);
                     if (replyType != null)
                     {
@@ -336,8 +348,6 @@ namespace GameServerStandIn
             switch (requestName)
             {
                 case "GetNewsMessage": return new[] { "News" };
-                case "GetLeaderboardMessage": case "GetGroupDataMessage": return new[] { "Leaderboard", "FacebookFriendsPlayingGame" };
-                case "FacebookUpdateGameFriendsMessage": return new[] { "FacebookFriendsPlayingGame" };
                 case "GetInstalledBinaryListMessage": return new[] { "InstalledBinaryList" };
                 case "GetReplayEventLeaderboardMessage": return new[] { "ReplayEventProgressLeaderboard", "UserReplayEventLeaderboardInfo" };
                 case "FacebookLoginMessage": case "FacebookLogoutMessage": case "CollectMembershipMessage": return new[] { "UserInfo" };

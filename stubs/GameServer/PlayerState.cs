@@ -149,6 +149,12 @@ namespace GameServerStandIn
                 case "AppUseItemChangeEventMessage":
                     AddItem(Convert.ToInt32(MessageBuilder.GetMember(e, "bonusType")), -Math.Max(1, Convert.ToInt32(MessageBuilder.GetMember(e, "quantity"))));
                     break;
+                case "ThirdPartySendGiftChangeEventMessage":
+                case "ThirdPartySendRequestChangeEventMessage":
+                case "ThirdPartyAcceptRequestChangeEventMessage":
+                case "ThirdPartyCollectAndResendGiftChangeEventMessage":
+                    ApplySocial(e);
+                    break;
                 case "DebugSetUserLevelChangeEventMessage":
                     MessageBuilder.SetMember(UserInfo, "level", MessageBuilder.GetMember(e, "level"));
                     break;

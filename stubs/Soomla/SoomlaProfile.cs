@@ -1,4 +1,4 @@
-// Stands in for Soomla Profile (Soomla.Profile): signs in a local user only when asked, and raises the profile events.
+// Stands in for Soomla Profile (Soomla.Profile): signs in to Facebook (the Facebook stand-in) only when asked, and raises the profile events.
 using System;
 using System.Collections.Generic;
 
@@ -48,31 +48,26 @@ namespace Soomla.Profile
 			return _signedIn.TryGetValue(provider, out p) ? p : null;
 		}
 
-		// Signs in the person at this machine under a stable local id.
+		// Signs in to Facebook through the Facebook stand-in (its test user); the profile carries the user's id as the token for business.
 		public static void Login(Provider provider, string payload = "")
 		{
-			string user = Environment.UserName;
-			if (string.IsNullOrEmpty(user)) user = "player";
-			uint hash = 2166136261;
-			foreach (char c in user) hash = (hash ^ c) * 16777619;
-			string id = "local" + hash;
+			var user = Facebook.Unity.FB.SignIn();
+			if (user == null) return;
 			var profile = new UserProfile
 			{
-				Provider = provider, ProfileId = id, FirstName = user, LastName = "",
-				OriginalJSON = "{\"id\":\"" + id + "\",\"name\":\"" + Escape(user) + "\",\"first_name\":\"" + Escape(user) + "\",\"last_name\":\"\",\"token_for_business\":\"" + id + "\"}",
+				Provider = provider, ProfileId = user.Id, FirstName = user.FirstName, LastName = user.LastName,
+				OriginalJSON = "{\"id\":" + Facebook.Unity.FB.Quote(user.Id) + ",\"name\":" + Facebook.Unity.FB.Quote(user.Name) + ",\"first_name\":" + Facebook.Unity.FB.Quote(user.FirstName)
+					+ ",\"last_name\":" + Facebook.Unity.FB.Quote(user.LastName) + ",\"token_for_business\":" + Facebook.Unity.FB.Quote(user.Id) + "}",
 			};
 			_signedIn[provider] = profile;
-			if (provider == Provider.FACEBOOK) Facebook.Unity.AccessToken.CurrentAccessToken = new Facebook.Unity.AccessToken(Guid.NewGuid().ToString("N"), id);
 			ProfileEvents.OnLoginFinished(profile, payload);
 		}
 
 		public static void Logout(Provider provider)
 		{
 			if (!_signedIn.Remove(provider)) return;
-			if (provider == Provider.FACEBOOK) Facebook.Unity.AccessToken.CurrentAccessToken = null;
+			if (provider == Provider.FACEBOOK) Facebook.Unity.FB.SignOut();
 			ProfileEvents.OnLogoutFinished(provider);
 		}
-
-		static string Escape(string s) { return s.Replace("\\", "\\\\").Replace("\"", "\\\""); }
 	}
 }

@@ -14,8 +14,9 @@ namespace Belsavel.Core
 {
     /// <summary>
     /// The start-up shared by every scene that can start the game: installs the protobuf model, the
-    /// API, the change event controller and the game's model loader (the game context controller
-    /// registers the models and reads the offline cache in its Start), then runs the components that
+    /// API, the change event controller, the game's model loader (the game context controller
+    /// registers the models and reads the offline cache in its Start) and social sign-on with the
+    /// game's account choice dialog and profiles, then runs the components that
     /// must initialize before login. OnSharedInitFinished is raised once the login has filled the models.
     /// </summary>
     public static class SharedInit
@@ -55,6 +56,8 @@ namespace Belsavel.Core
 
             GameContextModelLoaderFactory.SetGameContextModelLoader(new AppGameContextModelLoader());
             SocialSignOnManager.Instance.Initialize();
+            SocialSignOnManager.Instance.SetConflictingSocialUserViewController(new AppConflictingSocialUserViewController());
+            SocialUserProfileFactory.SetFactory(new AppSocialUserProfileFactory());
             Debug.Log(string.Format("[Init] API at {0}, change events and game context set up", AppConfig.Instance.ApiConnectUrl));
         }
 

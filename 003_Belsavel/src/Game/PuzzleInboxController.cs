@@ -15,7 +15,8 @@ namespace Belsavel.Game
 	/// at most maxRowsToDisplay. A row's button answers the request or takes the gift (within the
 	/// gift manager's daily cap). "ConnectButton", "AskForLivesButton" and "InviteButton" (shown
 	/// when shouldShowInviteButton) run their actions. The inbox is fetched again once
-	/// newsRefreshInterval seconds have passed since the last fetch.
+	/// newsRefreshInterval seconds have passed since the last fetch, the friends' group data
+	/// (while connected) once groupDataRefreshInterval have.
 	/// </summary>
 	public class PuzzleInboxController : SocialTableDialogController
 	{
@@ -30,6 +31,7 @@ namespace Belsavel.Game
 		public IPuzzleSocialGiftManager giftManager;
 
 		private static long _lastNewsFetch;
+		private static long _lastGroupDataFetch;
 		private readonly List<object> _rows = new List<object>();
 
 		public PuzzleInboxController() : base("InboxRow_") { }
@@ -97,6 +99,11 @@ namespace Belsavel.Game
 			{
 				_lastNewsFetch = TimeUtils.Now;
 				new RequestBuilder(new GetNewsMessage { RequestMessage = new RequestMessage("getNews") }).Perform();
+			}
+			if (groupDataRefreshInterval > 0 && FacebookHelper.Instance.IsConnected && TimeUtils.Now - _lastGroupDataFetch >= groupDataRefreshInterval)
+			{
+				_lastGroupDataFetch = TimeUtils.Now;
+				new RequestBuilder(new GetGroupDataMessage { RequestMessage = new RequestMessage("getGroupData"), facebookAccessToken = FacebookHelper.Instance.MyAccessToken }).Perform();
 			}
 			base.ShowView();
 		}

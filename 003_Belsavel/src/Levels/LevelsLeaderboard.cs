@@ -1,17 +1,28 @@
 using System.Collections.Generic;
 using Belsavel.Core;
+using Belsavel.Core.API;
+using Belsavel.Social;
 
 namespace Belsavel.Levels
 {
 	/// <summary>
 	/// The "Leaderboard" game context model: friends' scores per level and each friend's furthest
-	/// level.
+	/// level, asked of the server again once older than the leaderboard cache time.
 	/// </summary>
 	public class LevelsLeaderboard : GameContextModel<ILevelsLeaderboardMessage, LevelsLeaderboard>
 	{
 		private LevelsLeaderboardMessage M
 		{
 			get { return Data != null ? Data.LeaderboardMessage : null; }
+		}
+
+		public void RequestIfStale()
+		{
+			if (M != null && M.creationTime + AppConstants.Instance.LeaderboardCacheTime > TimeUtils.Now)
+			{
+				return;
+			}
+			new RequestBuilder(new GetLeaderboardMessage { RequestMessage = new RequestMessage("getLeaderboard"), facebookAccessToken = FacebookHelper.Instance.MyAccessToken }).Perform();
 		}
 
 		public ILevelsLeaderboardLevelMessage LeaderboardForLevel(int levelId)
@@ -56,11 +67,14 @@ namespace Belsavel.Levels
 			}
 		}
 
+		/// <summary>
+		/// The fbuids of the friends whose furthest level this is; null when there are none.
+		/// </summary>
 		public List<string> FbuidsForFurthestLevel(int levelId)
 		{
 			var progress = FriendFurthestLevelProgress;
 			List<string> fbuids;
-			return progress != null && progress.TryGetValue(levelId, out fbuids) ? fbuids : new List<string>();
+			return progress != null && progress.TryGetValue(levelId, out fbuids) ? fbuids : null;
 		}
 	}
 }

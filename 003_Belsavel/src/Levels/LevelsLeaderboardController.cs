@@ -6,9 +6,9 @@ using Belsavel.Social;
 namespace Belsavel.Levels
 {
 	/// <summary>
-	/// Builds the rows of a level's friends leaderboard: the friends' scores, the player's own
-	/// score and any fake scores, highest first. Gifting, connecting and inviting go through the
-	/// actions the caller sets.
+	/// Builds the rows of a level's friends leaderboard: the friends' scores (asked of the server
+	/// again when stale), the player's own score and any fake scores, highest first. Gifting,
+	/// connecting and inviting go through the actions the caller sets.
 	/// </summary>
 	public class LevelsLeaderboardController
 	{
@@ -64,6 +64,10 @@ namespace Belsavel.Levels
 
 		public void Initialize()
 		{
+			if (IsConnected)
+			{
+				LevelsLeaderboard.Instance.RequestIfStale();
+			}
 			_entries.Clear();
 			var level = LevelsLeaderboard.Instance.LeaderboardForLevel(levelId);
 			var friends = FacebookFriendsPlayingGame.Instance.FriendsPlayingGame;

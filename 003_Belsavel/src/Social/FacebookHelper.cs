@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Belsavel.Core;
+using Belsavel.Core.API;
 using Belsavel.Core.SocialSignOn;
 using Facebook.Unity;
 using Soomla.Profile;
@@ -14,9 +15,9 @@ namespace Belsavel.Social
 	/// The game's side of Facebook, over the social SDK. Login signs in through the SDK (only when
 	/// asked), keeps the profile and then links the account with the game server (FBLoginLinker);
 	/// Logout signs out of the SDK, and the logout linker on this object signs out of the server.
-	/// Connected means signed in to the SDK and linked with the server. Requests and analytics
-	/// events have no Facebook service behind them on this player; profile pictures are not fetched
-	/// from Facebook, the default image is shown.
+	/// Connected means signed in to the SDK and linked with the server; once linked, the server is
+	/// told which friends play the game. App requests go through the SDK; app events are kept in
+	/// LoggedEvents; a profile picture shows the default image.
 	/// </summary>
 	public class FacebookHelper : Singleton<FacebookHelper>
 	{
@@ -65,11 +66,13 @@ namespace Belsavel.Social
 		{
 			gameObject.GetOrAddComponent<FBLogoutLinker>();
 			ProfileEvents.OnLoginFinished += HandleLoginFinished;
+			FBLoginLinker.OnServerFBLoginSuccess += UpdateGameFriends;
 		}
 
 		protected override void OnDestroy()
 		{
 			ProfileEvents.OnLoginFinished -= HandleLoginFinished;
+			FBLoginLinker.OnServerFBLoginSuccess -= UpdateGameFriends;
 			base.OnDestroy();
 		}
 
@@ -114,6 +117,20 @@ namespace Belsavel.Social
 				success(MyFBProfile);
 			}
 			FBLoginLinker.PerformLoginRequest();
+		}
+
+		/// <summary>
+		/// Sends the server the SDK's list of friends who play the game (its JSON as given).
+		/// </summary>
+		private void UpdateGameFriends(string[] appRequestIds)
+		{
+			FB.API("/me/friends", HttpMethod.GET, result =>
+			{
+				if (string.IsNullOrEmpty(result.Error))
+				{
+					new RequestBuilder(new FacebookUpdateGameFriendsMessage { RequestMessage = new RequestMessage("facebookUpdateGameFriends"), facebookGameFriends = result.RawResult }).Perform();
+				}
+			});
 		}
 
 		private void ReportLoginFailure(string message)
@@ -190,8 +207,8 @@ namespace Belsavel.Social
 		}
 
 		/// <summary>
-		/// Sends a request to the chosen friends, signing in first if needed. With no recipients
-		/// there is nobody to send to and it fails.
+		/// Sends a request through the SDK's request dialog to the chosen friends (with none chosen,
+		/// to those picked in the dialog), signing in first if needed.
 		/// </summary>
 		public void AddAppRequest(string message, List<string> to, string title, string data, Action<string, List<string>> success, Action<string> failure, Action<string> loginFailure)
 		{
@@ -200,18 +217,21 @@ namespace Belsavel.Social
 				Login(profile => AddAppRequest(message, to, title, data, success, failure, loginFailure), loginFailure);
 				return;
 			}
-			if (to == null || to.Count == 0)
+			FB.AppRequest(message, to, null, null, null, data, title, result =>
 			{
-				if (failure != null)
+				if (!string.IsNullOrEmpty(result.Error) || result.Cancelled)
 				{
-					failure("No friends chosen for the request");
+					if (failure != null)
+					{
+						failure(result.Error ?? "Request cancelled");
+					}
+					return;
 				}
-				return;
-			}
-			if (success != null)
-			{
-				success(Guid.NewGuid().ToString("N"), new List<string>(to));
-			}
+				if (success != null)
+				{
+					success(result.RequestID, new List<string>(result.To));
+				}
+			});
 		}
 
 		public void AddAppRequest(string message, List<string> to, string title, string data, Action<string, List<string>> success, Action<string> failure, Action<string, bool> loginFailed)
@@ -220,7 +240,7 @@ namespace Belsavel.Social
 		}
 
 		/// <summary>
-		/// The requests this player received; none reach this player.
+		/// The app requests this player received, from the SDK's Graph API.
 		/// </summary>
 		public void GetAllAppRequests(Action<List<JSONObject>> success, Action<string> failure)
 		{
@@ -232,10 +252,22 @@ namespace Belsavel.Social
 				}
 				return;
 			}
-			if (success != null)
+			FB.API("/me/apprequests", HttpMethod.GET, result =>
 			{
-				success(new List<JSONObject>());
-			}
+				if (!string.IsNullOrEmpty(result.Error))
+				{
+					if (failure != null)
+					{
+						failure(result.Error);
+					}
+					return;
+				}
+				var requests = new JSONObject(result.RawResult).GetField("data");
+				if (success != null)
+				{
+					success(requests != null ? requests.list : new List<JSONObject>());
+				}
+			});
 		}
 
 		public string GraphProfilePictureUrlForFbuid(string fbuid, string type, bool https = false)
