@@ -157,6 +157,12 @@ namespace GameServerStandIn
                 case "InfiniteEnergyChangeEventMessage":
                     SetInfiniteEnergy(e);
                     break;
+                case "ThirdPartySendGiftChangeEventMessage":
+                case "ThirdPartySendRequestChangeEventMessage":
+                case "ThirdPartyAcceptRequestChangeEventMessage":
+                case "ThirdPartyCollectAndResendGiftChangeEventMessage":
+                    ApplySocial(e);
+                    break;
                 case "DebugSetUserLevelChangeEventMessage":
                     MessageBuilder.SetMember(UserInfo, "level", MessageBuilder.GetMember(e, "level"));
                     break;
