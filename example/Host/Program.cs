@@ -296,6 +296,9 @@ namespace Host
             new[] { "Belsavel.Game.UI.CurrencyItemView", "", "OnBuyButtonPressed" },
             new[] { "SettingsButtonController", "", "PressedSettingsButton" },
             new[] { "Belsavel.Game.AsyncLoginConnectionErrorView", "retryButton", "OnRetryPressed" },
+            new[] { "Belsavel.Game.UI.MiniMapRowView", "", "WorldSelected" },
+            new[] { "Belsavel.Game.Gate.GateDialogView", "GemButton", "GemButtonPressed" },
+            new[] { "Belsavel.UI.Dialog", "CloseButton", "Hide" },
         };
 
         public static void WireButtons()

@@ -129,6 +129,7 @@ namespace Host
             AddButtons("LevelWinDialog", "NextButton", "ReplayButton", "CloseButton");
             AddButtons("LevelLoseDialog", "ReplayButton", "GiveUpButton");
             AddButtons("LevelLoseUpsellDialog", "BoostButton", "GiveUpButton");
+            FillWorldPrefabs();
             // A tile is a quad whose top corners TilePhysics bends.
             var tiles = Singleton<Belsavel.AppConstants>.Instance.TilePrefabs;
             foreach (var name in tiles == null ? new string[0] : tiles.normalTiles.data.Values.ToArray())
@@ -152,8 +153,9 @@ namespace Host
             animator.AddTransition("Show", "Idle");
             animator.AddTransition(null, "Hide", "ViewShouldHide");
             animator.AddTransition("Hide", "Hidden");
-            view.AddComponent<Belsavel.UI.AnimatorStateMachineAdapter>();
-            view.AddComponent<Belsavel.UI.AnimatorShowHideDelegate>();
+            var adapter = view.AddComponent<Belsavel.UI.AnimatorStateMachineAdapter>();
+            // The delegate watches the view's own adapter (a blank one would watch an animator nothing moves).
+            typeof(Belsavel.UI.AnimatorShowHideDelegate).GetField("_adapter", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(view.AddComponent<Belsavel.UI.AnimatorShowHideDelegate>(), adapter);
         }
 
         static void AddButtons(string prefab, params string[] names)

@@ -33,6 +33,7 @@ namespace GameServerStandIn
             {
                 _models[key] = data.Build(key);
             }
+            UnlockLevels();
         }
 
         public object Model(string key)
@@ -133,6 +134,8 @@ namespace GameServerStandIn
                     if (stars > 0)
                     {
                         SetLevelProgress(level, Convert.ToInt32(MessageBuilder.GetMember(e, "score")), stars);
+                        UnlockLevels();
+                        OwnAcquiredBabies(e);
                     }
                     break;
                 case "AppBuyItemChangeEventMessage":
@@ -149,6 +152,10 @@ namespace GameServerStandIn
                 case "AppUseItemChangeEventMessage":
                     AddItem(Convert.ToInt32(MessageBuilder.GetMember(e, "bonusType")), -Math.Max(1, Convert.ToInt32(MessageBuilder.GetMember(e, "quantity"))));
                     break;
+                case "ReachGateChangeEventMessage": ReachGate(e); break;
+                case "QuestTaskChangeEventMessage": QuestTask(e); break;
+                case "QuestCompleteChangeEventMessage": CompleteQuest(e); break;
+                case "PassGateChangeEventMessage": PassGate(e); break;
                 case "DebugSetUserLevelChangeEventMessage":
                     MessageBuilder.SetMember(UserInfo, "level", MessageBuilder.GetMember(e, "level"));
                     break;

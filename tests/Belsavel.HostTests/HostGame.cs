@@ -75,6 +75,26 @@ public class HostGame : IDisposable
         Start();
     }
 
+    /// <summary>
+    /// A new player on the server (as its data files give it) who has won the levels given, through the game's own
+    /// finish-level events; then a new start of the game, which logs in as that player. The game's change events still
+    /// queued go to the old player first.
+    /// </summary>
+    public void NewPlayer(params int[] wonLevels)
+    {
+        Belsavel.Core.ChangeEvents.ChangeEventController.Instance.FlushChangeEvents();
+        Assert.True(Until(() => Belsavel.Core.ChangeEvents.ChangeEventController.Instance.ChangeEventQueueDescription.StartsWith("0 ")), "the change events reached the server");
+        var player = new PlayerState(Server.Data);
+        foreach (var level in wonLevels)
+        {
+            var won = new Belsavel.Game.ChangeEvents.FinishLevelChangeEventMessage { levelNumber = level, stars = 1 };
+            won.ChangeEventMessage.version = player.ChangeEventVersion + 1;
+            player.Apply(new[] { won }, new System.Collections.Generic.HashSet<string>(), s => { });
+        }
+        typeof(GameServer).GetProperty("Player").SetValue(Server, player);
+        Restart();
+    }
+
     public static void Frames(int n)
     {
         for (int i = 0; i < n; i++)
@@ -106,6 +126,15 @@ public class HostGame : IDisposable
     public static bool Click(string name)
     {
         return Until(() => EngineHost.Click(name));
+    }
+
+    /// <summary>
+    /// From a won level's dialog back to the map, once the dialog takes the press (after its animations) and the level's
+    /// view is gone.
+    /// </summary>
+    public static bool BackToMap()
+    {
+        return Until(() => EngineHost.Click("LevelWinDialog/NextButton") && ApplicationState == "Map") && Until(() => GameObject.Find("PuzzleRootView") == null);
     }
 
     public static string ApplicationState
@@ -175,5 +204,24 @@ public class HostGame : IDisposable
     public void Dispose()
     {
         Server.Stop();
+    }
+}
+
+/// <summary>
+/// A test that gives the server a player of its own (HostGame.NewPlayer): afterwards the next test meets the player of
+/// the data files again.
+/// </summary>
+public abstract class OwnPlayerTest : IDisposable
+{
+    protected readonly HostGame Game;
+
+    protected OwnPlayerTest(HostGame game)
+    {
+        Game = game;
+    }
+
+    public void Dispose()
+    {
+        Game.NewPlayer();
     }
 }

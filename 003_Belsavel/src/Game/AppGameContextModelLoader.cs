@@ -167,6 +167,8 @@ namespace Belsavel.Game
             var gateDictionary = new AppGateDictionary();
             gateDictionary.InitGameContextModel(gameContextController, "AppGateList", CacheDataType.System, true);
             _disposableModels.Add (gateDictionary);
+            GateManager.Instance.SetupWithDelegate(new AppGateDelegate());
+            GateManager.Instance.SetupGateTimerIfNecessary();
 
             var limitedTimeEventList = new AppLimitedTimeEventList();
             limitedTimeEventList.InitGameContextModel(gameContextController, "AppLimitedTimeEventList", CacheDataType.System, true);

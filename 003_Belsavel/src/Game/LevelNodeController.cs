@@ -3,6 +3,7 @@ using Soomla.Profile;
 using Belsavel.Core;
 using Belsavel.Core.GameContext;
 using Belsavel.Game.UI;
+using Belsavel.Gate;
 using Belsavel.Levels;
 using Belsavel.Puzzle;
 using Belsavel.UI;
@@ -90,6 +91,11 @@ namespace Belsavel.Game
 				if(_shouldSetupPictures)
 				{
 					_mapIcons.SetupPictures(false);
+				}
+				// A gate stands on the node of the level it opens.
+				if(GateManager.Instance.GateForSourceId(_levelId) != null)
+				{
+					LevelGateController.Present(new LevelGateController(_levelId, _parentNode, this));
 				}
 			});
 		}

@@ -2,6 +2,9 @@ using System;
 using Belsavel.UI;
 using Belsavel.Core;
 using Belsavel.Audio;
+using Belsavel.Gate;
+using Belsavel.Game.Gate;
+using Belsavel.Puzzle;
 
 namespace Belsavel.Game {
 	/// <summary>
@@ -30,10 +33,12 @@ namespace Belsavel.Game {
 		public IDisposable Initialize() {
 			NarrativeViewController.OnNarrativeDialogClosed += OnNarrativeDialogClosed;
 			QuestCompleteViewController.OnQuestCompleteDialogClosed += OnQuestCompleteDialogClosed;
+			GateDialogViewController.OnGateDialogViewDestroy += OnGateDialogClosed;
+			GateManager.OnGatePassed += OnGatePassed;
 
 			// Holds the same instance-method delegates. Removal in Dispose works because delegates
 			// for the same method on the same instance compare equal.
-			return new Unsubscriber(OnNarrativeDialogClosed, OnQuestCompleteDialogClosed);
+			return new Unsubscriber(OnNarrativeDialogClosed, OnQuestCompleteDialogClosed, OnGateDialogClosed, OnGatePassed);
 		}
 
 		/// <summary>
@@ -49,19 +54,38 @@ namespace Belsavel.Game {
 			HandleStateCompleted(WorldMapState.WorldMapStateQuestCompleted);
 		}
 
+		private void OnGateDialogClosed() {
+			HandleStateCompleted(WorldMapState.WorldMapStateViewViralGate);
+		}
+
+		/// <summary>
+		/// A passed gate opens its level here at once; the server opens it when the pass reaches it.
+		/// </summary>
+		private void OnGatePassed(IGate gate, int favorCost) {
+			PuzzleLevelProgressDictionary.Instance.UpdateLevelProgressForLevel(gate.SourceId, 0, 0);
+		}
+
 		private class Unsubscriber : IDisposable {
 			private NarrativeViewController.NarrativeDelegate _onNarrativeDialogClosed;
 			private QuestCompleteViewController.QuestCompleteDelegate _onQuestCompleteDialogClosed;
+			private GateDialogViewController.GateDialogViewStatusDelegate _onGateDialogClosed;
+			private GateManager.GatePassedCallback _onGatePassed;
 			
 			public Unsubscriber(NarrativeViewController.NarrativeDelegate onNarrativeDialogClosed,
-								QuestCompleteViewController.QuestCompleteDelegate onQuestCompleteDialogClosed) {
+								QuestCompleteViewController.QuestCompleteDelegate onQuestCompleteDialogClosed,
+								GateDialogViewController.GateDialogViewStatusDelegate onGateDialogClosed,
+								GateManager.GatePassedCallback onGatePassed) {
 				_onNarrativeDialogClosed = onNarrativeDialogClosed;
 				_onQuestCompleteDialogClosed = onQuestCompleteDialogClosed;
+				_onGateDialogClosed = onGateDialogClosed;
+				_onGatePassed = onGatePassed;
 			}
 			
 			public void Dispose() {
 				NarrativeViewController.OnNarrativeDialogClosed -= _onNarrativeDialogClosed;
 				QuestCompleteViewController.OnQuestCompleteDialogClosed -= _onQuestCompleteDialogClosed;
+				GateDialogViewController.OnGateDialogViewDestroy -= _onGateDialogClosed;
+				GateManager.OnGatePassed -= _onGatePassed;
 			}
 		}
 
@@ -147,10 +171,17 @@ namespace Belsavel.Game {
 				EnterWorldMapState(WorldMapState.WorldMapStateCheckViralGate);
 				break;
 			case WorldMapState.WorldMapStateCheckViralGate:
-				EnterWorldMapState(WorldMapState.WorldMapStateViewViralGate);
+				// The level just opened stands behind a gate not passed yet that the player has now reached.
+				IGate gate = GateManager.Instance.GateForSourceId(_levelToUnlock);
+				if(_justCompletedNewLevel && GateManager.Instance.IsLockedByGate(_levelToUnlock) && GateManager.Instance.CanReachGate(gate)) {
+					EnterWorldMapState(WorldMapState.WorldMapStateViewViralGate);
+				} else {
+					EnterWorldMapState(WorldMapState.WorldMapStateShowNarrativeAfterLevel);
+				}
 				break;
 			case WorldMapState.WorldMapStateViewViralGate:
-				EnterWorldMapState(WorldMapState.WorldMapStateShowNarrativeAfterLevel);
+				// The map stops at the gate until its dialog closes.
+				GateDialogViewController.Present(new GateDialogViewController(_levelToUnlock), ViewPresentation.Background);
 				break;
 			case WorldMapState.WorldMapStateViralGateUnlocked:
 				break;
@@ -297,6 +328,14 @@ namespace Belsavel.Game {
 					break;
 				case WorldMapState.WorldMapStateQuestCompleted:
 					EnterWorldMapState(WorldMapState.WorldMapStateShowCompleteCollectionRewards);
+					break;
+				case WorldMapState.WorldMapStateViewViralGate:
+					// Passed: on towards the next world; closed unpassed: the run ends before the gate.
+					if(GateManager.Instance.IsLockedByGate(_levelToUnlock)) {
+						EnterWorldMapState(WorldMapState.WorldMapStateNone);
+					} else {
+						EnterWorldMapState(WorldMapState.WorldMapStateShowNarrativeAfterLevel);
+					}
 					break;
 				case WorldMapState.WorldMapStateUnlockLevel:
 					EnterWorldMapState(WorldMapState.WorldMapStateWorldMapTutorial);

@@ -1,14 +1,16 @@
 using System.Collections.Generic;
 using Belsavel.Core;
+using Belsavel.Game.LimitedTimeEvents;
+using Belsavel.Gate;
 using Belsavel.Levels;
 
 namespace Belsavel.Puzzle
 {
 	/// <summary>
 	/// The level graph from the "LevelDatas" game context property: each level names its parents
-	/// and children. A level is unlocked once it has progress, once a parent is beaten, or when
-	/// it has no parent at all. Levels with page 0 make up the normal world; others are bonus or
-	/// event levels.
+	/// and children. A level is unlocked once it has progress, or, unless a gate not passed yet
+	/// stands at it, once a parent is beaten or when it has no parent at all. A level's page is its
+	/// world; the levels outside the world of a running special-world event make up the normal world.
 	/// </summary>
 	public class PuzzleLevelDataDictionary : GameContextModel<ILevelDataDictionaryMessage, PuzzleLevelDataDictionary>, IPuzzleLevelDataDictionary
 	{
@@ -47,6 +49,10 @@ namespace Belsavel.Puzzle
 			if (levelProgress != null && levelProgress.HasProgress(levelId))
 			{
 				return true;
+			}
+			if (GateManager.Instance.IsLockedByGate(levelId))
+			{
+				return false;
 			}
 			var levelData = LevelData(levelId);
 			if (levelData == null)
@@ -100,7 +106,7 @@ namespace Belsavel.Puzzle
 			foreach (int levelId in FurthestLevels(levelProgress))
 			{
 				var levelData = LevelData(levelId);
-				if (levelData == null || levelData.pageId == 0)
+				if (levelData == null || IsInNormalWorld(levelData))
 				{
 					return levelId;
 				}
@@ -109,7 +115,7 @@ namespace Belsavel.Puzzle
 			foreach (int levelId in AllLevelIds())
 			{
 				var levelData = LevelData(levelId);
-				if (levelData.pageId == 0 && IsUnlocked(levelId, levelProgress))
+				if (IsInNormalWorld(levelData) && IsUnlocked(levelId, levelProgress))
 				{
 					highest = levelId;
 				}
@@ -129,6 +135,12 @@ namespace Belsavel.Puzzle
 				}
 			}
 			return highest;
+		}
+
+		private static bool IsInNormalWorld(LevelDataMessage levelData)
+		{
+			int specialWorld = AppLimitedTimeEventUtil.SpecialWorldNumber();
+			return specialWorld == 0 || levelData.pageId != specialWorld;
 		}
 
 		private LevelDataMessage LevelData(int levelId)

@@ -128,7 +128,7 @@ namespace Belsavel.Quests
 					if (_message.rewardFood > 0) _rewards.Add(new FoodReward(_message.rewardFood));
 					if (_message.rewardStars > 0) _rewards.Add(new StarsReward(_message.rewardStars));
 					if (_message.rewardEnergy > 0) _rewards.Add(new EnergyReward(_message.rewardEnergy));
-					if (_message.rewardItemId > 0) _rewards.Add(new ItemReward(_message.rewardItemId, _message.rewardItemQuantity > 0 ? _message.rewardItemQuantity : 1));
+					if (_message.rewardItemId > 0) _rewards.Add(new Belsavel.Game.Rewards.BabyReward(_message.rewardItemId));
 					if (_message.rewardUnlockItemId > 0) _rewards.Add(new UnlockItemReward(_message.rewardUnlockItemId));
 					if (_message.rewardUnlockCraftId > 0) _rewards.Add(new UnlockCraftReward(_message.rewardUnlockCraftId));
 					if (_message.rewardUnlockExpansionId > 0) _rewards.Add(new UnlockExpansionReward(_message.rewardUnlockExpansionId));

@@ -24,7 +24,9 @@ namespace Belsavel.UI
             public void Invoke(int index, bool visible)
             {
                 foreach (var listener in _listeners.ToArray())
+                {
                     listener(index, visible);
+                }
             }
         }
 
@@ -98,7 +100,9 @@ namespace Belsavel.UI
             {
                 float content = 0f;
                 foreach (var length in _cellLengths)
+                {
                     content += length;
+                }
                 return Mathf.Max(0f, content - ViewportLength);
             }
         }
@@ -114,7 +118,9 @@ namespace Belsavel.UI
             {
                 // Without a rectangle every cell counts as visible.
                 if (Viewport == null)
+                {
                     return float.MaxValue;
+                }
                 return IsVertical ? Viewport.rect.height : Viewport.rect.width;
             }
         }
@@ -136,7 +142,7 @@ namespace Belsavel.UI
         }
 
         /// <summary>
-        /// Drops every cell, visible or kept for reuse.
+        /// Drops every cell, visible or kept for reuse, and loads the table anew from its data source.
         /// </summary>
         public void ClearTable()
         {
@@ -144,18 +150,22 @@ namespace Belsavel.UI
             foreach (var cell in _reusableCells)
             {
                 if (cell != null)
+                {
                     Destroy(cell);
+                }
             }
             _reusableCells.Clear();
-            _cellLengths.Clear();
             _scroll = 0f;
+            ReloadData();
         }
 
         public void NotifyCellDimensionsChanged(int index)
         {
             MeasureCells();
             foreach (var cell in _visibleCells.Values)
+            {
                 StoreCell(cell);
+            }
             _visibleCells.Clear();
             _visibleRange = new CellRange { First = 0, Last = -1 };
             Refresh();
@@ -168,7 +178,9 @@ namespace Belsavel.UI
         {
             int index = _reusableCells.FindIndex(cell => cell != null && cell.name == identifier);
             if (index < 0)
+            {
                 return null;
+            }
             var found = _reusableCells[index];
             _reusableCells.RemoveAt(index);
             found.SetActive(true);
@@ -179,7 +191,9 @@ namespace Belsavel.UI
         {
             _cellLengths.Clear();
             if (_dataSource == null)
+            {
                 return;
+            }
             int count = _dataSource.GetNumberOfCellsForTableView(this);
             for (int i = 0; i < count; i++)
             {
@@ -199,7 +213,9 @@ namespace Belsavel.UI
                 if (cellEnd > _scroll && start < end)
                 {
                     if (range.Last < range.First)
+                    {
                         range.First = i;
+                    }
                     range.Last = i;
                 }
                 start = cellEnd;
@@ -209,7 +225,9 @@ namespace Belsavel.UI
             foreach (var index in new List<int>(_visibleCells.Keys))
             {
                 if (range.Contains(index))
+                {
                     continue;
+                }
                 StoreCell(_visibleCells[index]);
                 _visibleCells.Remove(index);
                 onCellVisibilityChanged.Invoke(index, false);
@@ -236,7 +254,9 @@ namespace Belsavel.UI
                     }
                     Place(cell, offset - _scroll, _cellLengths[i]);
                     if (added)
+                    {
                         onCellVisibilityChanged.Invoke(i, true);
+                    }
                 }
                 offset += _cellLengths[i];
             }
@@ -246,7 +266,9 @@ namespace Belsavel.UI
         {
             var rect = cell.transform as RectTransform;
             if (rect == null)
+            {
                 return;
+            }
             if (IsVertical)
             {
                 rect.anchoredPosition = new Vector2(rect.anchoredPosition.x, -position);
@@ -262,7 +284,9 @@ namespace Belsavel.UI
         private void RecycleVisibleCells()
         {
             foreach (var cell in _visibleCells.Values)
+            {
                 StoreCell(cell);
+            }
             _visibleCells.Clear();
             _visibleRange = new CellRange { First = 0, Last = -1 };
         }
@@ -270,10 +294,14 @@ namespace Belsavel.UI
         private void StoreCell(GameObject cell)
         {
             if (cell == null)
+            {
                 return;
+            }
             cell.SetActive(false);
             if (!_reusableCells.Contains(cell))
+            {
                 _reusableCells.Add(cell);
+            }
         }
     }
 }

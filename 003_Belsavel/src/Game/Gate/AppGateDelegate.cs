@@ -101,8 +101,8 @@ namespace Belsavel.Game.Gate
             return worldMapController.MapIsActive &&
                 worldMapController.Interactable &&
                     !worldMapController.IsLoadingMap() &&
-                        (state == WorldMapState.WorldMapStateIdle ||
-                        state == WorldMapState.WorldMapStateReachGate);
+                        (state == WorldMapState.WorldMapStateNone ||
+                        state == WorldMapState.WorldMapStateViewViralGate);
         }
 
         /// <summary>

@@ -1,0 +1,37 @@
+using System.Reflection;
+using UnityEngine;
+
+namespace Host
+{
+    /// <summary>
+    /// What the world map's prefabs hold: the mini-map's list size and row view, the dialogs' close buttons, the player's
+    /// picture's tween, the gate dialog's pay button and the collection book's show animation.
+    /// </summary>
+    public static partial class Scenes
+    {
+        static void FillWorldPrefabs()
+        {
+            GiveComponent<Belsavel.Game.UI.MiniMapRowView>("MiniMapRow");
+            // The mini-map's list is tall enough for three rows.
+            var miniMap = Resources.Load<GameObject>("MiniMapDialog").GetComponent<Belsavel.Game.UI.MiniMapView>();
+            var rows = (Component) typeof(Belsavel.Game.UI.MiniMapView).GetField("_tableView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(miniMap);
+            ((RectTransform) rows.transform).sizeDelta = new Vector2(550f, 640f);
+            AddButtons("MiniMapDialog", "CloseButton");
+            // The player's picture on the map flies from node to node under its own tween controller.
+            GiveComponent<Belsavel.UI.TweenController>("WorldMapPlayerMe");
+            AddButtons("NarrativeDialog", "CloseButton");
+            AddButtons("ViralGateDialog", "GemButton", "CloseButton");
+            AddButtons("ViralGateCompleted", "CloseButton");
+            AddButtons("QuestCompletedDialog", "CloseButton");
+            // The book's views are configured once its show ends.
+            GiveShowAnimation(Resources.Load<GameObject>("CollectionBook"));
+            AddButtons("CollectionBook", "CloseButton");
+        }
+
+        static void GiveComponent<T>(string prefab) where T : Component
+        {
+            var view = Resources.Load<GameObject>(prefab);
+            if (view.GetComponents<T>().Length == 0) view.AddComponent<T>();
+        }
+    }
+}
