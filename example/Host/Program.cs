@@ -328,6 +328,8 @@ namespace Host
             new[] { "Belsavel.Game.AppConflictingSocialUserView", "SelectButton", "OnSelectionPressed" },
             new[] { "Belsavel.Game.AppSocialUserConfirmationView", "ConfirmButton", "OnSelectionConfirmed" },
             new[] { "Belsavel.Game.InviteIntroDialogView", "InviteButton", "OnInviteButtonTapped" },
+            new[] { "Belsavel.Game.UI.MiniMapRowView", "", "WorldSelected" },
+            new[] { "Belsavel.Game.Gate.GateDialogView", "GemButton", "GemButtonPressed" },
         };
 
         public static void WireButtons()

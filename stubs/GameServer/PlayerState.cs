@@ -38,6 +38,7 @@ namespace GameServerStandIn
             {
                 _models[key] = data.Build(key);
             }
+            UnlockLevels();
         }
 
         public object Model(string key)
@@ -136,6 +137,8 @@ namespace GameServerStandIn
                     if (stars > 0)
                     {
                         SetLevelProgress(level, Convert.ToInt32(MessageBuilder.GetMember(e, "score")), stars);
+                        UnlockLevels();
+                        OwnAcquiredBabies(e);
                     }
                     FinishLevelEnergy(level, stars);
                     break;
@@ -163,6 +166,10 @@ namespace GameServerStandIn
                 case "ThirdPartyCollectAndResendGiftChangeEventMessage":
                     ApplySocial(e);
                     break;
+                case "ReachGateChangeEventMessage": ReachGate(e); break;
+                case "QuestTaskChangeEventMessage": QuestTask(e); break;
+                case "QuestCompleteChangeEventMessage": CompleteQuest(e); break;
+                case "PassGateChangeEventMessage": PassGate(e); break;
                 case "DebugSetUserLevelChangeEventMessage":
                     MessageBuilder.SetMember(UserInfo, "level", MessageBuilder.GetMember(e, "level"));
                     break;

@@ -148,7 +148,7 @@ namespace Belsavel.Quests
 					}
 					if (_message.rewardItemId > 0)
 					{
-						_rewards.Add(new ItemReward(_message.rewardItemId, _message.rewardItemQuantity > 0 ? _message.rewardItemQuantity : 1));
+						_rewards.Add(new Belsavel.Game.Rewards.BabyReward(_message.rewardItemId));
 					}
 					if (_message.rewardUnlockItemId > 0)
 					{
