@@ -1880,6 +1880,20 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.API.SetDeviceTokenMessage), ((object)obj).GetType());
 			}
+			global::Belsavel.Core.API.RequestMessage requestMessage = obj.RequestMessage;
+			if (requestMessage != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(requestMessage, dest);
+				Write(requestMessage, dest);
+				global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+			}
+			string deviceToken = obj.deviceToken;
+			if (deviceToken != null)
+			{
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(deviceToken, dest);
+			}
 		}
 
 		private static global::Belsavel.Core.API.SetDeviceTokenMessage Read(global::Belsavel.Core.API.SetDeviceTokenMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1894,6 +1908,20 @@ namespace Belsavel.Core.Protobuf
 				}
 				switch (num)
 				{
+				case 1:
+					{
+						global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::Belsavel.Core.API.RequestMessage requestMessage = Read(obj.RequestMessage, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+						if (requestMessage != null)
+						{
+							obj.RequestMessage = requestMessage;
+						}
+					}
+					continue;
+				case 2:
+					obj.deviceToken = source.ReadString();
+					continue;
 				default:
 					source.SkipField();
 					continue;

@@ -104,6 +104,7 @@ namespace Host
                 ReportDialogs();
                 if (SceneManager.GetActiveScene().name == Scenes.Main) Scenes.FillPrefabs();
                 WireButtons();
+                WireToggles();
             }
             catch (Exception e)
             {
@@ -247,6 +248,7 @@ namespace Host
                         catch (ArgumentException e) { Console.WriteLine("[Host] " + e.Message); }
                         break;
                     default:
+                        if (DeviceCommand(parts)) break;
                         Console.WriteLine("[Host] commands: click NAME, swipe COL ROW left|right|up|down, board, find TEXT, wait FRAMES, fail MODE, quit");
                         break;
                 }
@@ -296,6 +298,10 @@ namespace Host
             new[] { "Belsavel.Game.UI.CurrencyItemView", "", "OnBuyButtonPressed" },
             new[] { "SettingsButtonController", "", "PressedSettingsButton" },
             new[] { "Belsavel.Game.AsyncLoginConnectionErrorView", "retryButton", "OnRetryPressed" },
+            new[] { "Belsavel.Game.MissingPackageView", "MainButton", "MainButtonPressed" },
+            new[] { "Belsavel.Game.LevelCompletionRewardedVideoAdsView", "WatchButton", "PlayVideo" },
+            new[] { "Belsavel.Core.InGameDebugMenuItemToggle", "", "HandleTapped" },
+            new[] { "Belsavel.Core.DebugUserLevelView", "ApplyButton", "HandleApplyPressed" },
         };
 
         public static void WireButtons()

@@ -21,6 +21,7 @@ namespace Host
         {
             EngineHost.RegisterScene(Login, () => Build(BuildLoginScene));
             EngineHost.RegisterScene("resources_preload_scene", () => Build(() => Make("ResourcesPreload", null)));
+            EngineHost.RegisterScene("streaming_assets_preload_scene", () => Build(() => Make("StreamingAssetsPreload", null)));
             EngineHost.RegisterScene(Loading, () => Build(() => Make("LoadingSplash", "LoginSplash")));
             EngineHost.RegisterScene(Main, () => Build(BuildMainScene));
         }
@@ -61,6 +62,7 @@ namespace Host
             Make("LoginController", "LoginController", "Belsavel.Core.LoginController");
             Make("LoginCanvas", null, "Belsavel.Game.AsyncLoginConnectionErrorController");
             Make("LoginSplash", "LoginSplash");
+            BuildLoginDeviceObjects();
         }
 
         static void BuildMainScene()
@@ -76,6 +78,7 @@ namespace Host
             Make("LoginSplash", "LoginSplash");
             Make("WorldMap", "WorldMap", "Belsavel.Game.WorldMapController");
             Make("SettingsButton", null, "SettingsButtonController");
+            BuildMainDeviceObjects();
             Make("Slots", null);
             Make("Border", null);
 
@@ -129,6 +132,7 @@ namespace Host
             AddButtons("LevelWinDialog", "NextButton", "ReplayButton", "CloseButton");
             AddButtons("LevelLoseDialog", "ReplayButton", "GiveUpButton");
             AddButtons("LevelLoseUpsellDialog", "BoostButton", "GiveUpButton");
+            FillDevicePrefabs();
             // A tile is a quad whose top corners TilePhysics bends.
             var tiles = Singleton<Belsavel.AppConstants>.Instance.TilePrefabs;
             foreach (var name in tiles == null ? new string[0] : tiles.normalTiles.data.Values.ToArray())

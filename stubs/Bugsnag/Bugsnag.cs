@@ -1,4 +1,5 @@
-// Stands in for bugsnag-unity (global Bugsnag): keeps the user, tabs and breadcrumbs, and writes notified errors to the log.
+// Stands in for bugsnag-unity (global Bugsnag): keeps the user, tabs and breadcrumbs; as a scene object it reports the
+// exceptions the player logs. Notified errors and exceptions are kept as reports and written to the log.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -25,8 +26,36 @@ public class Bugsnag : MonoBehaviour
 		if (_breadcrumbs.Count > MaxBreadcrumbs) _breadcrumbs.RemoveAt(0);
 	}
 
+	/// <summary>
+	/// The reports sent, oldest first: the error with the user and the breadcrumbs at the time.
+	/// </summary>
+	public static readonly List<string> Reports = new List<string>();
+
+	void Awake()
+	{
+		DontDestroyOnLoad(gameObject);
+		Application.logMessageReceived += HandleLog;
+	}
+
+	void OnDestroy()
+	{
+		Application.logMessageReceived -= HandleLog;
+	}
+
+	static void HandleLog(string condition, string stackTrace, LogType type)
+	{
+		if (type == LogType.Exception) Report(condition + "\n" + stackTrace);
+	}
+
 	public static void Notify(Exception e)
 	{
-		Debug.LogError("Bugsnag report for user " + _userId + ": " + e + "\nBreadcrumbs:\n  " + string.Join("\n  ", _breadcrumbs));
+		Report(e.ToString());
+	}
+
+	static void Report(string error)
+	{
+		var report = "Bugsnag report for user " + _userId + ": " + error + "\nBreadcrumbs:\n  " + string.Join("\n  ", _breadcrumbs);
+		Reports.Add(report);
+		Debug.LogError(report);
 	}
 }

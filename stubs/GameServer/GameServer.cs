@@ -269,6 +269,9 @@ namespace GameServerStandIn
                     Player.Rename((string) MessageBuilder.GetMember(request, "username"));
                     changed.Add("UserInfo");
                     break;
+                case "SetDeviceTokenMessage":
+                    Player.DeviceToken = (string) MessageBuilder.GetMember(request, "deviceToken");
+                    break;
                 case "UnlockAllLevelsMessage":
                     Player.UnlockAllLevels();
                     changed.Add("UserInfo");

@@ -152,6 +152,23 @@ namespace GameServerStandIn
                 case "DebugSetUserLevelChangeEventMessage":
                     MessageBuilder.SetMember(UserInfo, "level", MessageBuilder.GetMember(e, "level"));
                     break;
+                case "SoundSettingsChangeEventMessage":
+                case "NotificationSettingsChangeEventMessage":
+                case "PuzzleHintsChangeEventMessage":
+                    ApplySettings(name, e);
+                    break;
+                case "GrantRewardedVideoAdsRewardChangeEventMessage":
+                    GrantVideoReward(e);
+                    break;
+                case "InterstitialAdsSeenChangeEventMessage":
+                    InterstitialSeen(e);
+                    break;
+                case "DebugCurrencyChangeEventMessage":
+                    DebugCurrency(e);
+                    break;
+                case "PerformanceTrackingChangeEventMessage":
+                    PerformanceSamples.Add(e);
+                    break;
             }
         }
 

@@ -56,7 +56,10 @@ namespace UnityEngine
                 if (type.IsInstanceOfType(go)) list.Add(go);
                 foreach (var c in go.components) if (type.IsInstanceOfType(c) && !c.destroyed) list.Add(c);
             }
-            return list.ToArray();
+            // As in Unity, the array's element type is the type asked for ("as Renderer[]" works on it).
+            var found = (Object[])Array.CreateInstance(typeof(Object).IsAssignableFrom(type) ? type : typeof(Object), list.Count);
+            list.CopyTo(found);
+            return found;
         }
 
         public static Object Instantiate(Object original) => EngineHost.Clone(original, null, false, null, null);

@@ -14,7 +14,8 @@ namespace UnityEngine
     public class Renderer : Component
     {
         public bool enabled { get; set; } = true;
-        public bool isVisible => enabled && gameObject.activeInHierarchy;
+        // A renderer without a material draws nothing, so no camera sees it.
+        public bool isVisible => enabled && gameObject.activeInHierarchy && sharedMaterial != null;
         public virtual Bounds bounds
         {
             get
@@ -71,7 +72,7 @@ namespace UnityEngine
         public Mesh sharedMesh { get => _mesh; set { _mesh = value; instanced = false; } }
         public Mesh mesh
         {
-            get { if (!instanced && _mesh != null) { _mesh = (Mesh)Object.Instantiate(_mesh); instanced = true; } return _mesh; }
+            get { if (!instanced) { _mesh = _mesh != null ? (Mesh)Object.Instantiate(_mesh) : new Mesh(); instanced = true; } return _mesh; }
             set { _mesh = value; instanced = true; }
         }
     }

@@ -202,11 +202,6 @@ namespace Belsavel.Core
 			return bundleName == null || IsBundleCached(bundleName);
 		}
 
-		public bool HasBundle(string bundleName)
-		{
-			return _manifest.HasBundle(bundleName);
-		}
-
 		public bool IsBundleCached(string bundleName)
 		{
 			string location = GetAssetBundleLocation(bundleName);
@@ -277,8 +272,7 @@ namespace Belsavel.Core
 		/// <summary>
 		/// Opens the bundle; with keepLoaded its loader is kept for later loads, otherwise the bundle
 		/// is closed again once read. The returned request is finished once the bundle is open, or
-		/// carries an error when it cannot be opened. A bundle the manifest does not list is done at
-		/// once, without a loader.
+		/// carries an error when it cannot be opened or the manifest does not list it.
 		/// </summary>
 		public IAsyncRequest CacheLoader(string bundleName, bool async, bool keepLoaded)
 		{
@@ -289,9 +283,7 @@ namespace Belsavel.Core
 			string location = GetAssetBundleLocation(bundleName);
 			if (location == null)
 			{
-				// Not shipped here: with no content server there is nothing to fetch, so it counts
-				// as cached, and no loader is kept for it.
-				return new AssetBundleLoadRequest(null);
+				return new AssetLoadRequestError("The asset bundle " + bundleName + " is not available");
 			}
 			var download = new AssetBundleDownload(location, GetAssetBundleHash(bundleName));
 			var request = new BundleCacheRequest(new DownloadRequest<AssetBundle>(download), bundle =>

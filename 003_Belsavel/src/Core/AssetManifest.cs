@@ -94,10 +94,5 @@ namespace Belsavel.Core
 		{
 			get { return _bundleLocations.Keys; }
 		}
-
-		public bool HasBundle(string bundleName)
-		{
-			return bundleName != null && _bundleLocations.ContainsKey(bundleName);
-		}
 	}
 }

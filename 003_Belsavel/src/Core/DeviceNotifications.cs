@@ -3,6 +3,17 @@ namespace Belsavel.Core
     // Local and remote notifications of the device; each platform provides its own.
     public abstract class DeviceNotifications
     {
+#if UNITY_ANDROID && !UNITY_EDITOR
+        private static readonly DeviceNotifications _instance = new DeviceNotificationsAndroid();
+#else
+        private static readonly DeviceNotifications _instance = new DeviceNotificationsDefault();
+#endif
+
+        public static DeviceNotifications Instance
+        {
+            get { return _instance; }
+        }
+
         public abstract string NotificationToken { get; }
 
         public abstract string RegistrationError { get; }

@@ -8,7 +8,7 @@ namespace Belsavel.Core
 	/// Downloads the content packages the reporter finds eligible, one at a time in the order the
 	/// assistant gives; packages that require a forced download are left to an explicit request.
 	/// A bundle shipped in the local bundle folder is opened to check it; a bundle that no
-	/// manifest lists counts as already cached, as there is no content server.
+	/// manifest lists fails, and so does its package.
 	/// </summary>
 	public class PackageManager : Singleton<PackageManager>
 	{
@@ -88,7 +88,7 @@ namespace Belsavel.Core
 			bool failed = false;
 			foreach (var bundleName in package.Bundles)
 			{
-				if (!AssetManager.Instance.HasBundle(bundleName) || AssetManager.Instance.GetCachedLoader(bundleName) != null)
+				if (AssetManager.Instance.GetCachedLoader(bundleName) != null)
 				{
 					continue;
 				}

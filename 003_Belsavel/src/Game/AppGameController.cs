@@ -246,6 +246,7 @@ namespace Belsavel.Game
 			StartLevelChangeEventMessage startLevel = new StartLevelChangeEventMessage();
 			startLevel.levelNumber = levelId;
 			Singleton<ChangeEventController>.Instance.AddChangeEvent(startLevel);
+			BugsnagExtensions.Instance.LeaveBreadcrumb(string.Format("StartLevel: LevelId:{0}", levelId));
 		}
 
 		public void LeavingPreGame()

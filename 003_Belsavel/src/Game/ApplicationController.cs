@@ -12,6 +12,7 @@ using Belsavel.Puzzle;
 using Belsavel.Energy;
 using Belsavel.UI;
 using Belsavel.Game;
+using Belsavel.RewardedVideoAds;
 
 namespace Belsavel.Game
 {
@@ -206,6 +207,17 @@ namespace Belsavel.Game
             Singleton<PackageManager>.Instance.RegisterPackageReporter( new AppPackageReporter() );
             Singleton<PackageManager>.Instance.RegisterPackageManagerAssistant( new DefaultPackageManagerAssistant() );
             Singleton<PackageManager>.Instance.StartDownloading();
+
+            RewardedVideoAdsRewardsManagerFactory.SetRewardedVideoAdsRewardsManager(RewardedVideoAdsRewardsManagerFactory.GEM_REWARD, new AppRewardedVideoAdsGemRewardManager());
+            RewardedVideoAdsRewardsManagerFactory.SetRewardedVideoAdsRewardsManager(RewardedVideoAdsRewardsManagerFactory.ITEM_REWARD, new AppRewardedVideoAdsItemRewardManager());
+            if (FyberAdsManager.Instance.IsSupported()) {
+                RewardedVideoAdsPlaybackManagerFactory.SetRewardedVideoAdsPlaybackManager(new FyberRewardedAdsPlaybackManager());
+                InterstitialAdsManagerFactory.SetInterstitialAdsManager(new FyberInterstitialAdsManager());
+            }
+            InterstitialAdsConfig.PostLoginSetup();
+
+            Singleton<PushNotificationManager>.Instance.RegisterLocalNotificationCollector(new AppLocalNotificationCollector());
+            InGameDebugMenuListener.Instance.Initialize();
 
             // If auto social platform login is enabled then log in the user
             if(AppConstants.Instance.AutoLoginSocialPlatform()) {

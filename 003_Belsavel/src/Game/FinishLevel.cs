@@ -131,6 +131,10 @@ namespace Belsavel.Game {
 
       BoostController.Instance.ClearAllBoosts();
       BugsnagExtensions.Instance.LeaveBreadcrumb(string.Format("FinishLevel: LevelId:{0}, Won:{1}", levelPlayed, won));
+      // The frame rate and dialog times of the level go out with its end.
+      if (PerformanceTracking.PerformanceTracker.PerfTracker != null) {
+        PerformanceTracking.PerformanceTracker.PerfTracker.Flush();
+      }
     }
 
     void SendFinishLevelChangeEventMessage(

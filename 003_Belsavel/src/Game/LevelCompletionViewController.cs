@@ -5,6 +5,7 @@ using Belsavel.Energy;
 using Belsavel.Game.Boosts;
 using Belsavel.Game.UI;
 using Belsavel.Levels;
+using Belsavel.RewardedVideoAds;
 using Belsavel.UI;
 using Belsavel.UI.Snapshotter;
 using UnityEngine;
@@ -14,7 +15,7 @@ namespace Belsavel.Game {
 	/// Shows one of three end-of-level dialogs: win, lose, or the extra-moves upsell. It also
 	/// drives replay, map exit and the extra-moves purchase.
 	/// </summary>
-	public class LevelCompletionViewController : IViewEventSubscriber, IViewShowEndSubscriber, IViewDismissSubscriber {
+	public class LevelCompletionViewController : IViewEventSubscriber, IViewShowEndSubscriber, IViewDismissSubscriber, IRewardedVideoAdsPlaybackManagerDelegate {
 		private const float _scoreTime = 2f;
 		private const float _scoreInterval = 0.05f;
 		
@@ -86,6 +87,7 @@ namespace Belsavel.Game {
 				_dialog = dialog;
 				_levelWinView = dialog.gameObject.GetComponent<LevelWinView>();
 				_levelWinView.Configure(this);
+				ConfigureRewardedVideoAdsView(LevelCompletionRewardedVideoAdsViewController.ViewState.Watch);
 				dialog.SubscribeToViewEvents(this);
 				dialog.GetOrAddComponent<SnapshotRemovalBehavior>();
 				AddListeners();
@@ -129,6 +131,45 @@ namespace Belsavel.Game {
 				dialog.Show();
 				});
 			
+		}
+
+		/// <summary>
+		/// The win dialog's video offer: shown while a video is available for the level-complete
+		/// placement, then with the result of the video played.
+		/// </summary>
+		void ConfigureRewardedVideoAdsView(LevelCompletionRewardedVideoAdsViewController.ViewState viewState)
+		{
+			var view = _dialog == null ? null : _dialog.GetComponentInChildren<LevelCompletionRewardedVideoAdsView>(true);
+			if (view == null) {
+				return;
+			}
+			bool show = viewState != LevelCompletionRewardedVideoAdsViewController.ViewState.Watch ||
+				RewardedVideoAdsPlaybackManagerFactory.GetRewardedVideoAdsPlaybackManager().IsVideoAvailableForPlacement(RewardedVideoAdsPlacement.RewardedVideoAdsPlacementLevelComplete);
+			view.gameObject.SetActive(show);
+			if (show) {
+				view.Configure(new LevelCompletionRewardedVideoAdsViewController { levelCompletionViewController = this, viewState = viewState });
+			}
+		}
+
+		/// <summary>
+		/// A video watched to the end grants the placement's next reward (gems or an item).
+		/// </summary>
+		public void DidPlayVideo(bool result)
+		{
+			var viewState = LevelCompletionRewardedVideoAdsViewController.ViewState.WatchFailed;
+			if (result) {
+				var placement = RewardedVideoAdsPlacement.RewardedVideoAdsPlacementLevelComplete;
+				IRewardedVideoAdsConfig config = RewardedVideoAdsConfigFactory.GetRewardedVideoAdsConfig();
+				IRewardedVideoAdsRewardsGranter granter = new AppRewardedVideoAdsItemRewardGranter();
+				if (config.NextReward(placement).rewardType == RewardedVideoAdsRewardsManagerFactory.GEM_REWARD) {
+					granter = new AppRewardedVideoAdsGemRewardGranter();
+				}
+				config.GrantRewardsForPlacement(placement, granter);
+				viewState = RewardedVideoAdsPlaybackManagerFactory.GetRewardedVideoAdsPlaybackManager().IsVideoAvailableForPlacement(placement)
+					? LevelCompletionRewardedVideoAdsViewController.ViewState.WatchSucceeded
+					: LevelCompletionRewardedVideoAdsViewController.ViewState.WatchSucceededAndReachedLimit;
+			}
+			ConfigureRewardedVideoAdsView(viewState);
 		}
 
 		public void OnViewDismiss(GameObject view)
@@ -343,6 +384,7 @@ namespace Belsavel.Game {
 				_dialog.gameObject.AddComponent<DialogHideWithoutAnimation>().destructionDelay = 0.3f;
 			}
 			ApplicationController.Instance.TransitionToMap(currentLevelId, nextLevelId, newLevelWon, shouldReplay, openLevelSelection);
+			InterstitialAdsManagerFactory.GetInterstitialAdsManager().ShowInterstitialAd(InterstitialAdsPlacement.LevelCompleteAfterEndDialog);
 		}
 
 		public void FacebookConnectAndAddMoves()

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using Belsavel.Core;
+using Belsavel.Core.API;
 using Belsavel.Game.UI;
 using Belsavel.UI;
 using UnityEngine;
@@ -7,17 +9,28 @@ namespace Belsavel.Game
 {
 	/// <summary>
 	/// Asks the player to allow push notifications (the pre-authorization dialog) and, once
-	/// allowed, asks the device for its notification token, which is kept in PlayerPrefs.
+	/// allowed, asks the device for its notification token, which is kept in PlayerPrefs and sent
+	/// to the server. While the application is paused, the local notifications the registered
+	/// collectors give are scheduled on the device; on resume they are cancelled.
 	/// </summary>
 	public class PushNotificationManager : Singleton<PushNotificationManager>
 	{
 		private const string kTokenKey = "PushNotificationToken";
 
-		private DeviceNotifications _deviceNotifications;
+		private readonly List<ILocalNotificationCollector> _collectors = new List<ILocalNotificationCollector>();
 
 		public string DeviceToken
 		{
 			get { return PlayerPrefs.GetString(kTokenKey, null); }
+		}
+
+		/// <summary>
+		/// One collector of each kind: registering another of the same kind replaces it.
+		/// </summary>
+		public void RegisterLocalNotificationCollector(ILocalNotificationCollector collector)
+		{
+			_collectors.RemoveAll(registered => registered.GetType() == collector.GetType());
+			_collectors.Add(collector);
 		}
 
 		public void PromptForNotificationPermissions()
@@ -27,19 +40,8 @@ namespace Belsavel.Game
 
 		public void SetDeviceToken()
 		{
-			try
-			{
-				if (_deviceNotifications == null)
-				{
-					_deviceNotifications = new DeviceNotificationsAndroid();
-				}
-				_deviceNotifications.RegisterForRemoteNotification();
-				_deviceNotifications.GetNotificationTokenAsync(gameObject.name, "OnNotificationToken");
-			}
-			catch (System.NotSupportedException e)
-			{
-				Debug.LogWarning("PushNotificationManager: this device gives no notification token: " + e.Message);
-			}
+			DeviceNotifications.Instance.RegisterForRemoteNotification();
+			DeviceNotifications.Instance.GetNotificationTokenAsync(gameObject.name, "OnNotificationToken");
 		}
 
 		// Called by the device (SendMessage) with the token.
@@ -49,6 +51,24 @@ namespace Belsavel.Game
 			{
 				PlayerPrefs.SetString(kTokenKey, token);
 				PlayerPrefs.Save();
+				new RequestBuilder(new SetDeviceTokenMessage { deviceToken = token }).Perform();
+			}
+		}
+
+		private void OnApplicationPause(bool paused)
+		{
+			DeviceNotifications.Instance.CancelAllLocalNotifications();
+			if (!paused || !UserInfo.IsAvailable() || !UserInfo.Instance.AllLocalNotificationEnabled)
+			{
+				return;
+			}
+			foreach (var collector in _collectors)
+			{
+				foreach (var notification in collector.FetchScheduledLocalNotification())
+				{
+					DeviceNotifications.Instance.ScheduleNotification(notification.TimeRemaining, notification.NotificationMessage,
+						notification.Header, notification.Category, notification.SummaryText);
+				}
 			}
 		}
 	}

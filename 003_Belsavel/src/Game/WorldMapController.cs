@@ -126,9 +126,10 @@ namespace Belsavel.Game
 				cell = new GameObject(WORLD_MAP_NODE_BASE_NAME + index, new System.Type[] { typeof(RectTransform) });
 				
 				var prefabName = GetWorldPrefabName(_currentWorldId);
+				var packageName = Worlds.PackageWorldKey(_currentWorldId);
 				
-				if(Singleton<PackageManager>.Instance.IsDownloaded(prefabName) || // Prefab has been downloaded
-				   !Singleton<PackageManager>.Instance.PackageExists(prefabName)) // Prefab is part of the master (no download necessary)
+				if(Singleton<PackageManager>.Instance.IsDownloaded(packageName) || // Prefab has been downloaded
+				   !Singleton<PackageManager>.Instance.PackageExists(packageName)) // Prefab is part of the master (no download necessary)
 				{
 					PrefabLoader.InstantiateOnObject(cell, prefabName, delegate(GameObject loadedObject) {
 						SetupLoadedWorldMap(loadedObject, _currentWorldId);
@@ -165,6 +166,9 @@ namespace Belsavel.Game
 							_shouldStartStateMachine = true;
 						}
 					});
+				}
+				else {
+					MissingPackageViewController.Present(new MissingPackageViewController { packageName = packageName, worldMapController = this }, ViewPresentation.Immediate);
 				}
 			}
 			

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using Belsavel.Core;
+using Belsavel.Core.AppConstants;
 
 namespace Belsavel.JalneLio
 {
@@ -9,7 +10,9 @@ namespace Belsavel.JalneLio
     /// Hands out the tracker of each logging category and fresh track data bound to it, and
     /// writes the rows the trackers log. A category belongs to the tracker class that declares
     /// it as a "com.belsavel." string constant; the native logging library is not part of the
-    /// game, so rows go to the console.
+    /// game, so rows go to the console. The server's tracking preferences switch categories on:
+    /// a category logs at INFO priority or above (its own, else the root's); with no preferences
+    /// every category logs.
     /// </summary>
     public class S8Logger
     {
@@ -45,12 +48,17 @@ namespace Belsavel.JalneLio
         }
 
         /// <summary>
-        /// Null when no tracker class declares the category or its tracker cannot be made.
+        /// Null when the category is switched off, no tracker class declares it or its tracker
+        /// cannot be made.
         /// </summary>
         public JalneLioTracker GetTrackerWithCategory(string category)
         {
             JalneLioTracker tracker = null;
-            if (category == null || _trackers.TryGetValue(category, out tracker))
+            if (category == null || !IsInfoEnabled(category))
+            {
+                return null;
+            }
+            if (_trackers.TryGetValue(category, out tracker))
             {
                 return tracker;
             }
@@ -70,6 +78,17 @@ namespace Belsavel.JalneLio
             }
             _trackers[category] = tracker;
             return tracker;
+        }
+
+        private static bool IsInfoEnabled(string category)
+        {
+            var preferences = SharedConstants.IsAvailable() ? SharedConstants.Instance.TrackingPreference : null;
+            if (preferences == null || preferences.data == null)
+            {
+                return true;
+            }
+            var priority = preferences.HasPriorityForCategory(category) ? preferences.GetPriorityForCategory(category) : preferences.GetRootPriority();
+            return priority >= PriorityLevel.INFO && priority != PriorityLevel.NOTSET;
         }
 
         /// <summary>

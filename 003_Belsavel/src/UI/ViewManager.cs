@@ -36,13 +36,16 @@ namespace Belsavel.UI
         }
 
         /// <summary>
-        /// Takes the view under this manager, on top of the others, named after its prefab.
+        /// Takes the view under this manager, on top of the others, named after its prefab; the UI
+        /// tracking manager times it from here until its show ends.
         /// </summary>
         public void ManageView(GameObject view, string prefabName)
         {
             if (view == null)
                 return;
 
+            UITrackingManager.Instance.OnViewLoadRequested(prefabName);
+            UITrackingManager.Instance.OnManagedInstantiation(view);
             view.name = prefabName;
             view.transform.SetParent(transform, false);
             // A view wakes up here but starts (and shows) only when its Show activates it, after it is configured.

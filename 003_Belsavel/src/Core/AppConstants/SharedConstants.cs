@@ -77,6 +77,7 @@ namespace Belsavel.Core.AppConstants
         public float MinDownsizePercentage { get { return M.minDownsizePercentage; } }
         public int MinLevelForInterstitialAds { get { return M.minLevelForInterstitialAds; } }
         public int MinPointsRequiredForReceivingKingOfTheHillRewards { get { return M.minPointsRequiredForReceivingKingOfTheHillRewards; } }
+        public bool PerformanceTrackingEnabled { get { return M.performanceTrackingEnabled; } }
         public string QuestRewardIconCash { get { return M.questRewardIconCash; } }
         public string QuestRewardIconEnergy { get { return M.questRewardIconEnergy; } }
         public string QuestRewardIconExp { get { return M.questRewardIconExp; } }
@@ -98,6 +99,7 @@ namespace Belsavel.Core.AppConstants
         public bool ShouldSkipRanksForTiesInKingOfTheHillLeaderboard { get { return M.shouldSkipRanksForTiesInKingOfTheHillLeaderboard; } }
         public bool ShouldTrackFailures { get { return M.shouldTrackFailures; } }
         public string SocialSignOnApiVersion { get { return M.socialSignOnApiVersion; } }
+        public TrackingPreferenceMessage TrackingPreference { get { return M.trackingPreference; } }
         public int TotalPrefabLoadFailureTrackingThreshold { get { return M.totalPrefabLoadFailureTrackingThreshold; } }
         public bool trackUserApplicationQuitEnabled { get { return M.trackUserApplicationQuitEnabled; } }
         public int trackUserApplicationQuitMovesLeft { get { return M.trackUserApplicationQuitMovesLeft; } }

@@ -15,5 +15,10 @@ namespace Belsavel.Core.ChangeEvents
         public GameCurrencyAmountGroupMessage currencyAmount;
         [ProtoMember(3)]
         public bool isCost;
+
+        public DebugCurrencyChangeEventMessage()
+        {
+            ChangeEventMessage = new ChangeEventMessage();
+        }
     }
 }

@@ -13,11 +13,13 @@ namespace Belsavel.Core.ChangeEvents
         [ProtoMember(2)]
         public int level;
 
-        public DebugSetUserLevelChangeEventMessage() {}
+        public DebugSetUserLevelChangeEventMessage()
+        {
+            ChangeEventMessage = new ChangeEventMessage();
+        }
 
         public DebugSetUserLevelChangeEventMessage(int level) : this()
         {
-            ChangeEventMessage = new ChangeEventMessage();
             this.level = level;
         }
     }

@@ -1,0 +1,113 @@
+using System;
+using System.Linq;
+using Belsavel;
+using Belsavel.Core;
+using Belsavel.Core.ChangeEvents;
+using Belsavel.Game;
+using UnityEngine;
+using Xunit;
+using Program = Host.Program;
+
+[Collection("HostGame")]
+public class DeviceTests
+{
+    private readonly HostGame _game;
+
+    public DeviceTests(HostGame game)
+    {
+        _game = game;
+    }
+
+    private static bool Shown(string name)
+    {
+        var view = GameObject.Find(name);
+        return view != null && view.activeInHierarchy;
+    }
+
+    [Fact]
+    public void PackageWithoutItsBundleShowsTheMissingPackageDialog()
+    {
+        var packages = (ContentPackagesMessage) _game.Server.Player.Model("ContentPackages");
+        var world1 = new PackageMessage { name = "world_01", bundles = new[] { "world_01" }.ToList(), priority = 1 };
+        packages.packages.Add(world1);
+        try
+        {
+            _game.Restart();
+            Assert.True(HostGame.Until(() => Shown("MissingPackageDialog")), "the missing-package dialog shows");
+            Assert.True(HostGame.Click("MissingPackageDialog/MainButton"));
+            Assert.True(HostGame.Until(() => !Shown("MissingPackageDialog")));
+        }
+        finally
+        {
+            packages.packages.Remove(world1);
+            _game.Restart();
+        }
+    }
+
+    [Fact]
+    public void WatchedVideoAfterAWinGrantsItsReward()
+    {
+        HostGame.OpenLevel(1);
+        Assert.Equal("Won", HostGame.PlayToEnd());
+        Assert.True(HostGame.Until(() => Shown("LevelWinDialog/RewardedVideoAdsView")), "the win dialog offers a video");
+        // The dialog's buttons are wired at the end of the frame that shows it.
+        HostGame.Frames(1);
+        Assert.True(HostGame.Click("LevelWinDialog/RewardedVideoAdsView/WatchButton"));
+        // The change events go out as on the game's timer.
+        Assert.True(HostGame.Until(() =>
+        {
+            ChangeEventController.Instance.FlushChangeEvents();
+            return _game.Server.Player.AppliedEvents.Any(e => e.StartsWith("GrantRewardedVideoAdsRewardChangeEventMessage"));
+        }), "the video's reward reaches the server");
+        _game.Restart();
+    }
+
+    [Fact]
+    public void PausingSchedulesTheNotificationsAndResumingCancelsThem()
+    {
+        EngineHost.ApplicationPause(true);
+        var scheduled = DeviceNotificationsDefault.Scheduled.ToArray();
+        EngineHost.ApplicationPause(false);
+        var lapsed = AppConstants.Instance.LocalNotifications.Single(n => n.notificationType == LocalNotificationType.Lapsed);
+        var notification = scheduled.Single(n => lapsed.texts.Contains(n.Message));
+        int at = ((int) DateTime.Now.TimeOfDay.TotalSeconds + notification.Seconds) % 86400;
+        var window = AppConstants.Instance.LocalNotificationConstants;
+        Assert.InRange(at, window.sendingWindowStartTime - 5, window.sendingWindowEndTime + 5);
+        Assert.Empty(DeviceNotificationsDefault.Scheduled);
+    }
+
+    [Fact]
+    public void MusicSettingSurvivesALogin()
+    {
+        bool music = UserInfo.Instance.MusicSoundEnabled;
+        Assert.True(HostGame.Click("SettingsButton"));
+        Assert.True(HostGame.Click("SettingsDialog/_musicToggle"));
+        Assert.Equal(!music, UserInfo.Instance.MusicSoundEnabled);
+        _game.Restart();
+        Assert.Equal(!music, UserInfo.Instance.MusicSoundEnabled);
+        Assert.True(HostGame.Click("SettingsButton"));
+        Assert.True(HostGame.Click("SettingsDialog/_musicToggle"));
+        _game.Restart();
+        Assert.Equal(music, UserInfo.Instance.MusicSoundEnabled);
+    }
+
+    [Fact]
+    public void DebugMenuSetsTheUserLevelOnTheServer()
+    {
+        int level = _game.Server.Player.UserInt("level");
+        Program.DebugMenuGesture();
+        Assert.True(HostGame.Until(() => Shown("InGameDebugMenu")), "the gesture opens the debug menu");
+        Assert.True(HostGame.Until(() => Program.Tap("User Level")));
+        // The view's buttons are wired at the end of the frame that shows it.
+        HostGame.Frames(1);
+        Assert.True(HostGame.Until(() => Shown("DebugUserLevelView")));
+        Assert.True(Program.Type("DebugUserLevelView/_userLevelInput", (level + 1).ToString()));
+        Assert.True(HostGame.Click("DebugUserLevelView/ApplyButton"));
+        Assert.True(HostGame.Until(() => _game.Server.Player.UserInt("level") == level + 1), "the server took the new level");
+        Assert.True(Program.Type("DebugUserLevelView/_userLevelInput", level.ToString()));
+        Assert.True(HostGame.Click("DebugUserLevelView/ApplyButton"));
+        Assert.True(HostGame.Until(() => _game.Server.Player.UserInt("level") == level));
+        Program.DebugMenuGesture();
+        Assert.True(HostGame.Until(() => !Shown("InGameDebugMenu")));
+    }
+}
