@@ -302,6 +302,7 @@ namespace Host
             new[] { "Belsavel.Game.LevelCompletionRewardedVideoAdsView", "WatchButton", "PlayVideo" },
             new[] { "Belsavel.Core.InGameDebugMenuItemToggle", "", "HandleTapped" },
             new[] { "Belsavel.Core.DebugUserLevelView", "ApplyButton", "HandleApplyPressed" },
+            new[] { "Belsavel.Core.DebugCrashReporter", "SendButton", "HandleSendButtonPressed" },
         };
 
         public static void WireButtons()

@@ -32,7 +32,8 @@ namespace Host
         }
 
         /// <summary>
-        /// Buttons of the missing-package dialog, the win dialog's video offer and the debug menu's user level view.
+        /// Buttons of the missing-package dialog, the win dialog's video offer and the debug menu's user level and
+        /// crash reporter views.
         /// </summary>
         static void FillDevicePrefabs()
         {
@@ -51,6 +52,8 @@ namespace Host
             }
             Resources.Load<GameObject>("DebugUserLevelView").GetComponent<Belsavel.Core.DebugUserLevelView>();
             AddButtons("DebugUserLevelView", "ApplyButton");
+            Resources.Load<GameObject>("DebugCrashReporter").GetComponent<Belsavel.Core.DebugCrashReporter>();
+            AddButtons("DebugCrashReporter", "SendButton");
         }
 
         static GameObject Child(GameObject parent, string name)

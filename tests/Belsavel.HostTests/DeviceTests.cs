@@ -47,6 +47,8 @@ public class DeviceTests
     [Fact]
     public void WatchedVideoAfterAWinGrantsItsReward()
     {
+        var inventory = ((AppUserInfoMessage) _game.Server.Player.Model("UserInfo")).puzzleUserInfo.inventory.data;
+        int hammers = inventory.ContainsKey((int) BonusType.BonusTypeTileRemover) ? inventory[(int) BonusType.BonusTypeTileRemover] : 0;
         HostGame.OpenLevel(1);
         Assert.Equal("Won", HostGame.PlayToEnd());
         Assert.True(HostGame.Until(() => Shown("LevelWinDialog/RewardedVideoAdsView")), "the win dialog offers a video");
@@ -59,6 +61,7 @@ public class DeviceTests
             ChangeEventController.Instance.FlushChangeEvents();
             return _game.Server.Player.AppliedEvents.Any(e => e.StartsWith("GrantRewardedVideoAdsRewardChangeEventMessage"));
         }), "the video's reward reaches the server");
+        Assert.Equal(hammers + 1, inventory[(int) BonusType.BonusTypeTileRemover]);
         _game.Restart();
     }
 

@@ -11,11 +11,13 @@ namespace Belsavel.Core.ChangeEvents
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
         public ChangeEventMessage ChangeEventMessage { get; set; }
 
-        public InterstitialAdsSeenChangeEventMessage() {}
+        public InterstitialAdsSeenChangeEventMessage()
+        {
+            ChangeEventMessage = new ChangeEventMessage();
+        }
 
         public InterstitialAdsSeenChangeEventMessage(long lastSeenTimestamp) : this()
         {
-            ChangeEventMessage = new ChangeEventMessage();
             ChangeEventMessage.time = lastSeenTimestamp;
         }
     }

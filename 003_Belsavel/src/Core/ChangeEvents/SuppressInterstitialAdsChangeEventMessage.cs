@@ -13,11 +13,13 @@ namespace Belsavel.Core.ChangeEvents
         [ProtoMember(2)]
         public int Placement;
 
-        public SuppressInterstitialAdsChangeEventMessage() {}
+        public SuppressInterstitialAdsChangeEventMessage()
+        {
+            ChangeEventMessage = new ChangeEventMessage();
+        }
 
         public SuppressInterstitialAdsChangeEventMessage(int placement) : this()
         {
-            ChangeEventMessage = new ChangeEventMessage();
             Placement = placement;
         }
     }
