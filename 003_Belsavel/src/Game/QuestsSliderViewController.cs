@@ -184,6 +184,7 @@ namespace Belsavel.Game
 				crossPromoIconURL = crossPromoUrl
 			};
 			questCell.Configure(cellConfig);
+			curQuest.Track("QuestsSlider", "show", index);
 		}
 	}
 }

@@ -3,6 +3,7 @@ using Belsavel.Core;
 using Belsavel.Core.ChangeEvents;
 using Belsavel.Core.GameContext;
 using Belsavel.Events;
+using Belsavel.JalneLio;
 using Belsavel.Rewards;
 
 namespace Belsavel.Quests
@@ -202,6 +203,7 @@ namespace Belsavel.Quests
 			if (firstStart)
 			{
 				Singleton<ChangeEventController>.Instance.AddChangeEvent(new StartQuestChangeEventMessage(Id));
+				Track(null, "started", 0);
 			}
 			Touch();
 			CompleteIfPossible();
@@ -214,6 +216,27 @@ namespace Belsavel.Quests
 				task.Stop();
 			}
 			_started = false;
+		}
+
+		/// <summary>
+		/// A row for the quests tracker: what happened to the quest, and in which view at which
+		/// position when it was shown.
+		/// </summary>
+		public void Track(string viewName, string action, int position)
+		{
+			var trackData = S8Logger.Instance.GetTrackDataWithCategory<QuestTrackData>(QuestTracker.CAT_QUESTS);
+			if (trackData == null)
+			{
+				return;
+			}
+			trackData.Channel = "quest";
+			trackData.ViewName = viewName;
+			trackData.Action = action;
+			trackData.Status = "success";
+			trackData.QuestId = Id;
+			trackData.QuestPosition = position;
+			trackData.QuestsInLogCount = QuestManager.Instance.GetActiveQuests().Count;
+			trackData.Send();
 		}
 
 		public void Touch()
@@ -255,6 +278,7 @@ namespace Belsavel.Quests
 				reward.Apply();
 			}
 			Singleton<ChangeEventController>.Instance.AddChangeEvent(new QuestCompleteChangeEventMessage(Id));
+			Track(null, "completed", 0);
 			Stop();
 			QuestManager.Instance.QuestCompleted(this);
 		}
