@@ -106,6 +106,7 @@ namespace Host
                 ReportLeaderboards();
                 if (SceneManager.GetActiveScene().name == Scenes.Main) Scenes.FillPrefabs();
                 WireButtons();
+                WireToggles();
             }
             catch (Exception e)
             {
@@ -252,6 +253,7 @@ namespace Host
                         catch (ArgumentException e) { Console.WriteLine("[Host] " + e.Message); }
                         break;
                     default:
+                        if (DeviceCommand(parts)) break;
                         Console.WriteLine("[Host] commands: click NAME, swipe COL ROW left|right|up|down, board, find TEXT, wait FRAMES, fail MODE, facebook USER, quit");
                         break;
                 }
@@ -330,6 +332,11 @@ namespace Host
             new[] { "Belsavel.Game.InviteIntroDialogView", "InviteButton", "OnInviteButtonTapped" },
             new[] { "Belsavel.Game.UI.MiniMapRowView", "", "WorldSelected" },
             new[] { "Belsavel.Game.Gate.GateDialogView", "GemButton", "GemButtonPressed" },
+            new[] { "Belsavel.Game.MissingPackageView", "MainButton", "MainButtonPressed" },
+            new[] { "Belsavel.Game.LevelCompletionRewardedVideoAdsView", "WatchButton", "PlayVideo" },
+            new[] { "Belsavel.Core.InGameDebugMenuItemToggle", "", "HandleTapped" },
+            new[] { "Belsavel.Core.DebugUserLevelView", "ApplyButton", "HandleApplyPressed" },
+            new[] { "Belsavel.Core.DebugCrashReporter", "SendButton", "HandleSendButtonPressed" },
         };
 
         public static void WireButtons()
