@@ -126,6 +126,7 @@ namespace Host
             Resources.Load<GameObject>("PuzzleBoostView").GetComponent<Belsavel.Game.UI.PuzzleBoostView>();
             GiveSprite(Resources.Load<GameObject>("LevelStartDialog").GetComponent<Belsavel.Game.UI.LevelStartView>(), "_levelIconImage");
             GiveShowAnimation(Resources.Load<GameObject>("PuzzleRootView"));
+            FillLevelPrefabs();
             AddButtons("LevelWinDialog", "NextButton", "ReplayButton", "CloseButton");
             AddButtons("LevelLoseDialog", "ReplayButton", "GiveUpButton");
             AddButtons("LevelLoseUpsellDialog", "BoostButton", "GiveUpButton");

@@ -9,7 +9,8 @@ namespace GameServerStandIn
 {
     /// <summary>
     /// Every *.json file in the data folder is one object: model key → value. A value is either a
-    /// string (a plain string model) or an object whose "$type" names the game's message class.
+    /// string (a plain string model), an object whose "$type" names the game's message class, or an object
+    /// without "$type": plain values the server alone reads (name → text), never sent.
     /// Files are read in name order; a later file may not repeat a key.
     /// </summary>
     public class GameData
@@ -47,6 +48,10 @@ namespace GameServerStandIn
         public object Build(string key)
         {
             var json = _json[key];
+            if (json.ValueKind == JsonValueKind.Object && !json.TryGetProperty("$type", out _))
+            {
+                return json.EnumerateObject().ToDictionary(p => p.Name, p => p.Value.ToString());
+            }
             return json.ValueKind == JsonValueKind.String ? json.GetString() : MessageBuilder.Build(typeof(object), json);
         }
     }

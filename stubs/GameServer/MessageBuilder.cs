@@ -119,7 +119,7 @@ namespace GameServerStandIn
 
         /// <summary>
         /// A level board drawn as rows of text, top row first: '.' is a playable slot, ' ' no slot.
-        /// Fills the level's "slots" (x across, y up from the bottom row) and "height". The game's board is
+        /// Fills the level's "slots" (x across, y down from the top row, as the game counts) and "height". The game's board is
         /// always PuzzleBoard.DEFAULT_WIDTH wide: the drawing is centred in it and every other place is a Blocked slot.
         /// </summary>
         static void SetBoard(object level, string[] rows)
@@ -137,7 +137,7 @@ namespace GameServerStandIn
                     if (drawn < 0 || drawn >= rows[row].Length || rows[row][drawn] == ' ') SetMember(slot, "type", (int) Belsavel.Game.TileSlot.Type.Blocked);
                     var position = Activator.CreateInstance(MemberType(slotType, "tileSlot"));
                     SetMember(position, "x", x);
-                    SetMember(position, "y", rows.Length - 1 - row);
+                    SetMember(position, "y", row);
                     SetMember(slot, "tileSlot", position);
                     slots.Add(slot);
                 }

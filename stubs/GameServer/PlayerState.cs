@@ -43,6 +43,10 @@ namespace GameServerStandIn
             {
                 MessageBuilder.SetMember(model, "ChangeEventVersion", ChangeEventVersion);
             }
+            if (key == "LevelDatas" && model != null)
+            {
+                LinkTutorials(model);
+            }
             if (key == "UserInfo" && model != null)
             {
                 MessageBuilder.SetMember(UserInfo, "serverTime", UnixTime);
@@ -148,6 +152,9 @@ namespace GameServerStandIn
                     break;
                 case "AppUseItemChangeEventMessage":
                     AddItem(Convert.ToInt32(MessageBuilder.GetMember(e, "bonusType")), -Math.Max(1, Convert.ToInt32(MessageBuilder.GetMember(e, "quantity"))));
+                    break;
+                case "TutorialCompletedChangeEventMessage":
+                    CompleteTutorial(Convert.ToInt32(MessageBuilder.GetMember(e, "tutorialId")));
                     break;
                 case "DebugSetUserLevelChangeEventMessage":
                     MessageBuilder.SetMember(UserInfo, "level", MessageBuilder.GetMember(e, "level"));

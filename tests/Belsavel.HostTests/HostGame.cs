@@ -42,6 +42,8 @@ public class HostGame : IDisposable
             Root = Path.GetDirectoryName(Root);
         }
         Server = new GameServer(GameServer.FreePort(), Path.Combine(Root, "stubs", "GameServer", "data")) { Log = s => { } };
+        // The tests' player has done level 1's tutorial, so level 1 plays by the board's suggested matches (TutorialTests undoes it).
+        Server.Player.CompletedTutorials.Add(1);
         Server.Start();
         EngineHost.Init(DataPath, Path.Combine(Root, "003_Belsavel", "Resources"));
         Scenes.Register();
@@ -108,6 +110,40 @@ public class HostGame : IDisposable
         return Until(() => EngineHost.Click(name));
     }
 
+    /// <summary>
+    /// Presses a button of a level's end dialog until the dialog takes it and starts closing (the win dialog ignores
+    /// presses while its new-baby animation plays), then waits for the map to be up.
+    /// </summary>
+    public static bool PressToLeave(string button)
+    {
+        var dialog = button.Substring(0, button.IndexOf('/'));
+        return Until(() => Closing(dialog) || EngineHost.Click(button) && Closing(dialog)) && Until(() => ApplicationState == "Map" && ApplicationController.Instance.WorldMapController.MapIsActive);
+    }
+
+    private static bool Closing(string dialog)
+    {
+        var view = GameObject.Find(dialog);
+        return view == null || view.GetComponents<Belsavel.UI.DialogHideWithoutAnimation>().Length > 0;
+    }
+
+    /// <summary>
+    /// From a finished level's dialog back to the map: won, its close button; lost, give up (the extra moves offer first, when made).
+    /// </summary>
+    public static void BackToMap()
+    {
+        if (GameState == "Won")
+        {
+            Assert.True(PressToLeave("LevelWinDialog/CloseButton"), "the win dialog closed to the map");
+            return;
+        }
+        Assert.True(Until(() => GameObject.Find("LevelLoseUpsellDialog") != null || GameObject.Find("LevelLoseDialog") != null), "a lose dialog");
+        if (GameObject.Find("LevelLoseUpsellDialog") != null)
+        {
+            Assert.True(Click("LevelLoseUpsellDialog/GiveUpButton"), "the extra moves offer was given up");
+        }
+        Assert.True(PressToLeave("LevelLoseDialog/GiveUpButton"), "the lose dialog gave up to the map");
+    }
+
     public static string ApplicationState
     {
         get
@@ -115,6 +151,21 @@ public class HostGame : IDisposable
             var app = Object.FindObjectOfType<ApplicationController>();
             var info = app == null ? default(AnimatorStateInfo) : app.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0);
             return app == null ? "" : new[] { "Init", "Map", "Game" }.FirstOrDefault(n => info.IsName(n)) ?? "?";
+        }
+    }
+
+    /// <summary>
+    /// The map is up (its loading done) and idle: not playing the steps after a level (the player's picture flying
+    /// to the next node, ...), during which it ignores taps.
+    /// </summary>
+    public static bool MapTakesTaps
+    {
+        get
+        {
+            var app = Object.FindObjectOfType<ApplicationController>();
+            var map = app == null ? null : app.WorldMapController;
+            return ApplicationState == "Map" && map != null && map.MapIsActive && map.Interactable
+                && map.stateController.CurrentState == WorldMapState.WorldMapStateNone;
         }
     }
 
@@ -129,10 +180,12 @@ public class HostGame : IDisposable
     }
 
     /// <summary>
-    /// From the map: the level's node, then the start dialog's play button; waits for the board to take touches.
+    /// From the map, once it takes taps (not while it plays the end of the last level): the level's node, then the
+    /// start dialog's play button; waits for the board to take touches.
     /// </summary>
     public static void OpenLevel(int levelId)
     {
+        Assert.True(Until(() => MapTakesTaps), "the map takes taps");
         Assert.True(Click("LevelNode_" + levelId + "/WorldMapLevelNodeRecipe"), "the level's node took the click");
         Assert.True(Click("LevelStartDialog/playButton"), "the start dialog's play button took the click");
         Assert.True(Until(() => GameState == "Playing" && BoardState == "Idle"), "the level is playing");

@@ -18,5 +18,6 @@ public class LevelTests
         HostGame.OpenLevel(1);
         Assert.Equal("Won", HostGame.PlayToEnd());
         Assert.True(HostGame.Until(() => _game.Server.Player.AppliedEvents.Any(e => e.StartsWith("FinishLevelChangeEventMessage"))));
+        HostGame.BackToMap();
     }
 }

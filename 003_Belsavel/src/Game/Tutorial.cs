@@ -22,6 +22,11 @@ namespace Belsavel.Game
         public TutorialMessage tutorialMessage;
         public bool InTutorial { get; private set; }
 
+        /// <summary>
+        /// The id under which the Tutorials model holds the running tutorial; 0 when it holds none.
+        /// </summary>
+        public int TutorialId { get; private set; }
+
         private List<TutorialStepMessage> _steps;
         private AppPuzzleBoard board;
         private GameObject _currentStepObject;
@@ -75,6 +80,7 @@ namespace Belsavel.Game
 			_currentStepIndex = -1;
             tutorialMessage = tutorialMessage_;
 			_steps = steps_;
+			TutorialId = TutorialDictionary.Instance.IdOf(tutorialMessage_);
 
             for (int i = 0; i < tutorialMessage_.itemIds.Count; ++i)
             {
@@ -109,7 +115,20 @@ namespace Belsavel.Game
 		public void CleanUpAndFinish()
 		{
 			CleanUp();
+			RecordCompletion();
 			Tutorial.OnTutorialFinish();
+		}
+
+		/// <summary>
+		/// A finished tutorial goes into the player's completed tutorials, here and on the server.
+		/// </summary>
+		private void RecordCompletion()
+		{
+			if (TutorialId > 0 && !PuzzleUserInfo.Instance.HasCompletedTutorial(TutorialId))
+			{
+				PuzzleUserInfo.Instance.CompleteTutorial(TutorialId);
+				Singleton<Core.ChangeEvents.ChangeEventController>.Instance.AddChangeEvent(new Belsavel.Tutorials.TutorialCompletedChangeEventMessage(TutorialId));
+			}
 		}
 
 		// The level node a world map step points at: the first replay level of the running event, or -1.
@@ -249,6 +268,7 @@ namespace Belsavel.Game
                 // Tutorial complete, set InTutorial to false
                 InTutorial = false;
 
+                RecordCompletion();
                 Tutorial.OnTutorialFinish();
             }
         }

@@ -52,6 +52,19 @@ namespace Belsavel.Puzzle
 			return Message != null && Message.tutorialsCompleted != null && Message.tutorialsCompleted.Contains(tutorialId);
 		}
 
+		public void CompleteTutorial(int tutorialId)
+		{
+			if (Message == null)
+			{
+				return;
+			}
+			if (Message.tutorialsCompleted == null)
+			{
+				Message.tutorialsCompleted = new List<int>();
+			}
+			Message.tutorialsCompleted.Add(tutorialId);
+		}
+
 		public int QuantityForItem(int itemId)
 		{
 			int quantity;

@@ -23,7 +23,8 @@ namespace Belsavel.UI
                 follower.DestroyIfTargetLost = destroyIfTargetLost;
                 follower.TargetTransform = target;
 
-                var image = popup.GetComponentInChildren<Image>();
+                // The managed view stays inactive until its Show.
+                var image = popup.GetComponentInChildren<Image>(true);
                 if (image != null && !string.IsNullOrEmpty(imageName))
                     image.AsyncLoadSprite(imageName);
 
