@@ -234,6 +234,9 @@ namespace Host
                     case "swipe":
                         Swipe(parts.Length > 1 ? parts[1] : "");
                         break;
+                    case "tap":
+                        Tap(parts.Length > 1 ? parts[1] : "");
+                        break;
                     case "board":
                         PrintBoard();
                         break;
@@ -294,6 +297,10 @@ namespace Host
             new[] { "Belsavel.Game.UI.WorldMapView", "_collectionsButton", "OnCollectionsButtonPressed" },
             new[] { "Belsavel.Game.UI.WorldMapView", "_inboxGameObject", "OnInboxButtonPressed" },
             new[] { "Belsavel.Game.UI.CurrencyItemView", "", "OnBuyButtonPressed" },
+            new[] { "Belsavel.Game.UI.PuzzleBoostView", "_boostButton", "BoostPressed" },
+            new[] { "Belsavel.Game.UI.BoostPreGamePurchaseView", "PurchaseButton", "PurchaseButtonPressed" },
+            new[] { "Belsavel.Game.UI.BoostInGamePurchaseView", "PurchaseButton", "PurchaseButtonPressed" },
+            new[] { "Belsavel.Game.UI.BoostInGamePurchaseView", "CurrencyButton", "CurrencyButtonPressed" },
             new[] { "SettingsButtonController", "", "PressedSettingsButton" },
             new[] { "Belsavel.Game.AsyncLoginConnectionErrorView", "retryButton", "OnRetryPressed" },
         };

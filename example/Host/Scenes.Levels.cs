@@ -6,10 +6,24 @@ namespace Host
     {
         /// <summary>
         /// The level prefabs' parts: the tutorial arrow popup shows its arrow in an image; the player's picture on
-        /// the map, which flies to the next level's node after a new level is won, is driven by its tween controller.
+        /// the map, which flies to the next level's node after a new level is won, is driven by its tween controller;
+        /// the boost purchase popups carry their views and buttons.
         /// </summary>
         static void FillLevelPrefabs()
         {
+            // The box the pre-game boosts fly out of plays its animation (one second) once.
+            var box = Resources.Load<GameObject>("boost_appear").GetComponent<Belsavel.Core.S8Mesh>();
+            if (!box.SetFrameRange)
+            {
+                box.pbinPath = "boost_appear.pbin";
+                box.fps = 30;
+                box.SetFrameRange = true;
+                box.endFrame = 30;
+            }
+            Resources.Load<GameObject>("BoostPreGamePurchaseView").GetComponent<Belsavel.Game.UI.BoostPreGamePurchaseView>();
+            AddButtons("BoostPreGamePurchaseView", "PurchaseButton");
+            Resources.Load<GameObject>("BoostInGamePurchaseView").GetComponent<Belsavel.Game.UI.BoostInGamePurchaseView>();
+            AddButtons("BoostInGamePurchaseView", "PurchaseButton", "CurrencyButton");
             var picture = Resources.Load<GameObject>("WorldMapPlayerMe");
             if (picture.GetComponents<Belsavel.UI.TweenController>().Length == 0)
             {

@@ -4,10 +4,6 @@ using Xunit;
 [Collection("HostGame")]
 public class SessionTests
 {
-    public SessionTests(HostGame game)
-    {
-    }
-
     /// <summary>
     /// After a level, the board is disabled and enabled again: a replay and the next level still take one move a swipe.
     /// </summary>

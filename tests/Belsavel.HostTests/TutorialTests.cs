@@ -4,15 +4,8 @@ using Xunit;
 using Program = Host.Program;
 
 [Collection("HostGame")]
-public class TutorialTests
+public class TutorialTests(HostGame game)
 {
-    private readonly HostGame _game;
-
-    public TutorialTests(HostGame game)
-    {
-        _game = game;
-    }
-
     /// <summary>
     /// Level 1's tutorial asks for the swap of slots (4,0) and (4,1) (06_tutorials.json).
     /// </summary>
@@ -20,8 +13,8 @@ public class TutorialTests
     public void AnotherSwapIsRefusedTheTutorialSwapAcceptedAndTheCompletionReachesTheServer()
     {
         // A player who has not done it: level 1 carries the tutorial from the next login.
-        _game.Server.Player.CompletedTutorials.Remove(1);
-        _game.Restart();
+        game.Server.Player.CompletedTutorials.Remove(1);
+        game.Restart();
         HostGame.OpenLevel(1);
         var tutorial = Singleton<Tutorial>.Instance;
         Assert.True(HostGame.Until(() => GameObject.Find("tutorial_arrow") != null && GameObject.Find("TutorialTooltip") != null), "the step shows its arrow and tooltip");
@@ -33,10 +26,10 @@ public class TutorialTests
         Program.Swipe("4 0 down");
         Assert.True(HostGame.Until(() => !tutorial.InTutorial), "the tutorial swap ended the tutorial");
         HostGame.PlayToEnd();
-        Assert.True(HostGame.Until(() => _game.Server.Player.CompletedTutorials.Contains(1)), "the completion reached the server");
+        Assert.True(HostGame.Until(() => game.Server.Player.CompletedTutorials.Contains(1)), "the completion reached the server");
         HostGame.BackToMap();
 
-        _game.Restart();
+        game.Restart();
         Assert.Null(((AppLevelDataMessage) AppLevelDataDictionary.Instance[1]).tutorial);
     }
 }

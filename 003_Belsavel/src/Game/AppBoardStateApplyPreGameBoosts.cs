@@ -17,11 +17,19 @@ namespace Belsavel.Game
 
 		public override void OnStateEnter(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
 	    {
+            _boxAnimationDone = false;
             List<IBoost> boosts = BoostController.Instance.GetSelectedPreGameBoosts(); 
             // With no boosts selected, no box is loaded and the state goes straight to idle.
             if(boosts.IsEmpty()) {
                 StateMachineUtils.TransitionToState(animator, AppBoardStateIdle.stateName);
                 return;
+            }
+
+            // Each selected boost gets its own slot on the board to land on.
+            List<TileSlot> slots = AppBoardControllerObject.levelState.tileSlotsForPreGameBoosts;
+            slots.Clear();
+            foreach(IBoost boost in boosts) {
+                slots.Add(AppBoardControllerObject.BoardAsType<AppPuzzleBoard>().SlotForPreGameBoost(boost.Item.bonusType, boost.Item.baseItem.itemId, slots));
             }
 
             PrefabLoader.InstantiateOnObject(AppBoardControllerObject.gameObject, "boost_appear", 

@@ -162,6 +162,11 @@ public class AppBoardStateIdle : AppBoardStateBehaviour {
 			return;
 		}
 
+		// A staged booster takes the touch: lifted over a slot, it is used there instead of a swap.
+		if (BoostController.Instance.WaitingForTouchSelection(AppBoardControllerObject.BoardAsType<AppPuzzleBoard>())) {
+			return;
+		}
+
 		// Any touch hides the hint, and HideHint restarts the delay.
 		if (AppUserInfo.Instance.HintsEnabled && TouchInput.IsTouchDown) {
 			HideHint();

@@ -1,0 +1,27 @@
+using System;
+using System.Linq;
+using UnityEngine;
+
+namespace Host
+{
+    public static partial class Program
+    {
+        /// <summary>
+        /// A finger touches the tile of slot (col, row) and lifts (row 0 is the top), as for an in-game booster.
+        /// </summary>
+        public static void Tap(string args)
+        {
+            var a = args.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            var board = UnityEngine.Object.FindObjectOfType<Belsavel.Game.AppPuzzleBoard>();
+            int col, row;
+            if (a.Length != 2 || !int.TryParse(a[0], out col) || !int.TryParse(a[1], out row) || board == null || Camera.main == null)
+            {
+                Console.WriteLine("[Host] tap COL ROW, while a level is on the board");
+                return;
+            }
+            Vector2 at = Camera.main.WorldToScreenPoint(board.WorldPositionFromGamePosition(col, row));
+            Console.WriteLine(string.Format("[Host] tap slot ({0},{1}): screen {2}", col, row, at));
+            EngineHost.Swipe(at, at);
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using System.Linq;
+using Belsavel.Game;
+using UnityEngine;
+using Xunit;
+using Program = Host.Program;
+
+[Collection("HostGame")]
+public class BoostTests(HostGame game)
+{
+    /// <summary>
+    /// Level 1's first pre-game slot is the bomb (item 110), which the player has none of: its purchase popup buys one.
+    /// </summary>
+    [Fact]
+    public void APreGameBoostBoughtAndSelectedPlacesItsSpecialTile()
+    {
+        Assert.True(HostGame.Until(() => HostGame.MapTakesTaps), "the map takes taps");
+        Assert.True(HostGame.Click("LevelNode_1/WorldMapLevelNodeRecipe"));
+        Assert.True(HostGame.Click("LevelStartDialog/boostsHolder/PuzzleBoostView/_boostButton"), "the bomb's slot took the click");
+        Assert.True(HostGame.Click("BoostPreGamePurchaseView/PurchaseButton"), "its purchase popup took the click");
+        Assert.True(HostGame.Until(() => BoostController.Instance.GetSelectedPreGameBoosts().Count == 1), "the bomb is selected");
+        Assert.True(HostGame.Click("LevelStartDialog/playButton"));
+        Assert.True(HostGame.Until(() => HostGame.GameState == "Playing" && HostGame.BoardState == "Idle"), "the level is playing");
+
+        var board = Object.FindObjectOfType<AppPuzzleBoard>();
+        var specials = Enumerable.Range(0, board.Width * board.Height).Select(i => board.SlotAtPosition<TileSlot>(i % board.Width, i / board.Width))
+            .Select(s => s == null || s.TileObject == null ? null : s.TileObject.PrimaryProperty as TilePrimaryPropertySpecial).Where(p => p != null);
+        Assert.Equal(new[] { SpecialTileType.Bomb }, specials.Select(p => p.message.specialType));
+        HostGame.PlayToEnd();
+        HostGame.BackToMap();
+    }
+
+    /// <summary>
+    /// Level 1's first in-game slot is the tile remover (item 101), of which the player has two.
+    /// </summary>
+    [Fact]
+    public void AnInGameBoosterRemovesTheTouchedTileAndIsUsed()
+    {
+        HostGame.OpenLevel(1);
+        var remover = BoostController.Instance.GetBoostForItemId(101);
+        int stock = BoostController.Instance.QuantityOfBoost(remover);
+        var slot = Object.FindObjectOfType<AppPuzzleBoard>().SlotAtPosition<TileSlot>(4, 2);
+        var tile = slot.TileObject;
+
+        Assert.True(HostGame.Click("PuzzleRootView/boostsHolder/PuzzleBoostView/_boostButton"), "the remover's slot took the click");
+        Program.Tap("4 2");
+        Assert.True(HostGame.Until(() => slot.TileObject != tile && HostGame.BoardState == "Idle"), "the touched tile was removed");
+        Assert.Equal(0, AppGameController.Instance.MovesMade());
+        Assert.Equal(stock - 1, BoostController.Instance.QuantityOfBoost(remover));
+        HostGame.PlayToEnd();
+        Assert.True(HostGame.Until(() => game.Server.Player.AppliedEvents.Any(e => e.StartsWith("AppUseItemChangeEventMessage"))), "the use reached the server");
+        HostGame.BackToMap();
+    }
+}
