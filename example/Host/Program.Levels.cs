@@ -6,6 +6,18 @@ namespace Host
 {
     public static partial class Program
     {
+        static bool _runTests;
+
+        /// <summary>
+        /// --run-tests: the test harness's runner joins the game (it waits for the map, then runs the tests and quits).
+        /// </summary>
+        static void StartTests()
+        {
+            var runner = new GameObject("TestRunner");
+            UnityEngine.Object.DontDestroyOnLoad(runner);
+            runner.AddComponent<TestRunner>();
+        }
+
         /// <summary>
         /// A finger touches the tile of slot (col, row) and lifts (row 0 is the top), as for an in-game booster.
         /// </summary>

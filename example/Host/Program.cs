@@ -13,7 +13,7 @@ using UnityEngine.UI;
 namespace Host
 {
     /// <summary>
-    /// dotnet run --project example/Host [-- --no-server] [--fail MODE] [--frames N] [--data-path DIR]
+    /// dotnet run --project example/Host [-- --no-server] [--fail MODE] [--frames N] [--data-path DIR] [--run-tests]
     /// Starts the game server stand-in on 127.0.0.1:8888 (unless one is listening already), starts the
     /// engine stand-in, loads the login scene and runs frames. Typed commands: click NAME, swipe COL ROW DIR, board, find TEXT, wait FRAMES, fail MODE, quit.
     /// With stdin not a terminal it runs the piped commands, then a fixed number of frames, and exits.
@@ -39,6 +39,7 @@ namespace Host
                     case "--fail": failure = GameServer.ParseFailure(args[++i]); break;
                     case "--frames": frames = int.Parse(args[++i]); break;
                     case "--data-path": dataPath = args[++i]; break;
+                    case "--run-tests": _runTests = true; frames = int.MaxValue; break;
                     default: Console.Error.WriteLine("unknown option " + args[i]); return 2;
                 }
             }
@@ -64,6 +65,7 @@ namespace Host
             EngineHost.Init(dataPath, Path.Combine(root, "003_Belsavel", "Resources"));
             Scenes.Register();
             SceneManager.LoadScene(Scenes.Login);
+            if (_runTests) StartTests();
 
             bool interactive = !Console.IsInputRedirected;
             new Thread(ReadInput) { IsBackground = true }.Start();

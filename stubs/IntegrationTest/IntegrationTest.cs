@@ -1,8 +1,13 @@
-// Stands in for Unity Test Tools' IntegrationTest (global): logs each test object's pass or fail.
+// Stands in for Unity Test Tools' IntegrationTest (global): logs and keeps each test object's pass or fail.
 using UnityEngine;
 
 public static class IntegrationTest
 {
+	/// <summary>
+	/// Every verdict so far, in order ("passed: NAME" or "failed: NAME[: reason]"), for the runner that started the tests.
+	/// </summary>
+	public static readonly System.Collections.Generic.List<string> Results = new System.Collections.Generic.List<string>();
+
 	public static void Pass() { Pass(null); }
 	public static void Pass(GameObject go) { Report(go, true, null); }
 	public static void Fail() { Fail(null); }
@@ -14,6 +19,7 @@ public static class IntegrationTest
 	static void Report(GameObject go, bool passed, string reason)
 	{
 		string name = go != null ? go.name : "test";
+		Results.Add((passed ? "passed: " : "failed: ") + name + (reason != null ? ": " + reason : ""));
 		if (passed) Debug.Log("IntegrationTest passed: " + name);
 		else Debug.LogError("IntegrationTest failed: " + name + (reason != null ? ": " + reason : ""));
 	}

@@ -117,7 +117,8 @@ public class HostGame : IDisposable
     public static bool PressToLeave(string button)
     {
         var dialog = button.Substring(0, button.IndexOf('/'));
-        return Until(() => Closing(dialog) || EngineHost.Click(button) && Closing(dialog)) && Until(() => ApplicationState == "Map" && ApplicationController.Instance.WorldMapController.MapIsActive);
+        return Until(() => GameObject.Find(dialog) != null) && Until(() => Closing(dialog) || EngineHost.Click(button) && Closing(dialog))
+            && Until(() => ApplicationState == "Map" && ApplicationController.Instance.WorldMapController.MapIsActive);
     }
 
     private static bool Closing(string dialog)

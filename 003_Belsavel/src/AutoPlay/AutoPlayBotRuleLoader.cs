@@ -36,10 +36,17 @@ namespace Belsavel.AutoPlay
 			}
 		}
 
+		/// <summary>
+		/// Loaded from the rules file on first use.
+		/// </summary>
 		public IAutoPlayBotRule[] Rules 
 		{
 			get 
 			{
+				if (_rules == null)
+				{
+					LoadRules();
+				}
 				return _rules;
 			}
 

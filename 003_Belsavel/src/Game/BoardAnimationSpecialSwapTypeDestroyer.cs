@@ -33,6 +33,7 @@ namespace Belsavel.Game
             // Precondition: the slot's primary property is a TilePrimaryPropertySpecial.
             TilePrimaryPropertySpecial specialTile = slot.TileObject.PrimaryProperty as TilePrimaryPropertySpecial;
             if(specialTile.specialTile.Type == SpecialTileType.TypeDestroyer) {
+                Tile rainbowTile = slot.TileObject;
                 PrefabLoader.InstantiateOnObject(slot.gameObject, "rainbow_activate", 
                     delegate(GameObject loadedObject) {
                         
@@ -40,7 +41,8 @@ namespace Belsavel.Game
                         S8Mesh mesh = loadedObject.GetComponent<S8Mesh>();
                         mesh.ResetAndPlay();
 
-                        if(slot.HasTile() && (slot.TileObject.tileBehaviour != null)) {
+                        // Only the rainbow tile itself, when it is still in the slot as the effect appears.
+                        if(slot.TileObject == rainbowTile && (rainbowTile.tileBehaviour != null)) {
                             // Moves the tile's visual far off to the side instead of disabling it,
                             // which hides it while the rainbow plays.
                             slot.TileObject.tileBehaviour.transform.position = new Vector3(float.MaxValue, 0, 0);

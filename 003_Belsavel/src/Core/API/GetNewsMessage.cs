@@ -8,6 +8,11 @@ namespace Belsavel.Core.API
     [ProtoContract]
     public class GetNewsMessage : ProtobufMessage, IAPIRequest
     {
+        public GetNewsMessage()
+        {
+            RequestMessage = new RequestMessage("getNews");
+        }
+
         [ProtoMember(1, IsRequired = true, Name = "requestMessage")]
         public RequestMessage RequestMessage { get; set; }
     }
