@@ -28,10 +28,11 @@ namespace Belsavel.UI
 
         private void LateUpdate()
         {
-            // Late, so the target has moved this frame before it is followed.
+            // Late, so the target has moved this frame before it is followed. A destroyed target takes its follower
+            // with it; one merely hidden does so only when asked.
             if (TargetTransform == null || !TargetTransform.gameObject.activeInHierarchy)
             {
-                if (_destroyIfTargetLost)
+                if (_destroyIfTargetLost || TargetTransform == null)
                     Destroy(gameObject);
                 return;
             }
