@@ -32,8 +32,8 @@ namespace Host
                     var split = args.Split(new[] { ' ' }, 2);
                     Console.WriteLine(Type(split[0], split.Length > 1 ? split[1] : "") ? "[Host] typed into " + split[0] : "[Host] no input field named " + split[0]);
                     return true;
-                case "tap":
-                    Console.WriteLine(Tap(args) ? "[Host] tapped " + args : "[Host] nothing to tap reading " + args);
+                case "press":
+                    Console.WriteLine(PressLabel(args) ? "[Host] pressed " + args : "[Host] nothing to press reading " + args);
                     return true;
                 default:
                     return false;
@@ -64,7 +64,7 @@ namespace Host
         /// <summary>
         /// Presses the button under the active label that reads the text.
         /// </summary>
-        public static bool Tap(string text)
+        public static bool PressLabel(string text)
         {
             foreach (var component in UnityEngine.Object.FindObjectsOfType<Component>())
             {

@@ -49,6 +49,10 @@ namespace GameServerStandIn
             {
                 MessageBuilder.SetMember(model, "ChangeEventVersion", ChangeEventVersion);
             }
+            if (key == "LevelDatas" && model != null)
+            {
+                LinkTutorials(model);
+            }
             if (key == "UserInfo" && model != null)
             {
                 MessageBuilder.SetMember(UserInfo, "serverTime", UnixTime);
@@ -170,6 +174,9 @@ namespace GameServerStandIn
                 case "QuestTaskChangeEventMessage": QuestTask(e); break;
                 case "QuestCompleteChangeEventMessage": CompleteQuest(e); break;
                 case "PassGateChangeEventMessage": PassGate(e); break;
+                case "TutorialCompletedChangeEventMessage":
+                    CompleteTutorial(Convert.ToInt32(MessageBuilder.GetMember(e, "tutorialId")));
+                    break;
                 case "DebugSetUserLevelChangeEventMessage":
                     MessageBuilder.SetMember(UserInfo, "level", MessageBuilder.GetMember(e, "level"));
                     break;

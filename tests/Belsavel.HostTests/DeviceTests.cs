@@ -100,7 +100,7 @@ public class DeviceTests
         int level = _game.Server.Player.UserInt("level");
         Program.DebugMenuGesture();
         Assert.True(HostGame.Until(() => Shown("InGameDebugMenu")), "the gesture opens the debug menu");
-        Assert.True(HostGame.Until(() => Program.Tap("User Level")));
+        Assert.True(HostGame.Until(() => Program.PressLabel("User Level")));
         // The view's buttons are wired at the end of the frame that shows it.
         HostGame.Frames(1);
         Assert.True(HostGame.Until(() => Shown("DebugUserLevelView")));

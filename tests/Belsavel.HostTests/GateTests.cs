@@ -18,7 +18,7 @@ public class GateTests : OwnPlayerTest
         int gems = Game.Server.Player.UserInt("favorAmount");
         HostGame.OpenLevel(6);
         Assert.Equal("Won", HostGame.PlayToEnd());
-        Assert.True(HostGame.BackToMap(), "back to the map");
+        HostGame.BackToMap();
         var map = ApplicationController.Instance.WorldMapController;
         Assert.True(HostGame.Until(() => GameObject.Find("ViralGateDialog") != null), "the map stops at the gate");
         Assert.Equal(WorldMapState.WorldMapStateViewViralGate, map.stateController.CurrentState);

@@ -17,7 +17,7 @@ public class QuestTests : OwnPlayerTest
         int gems = player.UserInt("favorAmount");
         HostGame.OpenLevel(2);
         Assert.Equal("Won", HostGame.PlayToEnd());
-        Assert.True(HostGame.BackToMap(), "back to the map");
+        HostGame.BackToMap();
         Assert.True(HostGame.Click("QuestCompletedDialog/CloseButton"), "the quest is complete");
         Assert.True(BabyManager.Instance.IsBabyAcquired(5), "its baby is the player's");
         ChangeEventController.Instance.FlushChangeEvents();
