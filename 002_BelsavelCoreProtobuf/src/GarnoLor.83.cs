@@ -379,6 +379,15 @@ namespace Belsavel.Core.Protobuf
 			int v456 = obj.loseMultiplier;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(v456, dest);
+			int v455a = obj.tokenAverage;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v455a, dest);
+			int v455b = obj.tokenSpread;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v455b, dest);
+			float v455c = obj.tokenProbability;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Fixed32, dest);
+			global::ProtoBuf.ProtoWriter.WriteSingle(v455c, dest);
 		}
 
 		private static global::Belsavel.ReplayEvent.ReplayEventPayerBucketsMessage Read(global::Belsavel.ReplayEvent.ReplayEventPayerBucketsMessage obj, global::ProtoBuf.ProtoReader source)
@@ -401,6 +410,21 @@ namespace Belsavel.Core.Protobuf
 				case 2:
 				{
 					obj.loseMultiplier = source.ReadInt32();
+					continue;
+				}
+				case 3:
+				{
+					obj.tokenAverage = source.ReadInt32();
+					continue;
+				}
+				case 4:
+				{
+					obj.tokenSpread = source.ReadInt32();
+					continue;
+				}
+				case 5:
+				{
+					obj.tokenProbability = source.ReadSingle();
 					continue;
 				}
 				default:
@@ -465,6 +489,15 @@ namespace Belsavel.Core.Protobuf
 				Write(v457, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token458, dest);
 			}
+			int v458a = obj.eventId;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v458a, dest);
+			long v458b = obj.eventStartTime;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(v458b, dest);
+			int v458c = obj.progressGained;
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(v458c, dest);
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.ReplayEventProgressChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.ReplayEventProgressChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -485,6 +518,21 @@ namespace Belsavel.Core.Protobuf
 					global::Belsavel.Core.ChangeEvents.ChangeEventMessage item459 = Read(obj.ChangeEventMessage, source);
 					global::ProtoBuf.ProtoReader.EndSubItem(token459, source);
 					obj.ChangeEventMessage = item459;
+					continue;
+				}
+				case 2:
+				{
+					obj.eventId = source.ReadInt32();
+					continue;
+				}
+				case 3:
+				{
+					obj.eventStartTime = source.ReadInt64();
+					continue;
+				}
+				case 4:
+				{
+					obj.progressGained = source.ReadInt32();
 					continue;
 				}
 				default:

@@ -296,6 +296,16 @@ namespace Host
             new[] { "Belsavel.Game.UI.CurrencyItemView", "", "OnBuyButtonPressed" },
             new[] { "SettingsButtonController", "", "PressedSettingsButton" },
             new[] { "Belsavel.Game.AsyncLoginConnectionErrorView", "retryButton", "OnRetryPressed" },
+            new[] { "Belsavel.Game.UI.AppLimitedTimeEventDialogView", "MainButton", "OnMainButtonPressed" },
+            new[] { "Belsavel.Game.UI.AppLimitedTimeEventExpiringDialogView", "MainButton", "OnMainButtonPressed" },
+            new[] { "Belsavel.Game.UI.AppLimitedTimeEventExpiredDialogView", "MainButton", "OnMainButtonPressed" },
+            new[] { "Belsavel.Game.UI.AppLimitedTimeEventCompletedDialogView", "MainButton", "OnMainButtonPressed" },
+            new[] { "Belsavel.Game.UI.AppLimitedTimeEventLockedDialogView", "MainButton", "OnMainButtonPressed" },
+            new[] { "Belsavel.Game.UI.AppLimitedTimeEventConnectionDialogView", "MainButton", "OnMainButtonPressed" },
+            new[] { "Belsavel.Game.UI.LimitedTimeEventHUDView", "_staticEnterEventButton", "EnterSpecialWorldTapped" },
+            new[] { "Belsavel.Game.UI.LimitedTimeEventHUDView", "_staticExitEventButton", "LeaveSpecialWorldTapped" },
+            new[] { "Belsavel.Game.UI.KingOfTheHillHUDView", "_leaderboardButton", "OnLeaderboardButtonPressed" },
+            new[] { "Belsavel.Game.UI.HUDView", "_replayEventLeaderboardLeagueButton", "OnReplayEventButtonPressed" },
         };
 
         public static void WireButtons()

@@ -111,7 +111,7 @@ namespace Host
         /// </summary>
         public static void FillPrefabs()
         {
-            for (int world = 1; world <= Singleton<Belsavel.Game.Worlds>.Instance.NumberOfWorlds(); world++)
+            foreach (int world in Singleton<Belsavel.Game.Worlds>.Instance.SortedWorldIds())
             {
                 var map = Resources.Load<GameObject>("worldmap_" + world.ToString("00"));
                 if (map.transform.childCount > 0) continue;
@@ -129,6 +129,7 @@ namespace Host
             AddButtons("LevelWinDialog", "NextButton", "ReplayButton", "CloseButton");
             AddButtons("LevelLoseDialog", "ReplayButton", "GiveUpButton");
             AddButtons("LevelLoseUpsellDialog", "BoostButton", "GiveUpButton");
+            FillEventPrefabs();
             // A tile is a quad whose top corners TilePhysics bends.
             var tiles = Singleton<Belsavel.AppConstants>.Instance.TilePrefabs;
             foreach (var name in tiles == null ? new string[0] : tiles.normalTiles.data.Values.ToArray())

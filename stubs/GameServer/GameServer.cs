@@ -274,13 +274,12 @@ namespace GameServerStandIn
                     changed.Add("UserInfo");
                     break;
                 case "CollectEventCompletedRewardsMessage":
-                    var reply = MessageBuilder.FindType("Belsavel.LimitedTimeEvents.CollectEventCompletedRewardsResponseMessage");
-                    if (reply != null)
-                    {
-                        var replyMessage = Activator.CreateInstance(reply);
-                        MessageBuilder.SetMember(replyMessage, "eventId", MessageBuilder.GetMember(request, "eventId"));
-                        response.callResult.returnMessage = new SelfDescribingProtobufMessage((ISerializableByteArray) replyMessage);
-                    }
+                case "GlobalEventGetLeaderboardMessage":
+                case "KingOfTheHillMatchmakeUserMessage":
+                case "KingOfTheHillGetPotentialBracketMessage":
+                case "KingOfTheHillEnthronementMessage":
+                case "KingOfTheHillDethronementPollMessage":
+                    AnswerEvent(type.Name, request, response, changed);
                     break;
                 default:
                     foreach (var key in ModelsAnswering(type.Name))

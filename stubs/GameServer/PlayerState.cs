@@ -24,7 +24,7 @@ namespace GameServerStandIn
 
         public static long UnixTime
         {
-            get { return DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
+            get { return DateTimeOffset.UtcNow.ToUnixTimeSeconds() + ClockOffset; }
         }
 
         public PlayerState(GameData data)
@@ -33,6 +33,7 @@ namespace GameServerStandIn
             {
                 _models[key] = data.Build(key);
             }
+            StartEvents();
         }
 
         public object Model(string key)
@@ -112,6 +113,7 @@ namespace GameServerStandIn
                 log(string.Format("change event {0} v{1}", name, version));
                 ApplyOne(name, changeEvent);
                 changed.Add("UserInfo");
+                changed.UnionWith(TakeEventModelsChanged());
             }
             return inSync;
         }
@@ -134,6 +136,7 @@ namespace GameServerStandIn
                     {
                         SetLevelProgress(level, Convert.ToInt32(MessageBuilder.GetMember(e, "score")), stars);
                     }
+                    FinishEventLevel((Belsavel.Game.ChangeEvents.FinishLevelChangeEventMessage) e);
                     break;
                 case "AppBuyItemChangeEventMessage":
                     var bought = ItemOf(Convert.ToInt32(MessageBuilder.GetMember(e, "itemId")));
@@ -148,6 +151,12 @@ namespace GameServerStandIn
                     break;
                 case "AppUseItemChangeEventMessage":
                     AddItem(Convert.ToInt32(MessageBuilder.GetMember(e, "bonusType")), -Math.Max(1, Convert.ToInt32(MessageBuilder.GetMember(e, "quantity"))));
+                    break;
+                case "EventStateFinishedChangeEventMessage":
+                case "KingOfTheHillDethronementChangeEventMessage":
+                case "ReplayEventProgressChangeEventMessage":
+                case "ReplayEventGainInitialProgressBonusChangeEventMessage":
+                    ApplyEventChange(name, e);
                     break;
                 case "DebugSetUserLevelChangeEventMessage":
                     MessageBuilder.SetMember(UserInfo, "level", MessageBuilder.GetMember(e, "level"));

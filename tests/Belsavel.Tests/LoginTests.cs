@@ -79,7 +79,7 @@ public class LoginTests : IClassFixture<LoginFixture>
     public void LoginFillsTheWorldsAndUserInfoAndWritesTheOfflineCache()
     {
         Assert.True(LoginController.Instance.isLoggedIn);
-        Assert.Equal(2, Worlds.Instance.NumberOfWorlds());
+        Assert.Equal(4, Worlds.Instance.NumberOfWorlds());
         Assert.Equal(new[] { 4, 5, 6 }, Worlds.Instance.LevelIdsInWorld(2));
         Assert.True(UserInfo.IsAvailable());
         Assert.Equal("Player", UserInfo.Instance.Name);

@@ -8,6 +8,14 @@ using Belsavel.Core.GameContext;
 using Belsavel.Core.Initialization;
 using Belsavel.Core.SocialSignOn;
 using Belsavel.Game;
+using Belsavel.Game.LimitedTimeEvents;
+using Belsavel.Game.LimitedTimeEvents.GlobalEvents;
+using Belsavel.Game.LimitedTimeEvents.KingOfTheHill;
+using Belsavel.Game.ReplayEvent;
+using Belsavel.LimitedTimeEvents;
+using Belsavel.LimitedTimeEvents.GlobalEvents;
+using Belsavel.LimitedTimeEvents.KingOfTheHill;
+using Belsavel.ReplayEvent;
 using UnityEngine;
 
 namespace Belsavel.Core
@@ -15,8 +23,10 @@ namespace Belsavel.Core
     /// <summary>
     /// The start-up shared by every scene that can start the game: installs the protobuf model, the
     /// API, the change event controller and the game's model loader (the game context controller
-    /// registers the models and reads the offline cache in its Start), then runs the components that
-    /// must initialize before login. OnSharedInitFinished is raised once the login has filled the models.
+    /// registers the models and reads the offline cache in its Start) and the global and replay event
+    /// delegates, then runs the components that must initialize before login. Once the login has filled
+    /// the models, the limited-time event manager and the King of the Hill delegate start and
+    /// OnSharedInitFinished is raised.
     /// </summary>
     public static class SharedInit
     {
@@ -55,6 +65,8 @@ namespace Belsavel.Core
 
             GameContextModelLoaderFactory.SetGameContextModelLoader(new AppGameContextModelLoader());
             SocialSignOnManager.Instance.Initialize();
+            GlobalEventManager.Instance.Configure(new AppGlobalEventDelegate());
+            ReplayEventManager.Instance.SetupWithDelegate(new AppReplayEventDelegate());
             Debug.Log(string.Format("[Init] API at {0}, change events and game context set up", AppConfig.Instance.ApiConnectUrl));
         }
 
@@ -100,6 +112,10 @@ namespace Belsavel.Core
         public static void Finish()
         {
             IsFinished = true;
+            // The event managers read the models the login filled, as on a change of user.
+            LimitedTimeEventManagerLocator.SetManager(new AppLimitedTimeEventManager());
+            LimitedTimeEventManagerLocator.GetManager().ResetOnLogin();
+            KingOfTheHillEventManager.Instance.Configure(new AppKingOfTheHillEventDelegate());
             Debug.Log("[Init] shared init finished");
             if (OnSharedInitFinished != null)
             {

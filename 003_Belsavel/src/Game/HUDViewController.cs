@@ -60,6 +60,11 @@ namespace Belsavel.Game
 				_hudView.Configure(this);
 				rootView.SubscribeToViewEvents(this);
 				AddListeners();
+				if (_worldMapController != null)
+				{
+					// Shown or hidden for the map's state now; later changes come as events.
+					OnWorldMapHUDStateUpdated(_worldMapController.CurrentWorldMapHUDState, false);
+				}
 			});
 		}
 

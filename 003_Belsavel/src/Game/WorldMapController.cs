@@ -13,15 +13,41 @@ using Belsavel.Audio;
 namespace Belsavel.Game
 {
 	public class WorldMapController : MonoBehaviour, ITableViewDataSource {
-		// What the HUD over the map shows; this map has normal worlds only, so the state stays NormalWorld.
-		public enum WorldMapHUDState { WorldMapHUDStateNormalWorld, WorldMapHUDStateLimitedTimeWorld, WorldMapHUDStateKingOfTheHillWorld, Expanded }
+		// What the HUD over the map shows: a normal world, a limited-time event's world or the King of the Hill world.
+		public enum WorldMapHUDState {
+			WorldMapHUDStateNormalWorld,
+			WorldMapHUDStateLimitedTimeWorld,
+			WorldMapHUDStateKingOfTheHillWorld,
+			Expanded
+		}
+		
 		public event System.Action<WorldMapHUDState, bool> WorldMapHUDStateUpdated = delegate { };
-		public WorldMapHUDState CurrentWorldMapHUDState { get { return WorldMapHUDState.WorldMapHUDStateNormalWorld; } }
-		public bool IsInSpecialWorld() { return CurrentWorldMapHUDState != WorldMapHUDState.WorldMapHUDStateNormalWorld; }
+		
 		// Raised for a newly completed level with the level ids of the world shown.
 		public event System.Action<int, int[]> LevelCompleted = delegate { };
-		public bool Interactable { get { return _allowWorldMapInteractions; } }
-		public bool IsLoadingMap() { return !_doneLoadingMap; }
+		
+		private WorldMapHUDState _currentWorldMapHUDState = WorldMapHUDState.WorldMapHUDStateNormalWorld;
+		
+		public WorldMapHUDState CurrentWorldMapHUDState {
+			get {
+				return _currentWorldMapHUDState;
+			}
+		}
+		
+		public bool IsInSpecialWorld() {
+			return CurrentWorldMapHUDState != WorldMapHUDState.WorldMapHUDStateNormalWorld;
+		}
+		
+		public bool Interactable {
+			get {
+				return _allowWorldMapInteractions;
+			}
+		}
+		
+		public bool IsLoadingMap() {
+			return !_doneLoadingMap;
+		}
+		
 		private int _currentLevelId;
 		private int _currentWorldId = -1; 
 		private int _pendingLevelId;
@@ -243,8 +269,10 @@ namespace Belsavel.Game
 			}
 			
 			var worldIdForLevel = Singleton<Worlds>.Instance.WorldIdForLevelId(levelId);
-			// Clamped to 1..NumberOfWorlds so an out-of-range world id still loads a real world.
-			worldIdForLevel = Mathf.Clamp(worldIdForLevel, 1, Singleton<Worlds>.Instance.NumberOfWorlds());
+			// Clamped to 1..NumberOfWorlds so an out-of-range world id still loads a real world; an event's world is kept.
+			if(!Belsavel.Game.LimitedTimeEvents.AppLimitedTimeEventUtil.IsLimitedTimeEventWorld(worldIdForLevel)) {
+				worldIdForLevel = Mathf.Clamp(worldIdForLevel, 1, Singleton<Worlds>.Instance.NumberOfWorlds());
+			}
 			if(_currentWorldId != worldIdForLevel) {
 				// Without setPendingLevelId, a world switch neither scrolls to the level nor opens
 				// its dialog.
@@ -399,14 +427,22 @@ namespace Belsavel.Game
 			TransitionToWorld(worldIdToLoad, true);
 		}
 		
-		// An event world is shown like any other world; leaving it returns to the world of the player's furthest level.
+		// An event world is shown like any other world, with the HUD of its event; leaving it returns to the world of the player's furthest level.
 		public void OnSpecialEventWorldTapped(int worldId) {
+			bool kingOfTheHill = Belsavel.Game.LimitedTimeEvents.AppLimitedTimeEventUtil.IsKingOfTheHillWorldByWorldId(worldId);
+			SetWorldMapHUDState(kingOfTheHill ? WorldMapHUDState.WorldMapHUDStateKingOfTheHillWorld : WorldMapHUDState.WorldMapHUDStateLimitedTimeWorld);
 			TransitionToWorld(worldId, true);
 		}
 
 		public void OnLeaveSpecialEventWorldTapped() {
+			SetWorldMapHUDState(WorldMapHUDState.WorldMapHUDStateNormalWorld);
 			var highestLevel = Singleton<PuzzleLevelDataDictionary>.Instance.FurthestLevels(Singleton<PuzzleLevelProgressDictionary>.Instance)[0];
 			TransitionToWorld(Singleton<Worlds>.Instance.WorldIdForLevelId(highestLevel), true);
+		}
+
+		private void SetWorldMapHUDState(WorldMapHUDState state) {
+			_currentWorldMapHUDState = state;
+			WorldMapHUDStateUpdated(state, false);
 		}
 
 		private void TransitionToWorld(int worldIdToLoad, bool showLoadingView) {

@@ -257,8 +257,9 @@ namespace Belsavel.Game {
 						Singleton<AppStrings>.Instance.StringForKey("ALL_LEVELS_WON:MESSAGE"),	"MessageDialog");
 					MessageViewController.Present(ctrlr, ViewPresentation.Immediate);
 				} else {
+					// Only a level that exists: after an event world's last level the next id is none.
 					if(_dialogToOpenLevelId != 0) {
-						worldMapController.PresentLevelStartDialog(_dialogToOpenLevelId);
+						worldMapController.PresentLevelStartDialogIfNecessary(_dialogToOpenLevelId);
 					}
 					// Cleared so the start dialog opens at most once per run.
 					_dialogToOpenLevelId = 0;

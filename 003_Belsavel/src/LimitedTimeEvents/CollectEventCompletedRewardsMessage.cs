@@ -9,6 +9,11 @@ namespace Belsavel.LimitedTimeEvents
     [ProtoContract]
     public class CollectEventCompletedRewardsMessage : ProtobufMessage, IAPIRequest
     {
+        public CollectEventCompletedRewardsMessage()
+        {
+            RequestMessage = new RequestMessage("collectEventCompletedRewardsProtobuf");
+        }
+
         [ProtoMember(1, IsRequired = true, Name = "requestMessage")]
         public RequestMessage RequestMessage { get; set; }
         [ProtoMember(2)]

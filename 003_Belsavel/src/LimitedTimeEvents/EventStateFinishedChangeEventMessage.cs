@@ -16,11 +16,10 @@ namespace Belsavel.LimitedTimeEvents
         [ProtoMember(3)]
         public int eventState;
 
-        public EventStateFinishedChangeEventMessage() {}
+        public EventStateFinishedChangeEventMessage() { ChangeEventMessage = new ChangeEventMessage(); }
 
         public EventStateFinishedChangeEventMessage(int eventId, int eventState) : this()
         {
-            ChangeEventMessage = new ChangeEventMessage();
             this.eventId = eventId;
             this.eventState = eventState;
         }

@@ -7,8 +7,8 @@ namespace Belsavel.Puzzle
 	/// <summary>
 	/// The level graph from the "LevelDatas" game context property: each level names its parents
 	/// and children. A level is unlocked once it has progress, once a parent is beaten, or when
-	/// it has no parent at all. Levels with page 0 make up the normal world; others are bonus or
-	/// event levels.
+	/// it has no parent at all. A level's page is its world; levels on a limited-time event's world
+	/// are event levels, the others make up the normal world.
 	/// </summary>
 	public class PuzzleLevelDataDictionary : GameContextModel<ILevelDataDictionaryMessage, PuzzleLevelDataDictionary>, IPuzzleLevelDataDictionary
 	{
@@ -68,8 +68,8 @@ namespace Belsavel.Puzzle
 		}
 
 		/// <summary>
-		/// The unlocked levels not beaten yet, highest first; when every unlocked level is
-		/// beaten, the highest beaten one. Never empty: level 1 stands in when nothing is known.
+		/// The unlocked normal-world levels not beaten yet, highest first; when every unlocked level
+		/// is beaten, the highest beaten one. Never empty: level 1 stands in when nothing is known.
 		/// </summary>
 		public List<int> FurthestLevels(IPuzzleLevelProgressDictionary levelProgress)
 		{
@@ -77,7 +77,7 @@ namespace Belsavel.Puzzle
 			int highestUnlocked = 0;
 			foreach (int levelId in AllLevelIds())
 			{
-				if (!IsUnlocked(levelId, levelProgress))
+				if (!IsUnlocked(levelId, levelProgress) || IsEventLevel(levelId))
 				{
 					continue;
 				}
@@ -100,7 +100,7 @@ namespace Belsavel.Puzzle
 			foreach (int levelId in FurthestLevels(levelProgress))
 			{
 				var levelData = LevelData(levelId);
-				if (levelData == null || levelData.pageId == 0)
+				if (levelData == null || !IsEventLevel(levelId))
 				{
 					return levelId;
 				}
@@ -109,7 +109,7 @@ namespace Belsavel.Puzzle
 			foreach (int levelId in AllLevelIds())
 			{
 				var levelData = LevelData(levelId);
-				if (levelData.pageId == 0 && IsUnlocked(levelId, levelProgress))
+				if (!IsEventLevel(levelId) && IsUnlocked(levelId, levelProgress))
 				{
 					highest = levelId;
 				}
@@ -123,12 +123,18 @@ namespace Belsavel.Puzzle
 			foreach (int levelId in AllLevelIds())
 			{
 				var levelData = LevelData(levelId);
-				if (levelData != null && levelData.pageId == 0)
+				if (levelData != null && !IsEventLevel(levelId))
 				{
 					highest = levelId;
 				}
 			}
 			return highest;
+		}
+
+		private bool IsEventLevel(int levelId)
+		{
+			var levelData = LevelData(levelId);
+			return levelData != null && Belsavel.Game.LimitedTimeEvents.AppLimitedTimeEventUtil.IsLimitedTimeEventWorld(levelData.pageId);
 		}
 
 		private LevelDataMessage LevelData(int levelId)

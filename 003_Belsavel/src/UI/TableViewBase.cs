@@ -136,7 +136,8 @@ namespace Belsavel.UI
         }
 
         /// <summary>
-        /// Drops every cell, visible or kept for reuse.
+        /// Drops every cell, visible or kept for reuse, and loads the table again from its data
+        /// source, whose cells are then made anew.
         /// </summary>
         public void ClearTable()
         {
@@ -149,6 +150,10 @@ namespace Belsavel.UI
             _reusableCells.Clear();
             _cellLengths.Clear();
             _scroll = 0f;
+            if (_dataSource != null)
+            {
+                ReloadData();
+            }
         }
 
         public void NotifyCellDimensionsChanged(int index)

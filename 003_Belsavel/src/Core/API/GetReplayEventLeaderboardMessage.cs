@@ -8,6 +8,11 @@ namespace Belsavel.Core.API
     [ProtoContract]
     public class GetReplayEventLeaderboardMessage : ProtobufMessage, IAPIRequest
     {
+        public GetReplayEventLeaderboardMessage()
+        {
+            RequestMessage = new RequestMessage("getReplayEventLeaderboard");
+        }
+
         [ProtoMember(1, IsRequired = true, Name = "requestMessage")]
         public RequestMessage RequestMessage { get; set; }
     }

@@ -8,6 +8,11 @@ namespace Belsavel.Core.API
     [ProtoContract]
     public class KingOfTheHillDethronementPollMessage : ProtobufMessage, IAPIRequest
     {
+        public KingOfTheHillDethronementPollMessage()
+        {
+            RequestMessage = new RequestMessage("kingOfTheHillDethronementPollProtobuf");
+        }
+
         [ProtoMember(1, IsRequired = true, Name = "requestMessage")]
         public RequestMessage RequestMessage { get; set; }
     }

@@ -13,11 +13,10 @@ namespace Belsavel.Core.ChangeEvents
         [ProtoMember(2)]
         public int week;
 
-        public ReplayEventIntroDialogSeenChangeEventMessage() {}
+        public ReplayEventIntroDialogSeenChangeEventMessage() { ChangeEventMessage = new ChangeEventMessage(); }
 
         public ReplayEventIntroDialogSeenChangeEventMessage(int week) : this()
         {
-            ChangeEventMessage = new ChangeEventMessage();
             this.week = week;
         }
     }

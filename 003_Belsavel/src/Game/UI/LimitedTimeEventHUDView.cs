@@ -404,6 +404,8 @@ namespace Belsavel.Game.UI
 
 	        SetupHUDTimer(_eventId);
 			UpdateLTEButtonState();
+			// The state shown is the new event's, which the manager gives on a forced update.
+			LimitedTimeEventManagerLocator.GetManager().UpdateEventHUD(true);
 		}
 
 		private void UpdateLTEHUD(bool forceUpdate, LimitedTimeEventHUDState showState)

@@ -9,6 +9,11 @@ namespace Belsavel.LimitedTimeEvents.GlobalEvents
     [ProtoContract]
     public class GlobalEventGetLeaderboardMessage : ProtobufMessage, IAPIRequest
     {
+        public GlobalEventGetLeaderboardMessage()
+        {
+            RequestMessage = new RequestMessage("globalEventGetLeaderboard");
+        }
+
         [ProtoMember(1, IsRequired = true, Name = "requestMessage")]
         public RequestMessage RequestMessage { get; set; }
     }

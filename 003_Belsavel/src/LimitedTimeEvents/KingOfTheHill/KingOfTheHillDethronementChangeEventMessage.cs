@@ -11,5 +11,7 @@ namespace Belsavel.LimitedTimeEvents.KingOfTheHill
     {
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
         public ChangeEventMessage ChangeEventMessage { get; set; }
+
+        public KingOfTheHillDethronementChangeEventMessage() { ChangeEventMessage = new ChangeEventMessage(); }
     }
 }

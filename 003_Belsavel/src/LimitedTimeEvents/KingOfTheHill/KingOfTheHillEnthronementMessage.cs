@@ -9,6 +9,11 @@ namespace Belsavel.LimitedTimeEvents.KingOfTheHill
     [ProtoContract]
     public class KingOfTheHillEnthronementMessage : ProtobufMessage, IAPIRequest
     {
+        public KingOfTheHillEnthronementMessage()
+        {
+            RequestMessage = new RequestMessage("kingOfTheHillEnthronement");
+        }
+
         [ProtoMember(1, IsRequired = true, Name = "requestMessage")]
         public RequestMessage RequestMessage { get; set; }
     }

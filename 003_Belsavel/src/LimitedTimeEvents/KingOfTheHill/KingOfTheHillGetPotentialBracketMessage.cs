@@ -9,6 +9,11 @@ namespace Belsavel.LimitedTimeEvents.KingOfTheHill
     [ProtoContract]
     public class KingOfTheHillGetPotentialBracketMessage : ProtobufMessage, IAPIRequest
     {
+        public KingOfTheHillGetPotentialBracketMessage()
+        {
+            RequestMessage = new RequestMessage("kingOfTheHillGetPotentialBracket");
+        }
+
         [ProtoMember(1, IsRequired = true, Name = "requestMessage")]
         public RequestMessage RequestMessage { get; set; }
     }

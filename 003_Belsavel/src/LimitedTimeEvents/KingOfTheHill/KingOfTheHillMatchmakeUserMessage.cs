@@ -9,6 +9,11 @@ namespace Belsavel.LimitedTimeEvents.KingOfTheHill
     [ProtoContract]
     public class KingOfTheHillMatchmakeUserMessage : ProtobufMessage, IAPIRequest
     {
+        public KingOfTheHillMatchmakeUserMessage()
+        {
+            RequestMessage = new RequestMessage("kingOfTheHillMatchmakeUser");
+        }
+
         [ProtoMember(1, IsRequired = true, Name = "requestMessage")]
         public RequestMessage RequestMessage { get; set; }
     }

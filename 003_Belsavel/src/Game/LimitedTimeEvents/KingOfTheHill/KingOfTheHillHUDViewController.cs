@@ -38,6 +38,8 @@ namespace Belsavel.Game.LimitedTimeEvents.KingOfTheHill
                 _hudView = rootView.GetComponent<KingOfTheHillHUDView>();
                 _hudView.Configure(this);
                 AddListeners();
+                // Shown only over the King of the Hill world, from the state the map is in now.
+                OnWorldMapHUDStateUpdated(ApplicationController.Instance.WorldMapController.CurrentWorldMapHUDState, false);
             });
         }
 
