@@ -237,6 +237,9 @@ namespace Host
                     case "board":
                         PrintBoard();
                         break;
+                    case "clock":
+                        Clock(parts.Length > 1 ? parts[1] : "");
+                        break;
                     case "wait":
                         int wait;
                         _waitUntil = EngineHost.Frame + (parts.Length > 1 && int.TryParse(parts[1], out wait) ? wait : 30);
@@ -305,6 +308,8 @@ namespace Host
             new[] { "Belsavel.Game.UI.LimitedTimeEventHUDView", "_staticEnterEventButton", "EnterSpecialWorldTapped" },
             new[] { "Belsavel.Game.UI.LimitedTimeEventHUDView", "_staticExitEventButton", "LeaveSpecialWorldTapped" },
             new[] { "Belsavel.Game.UI.KingOfTheHillHUDView", "_leaderboardButton", "OnLeaderboardButtonPressed" },
+            new[] { "Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventCommunityDialogView", "LeaderboardButton", "OnLeaderboardButtonPressed" },
+            new[] { "Belsavel.UI.ReusableDialog", "CloseButton", "Hide" },
             new[] { "Belsavel.Game.UI.HUDView", "_replayEventLeaderboardLeagueButton", "OnReplayEventButtonPressed" },
         };
 

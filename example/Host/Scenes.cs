@@ -111,11 +111,12 @@ namespace Host
         /// </summary>
         public static void FillPrefabs()
         {
-            foreach (int world in Singleton<Belsavel.Game.Worlds>.Instance.SortedWorldIds())
+            var worlds = Singleton<Belsavel.Game.Worlds>.Instance;
+            foreach (int world in worlds.HasData() ? worlds.SortedWorldIds() : new System.Collections.Generic.List<int>())
             {
                 var map = Resources.Load<GameObject>("worldmap_" + world.ToString("00"));
                 if (map.transform.childCount > 0) continue;
-                foreach (var id in Singleton<Belsavel.Game.Worlds>.Instance.LevelIdsInWorld(world) ?? new int[0])
+                foreach (var id in worlds.LevelIdsInWorld(world) ?? new int[0])
                 {
                     var node = new GameObject("LevelNode_" + id, typeof(RectTransform));
                     node.transform.SetParent(map.transform, false);

@@ -148,6 +148,7 @@ namespace GameServerStandIn
                 if (progress != null)
                 {
                     progress.points += finish.globalEventPointsEarned;
+                    GrantGlobalEventThresholdRewards(progress.rewardedPoints, finish.globalEventRewardedPoints);
                     progress.rewardedPoints = Math.Max(progress.rewardedPoints, finish.globalEventRewardedPoints);
                     UpdateGlobalLeaderboard(progress);
                 }
@@ -190,6 +191,18 @@ namespace GameServerStandIn
             return changed;
         }
 
+        /// <summary>
+        /// An item reward goes to the inventory by its bonus type, as the inventory counts items.
+        /// </summary>
+        void GrantItem(int itemId, int quantity)
+        {
+            var item = ItemOf(itemId);
+            if (item != null)
+            {
+                AddItem(Convert.ToInt32(MessageBuilder.GetMember(item, "bonusType")), quantity);
+            }
+        }
+
         LimitedTimeEventProgressMessage EventProgress(int eventId)
         {
             var list = Model<LimitedTimeEventProgressListMessage>("EventProgress");
@@ -218,11 +231,7 @@ namespace GameServerStandIn
             }
             foreach (var reward in Values(specialEvent.rewardListMessage))
             {
-                var item = ItemOf(reward.itemId);
-                if (item != null)
-                {
-                    AddItem(Convert.ToInt32(MessageBuilder.GetMember(item, "bonusType")), reward.itemQuantity);
-                }
+                GrantItem(reward.itemId, reward.itemQuantity);
             }
             MessageBuilder.SetMember(UserInfo, "favorAmount", UserInt("favorAmount") + specialEvent.favorRewards);
             progress.eventDialogSeenFlag |= complete;
@@ -251,6 +260,25 @@ namespace GameServerStandIn
             return progress;
         }
 
+        /// <summary>
+        /// The threshold rewards the client granted itself between the points rewarded before and now.
+        /// </summary>
+        void GrantGlobalEventThresholdRewards(long rewardedBefore, long rewardedNow)
+        {
+            var rewards = Model<GlobalEventRewardsMessage>("GlobalEventRewards");
+            if (rewards == null || rewards.thresholdRewards == null)
+            {
+                return;
+            }
+            foreach (var tier in rewards.thresholdRewards.data.Where(t => t.Key > rewardedBefore && t.Key <= rewardedNow))
+            {
+                foreach (var reward in Values(tier.Value))
+                {
+                    GrantItem(reward.itemId, reward.quantity);
+                }
+            }
+        }
+
         GlobalEventProgressMessage GlobalProgress(int eventId)
         {
             return Values(Model<GlobalEventProgressListMessage>("GlobalEventProgress")).FirstOrDefault(p => p.promotionEventId == eventId);
@@ -275,7 +303,8 @@ namespace GameServerStandIn
             }
             row.points = progress.points;
             leaderboard.userList.values = Values(leaderboard.userList).OrderByDescending(u => u.points).ToArray();
-            progress.communityPoints = Values(leaderboard.userList).Sum(u => u.points);
+            // The client adds the player's own points to the community's.
+            progress.communityPoints = Values(leaderboard.userList).Where(u => u != row).Sum(u => u.points);
             progress.rank = Array.IndexOf(leaderboard.userList.values, row) + 1;
             _eventModelsChanged.Add("GlobalEventProgress");
             _eventModelsChanged.Add("GlobalEventLeaderboard");

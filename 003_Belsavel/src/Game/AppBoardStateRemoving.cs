@@ -48,6 +48,8 @@ namespace Belsavel.Game
 
 			ResetDamage(levelState);
 			boardController.ProcessPendingTileRemovals();
+			// The global event's pieces this match took are collected, with its multiplier.
+			Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventManager.Instance.GainGlobalEventPoints();
 			AppGameController.TriggerPuzzleGameUpdated();
 			StateMachineUtils.TransitionToState(animator, AppBoardStatePostRemovalAnimations.stateName);
 		}

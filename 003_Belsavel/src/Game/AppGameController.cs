@@ -9,6 +9,9 @@ using Belsavel.Game.ChangeEvents;
 using Belsavel.Levels;
 using Belsavel.Puzzle;
 using Belsavel.Game.UI;
+using Belsavel.Game.LimitedTimeEvents;
+using Belsavel.Game.LimitedTimeEvents.GlobalEvents;
+using Belsavel.LimitedTimeEvents.GlobalEvents;
 
 namespace Belsavel.Game
 {
@@ -587,6 +590,26 @@ namespace Belsavel.Game
 		public void UpdateWinConditionWithTileRemoval(TileSlot slot, MatchedTiles match, ITilePrimaryProperty primaryProperty)
 		{
 			_puzzleGame.WinCondition.UpdateProgressWithTileRemoval(slot, this, _boardController, match, primaryProperty);
+			CountGlobalEventPiece(match, primaryProperty);
+		}
+
+		/// <summary>
+		/// A piece of the running global event's goal type counts a point for the match; a normal
+		/// piece taken by a special raises the match's multiplier.
+		/// </summary>
+		void CountGlobalEventPiece(MatchedTiles match, ITilePrimaryProperty primaryProperty)
+		{
+			if (primaryProperty == null || primaryProperty.RecipeIngredient == null || !GlobalEventUtils.ShouldShowGlobalEventProgressForLevelId(CurrentLevelId))
+			{
+				return;
+			}
+			int goalType = AppLimitedTimeEventUtil.GlobalEventGoalTypeIdByEventId(GlobalEventManager.Instance.GetCurrentGlobalEventId());
+			if (primaryProperty.RecipeIngredient.FulfillsRecipe((Recipe.RecipeType) goalType))
+			{
+				bool normalMatchedWithSpecial = match != null && match.activatingSpecial != null && match.activatingSpecial.specialTileType != SpecialTileType.None
+					&& !(primaryProperty is TilePrimaryPropertySpecial);
+				GlobalEventManager.Instance.IncrementGlobalEventPointsEarnedInMatch(normalMatchedWithSpecial);
+			}
 		}
 
 		public void UpdateWinConditionWithSlotPropertyRemoval(TileSlot slot, TileSlotProperty property)

@@ -6,6 +6,8 @@ using Belsavel.Core.Protobuf;
 using Belsavel.Energy;
 using Belsavel.Events;
 using Belsavel.Game.ChangeEvents;
+using Belsavel.Game.LimitedTimeEvents.GlobalEvents;
+using Belsavel.LimitedTimeEvents.GlobalEvents;
 using Belsavel.Game.Quests;
 using Belsavel.Puzzle;
 using System;
@@ -156,6 +158,9 @@ namespace Belsavel.Game {
       finishLevelChangeEventMessage.startingMoves = game.levelData.appLevel.resourceAmount;
       finishLevelChangeEventMessage.goalProgress = game.WinCondition.GoalProgress();
       finishLevelChangeEventMessage.acquiredBabies = acquiredBabyIds;
+      if (!leftGameEarly) {
+        AddGlobalEventPoints(levelId, finishLevelChangeEventMessage);
+      }
 
       int attempts = GetAttemptsForLevelId(levelId);
       
@@ -169,6 +174,23 @@ namespace Belsavel.Game {
 
       ChangeEventController.Instance.AddChangeEvent(finishLevelChangeEventMessage);
       ChangeEventController.Instance.cantSendOnTimer = false;
+    }
+
+    /// <summary>
+    /// The global event's points earned in the level go to the player's progress, which grants the
+    /// threshold rewards reached, and to the server with the level.
+    /// </summary>
+    void AddGlobalEventPoints(int levelId, FinishLevelChangeEventMessage message) {
+      GlobalEventProgress progress = GlobalEventManager.Instance.GetCurrentGlobalEventProgress();
+      int points = GlobalEventManager.Instance.GlobalEventPointsEarnedInGame;
+      if (points <= 0 || progress.PromotionEventId <= 0 || !GlobalEventUtils.ShouldShowGlobalEventProgressForLevelId(levelId)) {
+        return;
+      }
+      progress.AddPoints(points);
+      message.globalEventPointsEarned = points;
+      GlobalEventManager.Instance.GrantThresholdRewards(progress);
+      message.globalEventRewardedPoints = progress.RewardedPoints;
+      message.globalEventPromotionEventId = progress.PromotionEventId;
     }
 
     private void AddAttemptForLevelId(int levelId) {

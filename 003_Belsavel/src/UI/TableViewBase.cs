@@ -54,8 +54,11 @@ namespace Belsavel.UI
         private float _scroll;
         private CellRange _visibleRange = new CellRange { First = 0, Last = -1 };
 
+        private bool _reloadPending;
+
         /// <summary>
-        /// Setting the data source loads the table.
+        /// Setting the data source loads the table at its next update, unless ReloadData loads it
+        /// first, so a caller that goes on to reload it builds the cells once.
         /// </summary>
         public ITableViewDataSource DataSource
         {
@@ -63,6 +66,14 @@ namespace Belsavel.UI
             set
             {
                 _dataSource = value;
+                _reloadPending = true;
+            }
+        }
+
+        void Update()
+        {
+            if (_reloadPending)
+            {
                 ReloadData();
             }
         }
@@ -129,6 +140,7 @@ namespace Belsavel.UI
         /// </summary>
         public void ReloadData()
         {
+            _reloadPending = false;
             RecycleVisibleCells();
             MeasureCells();
             _scroll = Mathf.Clamp(_scroll, 0f, ScrollableLength);

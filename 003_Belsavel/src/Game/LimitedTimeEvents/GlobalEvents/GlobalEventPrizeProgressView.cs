@@ -197,7 +197,9 @@ public class GlobalEventPrizeProgressView : MonoBehaviour, IGlobalEventPrizeProg
 
         _pointTextTween.textFormatter = GlobalEventUtils.FormatInBMKAfterPointThreshold;
         var numThresholds = _dataSource.PrizeProgressThresholds.Count;
-        for (int i = numThresholds - 1; i >= 0; --i) {
+        for (int index = numThresholds - 1; index >= 0; --index) {
+            // Each load callback gets its own copy of the loop index.
+            int i = index;
             PrefabLoader.InstantiateOnObject (_prizeToggleParents [i], _dataSource.PrizeProgressTogglePrefabNameForIndex (i), delegate (GameObject loadedObject) {
                 var globalEventPrizeProgressToggleView = loadedObject.GetComponent<GlobalEventPrizeProgressToggleView> ();
                 globalEventPrizeProgressToggleView.Configure (new GlobalEventPrizeProgressToggleViewConfig () {
