@@ -310,6 +310,10 @@ namespace Host
             new[] { "Belsavel.Game.UI.KingOfTheHillHUDView", "_leaderboardButton", "OnLeaderboardButtonPressed" },
             new[] { "Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventCommunityDialogView", "LeaderboardButton", "OnLeaderboardButtonPressed" },
             new[] { "Belsavel.UI.ReusableDialog", "CloseButton", "Hide" },
+            new[] { "Belsavel.Game.UI.AppMessageView", "_positiveButton", "ConfirmPositiveButtonPressed" },
+            new[] { "Belsavel.Game.UI.AppMessageView", "_negativeButton", "ConfirmNegativeButtonPressed" },
+            new[] { "Belsavel.UI.Dialog", "_positiveButton", "Hide" },
+            new[] { "Belsavel.UI.Dialog", "_negativeButton", "Hide" },
             new[] { "Belsavel.Game.UI.HUDView", "_replayEventLeaderboardLeagueButton", "OnReplayEventButtonPressed" },
         };
 
@@ -324,7 +328,8 @@ namespace Host
                     var holder = wiring[1].Length == 0 ? view : field != null ? field.GetValue(view) : view.transform.Find(wiring[1]);
                     var go = holder as GameObject ?? (holder as Component)?.gameObject;
                     var button = go == null ? null : go.GetComponent<Button>() ?? go.AddComponent<Button>();
-                    if (button == null || !EditorWired.Add(button)) continue;
+                    // A button may carry several of the prefab's listeners, one a row.
+                    if (button == null || !EditorWired.Add(Tuple.Create(button, wiring[0] + "." + wiring[2]))) continue;
                     var press = viewType.GetMethod(wiring[2]);
                     var target = view;
                     button.onClick.AddListener(() => press.Invoke(target, null));
@@ -332,7 +337,7 @@ namespace Host
             }
         }
 
-        static readonly System.Collections.Generic.HashSet<Button> EditorWired = new System.Collections.Generic.HashSet<Button>();
+        static readonly System.Collections.Generic.HashSet<Tuple<Button, string>> EditorWired = new System.Collections.Generic.HashSet<Tuple<Button, string>>();
 
         static readonly System.Collections.Generic.Dictionary<UnityEngine.Object, string> DialogTexts = new System.Collections.Generic.Dictionary<UnityEngine.Object, string>();
 

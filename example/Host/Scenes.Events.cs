@@ -12,6 +12,11 @@ namespace Host
         /// </summary>
         static void FillEventPrefabs()
         {
+            // The player's picture on the map flies from a beaten level's node to the next one's by its tween controller.
+            if (Resources.Load<GameObject>("WorldMapPlayerMe").GetComponents<Belsavel.UI.TweenController>().Length == 0)
+            {
+                Resources.Load<GameObject>("WorldMapPlayerMe").AddComponent<Belsavel.UI.TweenController>();
+            }
             var hud = Resources.Load<GameObject>("HUDRootView");
             if (hud.transform.Find("LimitedTimeEventHUD") == null)
             {

@@ -65,6 +65,8 @@ namespace Belsavel.Core
 
             GameContextModelLoaderFactory.SetGameContextModelLoader(new AppGameContextModelLoader());
             SocialSignOnManager.Instance.Initialize();
+            // Pauses reach their listeners (the King of the Hill quit rule among them) through it.
+            ApplicationLifecycleUtils.Initialize();
             GlobalEventManager.Instance.Configure(new AppGlobalEventDelegate());
             ReplayEventManager.Instance.SetupWithDelegate(new AppReplayEventDelegate());
             Debug.Log(string.Format("[Init] API at {0}, change events and game context set up", AppConfig.Instance.ApiConnectUrl));

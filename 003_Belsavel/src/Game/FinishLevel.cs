@@ -6,8 +6,10 @@ using Belsavel.Core.Protobuf;
 using Belsavel.Energy;
 using Belsavel.Events;
 using Belsavel.Game.ChangeEvents;
+using Belsavel.Game.LimitedTimeEvents;
 using Belsavel.Game.LimitedTimeEvents.GlobalEvents;
 using Belsavel.LimitedTimeEvents.GlobalEvents;
+using Belsavel.LimitedTimeEvents.KingOfTheHill;
 using Belsavel.Game.Quests;
 using Belsavel.Puzzle;
 using System;
@@ -122,6 +124,14 @@ namespace Belsavel.Game {
         CompletePuzzleLevelEvent completePuzzleLevelEvent = new CompletePuzzleLevelEvent(
                                                                   levelPlayed.ToString(), stars, score);
         EventManager.BroadcastEvent(completePuzzleLevelEvent);
+
+        // Beating the King of the Hill world's last level takes the throne.
+        if (AppLimitedTimeEventUtil.IsKingOfTheHillLevelByLevelId(levelPlayed)) {
+          int[] levelIdsInWorld = Singleton<Worlds>.Instance.LevelIdsInWorld(Singleton<Worlds>.Instance.WorldIdForLevelId(levelPlayed));
+          if (levelIdsInWorld[levelIdsInWorld.Length - 1] == levelPlayed) {
+            KingOfTheHillEventManager.Instance.HandleCompleteLastLevel();
+          }
+        }
       }
 
       // Leaving early skips the finish event. Every other outcome sends it.

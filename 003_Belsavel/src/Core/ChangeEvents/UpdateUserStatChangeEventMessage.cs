@@ -16,5 +16,7 @@ namespace Belsavel.Core.ChangeEvents
         public string statSubKey;
         [ProtoMember(4)]
         public long statValue;
+
+        public UpdateUserStatChangeEventMessage() { ChangeEventMessage = new ChangeEventMessage(); }
     }
 }
