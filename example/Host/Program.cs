@@ -315,6 +315,8 @@ namespace Host
             new[] { "Belsavel.UI.Dialog", "_positiveButton", "Hide" },
             new[] { "Belsavel.UI.Dialog", "_negativeButton", "Hide" },
             new[] { "Belsavel.Game.UI.HUDView", "_replayEventLeaderboardLeagueButton", "OnReplayEventButtonPressed" },
+            new[] { "Belsavel.Game.ReplayEvent.UI.ReplayEventMainView", "_soloPrizesToggle", "OnButtonTapped" },
+            new[] { "Belsavel.Game.ReplayEvent.UI.ReplayEventMainView", "_leaderboardToggle", "OnButtonTapped" },
         };
 
         public static void WireButtons()
@@ -327,17 +329,20 @@ namespace Host
                     var field = viewType.GetField(wiring[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                     var holder = wiring[1].Length == 0 ? view : field != null ? field.GetValue(view) : view.transform.Find(wiring[1]);
                     var go = holder as GameObject ?? (holder as Component)?.gameObject;
-                    var button = go == null ? null : go.GetComponent<Button>() ?? go.AddComponent<Button>();
+                    // A toggle calls the view when its value changes, anything else is a button.
+                    var toggle = go == null ? null : go.GetComponent<Toggle>();
+                    var button = go == null || toggle != null ? null : go.GetComponent<Button>() ?? go.AddComponent<Button>();
                     // A button may carry several of the prefab's listeners, one a row.
-                    if (button == null || !EditorWired.Add(Tuple.Create(button, wiring[0] + "." + wiring[2]))) continue;
+                    if (go == null || !EditorWired.Add(Tuple.Create((Component) toggle ?? button, wiring[0] + "." + wiring[2]))) continue;
                     var press = viewType.GetMethod(wiring[2]);
                     var target = view;
-                    button.onClick.AddListener(() => press.Invoke(target, null));
+                    if (toggle != null) toggle.onValueChanged.AddListener(isOn => press.Invoke(target, null));
+                    else button.onClick.AddListener(() => press.Invoke(target, null));
                 }
             }
         }
 
-        static readonly System.Collections.Generic.HashSet<Tuple<Button, string>> EditorWired = new System.Collections.Generic.HashSet<Tuple<Button, string>>();
+        static readonly System.Collections.Generic.HashSet<Tuple<Component, string>> EditorWired = new System.Collections.Generic.HashSet<Tuple<Component, string>>();
 
         static readonly System.Collections.Generic.Dictionary<UnityEngine.Object, string> DialogTexts = new System.Collections.Generic.Dictionary<UnityEngine.Object, string>();
 

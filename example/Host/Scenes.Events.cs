@@ -17,10 +17,14 @@ namespace Host
             {
                 Resources.Load<GameObject>("WorldMapPlayerMe").AddComponent<Belsavel.UI.TweenController>();
             }
-            var hud = Resources.Load<GameObject>("HUDRootView");
-            if (hud.transform.Find("LimitedTimeEventHUD") == null)
+            // Given to the HUD as it comes up, also when its prefab was loaded anew (after an unload) in the same frame.
+            foreach (var hud in Object.FindObjectsOfType<Belsavel.Game.UI.HUDView>())
             {
-                Resources.Load<Belsavel.Game.UI.LimitedTimeEventHUDView>("LimitedTimeEventHUD").transform.SetParent(hud.transform, false);
+                if (hud.transform.Find("LimitedTimeEventHUD") == null)
+                {
+                    var icon = Resources.Load<Belsavel.Game.UI.LimitedTimeEventHUDView>("LimitedTimeEventHUD").gameObject;
+                    Object.Instantiate(icon, hud.transform, false).name = "LimitedTimeEventHUD";
+                }
             }
             foreach (var dialog in new[] { "LimitedTimeEventDialog", "LimitedTimeEventExpiringDialog", "LimitedTimeEventExpiredDialog",
                 "LimitedTimeEventCompletedDialog", "LimitedTimeEventLockedDialog", "LimitedTimeEventConnectDialog" })
@@ -29,10 +33,9 @@ namespace Host
             }
             AddButtons("GlobalEventCommunityDialog", "LeaderboardButton", "CloseButton");
             AddButtons("GlobalEventInTeamRankDialog", "CloseButton");
-            // The leaderboard's table is as tall as the prefab's, room for eight rows.
-            var leaderboard = Resources.Load<GameObject>("GlobalEventInTeamRankDialog").GetComponent<Belsavel.Game.LimitedTimeEvents.GlobalEvents.AppGlobalEventLeaderboardDialogView>();
-            var table = (Component) typeof(Belsavel.Game.LimitedTimeEvents.GlobalEvents.AppGlobalEventLeaderboardDialogView).GetField("_tableView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(leaderboard);
-            ((RectTransform) table.transform).sizeDelta = new Vector2(600, 960);
+            // The leaderboards' tables are as tall as the prefabs', room for several rows.
+            GiveTableHeight(Resources.Load<GameObject>("GlobalEventInTeamRankDialog").GetComponent<Belsavel.Game.LimitedTimeEvents.GlobalEvents.AppGlobalEventLeaderboardDialogView>());
+            GiveTableHeight(Resources.Load<GameObject>("ContentReplayEventLeaderboardView").GetComponent<Belsavel.Game.ReplayEvent.UI.ReplayEventMainLeaderboardView>());
             var prizes = Resources.Load<GameObject>("GlobalEventCommunityDialog").GetComponent<Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventPrizeProgressView>();
             var toggleParents = typeof(Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventPrizeProgressView).GetField("_prizeToggleParents", BindingFlags.Instance | BindingFlags.NonPublic);
             var thresholds = Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardsLocator.GetGlobalEventRewards().ThresholdTiers;
@@ -46,6 +49,12 @@ namespace Host
                 }
                 toggleParents.SetValue(prizes, parents);
             }
+        }
+
+        static void GiveTableHeight(Component view)
+        {
+            var table = (Component) view.GetType().GetField("_tableView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+            ((RectTransform) table.transform).sizeDelta = new Vector2(600, 960);
         }
     }
 }

@@ -422,6 +422,20 @@ namespace GameServerStandIn
                 progress = new ReplayEventProgressMessage { userId = UserInt("id"), eventId = eventId, eventStartTime = startTime };
                 Add(list, progress);
             }
+            // The token rewards the client granted itself on the way are granted here too.
+            var replayEvent = Values(Model<ReplayEventListMessage>("ReplayEvents")).FirstOrDefault(r => r.eventId == eventId);
+            var tokenRewards = replayEvent == null || replayEvent.rewards == null ? null : replayEvent.rewards.tokenRewardsMessage;
+            foreach (var threshold in tokenRewards == null ? new Dictionary<string, Belsavel.Puzzle.PuzzleItemRewardListMessage>() : tokenRewards.data)
+            {
+                int tokens = int.Parse(threshold.Key);
+                if (tokens > progress.currentNumberOfReplayEventTokens && tokens <= progress.currentNumberOfReplayEventTokens + gained)
+                {
+                    foreach (var reward in Values(threshold.Value))
+                    {
+                        GrantItem(reward.itemId, reward.itemQuantity);
+                    }
+                }
+            }
             progress.currentNumberOfReplayEventTokens += gained;
             var leaderboard = Model<ReplayEventProgressLeaderboardMessage>("ReplayEventProgressLeaderboard");
             var row = Values(leaderboard.bucketedList).FirstOrDefault(u => u.userId == UserInt("id"));

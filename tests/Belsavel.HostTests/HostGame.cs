@@ -61,7 +61,7 @@ public class HostGame : IDisposable
 
     /// <summary>
     /// A new start of the application in this process, keeping the player's folder: the objects go, and so do the
-    /// API address and set-up, which the game keeps per process.
+    /// API address, set-up and paused state, which the game keeps per process.
     /// </summary>
     public void Restart()
     {
@@ -72,6 +72,7 @@ public class HostGame : IDisposable
         Frames(1);
         typeof(AppConfig).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         typeof(SharedInit).GetField("_isSetUp", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
+        typeof(CoroutineHelper).GetField("_applicationPaused", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
         Start();
     }
 

@@ -12,6 +12,7 @@ using Belsavel.Game.UI;
 using Belsavel.Game.LimitedTimeEvents;
 using Belsavel.Game.LimitedTimeEvents.GlobalEvents;
 using Belsavel.LimitedTimeEvents.GlobalEvents;
+using Belsavel.ReplayEvent;
 
 namespace Belsavel.Game
 {
@@ -201,9 +202,29 @@ namespace Belsavel.Game
 			_userUpdated = false;
 
 			_puzzleGame.upsellsPurchased = 0;
+			SetupReplayEventTokens(levelData.LevelData.levelId);
 			_boardController.SetupForLevel(levelData);
 			_puzzleGame.SetupForLevel(levelData, _boardController.Board);
 			TriggerPuzzleGameUpdated();
+		}
+
+		/// <summary>
+		/// A replay level of the running replay event hands out the event's tokens on the tiles that
+		/// fall in; any other level none.
+		/// </summary>
+		void SetupReplayEventTokens(int levelId)
+		{
+			IReplayEvent replayEvent = ReplayEventManager.Instance.GetCurrentReplayEvent();
+			if (ReplayEventManager.Instance.IsReplayLevel(replayEvent, levelId))
+			{
+				ReplayEventPayerBucketsMessage buckets = replayEvent.ReplayEventPayerBuckets;
+				ReplayEventTokenManager.Instance.Setup(buckets.tokenAverage, buckets.tokenSpread, buckets.tokenProbability);
+				ReplayEventManager.Instance.startReplayEventLevelTime = TimeUtils.Now;
+			}
+			else
+			{
+				ReplayEventTokenManager.Instance.Reset();
+			}
 		}
 
 		/// <summary>

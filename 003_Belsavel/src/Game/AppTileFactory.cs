@@ -30,7 +30,24 @@ namespace Belsavel.Game
             Tile tile = (Tile)MakeTileForSlot((AppTileMessage)message, slot);
             tile.SetupTileObject(position, (TileSlot)slot, true);
             tile.TileState = Tile.State.Falling;
+            AddReplayEventToken(tile);
             return tile;
+        }
+
+        /// <summary>
+        /// In a replay level a coloured tile falling in carries one of the level's replay event
+        /// tokens, by the level's probability, until all of them are out.
+        /// </summary>
+        private void AddReplayEventToken(Tile tile)
+        {
+            ReplayEventTokenManager tokens = ReplayEventTokenManager.Instance;
+            if (tile.PrimaryProperty is TilePrimaryPropertyColored && tokens.CanHaveMoreTokens() && Random.value < tokens.probability)
+            {
+                TileSecondaryPropertyReplayEventToken token = new TileSecondaryPropertyReplayEventToken();
+                tile.secondaryProperties.Add(TileSecondaryPropertyType.ReplayEventToken, token);
+                token.SetupGameObject(tile, tile.PrimaryProperty);
+                tokens.UseOneMoreToken();
+            }
         }
 
         private Tile TileForAppTileMessage(AppTileMessage message)

@@ -388,6 +388,8 @@ namespace Belsavel.Game
                 Belsavel.Game.LimitedTimeEvents.KingOfTheHill.KingOfTheHillHUDViewController.Present(_kingOfTheHillHUDViewController);
             }
             _worldMapController.LoadLevel(Math.Min(_levelIdToOpen, Singleton<Worlds>.Instance.HighestLevelIdInWorlds()), false, false, false);
+            // The replay event's levels follow the player's progress on the map.
+            Belsavel.ReplayEvent.ReplayEventManager.Instance.UpdateReplayLevelSet();
 
             OnApplicationDidEnterMap();
         }

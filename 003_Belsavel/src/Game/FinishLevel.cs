@@ -10,6 +10,7 @@ using Belsavel.Game.LimitedTimeEvents;
 using Belsavel.Game.LimitedTimeEvents.GlobalEvents;
 using Belsavel.LimitedTimeEvents.GlobalEvents;
 using Belsavel.LimitedTimeEvents.KingOfTheHill;
+using Belsavel.ReplayEvent;
 using Belsavel.Game.Quests;
 using Belsavel.Puzzle;
 using System;
@@ -170,6 +171,7 @@ namespace Belsavel.Game {
       finishLevelChangeEventMessage.acquiredBabies = acquiredBabyIds;
       if (!leftGameEarly) {
         AddGlobalEventPoints(levelId, finishLevelChangeEventMessage);
+        AddReplayEventTokens(levelId, stars > 0, finishLevelChangeEventMessage);
       }
 
       int attempts = GetAttemptsForLevelId(levelId);
@@ -201,6 +203,27 @@ namespace Belsavel.Game {
       GlobalEventManager.Instance.GrantThresholdRewards(progress);
       message.globalEventRewardedPoints = progress.RewardedPoints;
       message.globalEventPromotionEventId = progress.PromotionEventId;
+    }
+
+    /// <summary>
+    /// In a replay level the tokens collected, times the payer bucket's multiplier for a win or a
+    /// loss, are the event's progress, here and on the server; a won level cools down out of the
+    /// replay levels.
+    /// </summary>
+    void AddReplayEventTokens(int levelId, bool won, FinishLevelChangeEventMessage message) {
+      IReplayEvent replayEvent = ReplayEventManager.Instance.GetCurrentReplayEvent();
+      if (!ReplayEventManager.Instance.IsReplayLevel(replayEvent, levelId)) {
+        return;
+      }
+      ReplayEventPayerBucketsMessage buckets = replayEvent.ReplayEventPayerBuckets;
+      int tokens = ReplayEventTokenManager.Instance.tokensCollected * (won ? buckets.winMultiplier : buckets.loseMultiplier);
+      message.replayTokensEarned = tokens;
+      if (tokens > 0) {
+        ReplayEventManager.Instance.GainCachedReplayEventProgress(replayEvent, tokens);
+        ChangeEventController.Instance.AddChangeEvent(new ReplayEventProgressChangeEventMessage {
+          eventId = replayEvent.EventId, eventStartTime = replayEvent.StartTime, progressGained = tokens });
+      }
+      ReplayEventManager.Instance.CompleteReplayLevel(levelId, won);
     }
 
     private void AddAttemptForLevelId(int levelId) {

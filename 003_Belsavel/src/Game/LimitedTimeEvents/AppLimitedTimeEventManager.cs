@@ -438,14 +438,11 @@ public class AppLimitedTimeEventManager : DefaultLimitedTimeEventManager, IAPIRe
         
         int WorldId = AppLimitedTimeEventUtil.GetLimitedTimeEventWorldId(eventId);
         Singleton<ApplicationController>.Instance.WorldMapController.OnSpecialEventWorldTapped(WorldId);
-        // The HUD icon turns into the way back out of the event's world.
-        UpdateEventHUD(true);
     }
     
     private void LeaveSpecialWorld()
     {
         Singleton<ApplicationController>.Instance.WorldMapController.OnLeaveSpecialEventWorldTapped();
-        UpdateEventHUD(true);
     }
 
     private IEnumerator UpdateEventCoroutine()

@@ -404,19 +404,18 @@ namespace Belsavel.Game.UI
 
 	        SetupHUDTimer(_eventId);
 			UpdateLTEButtonState();
-			// The state shown is the new event's, which the manager gives on a forced update.
-			LimitedTimeEventManagerLocator.GetManager().UpdateEventHUD(true);
 		}
 
 		private void UpdateLTEHUD(bool forceUpdate, LimitedTimeEventHUDState showState)
 		{
 			// The state is stored even without a redraw, so a later ReConfig uses it.
+			bool changed = showState != _showState;
 			_showState = showState;
 			
 			SpecialWorldEvent lte = LimitedTimeEventListFactory.GetEventById(_eventId) as SpecialWorldEvent;
-			// It redraws only on a forced update when the current id resolves to a
+			// It redraws on a forced update or a changed state when the current id resolves to a
 			// SpecialWorldEvent, so with _eventId -1 nothing is redrawn.
-			if (forceUpdate && null != lte)
+			if ((forceUpdate || changed) && null != lte)
 			{
 				UpdateLTEButtonState();
 			}

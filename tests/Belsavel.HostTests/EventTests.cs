@@ -1,0 +1,178 @@
+using System.Linq;
+using Belsavel.Core;
+using Belsavel.Energy;
+using Belsavel.Game;
+using Belsavel.Game.ChangeEvents;
+using Belsavel.Game.LimitedTimeEvents;
+using Belsavel.Game.UI;
+using Belsavel.LimitedTimeEvents;
+using Belsavel.LimitedTimeEvents.GlobalEvents;
+using Belsavel.LimitedTimeEvents.KingOfTheHill;
+using Belsavel.Puzzle;
+using Belsavel.ReplayEvent;
+using GameServerStandIn;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The live events of the shipped data, whose times run from the server's start: at 0 only the replay event runs; at
+/// 400 s King of the Hill runs alone; at 1500 s all three limited-time events run, the limited-time event (world 2001)
+/// being the player's current one. A test that moves the server's clock starts the game anew there and again at 0
+/// when it ends.
+/// </summary>
+[Collection("HostGame")]
+public class EventTests
+{
+    const long EveryEventRuns = 1500, KingOfTheHillRuns = 400;
+
+    /// <summary>
+    /// What a level sends reaches the server with the change events' timed send, every 20 s of real time.
+    /// </summary>
+    const int ServerWait = 20000;
+
+    private readonly HostGame _game;
+
+    public EventTests(HostGame game)
+    {
+        _game = game;
+    }
+
+    /// <summary>
+    /// A new start (and login) with the server's clock moved by that many seconds.
+    /// </summary>
+    void StartAt(long seconds)
+    {
+        PlayerState.ClockOffset = seconds;
+        _game.Restart();
+    }
+
+    static WorldMapController WorldMap
+    {
+        get { return ApplicationController.Instance.WorldMapController; }
+    }
+
+    /// <summary>
+    /// Into the current event's world: its intro dialog takes the player there, or once the intro was seen, the
+    /// event's HUD icon.
+    /// </summary>
+    static void EnterEventWorld(int eventId, int worldId)
+    {
+        Assert.True(HostGame.Until(() =>
+        {
+            var current = LimitedTimeEventManagerLocator.GetManager().ActiveEventUserIsEligibleFor();
+            return current != null && current.EventId == eventId && current.GetEventProgress().HasSeenIntroDialog()
+                && (EngineHost.Click("LimitedTimeEventDialog/MainButton") || EngineHost.Click("LimitedTimeEventHUD/_staticEnterEventButton"));
+        }), "the event's intro or HUD icon takes the player to its world");
+        Assert.True(HostGame.Until(() => WorldMap.CurrentWorldId == worldId && !WorldMap.IsLoadingMap() && WorldMap.Interactable), "the event's world is shown");
+    }
+
+    int ServerReplayTokens(int eventId)
+    {
+        var progress = (ReplayEventProgressListMessage) _game.Server.Player.Model("ReplayEventProgress");
+        return (progress.values ?? new ReplayEventProgressMessage[0]).Where(p => p.eventId == eventId).Sum(p => p.currentNumberOfReplayEventTokens);
+    }
+
+    static void BackToMap()
+    {
+        Assert.True(HostGame.Until(() =>
+        {
+            EngineHost.Click("LevelWinDialog/NextButton");
+            EngineHost.Click("LevelLoseDialog/GiveUpButton");
+            return HostGame.ApplicationState == "Map";
+        }));
+    }
+
+    [Fact]
+    public void EachEventKindIsActiveAfterLogin()
+    {
+        StartAt(EveryEventRuns);
+        try
+        {
+            Assert.True(HostGame.Until(() => LimitedTimeEventManagerLocator.GetManager().ActiveEventUserIsEligibleFor() != null));
+            Assert.Equal(1, LimitedTimeEventManagerLocator.GetManager().ActiveEventUserIsEligibleFor().EventId);
+            Assert.Equal(2, GlobalEventManager.Instance.GetCurrentGlobalEventId());
+            Assert.NotEmpty(GlobalEventRewardsLocator.GetGlobalEventRewards().ThresholdRewardsForTier(300));
+            Assert.Equal(3, KingOfTheHillEventManager.Instance.GetCurrentEventProgress().PromotionEventId);
+            Assert.NotNull(ReplayEventManager.Instance.GetCurrentReplayEvent());
+            Assert.NotEmpty(ReplayEventManager.Instance.CurrentReplayLevels);
+        }
+        finally
+        {
+            StartAt(0);
+        }
+    }
+
+    [Fact]
+    public void CompletedEventRewardsAreCollectedFromTheServer()
+    {
+        StartAt(EveryEventRuns);
+        try
+        {
+            EnterEventWorld(1, 2001);
+            HostGame.OpenLevel(201);
+            Assert.Equal("Won", HostGame.PlayToEnd());
+            BackToMap();
+            int gems = _game.Server.Player.UserInt("favorAmount");
+            Assert.True(HostGame.Click("LimitedTimeEventCompletedDialog/MainButton"));
+            Assert.True(HostGame.Until(() => UserInfo.Instance.FavorAmount == gems + 10), "the event's gems reach the game from the server");
+            Assert.Equal(gems + 10, _game.Server.Player.UserInt("favorAmount"));
+            Assert.True(LimitedTimeEventManagerLocator.GetManager().EventWithId(1).GetEventProgress().HasSeenCompleteDialog());
+        }
+        finally
+        {
+            StartAt(0);
+        }
+    }
+
+    [Fact]
+    public void LeavingAKingOfTheHillLevelAfterMovesWipesTheHillAndWithoutMovesGivesTheLifeBack()
+    {
+        StartAt(KingOfTheHillRuns);
+        try
+        {
+            EnterEventWorld(3, 2002);
+            Assert.True(PuzzleLevelProgressDictionary.Instance.StarsForLevel(301) > 0, "the hill's first level is beaten");
+            // Moves made, then the game goes to the background and is ended there: the hill's progress is wiped (on
+            // the server when the rule's FinishLevel reaches it, with the next login at the latest).
+            HostGame.OpenLevel(302);
+            Assert.True(HostGame.SwipeSuggestedMatch());
+            EngineHost.ApplicationPause(true);
+            _game.Restart();
+            Assert.Equal(0, PuzzleLevelProgressDictionary.Instance.StarsForLevel(301));
+
+            // No move made: the life the level took (which reaches the server with the next login) comes back.
+            EnterEventWorld(3, 2002);
+            int energy = _game.Server.Player.UserInt("energy");
+            int started = _game.Server.Player.AppliedEvents.Count(e => e.StartsWith("StartLevel"));
+            int finished = _game.Server.Player.AppliedEvents.Count(e => e.StartsWith("FinishLevel"));
+            HostGame.OpenLevel(301);
+            EngineHost.ApplicationPause(true);
+            _game.Restart();
+            Assert.Equal(0, _game.Server.Player.Stars(301));
+            Assert.Equal(started + 1, _game.Server.Player.AppliedEvents.Count(e => e.StartsWith("StartLevel")));
+            Assert.True(HostGame.Until(() => _game.Server.Player.AppliedEvents.Count(e => e.StartsWith("FinishLevel")) > finished
+                && _game.Server.Player.UserInt("energy") == energy, ServerWait), "the life comes back");
+        }
+        finally
+        {
+            StartAt(0);
+        }
+    }
+
+    [Fact]
+    public void ReplayTokensCollectedInAReplayLevelReachTheServer()
+    {
+        _game.Restart();
+        int level = ReplayEventManager.Instance.CurrentReplayLevels.First(l => PuzzleLevelProgressDictionary.Instance.LevelProgressForLevel(l) != null);
+        var replayEvent = ReplayEventManager.Instance.GetCurrentReplayEvent();
+        int before = ReplayEventManager.Instance.GetCachedReplayEventProgress(replayEvent);
+        HostGame.OpenLevel(level);
+        bool won = HostGame.PlayToEnd() == "Won";
+        int tokens = Belsavel.Game.ReplayEventTokenManager.Instance.tokensCollected;
+        Assert.True(tokens > 0, "tokens fell in and were collected");
+        int earned = tokens * (won ? replayEvent.ReplayEventPayerBuckets.winMultiplier : replayEvent.ReplayEventPayerBuckets.loseMultiplier);
+        Assert.Equal(before + earned, ReplayEventManager.Instance.GetCachedReplayEventProgress(replayEvent));
+        Assert.True(HostGame.Until(() => ServerReplayTokens(replayEvent.EventId) == before + earned, ServerWait), "the tokens reach the server");
+        BackToMap();
+    }
+}
