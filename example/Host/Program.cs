@@ -15,7 +15,7 @@ namespace Host
     /// <summary>
     /// dotnet run --project example/Host [-- --no-server] [--fail MODE] [--frames N] [--data-path DIR]
     /// Starts the game server stand-in on 127.0.0.1:8888 (unless one is listening already), starts the
-    /// engine stand-in, loads the login scene and runs frames. Typed commands: click NAME, swipe COL ROW DIR, board, find TEXT, wait FRAMES, fail MODE, quit.
+    /// engine stand-in, loads the login scene and runs frames. Typed commands: click NAME, swipe COL ROW DIR, board, find TEXT, wait FRAMES, fail MODE, clock SECONDS, quit.
     /// With stdin not a terminal it runs the piped commands, then a fixed number of frames, and exits.
     /// </summary>
     public static partial class Program
@@ -69,7 +69,7 @@ namespace Host
             new Thread(ReadInput) { IsBackground = true }.Start();
             if (interactive)
             {
-                Console.WriteLine("[Host] commands: click NAME, swipe COL ROW left|right|up|down, board, find TEXT, wait FRAMES, fail none|no-answer|empty|failed|maintenance, quit");
+                Console.WriteLine("[Host] commands: click NAME, swipe COL ROW left|right|up|down, board, find TEXT, wait FRAMES, fail none|no-answer|empty|failed|maintenance, clock SECONDS, quit");
             }
             int frame = 0;
             while (!EngineHost.QuitRequested)
@@ -250,7 +250,7 @@ namespace Host
                         catch (ArgumentException e) { Console.WriteLine("[Host] " + e.Message); }
                         break;
                     default:
-                        Console.WriteLine("[Host] commands: click NAME, swipe COL ROW left|right|up|down, board, find TEXT, wait FRAMES, fail MODE, quit");
+                        Console.WriteLine("[Host] commands: click NAME, swipe COL ROW left|right|up|down, board, find TEXT, wait FRAMES, fail MODE, clock SECONDS, quit");
                         break;
                 }
             }
@@ -284,6 +284,7 @@ namespace Host
         {
             new[] { "Belsavel.Game.UI.LevelNodeView", "", "NodePressed" },
             new[] { "Belsavel.Game.UI.LevelStartView", "playButton", "LevelStartButtonPressed" },
+            new[] { "Belsavel.Game.UI.LevelStartView", "CloseButton", "CloseButtonPressed" },
             new[] { "Belsavel.Game.UI.LevelWinView", "NextButton", "OnNextClick" },
             new[] { "Belsavel.Game.UI.LevelWinView", "ReplayButton", "OnClickReplay" },
             new[] { "Belsavel.Game.UI.LevelWinView", "CloseButton", "OnClickClose" },
@@ -309,6 +310,7 @@ namespace Host
             new[] { "Belsavel.Game.UI.LimitedTimeEventHUDView", "_staticExitEventButton", "LeaveSpecialWorldTapped" },
             new[] { "Belsavel.Game.UI.KingOfTheHillHUDView", "_leaderboardButton", "OnLeaderboardButtonPressed" },
             new[] { "Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventCommunityDialogView", "LeaderboardButton", "OnLeaderboardButtonPressed" },
+            new[] { "Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventUnlockChestRewardView", "CollectButton", "OnCollectButtonPressed" },
             new[] { "Belsavel.UI.ReusableDialog", "CloseButton", "Hide" },
             new[] { "Belsavel.Game.UI.AppMessageView", "_positiveButton", "ConfirmPositiveButtonPressed" },
             new[] { "Belsavel.Game.UI.AppMessageView", "_negativeButton", "ConfirmNegativeButtonPressed" },
@@ -317,6 +319,7 @@ namespace Host
             new[] { "Belsavel.Game.UI.HUDView", "_replayEventLeaderboardLeagueButton", "OnReplayEventButtonPressed" },
             new[] { "Belsavel.Game.ReplayEvent.UI.ReplayEventMainView", "_soloPrizesToggle", "OnButtonTapped" },
             new[] { "Belsavel.Game.ReplayEvent.UI.ReplayEventMainView", "_leaderboardToggle", "OnButtonTapped" },
+            new[] { "Belsavel.Game.ReplayEvent.UI.ReplayEventMainView", "CloseButton", "HideDialog" },
         };
 
         public static void WireButtons()
@@ -336,9 +339,24 @@ namespace Host
                     if (go == null || !EditorWired.Add(Tuple.Create((Component) toggle ?? button, wiring[0] + "." + wiring[2]))) continue;
                     var press = viewType.GetMethod(wiring[2]);
                     var target = view;
-                    if (toggle != null) toggle.onValueChanged.AddListener(isOn => press.Invoke(target, null));
-                    else button.onClick.AddListener(() => press.Invoke(target, null));
+                    if (toggle != null) toggle.onValueChanged.AddListener(isOn => Press(press, target));
+                    else button.onClick.AddListener(() => Press(press, target));
                 }
+            }
+        }
+
+        /// <summary>
+        /// What the view's method throws is reported as its own, as an editor-wired call in Unity.
+        /// </summary>
+        static void Press(MethodInfo press, Component target)
+        {
+            try
+            {
+                press.Invoke(target, null);
+            }
+            catch (TargetInvocationException e)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
             }
         }
 

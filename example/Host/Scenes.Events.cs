@@ -32,7 +32,11 @@ namespace Host
                 AddButtons(dialog, "MainButton");
             }
             AddButtons("GlobalEventCommunityDialog", "LeaderboardButton", "CloseButton");
+            AddButtons("GlobalEventUnlockChestRewardDialog", "CollectButton");
             AddButtons("GlobalEventInTeamRankDialog", "CloseButton");
+            AddButtons("ContentReplayEventDialog", "CloseButton");
+            // The level start dialog that opens by itself after a won level can be closed.
+            AddButtons("LevelStartDialog", "CloseButton");
             // The leaderboards' tables are as tall as the prefabs', room for several rows.
             GiveTableHeight(Resources.Load<GameObject>("GlobalEventInTeamRankDialog").GetComponent<Belsavel.Game.LimitedTimeEvents.GlobalEvents.AppGlobalEventLeaderboardDialogView>());
             GiveTableHeight(Resources.Load<GameObject>("ContentReplayEventLeaderboardView").GetComponent<Belsavel.Game.ReplayEvent.UI.ReplayEventMainLeaderboardView>());

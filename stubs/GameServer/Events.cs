@@ -400,6 +400,14 @@ namespace GameServerStandIn
             progress.dethronedByUserInfo = rival.userInfo;
         }
 
+        public string KingOfTheHillSummary()
+        {
+            var progress = KingOfTheHillProgress();
+            var bracket = Bracket(progress);
+            return bracket == null || progress.bracketId == 0 ? "King of the Hill: not matchmade" : string.Format("King of the Hill bracket {0}: king {1}, the player's points {2}",
+                bracket.id, bracket.currentKingUserInfo == null ? "none" : bracket.currentKingUserInfo.name, progress.points);
+        }
+
         static void Crown(KingOfTheHillBracketMessage bracket, ForeignUserInfoMessage king, long now)
         {
             if (bracket.currentKingUserInfo != null && bracket.currentKingUserInfo.userId != 0)
@@ -469,7 +477,9 @@ namespace GameServerStandIn
                     changed.Add("EventProgress");
                     break;
                 case "GlobalEventGetLeaderboardMessage":
-                    Player.MatchmakeGlobalEvent();
+                    var progress = Player.MatchmakeGlobalEvent();
+                    Log(progress == null ? "no global event" : string.Format("global event {0}: bracket {1}, {2} points, community {3}, rank {4}",
+                        progress.promotionEventId, progress.bracketId, progress.points, progress.communityPoints + progress.points, progress.rank));
                     changed.Add("GlobalEventProgress");
                     changed.Add("GlobalEventLeaderboard");
                     break;
@@ -488,6 +498,7 @@ namespace GameServerStandIn
                 changed.Add("KingOfTheHillEventProgress");
                 changed.Add("KingOfTheHillBracket");
                 changed.Add("KingOfTheHillLeaderboard");
+                Log(Player.KingOfTheHillSummary());
             }
             foreach (var key in Player.TakeEventModelsChanged())
             {

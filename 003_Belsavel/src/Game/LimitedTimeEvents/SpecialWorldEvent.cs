@@ -81,9 +81,10 @@ namespace Belsavel.Game.LimitedTimeEvents
             get
             {
                 // Looks the event up through the factory by EventId rather than using this
-                // instance, then checks the type of that event's current task.
+                // instance, then checks the type of that event's current task. An event whose
+                // tasks are all done has none.
                 ILimitedTimeEvent currentEvent = LimitedTimeEventListFactory.GetEventById(EventId);
-                return currentEvent.GetCurrentTask().TaskType == kGlobalEventTaskType;
+                return currentEvent.GetCurrentTask()?.TaskType == kGlobalEventTaskType;
             }
         }
 
