@@ -15,7 +15,7 @@ namespace Host
     /// <summary>
     /// dotnet run --project example/Host [-- --no-server] [--fail MODE] [--frames N] [--data-path DIR] [--run-tests]
     /// Starts the game server stand-in on 127.0.0.1:8888 (unless one is listening already), starts the
-    /// engine stand-in, loads the login scene and runs frames. Typed commands: click NAME, swipe COL ROW DIR, board, find TEXT, wait FRAMES, fail MODE, facebook USER, quit.
+    /// engine stand-in, loads the login scene and runs frames. Typed commands: click NAME, swipe COL ROW DIR, board, find TEXT, wait FRAMES, fail MODE, facebook USER, clock SECONDS, quit.
     /// With stdin not a terminal it runs the piped commands, then a fixed number of frames, and exits.
     /// </summary>
     public static partial class Program
@@ -71,7 +71,7 @@ namespace Host
             new Thread(ReadInput) { IsBackground = true }.Start();
             if (interactive)
             {
-                Console.WriteLine("[Host] commands: click NAME, swipe COL ROW left|right|up|down, board, find TEXT, wait FRAMES, fail none|no-answer|empty|failed|maintenance, facebook USER, quit");
+                Console.WriteLine("[Host] commands: click NAME, swipe COL ROW left|right|up|down, board, find TEXT, wait FRAMES, fail none|no-answer|empty|failed|maintenance, facebook USER, clock SECONDS, quit");
             }
             int frame = 0;
             while (!EngineHost.QuitRequested)
@@ -248,6 +248,9 @@ namespace Host
                     case "facebook":
                         FacebookUser(parts.Length > 1 ? parts[1] : null);
                         break;
+                    case "clock":
+                        Clock(parts.Length > 1 ? parts[1] : "");
+                        break;
                     case "wait":
                         int wait;
                         _waitUntil = EngineHost.Frame + (parts.Length > 1 && int.TryParse(parts[1], out wait) ? wait : 30);
@@ -259,7 +262,7 @@ namespace Host
                         break;
                     default:
                         if (DeviceCommand(parts)) break;
-                        Console.WriteLine("[Host] commands: click NAME, swipe COL ROW left|right|up|down, board, find TEXT, wait FRAMES, fail MODE, facebook USER, quit");
+                        Console.WriteLine("[Host] commands: click NAME, swipe COL ROW left|right|up|down, board, find TEXT, wait FRAMES, fail MODE, facebook USER, clock SECONDS, quit");
                         break;
                 }
             }
@@ -294,6 +297,7 @@ namespace Host
         {
             new[] { "Belsavel.Game.UI.LevelNodeView", "", "NodePressed" },
             new[] { "Belsavel.Game.UI.LevelStartView", "playButton", "LevelStartButtonPressed" },
+            new[] { "Belsavel.Game.UI.LevelStartView", "CloseButton", "CloseButtonPressed" },
             new[] { "Belsavel.Game.UI.LevelWinView", "NextButton", "OnNextClick" },
             new[] { "Belsavel.Game.UI.LevelWinView", "ReplayButton", "OnClickReplay" },
             new[] { "Belsavel.Game.UI.LevelWinView", "CloseButton", "OnClickClose" },
@@ -346,35 +350,56 @@ namespace Host
             new[] { "Belsavel.Core.InGameDebugMenuItemToggle", "", "HandleTapped" },
             new[] { "Belsavel.Core.DebugUserLevelView", "ApplyButton", "HandleApplyPressed" },
             new[] { "Belsavel.Core.DebugCrashReporter", "SendButton", "HandleSendButtonPressed" },
+            new[] { "Belsavel.Game.UI.AppLimitedTimeEventDialogView", "MainButton", "OnMainButtonPressed" },
+            new[] { "Belsavel.Game.UI.AppLimitedTimeEventExpiringDialogView", "MainButton", "OnMainButtonPressed" },
+            new[] { "Belsavel.Game.UI.AppLimitedTimeEventExpiredDialogView", "MainButton", "OnMainButtonPressed" },
+            new[] { "Belsavel.Game.UI.AppLimitedTimeEventCompletedDialogView", "MainButton", "OnMainButtonPressed" },
+            new[] { "Belsavel.Game.UI.AppLimitedTimeEventLockedDialogView", "MainButton", "OnMainButtonPressed" },
+            new[] { "Belsavel.Game.UI.AppLimitedTimeEventConnectionDialogView", "MainButton", "OnMainButtonPressed" },
+            new[] { "Belsavel.Game.UI.LimitedTimeEventHUDView", "_staticEnterEventButton", "EnterSpecialWorldTapped" },
+            new[] { "Belsavel.Game.UI.LimitedTimeEventHUDView", "_staticExitEventButton", "LeaveSpecialWorldTapped" },
+            new[] { "Belsavel.Game.UI.KingOfTheHillHUDView", "_leaderboardButton", "OnLeaderboardButtonPressed" },
+            new[] { "Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventCommunityDialogView", "LeaderboardButton", "OnLeaderboardButtonPressed" },
+            new[] { "Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventUnlockChestRewardView", "CollectButton", "OnCollectButtonPressed" },
+            new[] { "=Belsavel.UI.ReusableDialog", "CloseButton", "Hide" },
+            new[] { "Belsavel.Game.UI.HUDView", "_replayEventLeaderboardLeagueButton", "OnReplayEventButtonPressed" },
+            new[] { "Belsavel.Game.ReplayEvent.UI.ReplayEventMainView", "_soloPrizesToggle", "OnButtonTapped" },
+            new[] { "Belsavel.Game.ReplayEvent.UI.ReplayEventMainView", "_leaderboardToggle", "OnButtonTapped" },
+            new[] { "Belsavel.Game.ReplayEvent.UI.ReplayEventMainView", "CloseButton", "HideDialog" },
         };
 
         public static void WireButtons()
         {
             foreach (var wiring in EditorButtons)
             {
-                // "=Type": the dialogs made of that class itself, not of a class derived from it.
+                // "=Type": the dialogs made of that class itself, not of a class derived from it, and whose own view
+                // has no row of its own for that button (the level end dialogs' close buttons call their view).
                 bool exact = wiring[0].StartsWith("=");
                 var viewType = Scenes.FindType(wiring[0].TrimStart('='));
                 foreach (Component view in UnityEngine.Object.FindObjectsOfType(viewType))
                 {
-                    if (exact && view.GetType() != viewType)
+                    if (exact && (view.GetType() != viewType || EditorButtons.Any(row => row[1] == wiring[1] && !row[0].StartsWith("=") && Scenes.FindType(row[0]) is Type own && view.GetComponent(own) != null)))
                     {
                         continue;
                     }
                     var field = viewType.GetField(wiring[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                     var holder = wiring[1].Length == 0 ? view : field != null ? field.GetValue(view) : view.transform.Find(wiring[1]);
                     var go = holder as GameObject ?? (holder as Component)?.gameObject;
-                    var button = go == null ? null : go.GetComponent<Button>() ?? go.AddComponent<Button>();
-                    if (button == null || !EditorWired.Add(Tuple.Create(button, wiring))) continue;
+                    // A toggle calls the view when its value changes, anything else is a button.
+                    var toggle = go == null ? null : go.GetComponent<Toggle>();
+                    var button = go == null || toggle != null ? null : go.GetComponent<Button>() ?? go.AddComponent<Button>();
+                    // A button gets each row's listener once (a prefab may wire several calls to one button).
+                    if (go == null || !EditorWired.Add(Tuple.Create((Component) toggle ?? button, wiring))) continue;
                     var press = viewType.GetMethod(wiring[2]);
                     var target = view;
-                    button.onClick.AddListener(() => press.Invoke(target, BindingFlags.DoNotWrapExceptions, null, null, null));
+                    // What the view's method throws is reported as its own, as an editor-wired call in Unity.
+                    if (toggle != null) toggle.onValueChanged.AddListener(isOn => press.Invoke(target, BindingFlags.DoNotWrapExceptions, null, null, null));
+                    else button.onClick.AddListener(() => press.Invoke(target, BindingFlags.DoNotWrapExceptions, null, null, null));
                 }
             }
         }
 
-        // A button gets each row's listener once (a prefab may wire two calls to one button).
-        static readonly System.Collections.Generic.HashSet<Tuple<Button, string[]>> EditorWired = new System.Collections.Generic.HashSet<Tuple<Button, string[]>>();
+        static readonly System.Collections.Generic.HashSet<Tuple<Component, string[]>> EditorWired = new System.Collections.Generic.HashSet<Tuple<Component, string[]>>();
 
         static readonly System.Collections.Generic.Dictionary<UnityEngine.Object, string> DialogTexts = new System.Collections.Generic.Dictionary<UnityEngine.Object, string>();
 

@@ -5,9 +5,8 @@ namespace Host
     public static partial class Scenes
     {
         /// <summary>
-        /// The level prefabs' parts: the tutorial arrow popup shows its arrow in an image; the player's picture on
-        /// the map, which flies to the next level's node after a new level is won, is driven by its tween controller;
-        /// the boost purchase popups carry their views and buttons.
+        /// The level prefabs' parts: the tutorial arrow popup shows its arrow in an image; the boost purchase popups
+        /// carry their views and buttons.
         /// </summary>
         static void FillLevelPrefabs()
         {
@@ -24,11 +23,6 @@ namespace Host
             AddButtons("BoostPreGamePurchaseView", "PurchaseButton");
             Resources.Load<GameObject>("BoostInGamePurchaseView").GetComponent<Belsavel.Game.UI.BoostInGamePurchaseView>();
             AddButtons("BoostInGamePurchaseView", "PurchaseButton", "CurrencyButton");
-            var picture = Resources.Load<GameObject>("WorldMapPlayerMe");
-            if (picture.GetComponents<Belsavel.UI.TweenController>().Length == 0)
-            {
-                picture.AddComponent<Belsavel.UI.TweenController>();
-            }
             var arrow = Resources.Load<GameObject>("tutorial_arrow");
             if (arrow.GetComponentsInChildren<UnityEngine.UI.Image>().Length == 0)
             {

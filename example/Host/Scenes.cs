@@ -115,11 +115,12 @@ namespace Host
         /// </summary>
         public static void FillPrefabs()
         {
-            for (int world = 1; world <= Singleton<Belsavel.Game.Worlds>.Instance.NumberOfWorlds(); world++)
+            var worlds = Singleton<Belsavel.Game.Worlds>.Instance;
+            foreach (int world in worlds.HasData() ? worlds.SortedWorldIds() : new System.Collections.Generic.List<int>())
             {
                 var map = Resources.Load<GameObject>("worldmap_" + world.ToString("00"));
                 if (map.transform.childCount > 0) continue;
-                foreach (var id in Singleton<Belsavel.Game.Worlds>.Instance.LevelIdsInWorld(world) ?? new int[0])
+                foreach (var id in worlds.LevelIdsInWorld(world) ?? new int[0])
                 {
                     var node = new GameObject("LevelNode_" + id, typeof(RectTransform));
                     node.transform.SetParent(map.transform, false);
@@ -138,6 +139,7 @@ namespace Host
             FillSocialPrefabs();
             FillWorldPrefabs();
             FillDevicePrefabs();
+            FillEventPrefabs();
             // A tile is a quad whose top corners TilePhysics bends.
             var tiles = Singleton<Belsavel.AppConstants>.Instance.TilePrefabs;
             foreach (var name in tiles == null ? new string[0] : tiles.normalTiles.data.Values.ToArray())

@@ -39,6 +39,7 @@ namespace GameServerStandIn
                 _models[key] = data.Build(key);
             }
             UnlockLevels();
+            StartEvents();
         }
 
         public object Model(string key)
@@ -124,6 +125,7 @@ namespace GameServerStandIn
                 // Listed once applied, so a reader that sees it sees its effect.
                 AppliedEvents.Add(name + "#" + version);
                 changed.Add("UserInfo");
+                changed.UnionWith(TakeEventModelsChanged());
             }
             return inSync;
         }
@@ -145,6 +147,7 @@ namespace GameServerStandIn
                         OwnAcquiredBabies(e);
                     }
                     FinishLevelEnergy(level, stars);
+                    FinishEventLevel((Belsavel.Game.ChangeEvents.FinishLevelChangeEventMessage) e);
                     break;
                 case "AppBuyItemChangeEventMessage":
                     var bought = ItemOf(Convert.ToInt32(MessageBuilder.GetMember(e, "itemId")));
@@ -176,6 +179,12 @@ namespace GameServerStandIn
                 case "PassGateChangeEventMessage": PassGate(e); break;
                 case "TutorialCompletedChangeEventMessage":
                     CompleteTutorial(Convert.ToInt32(MessageBuilder.GetMember(e, "tutorialId")));
+                    break;
+                case "EventStateFinishedChangeEventMessage":
+                case "KingOfTheHillDethronementChangeEventMessage":
+                case "ReplayEventProgressChangeEventMessage":
+                case "ReplayEventGainInitialProgressBonusChangeEventMessage":
+                    ApplyEventChange(name, e);
                     break;
                 case "DebugSetUserLevelChangeEventMessage":
                     MessageBuilder.SetMember(UserInfo, "level", MessageBuilder.GetMember(e, "level"));

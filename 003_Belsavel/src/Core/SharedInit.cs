@@ -8,6 +8,14 @@ using Belsavel.Core.GameContext;
 using Belsavel.Core.Initialization;
 using Belsavel.Core.SocialSignOn;
 using Belsavel.Game;
+using Belsavel.Game.LimitedTimeEvents;
+using Belsavel.Game.LimitedTimeEvents.GlobalEvents;
+using Belsavel.Game.LimitedTimeEvents.KingOfTheHill;
+using Belsavel.Game.ReplayEvent;
+using Belsavel.LimitedTimeEvents;
+using Belsavel.LimitedTimeEvents.GlobalEvents;
+using Belsavel.LimitedTimeEvents.KingOfTheHill;
+using Belsavel.ReplayEvent;
 using UnityEngine;
 
 namespace Belsavel.Core
@@ -15,9 +23,11 @@ namespace Belsavel.Core
     /// <summary>
     /// The start-up shared by every scene that can start the game: installs the protobuf model, the
     /// API, the change event controller, the game's model loader (the game context controller
-    /// registers the models and reads the offline cache in its Start) and social sign-on with the
-    /// game's account choice dialog and profiles, then runs the components that
-    /// must initialize before login. OnSharedInitFinished is raised once the login has filled the models.
+    /// registers the models and reads the offline cache in its Start), social sign-on with the
+    /// game's account choice dialog and profiles, and the global and replay event delegates, then
+    /// runs the components that must initialize before login. Once the login has filled the models,
+    /// the limited-time event manager and the King of the Hill delegate start and
+    /// OnSharedInitFinished is raised.
     /// </summary>
     public static class SharedInit
     {
@@ -58,6 +68,10 @@ namespace Belsavel.Core
             SocialSignOnManager.Instance.Initialize();
             SocialSignOnManager.Instance.SetConflictingSocialUserViewController(new AppConflictingSocialUserViewController());
             SocialUserProfileFactory.SetFactory(new AppSocialUserProfileFactory());
+            // Pauses reach their listeners (the King of the Hill quit rule among them) through it.
+            ApplicationLifecycleUtils.Initialize();
+            GlobalEventManager.Instance.Configure(new AppGlobalEventDelegate());
+            ReplayEventManager.Instance.SetupWithDelegate(new AppReplayEventDelegate());
             Debug.Log(string.Format("[Init] API at {0}, change events and game context set up", AppConfig.Instance.ApiConnectUrl));
         }
 
@@ -103,6 +117,10 @@ namespace Belsavel.Core
         public static void Finish()
         {
             IsFinished = true;
+            // The event managers read the models the login filled, as on a change of user.
+            LimitedTimeEventManagerLocator.SetManager(new AppLimitedTimeEventManager());
+            LimitedTimeEventManagerLocator.GetManager().ResetOnLogin();
+            KingOfTheHillEventManager.Instance.Configure(new AppKingOfTheHillEventDelegate());
             Debug.Log("[Init] shared init finished");
             if (OnSharedInitFinished != null)
             {

@@ -9,6 +9,10 @@ using Belsavel.Game.ChangeEvents;
 using Belsavel.Levels;
 using Belsavel.Puzzle;
 using Belsavel.Game.UI;
+using Belsavel.Game.LimitedTimeEvents;
+using Belsavel.Game.LimitedTimeEvents.GlobalEvents;
+using Belsavel.LimitedTimeEvents.GlobalEvents;
+using Belsavel.ReplayEvent;
 
 namespace Belsavel.Game
 {
@@ -198,9 +202,29 @@ namespace Belsavel.Game
 			_userUpdated = false;
 
 			_puzzleGame.upsellsPurchased = 0;
+			SetupReplayEventTokens(levelData.LevelData.levelId);
 			_boardController.SetupForLevel(levelData);
 			_puzzleGame.SetupForLevel(levelData, _boardController.Board);
 			TriggerPuzzleGameUpdated();
+		}
+
+		/// <summary>
+		/// A replay level of the running replay event hands out the event's tokens on the tiles that
+		/// fall in; any other level none.
+		/// </summary>
+		void SetupReplayEventTokens(int levelId)
+		{
+			IReplayEvent replayEvent = ReplayEventManager.Instance.GetCurrentReplayEvent();
+			if (ReplayEventManager.Instance.IsReplayLevel(replayEvent, levelId))
+			{
+				ReplayEventPayerBucketsMessage buckets = replayEvent.ReplayEventPayerBuckets;
+				ReplayEventTokenManager.Instance.Setup(buckets.tokenAverage, buckets.tokenSpread, buckets.tokenProbability);
+				ReplayEventManager.Instance.startReplayEventLevelTime = TimeUtils.Now;
+			}
+			else
+			{
+				ReplayEventTokenManager.Instance.Reset();
+			}
 		}
 
 		/// <summary>
@@ -588,6 +612,26 @@ namespace Belsavel.Game
 		public void UpdateWinConditionWithTileRemoval(TileSlot slot, MatchedTiles match, ITilePrimaryProperty primaryProperty)
 		{
 			_puzzleGame.WinCondition.UpdateProgressWithTileRemoval(slot, this, _boardController, match, primaryProperty);
+			CountGlobalEventPiece(match, primaryProperty);
+		}
+
+		/// <summary>
+		/// A piece of the running global event's goal type counts a point for the match; a normal
+		/// piece taken by a special raises the match's multiplier.
+		/// </summary>
+		void CountGlobalEventPiece(MatchedTiles match, ITilePrimaryProperty primaryProperty)
+		{
+			if (primaryProperty == null || primaryProperty.RecipeIngredient == null || !GlobalEventUtils.ShouldShowGlobalEventProgressForLevelId(CurrentLevelId))
+			{
+				return;
+			}
+			int goalType = AppLimitedTimeEventUtil.GlobalEventGoalTypeIdByEventId(GlobalEventManager.Instance.GetCurrentGlobalEventId());
+			if (primaryProperty.RecipeIngredient.FulfillsRecipe((Recipe.RecipeType) goalType))
+			{
+				bool normalMatchedWithSpecial = match != null && match.activatingSpecial != null && match.activatingSpecial.specialTileType != SpecialTileType.None
+					&& !(primaryProperty is TilePrimaryPropertySpecial);
+				GlobalEventManager.Instance.IncrementGlobalEventPointsEarnedInMatch(normalMatchedWithSpecial);
+			}
 		}
 
 		public void UpdateWinConditionWithSlotPropertyRemoval(TileSlot slot, TileSlotProperty property)

@@ -6,6 +6,11 @@ using Belsavel.Core.Protobuf;
 using Belsavel.Energy;
 using Belsavel.Events;
 using Belsavel.Game.ChangeEvents;
+using Belsavel.Game.LimitedTimeEvents;
+using Belsavel.Game.LimitedTimeEvents.GlobalEvents;
+using Belsavel.LimitedTimeEvents.GlobalEvents;
+using Belsavel.LimitedTimeEvents.KingOfTheHill;
+using Belsavel.ReplayEvent;
 using Belsavel.Game.Quests;
 using Belsavel.Puzzle;
 using System;
@@ -120,6 +125,14 @@ namespace Belsavel.Game {
         CompletePuzzleLevelEvent completePuzzleLevelEvent = new CompletePuzzleLevelEvent(
                                                                   levelPlayed.ToString(), stars, score);
         EventManager.BroadcastEvent(completePuzzleLevelEvent);
+
+        // Beating the King of the Hill world's last level takes the throne.
+        if (AppLimitedTimeEventUtil.IsKingOfTheHillLevelByLevelId(levelPlayed)) {
+          int[] levelIdsInWorld = Singleton<Worlds>.Instance.LevelIdsInWorld(Singleton<Worlds>.Instance.WorldIdForLevelId(levelPlayed));
+          if (levelIdsInWorld[levelIdsInWorld.Length - 1] == levelPlayed) {
+            KingOfTheHillEventManager.Instance.HandleCompleteLastLevel();
+          }
+        }
       }
 
       // Leaving early skips the finish event. Every other outcome sends it.
@@ -160,6 +173,10 @@ namespace Belsavel.Game {
       finishLevelChangeEventMessage.startingMoves = game.levelData.appLevel.resourceAmount;
       finishLevelChangeEventMessage.goalProgress = game.WinCondition.GoalProgress();
       finishLevelChangeEventMessage.acquiredBabies = acquiredBabyIds;
+      if (!leftGameEarly) {
+        AddGlobalEventPoints(levelId, finishLevelChangeEventMessage);
+        AddReplayEventTokens(levelId, stars > 0, finishLevelChangeEventMessage);
+      }
 
       int attempts = GetAttemptsForLevelId(levelId);
       
@@ -173,6 +190,44 @@ namespace Belsavel.Game {
 
       ChangeEventController.Instance.AddChangeEvent(finishLevelChangeEventMessage);
       ChangeEventController.Instance.cantSendOnTimer = false;
+    }
+
+    /// <summary>
+    /// The global event's points earned in the level go to the player's progress, which grants the
+    /// threshold rewards reached, and to the server with the level.
+    /// </summary>
+    void AddGlobalEventPoints(int levelId, FinishLevelChangeEventMessage message) {
+      GlobalEventProgress progress = GlobalEventManager.Instance.GetCurrentGlobalEventProgress();
+      int points = GlobalEventManager.Instance.GlobalEventPointsEarnedInGame;
+      if (points <= 0 || progress.PromotionEventId <= 0 || !GlobalEventUtils.ShouldShowGlobalEventProgressForLevelId(levelId)) {
+        return;
+      }
+      progress.AddPoints(points);
+      message.globalEventPointsEarned = points;
+      GlobalEventManager.Instance.GrantThresholdRewards(progress);
+      message.globalEventRewardedPoints = progress.RewardedPoints;
+      message.globalEventPromotionEventId = progress.PromotionEventId;
+    }
+
+    /// <summary>
+    /// In a replay level the tokens collected, times the payer bucket's multiplier for a win or a
+    /// loss, are the event's progress, here and on the server; a won level cools down out of the
+    /// replay levels.
+    /// </summary>
+    void AddReplayEventTokens(int levelId, bool won, FinishLevelChangeEventMessage message) {
+      IReplayEvent replayEvent = ReplayEventManager.Instance.GetCurrentReplayEvent();
+      if (!ReplayEventManager.Instance.IsReplayLevel(replayEvent, levelId)) {
+        return;
+      }
+      ReplayEventPayerBucketsMessage buckets = replayEvent.ReplayEventPayerBuckets;
+      int tokens = ReplayEventTokenManager.Instance.tokensCollected * (won ? buckets.winMultiplier : buckets.loseMultiplier);
+      message.replayTokensEarned = tokens;
+      if (tokens > 0) {
+        ReplayEventManager.Instance.GainCachedReplayEventProgress(replayEvent, tokens);
+        ChangeEventController.Instance.AddChangeEvent(new ReplayEventProgressChangeEventMessage {
+          eventId = replayEvent.EventId, eventStartTime = replayEvent.StartTime, progressGained = tokens });
+      }
+      ReplayEventManager.Instance.CompleteReplayLevel(levelId, won);
     }
 
     private void AddAttemptForLevelId(int levelId) {

@@ -13,16 +13,42 @@ using Belsavel.Audio;
 namespace Belsavel.Game
 {
 	public class WorldMapController : MonoBehaviour, ITableViewDataSource {
-		// What the HUD over the map shows: the world's HUD while the map is shown (this map has normal worlds only),
-		// Expanded while a level is expanded over the hidden map. Raised each time the map is shown or hidden.
-		public enum WorldMapHUDState { WorldMapHUDStateNormalWorld, WorldMapHUDStateLimitedTimeWorld, WorldMapHUDStateKingOfTheHillWorld, Expanded }
+		// What the HUD over the map shows: a normal world, a limited-time event's world or the King of the Hill world while
+		// the map is shown; Expanded while a level is expanded over the hidden map.
+		public enum WorldMapHUDState {
+			WorldMapHUDStateNormalWorld,
+			WorldMapHUDStateLimitedTimeWorld,
+			WorldMapHUDStateKingOfTheHillWorld,
+			Expanded
+		}
+		
 		public event System.Action<WorldMapHUDState, bool> WorldMapHUDStateUpdated = delegate { };
-		public WorldMapHUDState CurrentWorldMapHUDState { get { return _isActive ? WorldMapHUDState.WorldMapHUDStateNormalWorld : WorldMapHUDState.Expanded; } }
-		public bool IsInSpecialWorld() { return CurrentWorldMapHUDState == WorldMapHUDState.WorldMapHUDStateLimitedTimeWorld || CurrentWorldMapHUDState == WorldMapHUDState.WorldMapHUDStateKingOfTheHillWorld; }
+		
 		// Raised for a newly completed level with the level ids of the world shown.
 		public event System.Action<int, int[]> LevelCompleted = delegate { };
-		public bool Interactable { get { return _allowWorldMapInteractions; } }
-		public bool IsLoadingMap() { return !_doneLoadingMap; }
+		
+		private WorldMapHUDState _currentWorldMapHUDState = WorldMapHUDState.WorldMapHUDStateNormalWorld;
+		
+		public WorldMapHUDState CurrentWorldMapHUDState {
+			get {
+				return _isActive ? _currentWorldMapHUDState : WorldMapHUDState.Expanded;
+			}
+		}
+		
+		public bool IsInSpecialWorld() {
+			return _currentWorldMapHUDState != WorldMapHUDState.WorldMapHUDStateNormalWorld;
+		}
+		
+		public bool Interactable {
+			get {
+				return _allowWorldMapInteractions;
+			}
+		}
+		
+		public bool IsLoadingMap() {
+			return !_doneLoadingMap;
+		}
+		
 		private int _currentLevelId;
 		private int _currentWorldId = -1; 
 		private int _pendingLevelId;
@@ -249,8 +275,10 @@ namespace Belsavel.Game
 			}
 			
 			var worldIdForLevel = Singleton<Worlds>.Instance.WorldIdForLevelId(levelId);
-			// Clamped to 1..NumberOfWorlds so an out-of-range world id still loads a real world.
-			worldIdForLevel = Mathf.Clamp(worldIdForLevel, 1, Singleton<Worlds>.Instance.NumberOfWorlds());
+			// Clamped to 1..NumberOfWorlds so an out-of-range world id still loads a real world; an event's world is kept.
+			if(!Belsavel.Game.LimitedTimeEvents.AppLimitedTimeEventUtil.IsLimitedTimeEventWorld(worldIdForLevel)) {
+				worldIdForLevel = Mathf.Clamp(worldIdForLevel, 1, Singleton<Worlds>.Instance.NumberOfWorlds());
+			}
 			if(_currentWorldId != worldIdForLevel) {
 				// Without setPendingLevelId, a world switch neither scrolls to the level nor opens
 				// its dialog.
@@ -405,14 +433,22 @@ namespace Belsavel.Game
 			TransitionToWorld(worldIdToLoad, true);
 		}
 		
-		// An event world is shown like any other world; leaving it returns to the world of the player's furthest level.
+		// An event world is shown like any other world, with the HUD of its event; leaving it returns to the world of the player's furthest level.
 		public void OnSpecialEventWorldTapped(int worldId) {
+			bool kingOfTheHill = Belsavel.Game.LimitedTimeEvents.AppLimitedTimeEventUtil.IsKingOfTheHillWorldByWorldId(worldId);
+			SetWorldMapHUDState(kingOfTheHill ? WorldMapHUDState.WorldMapHUDStateKingOfTheHillWorld : WorldMapHUDState.WorldMapHUDStateLimitedTimeWorld);
 			TransitionToWorld(worldId, true);
 		}
 
 		public void OnLeaveSpecialEventWorldTapped() {
+			SetWorldMapHUDState(WorldMapHUDState.WorldMapHUDStateNormalWorld);
 			var highestLevel = Singleton<PuzzleLevelDataDictionary>.Instance.FurthestLevels(Singleton<PuzzleLevelProgressDictionary>.Instance)[0];
 			TransitionToWorld(Singleton<Worlds>.Instance.WorldIdForLevelId(highestLevel), true);
+		}
+
+		private void SetWorldMapHUDState(WorldMapHUDState state) {
+			_currentWorldMapHUDState = state;
+			WorldMapHUDStateUpdated(state, false);
 		}
 
 		private void TransitionToWorld(int worldIdToLoad, bool showLoadingView) {

@@ -10,7 +10,7 @@ namespace Belsavel.Puzzle
 	/// The level graph from the "LevelDatas" game context property: each level names its parents
 	/// and children. A level is unlocked once it has progress, or, unless a gate not passed yet
 	/// stands at it, once a parent is beaten or when it has no parent at all. A level's page is its
-	/// world; the levels outside the world of a running special-world event make up the normal world.
+	/// world; levels on a limited-time event's world are event levels, the others make up the normal world.
 	/// </summary>
 	public class PuzzleLevelDataDictionary : GameContextModel<ILevelDataDictionaryMessage, PuzzleLevelDataDictionary>, IPuzzleLevelDataDictionary
 	{
@@ -74,8 +74,8 @@ namespace Belsavel.Puzzle
 		}
 
 		/// <summary>
-		/// The unlocked levels not beaten yet, highest first; when every unlocked level is
-		/// beaten, the highest beaten one. Never empty: level 1 stands in when nothing is known.
+		/// The unlocked normal-world levels not beaten yet, highest first; when every unlocked level
+		/// is beaten, the highest beaten one. Never empty: level 1 stands in when nothing is known.
 		/// </summary>
 		public List<int> FurthestLevels(IPuzzleLevelProgressDictionary levelProgress)
 		{
@@ -83,7 +83,7 @@ namespace Belsavel.Puzzle
 			int highestUnlocked = 0;
 			foreach (int levelId in AllLevelIds())
 			{
-				if (!IsUnlocked(levelId, levelProgress))
+				if (!IsUnlocked(levelId, levelProgress) || IsEventLevel(levelId))
 				{
 					continue;
 				}
@@ -106,7 +106,7 @@ namespace Belsavel.Puzzle
 			foreach (int levelId in FurthestLevels(levelProgress))
 			{
 				var levelData = LevelData(levelId);
-				if (levelData == null || IsInNormalWorld(levelData))
+				if (levelData == null || !IsEventLevel(levelId))
 				{
 					return levelId;
 				}
@@ -115,7 +115,7 @@ namespace Belsavel.Puzzle
 			foreach (int levelId in AllLevelIds())
 			{
 				var levelData = LevelData(levelId);
-				if (IsInNormalWorld(levelData) && IsUnlocked(levelId, levelProgress))
+				if (!IsEventLevel(levelId) && IsUnlocked(levelId, levelProgress))
 				{
 					highest = levelId;
 				}
@@ -129,7 +129,7 @@ namespace Belsavel.Puzzle
 			foreach (int levelId in AllLevelIds())
 			{
 				var levelData = LevelData(levelId);
-				if (levelData != null && levelData.pageId == 0)
+				if (levelData != null && !IsEventLevel(levelId))
 				{
 					highest = levelId;
 				}
@@ -137,10 +137,10 @@ namespace Belsavel.Puzzle
 			return highest;
 		}
 
-		private static bool IsInNormalWorld(LevelDataMessage levelData)
+		private bool IsEventLevel(int levelId)
 		{
-			int specialWorld = AppLimitedTimeEventUtil.SpecialWorldNumber();
-			return specialWorld == 0 || levelData.pageId != specialWorld;
+			var levelData = LevelData(levelId);
+			return levelData != null && Belsavel.Game.LimitedTimeEvents.AppLimitedTimeEventUtil.IsLimitedTimeEventWorld(levelData.pageId);
 		}
 
 		private LevelDataMessage LevelData(int levelId)

@@ -56,8 +56,11 @@ namespace Belsavel.UI
         private float _scroll;
         private CellRange _visibleRange = new CellRange { First = 0, Last = -1 };
 
+        private bool _reloadPending;
+
         /// <summary>
-        /// Setting the data source loads the table.
+        /// Setting the data source loads the table at its next update, unless ReloadData loads it
+        /// first, so a caller that goes on to reload it builds the cells once.
         /// </summary>
         public ITableViewDataSource DataSource
         {
@@ -65,6 +68,14 @@ namespace Belsavel.UI
             set
             {
                 _dataSource = value;
+                _reloadPending = true;
+            }
+        }
+
+        void Update()
+        {
+            if (_reloadPending)
+            {
                 ReloadData();
             }
         }
@@ -135,6 +146,7 @@ namespace Belsavel.UI
         /// </summary>
         public void ReloadData()
         {
+            _reloadPending = false;
             RecycleVisibleCells();
             MeasureCells();
             _scroll = Mathf.Clamp(_scroll, 0f, ScrollableLength);
@@ -142,7 +154,8 @@ namespace Belsavel.UI
         }
 
         /// <summary>
-        /// Drops every cell, visible or kept for reuse, and loads the table anew from its data source.
+        /// Drops every cell, visible or kept for reuse, and loads the table again from its data
+        /// source, whose cells are then made anew.
         /// </summary>
         public void ClearTable()
         {
@@ -156,7 +169,10 @@ namespace Belsavel.UI
             }
             _reusableCells.Clear();
             _scroll = 0f;
-            ReloadData();
+            if (_dataSource != null)
+            {
+                ReloadData();
+            }
         }
 
         public void NotifyCellDimensionsChanged(int index)

@@ -1,0 +1,59 @@
+using System.Reflection;
+using UnityEngine;
+
+namespace Host
+{
+    public static partial class Scenes
+    {
+        /// <summary>
+        /// What the live events' prefabs hold: the event dialogs' main buttons, the HUD's event icon (with its
+        /// countdown), which the HUD root holds as a child view, and the community dialog's place for a prize toggle
+        /// per reward threshold and its leaderboard's table.
+        /// </summary>
+        static void FillEventPrefabs()
+        {
+            // Given to the HUD as it comes up, also when its prefab was loaded anew (after an unload) in the same frame.
+            foreach (var hud in Object.FindObjectsOfType<Belsavel.Game.UI.HUDView>())
+            {
+                if (hud.transform.Find("LimitedTimeEventHUD") == null)
+                {
+                    var icon = Resources.Load<Belsavel.Game.UI.LimitedTimeEventHUDView>("LimitedTimeEventHUD").gameObject;
+                    Object.Instantiate(icon, hud.transform, false).name = "LimitedTimeEventHUD";
+                }
+            }
+            foreach (var dialog in new[] { "LimitedTimeEventDialog", "LimitedTimeEventExpiringDialog", "LimitedTimeEventExpiredDialog",
+                "LimitedTimeEventCompletedDialog", "LimitedTimeEventLockedDialog", "LimitedTimeEventConnectDialog" })
+            {
+                AddButtons(dialog, "MainButton");
+            }
+            AddButtons("GlobalEventCommunityDialog", "LeaderboardButton", "CloseButton");
+            AddButtons("GlobalEventUnlockChestRewardDialog", "CollectButton");
+            AddButtons("GlobalEventInTeamRankDialog", "CloseButton");
+            AddButtons("ContentReplayEventDialog", "CloseButton");
+            // The level start dialog that opens by itself after a won level can be closed.
+            AddButtons("LevelStartDialog", "CloseButton");
+            // The leaderboards' tables are as tall as the prefabs', room for several rows.
+            GiveTableHeight(Resources.Load<GameObject>("GlobalEventInTeamRankDialog").GetComponent<Belsavel.Game.LimitedTimeEvents.GlobalEvents.AppGlobalEventLeaderboardDialogView>());
+            GiveTableHeight(Resources.Load<GameObject>("ContentReplayEventLeaderboardView").GetComponent<Belsavel.Game.ReplayEvent.UI.ReplayEventMainLeaderboardView>());
+            var prizes = Resources.Load<GameObject>("GlobalEventCommunityDialog").GetComponent<Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventPrizeProgressView>();
+            var toggleParents = typeof(Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventPrizeProgressView).GetField("_prizeToggleParents", BindingFlags.Instance | BindingFlags.NonPublic);
+            var thresholds = Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardsLocator.GetGlobalEventRewards().ThresholdTiers;
+            if (((GameObject[]) toggleParents.GetValue(prizes)).Length < thresholds.Count)
+            {
+                var parents = new GameObject[thresholds.Count];
+                for (int i = 0; i < parents.Length; i++)
+                {
+                    parents[i] = new GameObject("PrizeToggle_" + i, typeof(RectTransform));
+                    parents[i].transform.SetParent(prizes.transform, false);
+                }
+                toggleParents.SetValue(prizes, parents);
+            }
+        }
+
+        static void GiveTableHeight(Component view)
+        {
+            var table = (Component) view.GetType().GetField("_tableView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+            ((RectTransform) table.transform).sizeDelta = new Vector2(600, 960);
+        }
+    }
+}
