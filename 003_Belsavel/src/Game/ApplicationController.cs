@@ -54,8 +54,6 @@ namespace Belsavel.Game
         /// </summary>
         public  bool _firstLoad                         =   true;
         private int  _levelIdToOpen;
-        private HUDViewController _hudViewController;
-        private Belsavel.Game.LimitedTimeEvents.KingOfTheHill.KingOfTheHillHUDViewController _kingOfTheHillHUDViewController;
 
         private bool _rotationAvailable;
         private bool _rotationAvailableSet;
@@ -405,13 +403,6 @@ namespace Belsavel.Game
             }
             SetGameActive(false);
             SetWorldMapActive(true);
-            // The HUDs over the map are made once and follow the map's HUD state from then on.
-            if (_hudViewController == null) {
-                _hudViewController = new HUDViewController(_worldMapController);
-                HUDViewController.Present(_hudViewController);
-                _kingOfTheHillHUDViewController = new Belsavel.Game.LimitedTimeEvents.KingOfTheHill.KingOfTheHillHUDViewController();
-                Belsavel.Game.LimitedTimeEvents.KingOfTheHill.KingOfTheHillHUDViewController.Present(_kingOfTheHillHUDViewController);
-            }
             _worldMapController.LoadLevel(Math.Min(_levelIdToOpen, Singleton<Worlds>.Instance.HighestLevelIdInWorlds()), false, false, false);
             // The replay event's levels follow the player's progress on the map.
             Belsavel.ReplayEvent.ReplayEventManager.Instance.UpdateReplayLevelSet();

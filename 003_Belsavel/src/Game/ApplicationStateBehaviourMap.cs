@@ -2,6 +2,7 @@ using UnityEngine;
 using Belsavel.Game;
 using Belsavel.UI;
 using Belsavel.Core;
+using Belsavel.Game.LimitedTimeEvents.KingOfTheHill;
 
 namespace Belsavel.Game
 {
@@ -35,10 +36,12 @@ namespace Belsavel.Game
 				applicationController._firstLoad = false;
 			}
 			
+			// The HUDs over the map are made once and follow the map's HUD state from then on.
 			if (_hudViewController == null)
 			{
 				_hudViewController = new HUDViewController(applicationController.WorldMapController);
 				HUDViewController.Present(_hudViewController);
+				KingOfTheHillHUDViewController.Present(new KingOfTheHillHUDViewController());
 			}
 
 			// Create the loading screen.
