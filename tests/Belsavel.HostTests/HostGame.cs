@@ -212,10 +212,19 @@ public class HostGame : IDisposable
     /// </summary>
     public static void OpenLevel(int levelId)
     {
-        Assert.True(Until(() => MapTakesTaps), "the map takes taps");
-        Assert.True(Click("LevelNode_" + levelId + "/WorldMapLevelNodeRecipe"), "the level's node took the click");
-        Assert.True(Click("LevelStartDialog/playButton"), "the start dialog's play button took the click");
-        Assert.True(Until(() => GameState == "Playing" && BoardState == "Idle"), "the level is playing");
+        Assert.True(Until(() => MapTakesTaps), "the map takes taps; " + Describe());
+        Assert.True(Click("LevelNode_" + levelId + "/WorldMapLevelNodeRecipe"), "the level's node took the click; " + Describe());
+        Assert.True(Click("LevelStartDialog/playButton"), "the start dialog's play button took the click; " + Describe());
+        Assert.True(Until(() => GameState == "Playing" && BoardState == "Idle"), "the level is playing; " + Describe());
+    }
+
+    /// <summary>
+    /// What a failed wait saw: the application's, game's and board's states and the views on the canvases.
+    /// </summary>
+    public static string Describe()
+    {
+        var views = Object.FindObjectsOfType<Belsavel.UI.ViewManager>().Select(m => m.name + ": " + m.GetAllActiveViewNames());
+        return string.Format("application {0}, game {1}, board {2}, views [{3}]", ApplicationState, GameState, BoardState, string.Join("; ", views));
     }
 
     /// <summary>
