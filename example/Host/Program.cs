@@ -122,6 +122,20 @@ namespace Host
         /// </summary>
         static void ReportState(int frame)
         {
+            var report = StateReport();
+            if (report != _lastReport)
+            {
+                _lastReport = report;
+                Console.WriteLine(string.Format("[Host] frame {0}: {1}", frame, report));
+            }
+        }
+
+        /// <summary>
+        /// The scene, the application state machine's state and the views on the canvases (in a level, the game's
+        /// and the board's states).
+        /// </summary>
+        public static string StateReport()
+        {
             string state = "";
             var appType = Scenes.FindType("Belsavel.Game.ApplicationController");
             var app = appType == null ? null : UnityEngine.Object.FindObjectOfType(appType) as Component;
@@ -141,11 +155,7 @@ namespace Host
             }
             var report = string.Format("scene {0}, application state {1}, views [{2}]", SceneManager.GetActiveScene().name, state, views);
             if (state == "Game") report += string.Format(", game {0}, board {1}", Scenes.StateOf("GameController"), Scenes.StateOf("BoardController"));
-            if (report != _lastReport)
-            {
-                _lastReport = report;
-                Console.WriteLine(string.Format("[Host] frame {0}: {1}", frame, report));
-            }
+            return report;
         }
 
         static void ReadInput()
@@ -343,12 +353,13 @@ namespace Host
         {
             foreach (var wiring in EditorButtons)
             {
-                // "=Type": the dialogs made of that class itself, not of a class derived from it.
+                // "=Type": the dialogs made of that class itself, not of a class derived from it, nor one whose own
+                // view wires that button (the win dialog's close keeps its own call).
                 bool exact = wiring[0].StartsWith("=");
                 var viewType = Scenes.FindType(wiring[0].TrimStart('='));
                 foreach (Component view in UnityEngine.Object.FindObjectsOfType(viewType))
                 {
-                    if (exact && view.GetType() != viewType)
+                    if (exact && (view.GetType() != viewType || view.GetComponents<Component>().Any(c => EditorButtons.Any(w => w != wiring && w[1] == wiring[1] && w[0] == c.GetType().FullName))))
                     {
                         continue;
                     }

@@ -48,6 +48,20 @@ namespace GameServerStandIn
             Player = _players.First(p => p.UserInt("id") == id);
         }
 
+        /// <summary>
+        /// A player made anew from the data files takes the place of the data files' player among the players and
+        /// becomes the current one (a test starts with a player of its own).
+        /// </summary>
+        public void ReplacePlayer(PlayerState player)
+        {
+            lock (_lock)
+            {
+                player.Community = _players;
+                _players[0] = player;
+                Player = player;
+            }
+        }
+
         private static string FacebookIdIn(StringToStringDictionaryMessage socialIds)
         {
             string id = null;

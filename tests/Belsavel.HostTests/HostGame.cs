@@ -2,20 +2,26 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using Belsavel.Core;
+using Belsavel.Core.ChangeEvents;
+using Belsavel.Core.GameContext;
 using Belsavel.Core.Initialization;
 using Belsavel.Game;
+using Belsavel.UI;
 using GameServerStandIn;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
+using Xunit.Sdk;
 using Object = UnityEngine.Object;
 using Program = Host.Program;
 using Scenes = Host.Scenes;
 
 // The engine stand-in is static: one game a test process, its tests one after another.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: StartsOnTheMap]
 
 [CollectionDefinition("HostGame")]
 public class HostGameCollection : ICollectionFixture<HostGame>
@@ -28,7 +34,13 @@ public class HostGameCollection : ICollectionFixture<HostGame>
 /// </summary>
 public class HostGame : IDisposable
 {
-    public const int MaxFrames = 6000;
+    /// <summary>
+    /// The frames (1/30 s of the game's time each) a wait may take: the slowest waits take about 600 (a level's end
+    /// with its bonus moves) and 800 (two seconds of this machine's clock, at 2 ms or more a frame).
+    /// </summary>
+    public const int MaxFrames = 1500;
+
+    internal static HostGame Current;
 
     public readonly string Root;
     public readonly GameServer Server;
@@ -42,13 +54,12 @@ public class HostGame : IDisposable
             Root = Path.GetDirectoryName(Root);
         }
         Server = new GameServer(GameServer.FreePort(), Path.Combine(Root, "stubs", "GameServer", "data")) { Log = s => { } };
-        // The shipped notices would queue their dialogs before every other background dialog: the tests start
-        // with none pending, and a test that needs one gives it.
-        Server.Player.NoticesSent();
+        UseNewPlayer(new int[0]);
         Server.Start();
         EngineHost.Init(DataPath, Path.Combine(Root, "003_Belsavel", "Resources"));
         Scenes.Register();
         Start();
+        Current = this;
     }
 
     /// <summary>
@@ -65,10 +76,18 @@ public class HostGame : IDisposable
 
     /// <summary>
     /// A new start of the application in this process, keeping the player's folder: the objects go, and so do the
-    /// API address, set-up and login outcome, which the game keeps per process.
+    /// API address, set-up and login outcome, which the game keeps per process. A level still open is first left for
+    /// the map as the pause dialog's quit leaves it (without the loss): its view's dismissal takes back the handlers
+    /// it gave the game's static events, which stay in this process.
     /// </summary>
     public void Restart(bool toTheMap = true)
     {
+        if (ApplicationState == "Game")
+        {
+            int level = AppGameController.Instance.CurrentLevelId;
+            ApplicationController.Instance.TransitionToMap(level, level, false, false, false);
+            Until(() => ApplicationState == "Map" && GameObject.Find("PuzzleRootView") == null);
+        }
         foreach (var root in Object.FindObjectsOfType<Transform>().Where(t => t.parent == null))
         {
             Object.Destroy(root.gameObject);
@@ -87,17 +106,53 @@ public class HostGame : IDisposable
     /// </summary>
     public void NewPlayer(params int[] wonLevels)
     {
-        Belsavel.Core.ChangeEvents.ChangeEventController.Instance.FlushChangeEvents();
-        Assert.True(Until(() => Belsavel.Core.ChangeEvents.ChangeEventController.Instance.ChangeEventQueueDescription.StartsWith("0 ")), "the change events reached the server");
+        ChangeEventsDelivered();
+        UseNewPlayer(wonLevels);
+        // The old player's data leaves the device as a sync error clears it: the new player's comes whole from the
+        // login (a merged context would keep the old player's higher change event version).
+        Object.FindObjectOfType<GameContextController>().ClearFullCache(true);
+        Restart();
+    }
+
+    /// <summary>
+    /// The server's player anew from its data files, with the levels given won. The shipped notices would queue their
+    /// dialogs before every other background dialog: the tests start with none pending, and a test that needs one
+    /// gives it.
+    /// </summary>
+    private void UseNewPlayer(int[] wonLevels)
+    {
         var player = new PlayerState(Server.Data);
+        player.NoticesSent();
         foreach (var level in wonLevels)
         {
             var won = new Belsavel.Game.ChangeEvents.FinishLevelChangeEventMessage { levelNumber = level, stars = 1 };
             won.ChangeEventMessage.version = player.ChangeEventVersion + 1;
             player.Apply(new[] { won }, new System.Collections.Generic.HashSet<string>(), s => { });
         }
-        typeof(GameServer).GetProperty("Player").SetValue(Server, player);
-        Restart();
+        Server.ReplacePlayer(player);
+    }
+
+    /// <summary>
+    /// The game's change events sent now, and acknowledged by the server.
+    /// </summary>
+    public static void ChangeEventsDelivered()
+    {
+        ChangeEventController.Instance.FlushChangeEvents();
+        Until(() => ChangeEventController.Instance.ChangeEventQueueDescription.StartsWith("0 "));
+    }
+
+    /// <summary>
+    /// On the map with no dialog open, else a new start (a test before may have left a level or a dialog open); the
+    /// game's change events delivered.
+    /// </summary>
+    public void OnTheMap()
+    {
+        var views = Object.FindObjectsOfType<ViewManager>().SelectMany(m => m.GetAllActiveViewNames().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
+        if (ApplicationState != "Map" || GameObject.Find("LevelStartDialog") != null || views.Any(v => v != "WorldMapRootView" && v != "HUDRootView"))
+        {
+            Restart();
+        }
+        ChangeEventsDelivered();
     }
 
     public static void Frames(int n)
@@ -110,9 +165,10 @@ public class HostGame : IDisposable
     }
 
     /// <summary>
-    /// Runs frames until the condition holds; false after MaxFrames.
+    /// Runs frames until the condition holds (true); after maxFrames the test fails, naming what it waited for and
+    /// the host's state (application state, views, the level's game and board states).
     /// </summary>
-    public static bool Until(Func<bool> done, int maxFrames = MaxFrames)
+    public static bool Until(Func<bool> done, int maxFrames = MaxFrames, [CallerArgumentExpression("done")] string waitedFor = null)
     {
         for (int frame = 0; frame < maxFrames; frame++)
         {
@@ -122,7 +178,11 @@ public class HostGame : IDisposable
             }
             Frames(1);
         }
-        return done();
+        if (done())
+        {
+            return true;
+        }
+        throw new XunitException(string.Format("waited {0} frames for {1}; {2}", maxFrames, waitedFor, Program.StateReport()));
     }
 
     /// <summary>
@@ -130,16 +190,17 @@ public class HostGame : IDisposable
     /// </summary>
     public static bool Click(string name)
     {
-        return Until(() => EngineHost.Click(name));
+        return Until(() => EngineHost.Click(name), MaxFrames, "a click on " + name);
     }
 
     /// <summary>
-    /// From a won level's dialog back to the map, once the dialog takes the press (after its animations) and the level's
-    /// view is gone.
+    /// From a won level's dialog back to the map by its button (Next: on to the next level's start dialog; Close: the
+    /// map alone), once the dialog lets the player leave (after its animations) and the level's view is gone.
     /// </summary>
-    public static bool BackToMap()
+    public static bool BackToMap(string button = "NextButton")
     {
-        return Until(() => EngineHost.Click("LevelWinDialog/NextButton") && ApplicationState == "Map") && Until(() => GameObject.Find("PuzzleRootView") == null);
+        return Until(() => EngineHost.Click("LevelWinDialog/" + button) && ApplicationState == "Map", MaxFrames, "the win dialog's " + button + " back to the map")
+            && Until(() => GameObject.Find("PuzzleRootView") == null);
     }
 
     public static string ApplicationState
@@ -167,9 +228,9 @@ public class HostGame : IDisposable
     /// </summary>
     public static void OpenLevel(int levelId)
     {
-        Assert.True(Click("LevelNode_" + levelId + "/WorldMapLevelNodeRecipe"), "the level's node took the click");
-        Assert.True(Click("LevelStartDialog/playButton"), "the start dialog's play button took the click");
-        Assert.True(Until(() => GameState == "Playing" && BoardState == "Idle"), "the level is playing");
+        Click("LevelNode_" + levelId + "/WorldMapLevelNodeRecipe");
+        Click("LevelStartDialog/playButton");
+        Until(() => GameState == "Playing" && BoardState == "Idle");
     }
 
     /// <summary>
@@ -178,10 +239,7 @@ public class HostGame : IDisposable
     public static bool SwipeSuggestedMatch()
     {
         var board = Object.FindObjectOfType<AppBoardController>();
-        if (!Until(() => BoardState == "Idle" && board.levelState.suggestedMatch != null || GameState != "Playing"))
-        {
-            return false;
-        }
+        Until(() => BoardState == "Idle" && board.levelState.suggestedMatch != null || GameState != "Playing");
         var match = board.levelState.suggestedMatch;
         if (GameState != "Playing" || match == null)
         {
@@ -209,6 +267,20 @@ public class HostGame : IDisposable
     public void Dispose()
     {
         Server.Stop();
+    }
+}
+
+/// <summary>
+/// Each test starts on the map with no dialog open (HostGame.OnTheMap).
+/// </summary>
+public class StartsOnTheMapAttribute : BeforeAfterTestAttribute
+{
+    public override void Before(MethodInfo methodUnderTest)
+    {
+        if (HostGame.Current != null)
+        {
+            HostGame.Current.OnTheMap();
+        }
     }
 }
 

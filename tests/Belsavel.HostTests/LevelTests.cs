@@ -1,4 +1,5 @@
 using System.Linq;
+using Belsavel.Core.ChangeEvents;
 using Belsavel.Game;
 using Xunit;
 
@@ -17,6 +18,8 @@ public class LevelTests
     {
         HostGame.OpenLevel(1);
         Assert.Equal("Won", HostGame.PlayToEnd());
+        // Sent now rather than on the change events' timer.
+        ChangeEventController.Instance.FlushChangeEvents();
         Assert.True(HostGame.Until(() => _game.Server.Player.AppliedEvents.Any(e => e.StartsWith("FinishLevelChangeEventMessage"))));
         Assert.True(HostGame.BackToMap(), "back to the map");
     }

@@ -33,8 +33,7 @@ public class MembershipTests
         // the background dialogs (after the level).
         HostGame.OpenLevel(1);
         Assert.Equal("Won", HostGame.PlayToEnd());
-        // The win dialog's close button goes back to the map once the dialog lets the player leave.
-        Assert.True(HostGame.Until(() => { EngineHost.Click("LevelWinDialog/CloseButton"); return HostGame.ApplicationState == "Map"; }), "back on the map");
+        Assert.True(HostGame.BackToMap("CloseButton"), "back on the map");
         Assert.True(HostGame.Until(() => GameObject.Find("VIPExpiringDialog") != null), "the expiring membership's dialog is shown");
         Assert.True(HostGame.Click("VIPExpiringDialog/CloseButton"));
         Assert.True(HostGame.Until(() => GameObject.Find("VIPExpiringDialog") == null && HostGame.ApplicationState == "Map"));

@@ -49,6 +49,7 @@ public class SocialTests
         finally
         {
             Facebook.Unity.FB.SetTestUser(null);
+            Soomla.Profile.SoomlaProfile.Logout(Soomla.Profile.Provider.FACEBOOK);
             _game.Server.SwitchPlayer(1001);
             _game.Restart();
         }

@@ -28,11 +28,6 @@ public class StartTests
     public StartTests(HostGame game)
     {
         _game = game;
-        // Another test may have left a level or a dialog open.
-        if (HostGame.ApplicationState != "Map" || GameObject.Find("LevelStartDialog") != null)
-        {
-            _game.Restart();
-        }
     }
 
     private static string[] CacheFiles(string dataPath)
