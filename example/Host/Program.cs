@@ -124,6 +124,20 @@ namespace Host
         /// </summary>
         static void ReportState(int frame)
         {
+            var report = StateReport();
+            if (report != _lastReport)
+            {
+                _lastReport = report;
+                Console.WriteLine(string.Format("[Host] frame {0}: {1}", frame, report));
+            }
+        }
+
+        /// <summary>
+        /// The scene, the application state machine's state and the views on the canvases (in a level, the game's
+        /// and the board's states).
+        /// </summary>
+        public static string StateReport()
+        {
             string state = "";
             var appType = Scenes.FindType("Belsavel.Game.ApplicationController");
             var app = appType == null ? null : UnityEngine.Object.FindObjectOfType(appType) as Component;
@@ -143,11 +157,7 @@ namespace Host
             }
             var report = string.Format("scene {0}, application state {1}, views [{2}]", SceneManager.GetActiveScene().name, state, views);
             if (state == "Game") report += string.Format(", game {0}, board {1}", Scenes.StateOf("GameController"), Scenes.StateOf("BoardController"));
-            if (report != _lastReport)
-            {
-                _lastReport = report;
-                Console.WriteLine(string.Format("[Host] frame {0}: {1}", frame, report));
-            }
+            return report;
         }
 
         static void ReadInput()
