@@ -198,13 +198,13 @@ public class HostGame : IDisposable
 
     /// <summary>
     /// Presses a button of a level's end dialog until the dialog takes it and starts closing (the win dialog ignores
-    /// presses while its new-baby animation plays), then waits for the map to be up.
+    /// presses while its new-baby animation plays), then waits for the map to be up and the level's view gone.
     /// </summary>
     public static bool PressToLeave(string button)
     {
         var dialog = button.Substring(0, button.IndexOf('/'));
         return Until(() => GameObject.Find(dialog) != null) && Until(() => Closing(dialog) || EngineHost.Click(button) && Closing(dialog))
-            && Until(() => ApplicationState == "Map" && ApplicationController.Instance.WorldMapController.MapIsActive);
+            && Until(() => ApplicationState == "Map" && ApplicationController.Instance.WorldMapController.MapIsActive && GameObject.Find("PuzzleRootView") == null);
     }
 
     private static bool Closing(string dialog)
