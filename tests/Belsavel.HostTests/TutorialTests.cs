@@ -26,6 +26,8 @@ public class TutorialTests(HostGame game)
         Program.Swipe("4 0 down");
         Assert.True(HostGame.Until(() => !tutorial.InTutorial), "the tutorial swap ended the tutorial");
         HostGame.PlayToEnd();
+        // Sent now rather than on the change events' timer.
+        HostGame.ChangeEventsDelivered();
         Assert.True(HostGame.Until(() => game.Server.Player.CompletedTutorials.Contains(1)), "the completion reached the server");
         HostGame.BackToMap();
 
