@@ -388,15 +388,16 @@ namespace Host
                 var viewType = Scenes.FindType(wiring[0].TrimStart('='));
                 foreach (Component view in UnityEngine.Object.FindObjectsOfType(viewType))
                 {
-                    if (exact && (view.GetType() != viewType || EditorButtons.Any(row => row[1] == wiring[1] && !row[0].StartsWith("=") && Scenes.FindType(row[0]) is Type own && view.GetComponent(own) != null)))
+                    if (exact && (view.GetType() != viewType || EditorButtons.Any(row => row[1] == wiring[1] && !row[0].StartsWith("=") && Scenes.FindType(row[0]) is Type own && view.GetComponents<Component>().Any(own.IsInstanceOfType))))
                     {
                         continue;
                     }
                     var field = viewType.GetField(wiring[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                     var holder = wiring[1].Length == 0 ? view : field != null ? field.GetValue(view) : view.transform.Find(wiring[1]);
                     var go = holder as GameObject ?? (holder as Component)?.gameObject;
-                    // A toggle calls the view when its value changes, anything else is a button.
-                    var toggle = go == null ? null : go.GetComponent<Toggle>();
+                    // A toggle calls the view when its value changes, anything else is a button (GetComponents: a blank
+                    // prefab stand-in would make a toggle on demand).
+                    var toggle = go == null ? null : go.GetComponents<Toggle>().FirstOrDefault();
                     var button = go == null || toggle != null ? null : go.GetComponent<Button>() ?? go.AddComponent<Button>();
                     // A button gets each row's listener once (a prefab may wire several calls to one button).
                     if (go == null || !EditorWired.Add(Tuple.Create((Component) toggle ?? button, wiring))) continue;
