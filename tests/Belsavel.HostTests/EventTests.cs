@@ -72,16 +72,6 @@ public class EventTests
         return (progress.values ?? new ReplayEventProgressMessage[0]).Where(p => p.eventId == eventId).Sum(p => p.currentNumberOfReplayEventTokens);
     }
 
-    static void BackToMap()
-    {
-        Assert.True(HostGame.Until(() =>
-        {
-            EngineHost.Click("LevelWinDialog/NextButton");
-            EngineHost.Click("LevelLoseDialog/GiveUpButton");
-            return HostGame.ApplicationState == "Map";
-        }));
-    }
-
     [Fact]
     public void EachEventKindIsActiveAfterLogin()
     {
@@ -111,7 +101,7 @@ public class EventTests
             EnterEventWorld(1, 2001);
             HostGame.OpenLevel(201);
             Assert.Equal("Won", HostGame.PlayToEnd());
-            BackToMap();
+            HostGame.BackToMap();
             int gems = _game.Server.Player.UserInt("favorAmount");
             Assert.True(HostGame.Click("LimitedTimeEventCompletedDialog/MainButton"));
             Assert.True(HostGame.Until(() => UserInfo.Instance.FavorAmount == gems + 10), "the event's gems reach the game from the server");
@@ -163,7 +153,9 @@ public class EventTests
     public void ReplayTokensCollectedInAReplayLevelReachTheServer()
     {
         _game.Restart();
-        int level = ReplayEventManager.Instance.CurrentReplayLevels.First(l => PuzzleLevelProgressDictionary.Instance.LevelProgressForLevel(l) != null);
+        // The replay levels and their cooldowns are the device's, left by other tests' players: this player's furthest level replays.
+        int level = PuzzleLevelDataDictionary.Instance.FurthestLevelInNormalWorld(PuzzleLevelProgressDictionary.Instance);
+        ReplayEventManager.Instance.CurrentReplayLevels = new System.Collections.Generic.List<int> { level };
         var replayEvent = ReplayEventManager.Instance.GetCurrentReplayEvent();
         int before = ReplayEventManager.Instance.GetCachedReplayEventProgress(replayEvent);
         HostGame.OpenLevel(level);
@@ -173,6 +165,6 @@ public class EventTests
         int earned = tokens * (won ? replayEvent.ReplayEventPayerBuckets.winMultiplier : replayEvent.ReplayEventPayerBuckets.loseMultiplier);
         Assert.Equal(before + earned, ReplayEventManager.Instance.GetCachedReplayEventProgress(replayEvent));
         Assert.True(HostGame.Until(() => ServerReplayTokens(replayEvent.EventId) == before + earned, ServerWait), "the tokens reach the server");
-        BackToMap();
+        HostGame.BackToMap();
     }
 }
