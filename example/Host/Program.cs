@@ -388,7 +388,7 @@ namespace Host
                 var viewType = Scenes.FindType(wiring[0].TrimStart('='));
                 foreach (Component view in UnityEngine.Object.FindObjectsOfType(viewType))
                 {
-                    if (exact && (view.GetType() != viewType || EditorButtons.Any(row => row[1] == wiring[1] && !row[0].StartsWith("=") && Scenes.FindType(row[0]) is Type own && view.GetComponent(own) != null)))
+                    if (exact && (view.GetType() != viewType || EditorButtons.Any(row => row[1] == wiring[1] && !row[0].StartsWith("=") && Scenes.FindType(row[0]) is Type own && view.GetComponents<Component>().Any(own.IsInstanceOfType))))
                     {
                         continue;
                     }

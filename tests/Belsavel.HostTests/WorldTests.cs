@@ -15,7 +15,7 @@ public class WorldTests : OwnPlayerTest
         Game.NewPlayer(1, 2);
         HostGame.OpenLevel(3);
         Assert.Equal("Won", HostGame.PlayToEnd());
-        HostGame.BackToMap();
+        HostGame.BackToMap("NextButton");
         Assert.True(HostGame.Click("NarrativeDialog/CloseButton"), "the story after the world's last level");
         var map = ApplicationController.Instance.WorldMapController;
         Assert.True(HostGame.Until(() => map.CurrentWorldId == 2 && !map.IsLoadingMap() && GameObject.Find("LevelNode_4") != null), "world 2 is on the map");
