@@ -251,6 +251,7 @@ namespace GameServerStandIn
             {
                 case "LoginMessage":
                     Player.StartSession();
+                    Player.GrantDailyBonuses();
                     response.callResult.returnMessage = new SelfDescribingProtobufMessage(new LoginResponseMessage { socialIdsWithSocialAccount = SocialIdsOf(Player) });
                     foreach (var key in Data.Keys.Where(k => k != "MaintenanceNotices"))
                     {

@@ -92,6 +92,21 @@ namespace GameServerStandIn
         }
 
         /// <summary>
+        /// The server grants a daily bonus as it sends its notice: the gems are in the UserInfo of that login.
+        /// </summary>
+        public void GrantDailyBonuses()
+        {
+            var notices = Model("DisplayNotices") as DisplayNoticesMessage;
+            foreach (var bonus in notices == null ? new List<object>() : notices.displayNotices)
+            {
+                if (bonus is DailyBonusNoticeMessage daily)
+                {
+                    MessageBuilder.SetMember(UserInfo, "favorAmount", UserInt("favorAmount") + daily.bonusAmount);
+                }
+            }
+        }
+
+        /// <summary>
         /// A notice is shown once: those sent with a login are no longer pending.
         /// </summary>
         public void NoticesSent()
