@@ -1,7 +1,6 @@
 // Game server stand-in: the gates between worlds (AppGateList) and the player's progress at them (GateProgressList).
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Linq;
 
 namespace GameServerStandIn
