@@ -321,6 +321,7 @@ namespace Host
             new[] { "Belsavel.Game.UI.WorldMapView", "_collectionsButton", "OnCollectionsButtonPressed" },
             new[] { "Belsavel.Game.UI.WorldMapView", "_inboxGameObject", "OnInboxButtonPressed" },
             new[] { "Belsavel.Game.UI.CurrencyItemView", "", "OnBuyButtonPressed" },
+            new[] { "Belsavel.Game.UI.MembershipCurrencyItemView", "_readyToCollectContainer", "OnCollectionButtonPressed" },
             new[] { "Belsavel.Game.UI.PuzzleBoostView", "_boostButton", "BoostPressed" },
             new[] { "Belsavel.Game.UI.BoostPreGamePurchaseView", "PurchaseButton", "PurchaseButtonPressed" },
             new[] { "Belsavel.Game.UI.BoostInGamePurchaseView", "PurchaseButton", "PurchaseButtonPressed" },

@@ -7,7 +7,7 @@ namespace Host
         /// <summary>
         /// What the notice, offer and shop dialogs' prefabs hold beyond blank placeholders: the buttons of the views
         /// that name no button field, and the gem store table's viewport (the height its prefab gives it, so every
-        /// product's row is in view).
+        /// product's row is in view), the gem store's membership card.
         /// </summary>
         static void FillHudPrefabs()
         {
@@ -23,6 +23,7 @@ namespace Host
             var shop = Resources.Load<GameObject>("GemStoreDialog").GetComponent<Belsavel.Game.CurrencyShopView>();
             var table = (RectTransform) shop.GetComponentInChildren<Belsavel.UI.VerticalTableView>(true).transform;
             table.sizeDelta = new Vector2(900, 1500);
+            Resources.Load<GameObject>("VIPCardNPView").GetComponent<Belsavel.Game.UI.MembershipCurrencyItemView>();
         }
     }
 }

@@ -38,4 +38,27 @@ public class MembershipTests
         Assert.True(HostGame.Click("VIPExpiringDialog/CloseButton"));
         Assert.True(HostGame.Until(() => GameObject.Find("VIPExpiringDialog") == null && HostGame.ApplicationState == "Map"));
     }
+
+    [Fact]
+    public void CollectThroughTheStoresVipCardGrantsItsReward()
+    {
+        // A membership started a minute ago and never collected.
+        var package = ((MembershipPackageListMessage) _game.Server.Player.Model("MembershipPackageList")).values[0];
+        var membership = ((UserMembershipListMessage) _game.Server.Player.Model("UserMembershipList")).values[0];
+        membership.startTime = TimeUtils.UnixTime - 60;
+        membership.endTime = membership.startTime + package.duration;
+        membership.lastCollectedTime = 0;
+        _game.Restart();
+        int gems = _game.Server.Player.UserInt("favorAmount");
+
+        Assert.True(HostGame.Click("HUDRootView/_currencyButton"));
+        Assert.True(HostGame.Click("VIPCardNPView/_readyToCollectContainer"));
+        Assert.True(HostGame.Until(() => membership.lastCollectedTime != 0), "the server recorded the collect");
+        Assert.Equal(gems + package.recurringRewards.values[0].quantity, _game.Server.Player.UserInt("favorAmount"));
+        Assert.True(HostGame.Click("GemsPurchasedDialog/_positiveButton"));
+        Assert.True(HostGame.Until(() => GameObject.Find("VIPCardNPView/_waitForCollectionContainer") != null), "the card waits for the next collect");
+        Assert.Null(GameObject.Find("VIPCardNPView/_readyToCollectContainer"));
+        Assert.True(HostGame.Click("GemStoreDialog/CloseButton"));
+        Assert.True(HostGame.Until(() => GameObject.Find("GemStoreDialog") == null && HostGame.ApplicationState == "Map"));
+    }
 }

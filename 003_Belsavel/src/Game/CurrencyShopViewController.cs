@@ -78,6 +78,10 @@ namespace Belsavel.Game
 				{
 					prefabName = saleItemViewPrefabName;
 				}
+				if (item.ProductType == StoreProductType.Membership)
+				{
+					prefabName = membershipItemViewPrefabName;
+				}
 				// The prefab loads asynchronously. The empty object is returned now and filled
 				// once loading completes.
 				PrefabLoader.InstantiateOnObject(gameObject, prefabName, delegate(GameObject loadedObject)
@@ -151,6 +155,11 @@ namespace Belsavel.Game
 
 		private void SetupRow(GameObject loadedObject, int index)
 		{
+			if (_items[index].ProductType == StoreProductType.Membership)
+			{
+				SetupMembershipRow(loadedObject, _items[index]);
+				return;
+			}
 			CurrencyItemView componentInChildren = loadedObject.GetComponentInChildren<CurrencyItemView>();
 			if (!(componentInChildren == null))
 			{
@@ -180,6 +189,21 @@ namespace Belsavel.Game
 			}
 		}
 
+		/// <summary>
+		/// A membership card's purchase outcomes end the shop as the other rows' do; a collect
+		/// keeps it open and refreshes the card.
+		/// </summary>
+		private void SetupMembershipRow(GameObject loadedObject, ICurrencyShopItem item)
+		{
+			MembershipCurrencyItemView membershipView = loadedObject.GetComponentInChildren<MembershipCurrencyItemView>();
+			if (membershipView != null)
+			{
+				membershipView.Configure(new MembershipCurrencyItemViewController(item, null,
+					shopItem => OnPurchaseSuccess(), shopItem => OnPurchaseCancel(), (shopItem, error) => OnPurchaseError(),
+					package => _shopView.Refresh(), (package, error) => _shopView.Refresh()));
+			}
+		}
+
 		public void PresentCurrencyItems()
 		{
 			Singleton<StoreProductManager>.Instance.RequestStoreProductList(delegate(IStoreProduct[] productList)
@@ -198,7 +222,7 @@ namespace Belsavel.Game
 		}
 
 		/// <summary>
-		/// Favor packages sorted by ascending price, with the bundle pack pinned at index 0 when it
+		/// Favor packages and memberships sorted by ascending price, with the bundle pack pinned at index 0 when it
 		/// should show and appears in the store list.
 		/// </summary>
 		private List<ICurrencyShopItem> MakeCurrencyShopItemList(IStoreProduct[] storeProductList)
@@ -224,6 +248,10 @@ namespace Belsavel.Game
 					// If several products match the bundle id, the last one wins.
 					item = MakeCurrencyShopItemForProduct(storeProduct, StoreProductType.Bundle);
 				}
+				else if (storeProduct.IsMembership)
+				{
+					list.Add(MakeCurrencyShopItemForProduct(storeProduct, StoreProductType.Membership));
+				}
 			}
 			// Sorting happens before the insert, so the bundle stays first whatever its price.
 			// Example: 4.99, 0.99, 1.99 becomes bundle, 0.99, 1.99, 4.99.
@@ -243,8 +271,10 @@ namespace Belsavel.Game
 				return new FavorPackage(storeProduct);
 			case StoreProductType.Bundle:
 				return new BundlePackStoreProduct(storeProduct);
+			case StoreProductType.Membership:
+				return new MembershipStoreProduct(storeProduct);
 			default:
-				// Types other than FavorPackage and Bundle yield null.
+				// Types other than FavorPackage, Bundle and Membership yield null.
 				return null;
 			}
 		}
