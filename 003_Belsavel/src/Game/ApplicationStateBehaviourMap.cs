@@ -60,6 +60,12 @@ namespace Belsavel.Game
 					applicationController.ScrollToLevel(0, false, false);
 					RemoveSplash();
 				}
+				else
+				{
+					// Later entries open the level just played, without its dialog, which the
+					// map's end-of-level states present.
+					applicationController.OpenLevelOnMap();
+				}
 				},
 			  null);
 			LoadingFullScreenViewController.Present(loadingScreen);
