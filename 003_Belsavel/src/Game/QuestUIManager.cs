@@ -1,7 +1,6 @@
 using Belsavel.Core;
 using Belsavel.Core.GameContext;
 using Belsavel.Game.Quests;
-using Belsavel.JalneLio;
 using Belsavel.Quests;
 using Belsavel.UI;
 using System;
@@ -152,7 +151,6 @@ namespace Belsavel.Game
 		
 		private void OnQuestStarted(IQuest quest)
 		{
-			TrackQuest(quest, "started");
 			//show any new quest intro views that need attention
 			if (HasNewIncompleteMandatoryIntroView(quest))
 			{
@@ -162,7 +160,6 @@ namespace Belsavel.Game
 		
 		private void OnQuestCompleted(IQuest quest)
 		{
-			TrackQuest(quest, "completed");
 			//we know it is in progress, but let's make sure it is visible too. If it is, we add it to the list of successful quests
 			if (quest.IsVisible)
 			{
@@ -171,21 +168,6 @@ namespace Belsavel.Game
 			}
 		}
 		
-		private static void TrackQuest(IQuest quest, string action)
-		{
-			var trackData = S8Logger.Instance.GetTrackDataWithCategory<QuestTrackData>(QuestTracker.CAT_QUESTS);
-			if (trackData == null)
-			{
-				return;
-			}
-			trackData.Channel = "quest";
-			trackData.Action = action;
-			trackData.Status = "success";
-			trackData.QuestId = quest.Id;
-			trackData.QuestsInLogCount = QuestManager.Instance.GetActiveQuests().Count;
-			trackData.Send();
-		}
-
 		private void ShowIntroView(IQuest quest, bool openQuestViewOnHide, ViewPresentation presentationType)
 		{
 			QuestIntroViewController.Present(new QuestIntroViewController(quest, openQuestViewOnHide), presentationType);
