@@ -16,8 +16,7 @@ public class GateTests : OwnPlayerTest
     {
         Game.NewPlayer(1, 2, 3, 4, 5);
         int gems = Game.Server.Player.UserInt("favorAmount");
-        HostGame.OpenLevel(6);
-        Assert.Equal("Won", HostGame.PlayToEnd());
+        HostGame.WinLevel(6);
         HostGame.BackToMap();
         var map = ApplicationController.Instance.WorldMapController;
         Assert.True(HostGame.Until(() => GameObject.Find("ViralGateDialog") != null), "the map stops at the gate");

@@ -305,8 +305,26 @@ public class HostGame : IDisposable
         while (GameState == "Playing" && SwipeSuggestedMatch())
         {
         }
-        Until(() => GameState == "Won" || GameState == "Lost");
-        return GameState;
+        Until(() => GameState == "Won" || GameState == "Lost" || GameState == "Upsell");
+        return GameState == "Upsell" ? "Lost" : GameState;
+    }
+
+    /// <summary>
+    /// Opens the level from its node and plays it to a win: a board filled at random may be lost, and is then given up
+    /// and played again.
+    /// </summary>
+    public static void WinLevel(int levelId)
+    {
+        for (int attempt = 1; ; attempt++)
+        {
+            OpenLevel(levelId);
+            if (PlayToEnd() == "Won" || attempt == 3)
+            {
+                break;
+            }
+            BackToMap();
+        }
+        Assert.Equal("Won", GameState);
     }
 
     public void Dispose()

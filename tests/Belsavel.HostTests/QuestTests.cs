@@ -15,8 +15,7 @@ public class QuestTests : OwnPlayerTest
         Game.NewPlayer();
         var player = Game.Server.Player;
         int gems = player.UserInt("favorAmount");
-        HostGame.OpenLevel(2);
-        Assert.Equal("Won", HostGame.PlayToEnd());
+        HostGame.WinLevel(2);
         HostGame.BackToMap();
         Assert.True(HostGame.Click("QuestCompletedDialog/CloseButton"), "the quest is complete");
         Assert.True(BabyManager.Instance.IsBabyAcquired(5), "its baby is the player's");

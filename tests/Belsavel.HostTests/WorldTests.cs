@@ -13,8 +13,7 @@ public class WorldTests : OwnPlayerTest
     public void WorldTwoLoadsAfterWorldOne()
     {
         Game.NewPlayer(1, 2);
-        HostGame.OpenLevel(3);
-        Assert.Equal("Won", HostGame.PlayToEnd());
+        HostGame.WinLevel(3);
         HostGame.BackToMap("NextButton");
         Assert.True(HostGame.Click("NarrativeDialog/CloseButton"), "the story after the world's last level");
         var map = ApplicationController.Instance.WorldMapController;
