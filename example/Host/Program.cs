@@ -369,6 +369,8 @@ namespace Host
             new[] { "Belsavel.Game.UI.LimitedTimeEventHUDView", "_staticEnterEventButton", "EnterSpecialWorldTapped" },
             new[] { "Belsavel.Game.UI.LimitedTimeEventHUDView", "_staticExitEventButton", "LeaveSpecialWorldTapped" },
             new[] { "Belsavel.Game.UI.KingOfTheHillHUDView", "_leaderboardButton", "OnLeaderboardButtonPressed" },
+            new[] { "Belsavel.Game.LimitedTimeEvents.KingOfTheHill.KingOfTheHillNewKingView", "ClaimButton", "OnClaimButtonTapped" },
+            new[] { "Belsavel.Game.LimitedTimeEvents.KingOfTheHill.KingOfTheHillNewKingRewardView", "RetakeButton", "OnRetakeButtonPressed" },
             new[] { "Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventCommunityDialogView", "LeaderboardButton", "OnLeaderboardButtonPressed" },
             new[] { "Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventUnlockChestRewardView", "CollectButton", "OnCollectButtonPressed" },
             new[] { "=Belsavel.UI.ReusableDialog", "CloseButton", "Hide" },

@@ -30,6 +30,8 @@ namespace Host
             AddButtons("GlobalEventUnlockChestRewardDialog", "CollectButton");
             AddButtons("GlobalEventInTeamRankDialog", "CloseButton");
             AddButtons("ContentReplayEventDialog", "CloseButton");
+            AddButtons("KOHNewKingNoticeDialog", "ClaimButton");
+            AddButtons("KOHNewKingNoticeRewardsDialog", "RetakeButton");
             // The level start dialog that opens by itself after a won level can be closed.
             AddButtons("LevelStartDialog", "CloseButton");
             // The leaderboards' tables are as tall as the prefabs', room for several rows.

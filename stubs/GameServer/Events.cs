@@ -6,12 +6,14 @@ using System.Linq;
 using Belsavel.Core.API;
 using Belsavel.Core.ChangeEvents;
 using Belsavel.Core.Protobuf;
+using Belsavel.DisplayNotice;
 using Belsavel.Game;
 using Belsavel.Game.ChangeEvents;
 using Belsavel.Game.LimitedTimeEvents;
 using Belsavel.LimitedTimeEvents;
 using Belsavel.LimitedTimeEvents.GlobalEvents;
 using Belsavel.LimitedTimeEvents.KingOfTheHill;
+using Belsavel.LimitedTimeEvents.KingOfTheHill.DisplayNotice;
 using Belsavel.ReplayEvent;
 using Belsavel.Social;
 
@@ -364,13 +366,13 @@ namespace GameServerStandIn
         /// While the player reigns, the strongest other player of the bracket takes the throne back once the
         /// bracket's first dethronement interval has passed.
         /// </summary>
-        public void PollDethronement()
+        public bool PollDethronement()
         {
             var progress = KingOfTheHillProgress();
             var bracket = Bracket(progress);
             if (bracket == null || bracket.currentKingUserInfo == null || bracket.currentKingUserInfo.userId != UserInt("id"))
             {
-                return;
+                return false;
             }
             int reign = bracket.dethronementIntervals != null && bracket.dethronementIntervals.Count > 0 ? bracket.dethronementIntervals[0] : 3600;
             long now = UnixTime;
@@ -378,12 +380,13 @@ namespace GameServerStandIn
                 .Where(u => u.userInfo.userId != UserInt("id")).OrderByDescending(u => u.points).FirstOrDefault();
             if (rival == null || now < bracket.enthronementTime + reign)
             {
-                return;
+                return false;
             }
             Crown(bracket, rival.userInfo, now);
             rival.points += 1;
             progress.dethronementTime = now;
             progress.dethronedByUserInfo = rival.userInfo;
+            return true;
         }
 
         public string KingOfTheHillSummary()
@@ -476,7 +479,11 @@ namespace GameServerStandIn
                     Player.Enthrone();
                     break;
                 case "KingOfTheHillDethronementPollMessage":
-                    Player.PollDethronement();
+                    // The dethroned king learns it by the notice that opens the crown-loss dialog.
+                    if (Player.PollDethronement())
+                    {
+                        AddModel(response, "DisplayNotices", new DisplayNoticesMessage { displayNotices = new List<object> { new KingOfTheHillDethronementNoticeMessage { displayNotice = new DisplayNoticeMessage() } } });
+                    }
                     break;
             }
             if (name.StartsWith("KingOfTheHill", StringComparison.Ordinal))
