@@ -185,7 +185,7 @@ public class HostGame : IDisposable
         {
             return true;
         }
-        throw new XunitException(string.Format("waited {0} frames for {1}; {2}", maxFrames, waitedFor, Program.StateReport()));
+        throw new XunitException(string.Format("waited {0} frames for {1}; {2}; last reported exception: {3}", maxFrames, waitedFor, Program.StateReport(), Bugsnag.Reports.LastOrDefault()));
     }
 
     /// <summary>
