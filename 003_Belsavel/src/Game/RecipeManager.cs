@@ -56,6 +56,13 @@ namespace Belsavel.Game
             add { babiesExited += value; }
             remove { babiesExited -= value; }
         }
+        /// <summary>
+        /// The orangutan warning's cues, heard by OrangutanWarningView. Nothing in this version
+        /// says when they fall due, so nothing raises them.
+        /// </summary>
+        public static event Action OnOrangutanWarningShouldPlay = delegate { };
+        public static event Action OnOrangutanFinalWarningShouldStart = delegate { };
+        public static event Action OnOrangutanFinalWarningShouldEnd = delegate { };
 
         IRecipeManagerDelegate _delegate;
 
