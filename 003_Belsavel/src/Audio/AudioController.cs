@@ -9,8 +9,8 @@ namespace Belsavel.Audio
 	/// <summary>
 	/// Plays sound effects and background music by file name, at the master volumes for each.
 	/// Sounds are loaded through the asset manager and kept until UnloadAll. There is no audio
-	/// output: a playing sound is a node that lasts as long as its WAV data (one frame when the
-	/// data is missing), or until stopped; the music node lasts until replaced or stopped.
+	/// output: a sound is a node that plays once its data has loaded, unless stopped first; the
+	/// music node lasts until replaced or stopped.
 	/// </summary>
 	public class AudioController : Singleton<AudioController>, IAudioController
 	{
@@ -21,8 +21,6 @@ namespace Belsavel.Audio
 			public string Filename { get; internal set; }
 			public float Volume { get; internal set; }
 			public bool Loop { get; internal set; }
-			public float StartTime { get; internal set; }
-			public float Length { get; internal set; }
 			public bool IsStopped { get; private set; }
 
 			public void Stop()
@@ -34,7 +32,6 @@ namespace Belsavel.Audio
 		private readonly Dictionary<string, TextAsset> _sounds = new Dictionary<string, TextAsset>();
 		private readonly Dictionary<string, int> _lastPlayedFrame = new Dictionary<string, int>();
 		private readonly Dictionary<string, List<float>> _recentStarts = new Dictionary<string, List<float>>();
-		private readonly List<AudioNode> _playing = new List<AudioNode>();
 		private readonly HashSet<string> _missingReported = new HashSet<string>();
 
 		public float MasterVolumeMusic { get; private set; } = 1f;
@@ -42,11 +39,6 @@ namespace Belsavel.Audio
 		public float MasterVolumeSFX { get; private set; } = 1f;
 
 		public AudioNode Music { get; private set; }
-
-		public IList<AudioNode> PlayingSFX
-		{
-			get { return _playing.AsReadOnly(); }
-		}
 
 		public void SetMasterVolumeMusic(float volume)
 		{
@@ -75,7 +67,7 @@ namespace Belsavel.Audio
 				return node;
 			}
 			_lastPlayedFrame[filename] = Time.frameCount;
-			StartCoroutine(PlayWhenLoaded(node, delay, false));
+			StartCoroutine(PlayWhenLoaded(node, delay));
 			return node;
 		}
 
@@ -133,15 +125,7 @@ namespace Belsavel.Audio
 				Music.Stop();
 			}
 			Music = new AudioNode { Filename = filename, Volume = MasterVolumeMusic, Loop = loop };
-			StartCoroutine(PlayWhenLoaded(Music, 0f, true));
-		}
-
-		public void StopBGMusic()
-		{
-			if (Music != null)
-			{
-				Music.Stop();
-			}
+			StartCoroutine(PlayWhenLoaded(Music, 0f));
 		}
 
 		public void LoadSound(string filename, Action<bool> callback)
@@ -173,7 +157,7 @@ namespace Belsavel.Audio
 			}
 		}
 
-		private IEnumerator PlayWhenLoaded(AudioNode node, float delay, bool isMusic)
+		private IEnumerator PlayWhenLoaded(AudioNode node, float delay)
 		{
 			bool loaded = false;
 			yield return StartCoroutine(Load(node.Filename, ok => loaded = ok));
@@ -189,30 +173,6 @@ namespace Belsavel.Audio
 			{
 				Debug.LogWarning("AudioController: no sound data for " + node.Filename);
 			}
-			node.StartTime = Time.time;
-			node.Length = loaded ? WavLength(_sounds[node.Filename].bytes) : 0f;
-			if (!isMusic)
-			{
-				_playing.Add(node);
-			}
-		}
-
-		private void Update()
-		{
-			_playing.RemoveAll(node => node.IsStopped || Time.time > node.StartTime + node.Length);
-		}
-
-		/// <summary>
-		/// Seconds of sound in a WAV file: data bytes over the byte rate of its header.
-		/// </summary>
-		private static float WavLength(byte[] wav)
-		{
-			if (wav == null || wav.Length < 44 || wav[0] != 'R' || wav[8] != 'W')
-			{
-				return 0f;
-			}
-			int byteRate = BitConverter.ToInt32(wav, 28);
-			return byteRate > 0 ? (wav.Length - 44) / (float)byteRate : 0f;
 		}
 	}
 }

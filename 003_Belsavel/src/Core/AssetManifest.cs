@@ -11,20 +11,13 @@ namespace Belsavel.Core
 	{
 		protected Dictionary<string, AssetMetaInfo> _locationManifest = new Dictionary<string, AssetMetaInfo>();
 		private Dictionary<string, List<string>> _bundleLocations = new Dictionary<string, List<string>>();
-		private AssetBundleManifest _bundleManifest;
 
 		public AssetManifest(AssetBundleManifest bundleManifest, Dictionary<string, AssetMetaInfo> clientManifest)
 		{
-			_bundleManifest = bundleManifest;
 			if (clientManifest != null)
 			{
 				UpdateLocationManifest(new Dictionary<string, AssetMetaInfo>(), clientManifest);
 			}
-		}
-
-		public AssetBundleManifest BundleManifest
-		{
-			get { return _bundleManifest; }
 		}
 
 		/// <summary>

@@ -15,7 +15,6 @@ namespace Belsavel.Core
 		private IPackageReporter _reporter;
 		private IPackageManagerAssistant _assistant;
 		private readonly HashSet<string> _downloaded = new HashSet<string>();
-		private readonly HashSet<string> _failed = new HashSet<string>();
 		private readonly ICriterion<IPackage> _autoDownload = new CriterionShouldAutoDownloadPackage<IPackage>();
 		private bool _isDownloading;
 		private bool _restartRequested;
@@ -38,11 +37,6 @@ namespace Belsavel.Core
 		public bool IsDownloaded(string packageName)
 		{
 			return packageName != null && _downloaded.Contains(packageName);
-		}
-
-		public bool HasFailed(string packageName)
-		{
-			return packageName != null && _failed.Contains(packageName);
 		}
 
 		public void StartDownloading()
@@ -103,13 +97,8 @@ namespace Belsavel.Core
 					failed = true;
 				}
 			}
-			if (failed)
+			if (!failed)
 			{
-				_failed.Add(package.Name);
-			}
-			else
-			{
-				_failed.Remove(package.Name);
 				_downloaded.Add(package.Name);
 			}
 		}

@@ -8,10 +8,5 @@ namespace Belsavel.CraftQueue
         {
             return _craftQueueManager ?? (_craftQueueManager = new CraftQueueManager());
         }
-
-        public static void SetCraftQueueManager(CraftQueueManager manager)
-        {
-            _craftQueueManager = manager;
-        }
     }
 }

@@ -8,10 +8,5 @@ namespace Belsavel.CraftQueue
         {
             return _userCraftQueueManager ?? (_userCraftQueueManager = new UserCraftQueueManager());
         }
-
-        public static void SetUserCraftQueueManager(IUserCraftQueueManager manager)
-        {
-            _userCraftQueueManager = manager;
-        }
     }
 }

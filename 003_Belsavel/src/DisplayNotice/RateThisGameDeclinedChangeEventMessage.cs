@@ -9,6 +9,8 @@ namespace Belsavel.DisplayNotice
 	[ProtoContract]
 	public class RateThisGameDeclinedChangeEventMessage : ProtobufMessage, IChangeEvent
 	{
+		public RateThisGameDeclinedChangeEventMessage() { ChangeEventMessage = new ChangeEventMessage(); }
+
 		[ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
 		public ChangeEventMessage ChangeEventMessage { get; set; }
 	}

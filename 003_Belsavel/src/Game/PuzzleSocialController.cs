@@ -26,11 +26,6 @@ namespace Belsavel.Game
 
 		public List<FacebookFriendPlayingGameMessage> Friends { get { return _friends; } }
 
-		public bool IsChosen(FacebookFriendPlayingGameMessage friend)
-		{
-			return _chosen.Contains(friend.fbuid);
-		}
-
 		public void ToggleFriend(int index)
 		{
 			string fbuid = _friends[index].fbuid;

@@ -193,7 +193,6 @@ namespace Belsavel.Game
 		public const Tile.Color TileColorTypeRed = Tile.Color.Color1;
 		public const Tile.Color TileColorTypeYellow = Tile.Color.Color2;
 		public const Tile.Color TileColorTypeBlue = Tile.Color.Color3;
-		public const Tile.Color TileColorTypeOrange = Tile.Color.Color4;
 		public const Tile.Color TileColorTypeGreen = Tile.Color.Color5;
 		public const Tile.Color TileColorTypePurple = Tile.Color.Color6;
 	}

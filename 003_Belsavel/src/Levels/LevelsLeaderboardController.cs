@@ -7,8 +7,8 @@ namespace Belsavel.Levels
 {
 	/// <summary>
 	/// Builds the rows of a level's friends leaderboard: the friends' scores (asked of the server
-	/// again when stale), the player's own score and any fake scores, highest first. Gifting,
-	/// connecting and inviting go through the actions the caller sets.
+	/// again when stale), the player's own score and any fake scores, highest first. Gifting goes
+	/// through the action the caller sets.
 	/// </summary>
 	public class LevelsLeaderboardController
 	{
@@ -120,22 +120,6 @@ namespace Belsavel.Levels
 			if (_view != null)
 			{
 				_view.Refresh();
-			}
-		}
-
-		public void Connect()
-		{
-			if (fbConnectAction != null)
-			{
-				fbConnectAction();
-			}
-		}
-
-		public void Invite()
-		{
-			if (fbInviteAction != null)
-			{
-				fbInviteAction();
 			}
 		}
 	}

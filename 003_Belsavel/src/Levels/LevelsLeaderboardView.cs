@@ -55,21 +55,5 @@ namespace Belsavel.Levels
 				_rewardLabel.text = Controller.fbReward.ToString();
 			}
 		}
-
-		public void OnConnectPressed()
-		{
-			if (Controller != null)
-			{
-				Controller.Connect();
-			}
-		}
-
-		public void OnInvitePressed()
-		{
-			if (Controller != null)
-			{
-				Controller.Invite();
-			}
-		}
 	}
 }

@@ -9,6 +9,8 @@ namespace Belsavel.LimitedTimeEvents
     [ProtoContract]
     public class EventTaskFinishedChangeEventMessage : ProtobufMessage, IChangeEvent
     {
+        public EventTaskFinishedChangeEventMessage() { ChangeEventMessage = new ChangeEventMessage(); }
+
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
         public ChangeEventMessage ChangeEventMessage { get; set; }
         [ProtoMember(2)]

@@ -15,11 +15,6 @@ namespace Belsavel.PerformanceTracking
         private readonly Dictionary<string, Stopwatch> _timers = new Dictionary<string, Stopwatch>();
         private bool _enabled = true;
 
-        public bool IsTimeTrackingEnabled
-        {
-            get { return _enabled; }
-        }
-
         public virtual void EnableTimeTracking(bool enabled)
         {
             _enabled = enabled;

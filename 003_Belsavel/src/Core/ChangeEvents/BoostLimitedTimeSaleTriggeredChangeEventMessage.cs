@@ -8,6 +8,8 @@ namespace Belsavel.Core.ChangeEvents
     [ProtoContract]
     public class BoostLimitedTimeSaleTriggeredChangeEventMessage : ProtobufMessage, IChangeEvent
     {
+        public BoostLimitedTimeSaleTriggeredChangeEventMessage() { ChangeEventMessage = new ChangeEventMessage(); }
+
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
         public ChangeEventMessage ChangeEventMessage { get; set; }
         [ProtoMember(2)]

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using Belsavel.Core.API;
 using Belsavel.Core.GameContext;
@@ -143,9 +142,9 @@ namespace Belsavel.Core.ChangeEvents
 
         public void AddChangeEvent(IChangeEvent changeEvent)
         {
-            if (changeEvent == null || !EnsureHeader(changeEvent))
+            if (changeEvent == null)
             {
-                Debug.LogWarning("ChangeEventController: change event without a ChangeEventMessage dropped");
+                Debug.LogWarning("ChangeEventController: null change event dropped");
                 return;
             }
             uint version = NextChangeEventVersion;
@@ -263,40 +262,6 @@ namespace Belsavel.Core.ChangeEvents
         {
             Dispose();
             base.OnDestroy();
-        }
-
-        /// <summary>
-        /// Gives an event built without its header (version and time) a new one.
-        /// </summary>
-        private static bool EnsureHeader(IChangeEvent changeEvent)
-        {
-            try
-            {
-                if (changeEvent.ChangeEventMessage != null)
-                {
-                    return true;
-                }
-                const BindingFlags flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-                var type = changeEvent.GetType();
-                var property = type.GetProperty("ChangeEventMessage", flags);
-                if (property != null && property.CanWrite && property.PropertyType == typeof(ChangeEventMessage))
-                {
-                    property.SetValue(changeEvent, new ChangeEventMessage(), null);
-                }
-                else
-                {
-                    var field = type.GetField("changeEventMessage", flags) ?? type.GetField("ChangeEventMessage", flags);
-                    if (field != null && field.FieldType == typeof(ChangeEventMessage))
-                    {
-                        field.SetValue(changeEvent, new ChangeEventMessage());
-                    }
-                }
-                return changeEvent.ChangeEventMessage != null;
-            }
-            catch (NullReferenceException)
-            {
-                return false;
-            }
         }
 
         private List<IChangeEvent> UnsentChangeEvents()

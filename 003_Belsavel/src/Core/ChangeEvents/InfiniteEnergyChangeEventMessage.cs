@@ -8,6 +8,8 @@ namespace Belsavel.Core.ChangeEvents
     [ProtoContract]
     public class InfiniteEnergyChangeEventMessage : ProtobufMessage, IChangeEvent
     {
+        public InfiniteEnergyChangeEventMessage() { ChangeEventMessage = new ChangeEventMessage(); }
+
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
         public ChangeEventMessage ChangeEventMessage { get; set; }
         [ProtoMember(2)]

@@ -8,6 +8,8 @@ namespace Belsavel.Core.ChangeEvents
     [ProtoContract]
     public class LoginSuccessChangeEventMessage : ProtobufMessage, IChangeEvent
     {
+        public LoginSuccessChangeEventMessage() { ChangeEventMessage = new ChangeEventMessage(); }
+
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
         public ChangeEventMessage ChangeEventMessage { get; set; }
     }

@@ -8,6 +8,8 @@ namespace Belsavel.Core.ChangeEvents
     [ProtoContract]
     public class PuzzleHintsChangeEventMessage : ProtobufMessage, IChangeEvent
     {
+        public PuzzleHintsChangeEventMessage() { ChangeEventMessage = new ChangeEventMessage(); }
+
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
         public ChangeEventMessage ChangeEventMessage { get; set; }
         [ProtoMember(2)]

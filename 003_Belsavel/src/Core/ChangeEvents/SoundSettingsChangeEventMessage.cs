@@ -9,6 +9,8 @@ namespace Belsavel.Core.ChangeEvents
     [ProtoContract]
     public class SoundSettingsChangeEventMessage : ProtobufMessage, IChangeEvent
     {
+        public SoundSettingsChangeEventMessage() { ChangeEventMessage = new ChangeEventMessage(); }
+
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
         public ChangeEventMessage ChangeEventMessage { get; set; }
         [ProtoMember(2)]

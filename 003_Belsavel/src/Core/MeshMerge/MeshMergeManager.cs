@@ -11,17 +11,6 @@ namespace Belsavel.Core.MeshMerge
 	{
 		private readonly Dictionary<string, List<MeshMergeComponent>> _groups = new Dictionary<string, List<MeshMergeComponent>>();
 
-		public IEnumerable<string> MergeGroupKeys
-		{
-			get { return _groups.Keys; }
-		}
-
-		public IList<MeshMergeComponent> GetMergeGroup(string key)
-		{
-			List<MeshMergeComponent> group;
-			return _groups.TryGetValue(key, out group) ? group : new List<MeshMergeComponent>();
-		}
-
 		public void Register(MeshMergeComponent component)
 		{
 			if (component == null || component.IsMergeDisabled)

@@ -38,16 +38,6 @@ namespace Belsavel.Core.WorkerQueue
 			_maxConcurrentWorkers = maxConcurrentWorkers > 0 ? maxConcurrentWorkers : 1;
 		}
 
-		public int WaitingCount
-		{
-			get { return _waiting.Count; }
-		}
-
-		public int RunningCount
-		{
-			get { return _running.Count; }
-		}
-
 		public IWorker StartWorker(TItem item)
 		{
 			var worker = new Worker { item = item };

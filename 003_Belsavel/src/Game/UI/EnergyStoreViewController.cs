@@ -39,11 +39,6 @@ namespace Belsavel.Game.UI
 			get { return Singleton<EnergyManager>.Instance.MaxEnergy(); }
 		}
 
-		public int SecondsUntilNextEnergy
-		{
-			get { return Singleton<EnergyManager>.Instance.TimeUntilNextEnergy(); }
-		}
-
 		private void ShowView()
 		{
 			ViewManagerRegistry.MainViewManager.Create<Dialog>(dialogName, dialog =>

@@ -10,6 +10,8 @@ namespace Belsavel.Social.ChangeEvents
     [ProtoContract]
     public class CollectAndResendGiftChangeEventMessage : ProtobufMessage, IChangeEvent
     {
+        public CollectAndResendGiftChangeEventMessage() { ChangeEventMessage = new ChangeEventMessage(); }
+
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
         public ChangeEventMessage ChangeEventMessage { get; set; }
         [ProtoMember(2)]

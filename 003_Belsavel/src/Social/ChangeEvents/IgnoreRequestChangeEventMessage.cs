@@ -10,6 +10,8 @@ namespace Belsavel.Social.ChangeEvents
     [ProtoContract]
     public class IgnoreRequestChangeEventMessage : ProtobufMessage, IChangeEvent
     {
+        public IgnoreRequestChangeEventMessage() { ChangeEventMessage = new ChangeEventMessage(); }
+
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
         public ChangeEventMessage ChangeEventMessage { get; set; }
         [ProtoMember(2)]

@@ -12,11 +12,6 @@ namespace Belsavel.UI.Snapshotter
         private static int _displayCount;
         private static bool _enabled = true;
 
-        public static bool IsDisplayed
-        {
-            get { return _displayCount > 0; }
-        }
-
         public static bool Enabled
         {
             get { return _enabled; }
