@@ -1,4 +1,5 @@
-// Namespaces that first-commit files import with 'using' but that hold no types of their own in this build.
+// Declares the namespaces the game's files import with 'using' but that hold no types of their own in this build, so
+// those using lines compile.
 // Not declared here because they would hide a type of the same name (drop the using line instead):
 // Message, Belsavel.Debug, Belsavel.Core.UI, Belsavel.Game.Data, Belsavel.Game.Model, Belsavel.Quest, Belsavel.Random,
 // Belsavel.S8Debug, S8Debug, Belsavel.Core.AssetBundleCachePrimer.

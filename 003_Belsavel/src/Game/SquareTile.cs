@@ -5,7 +5,8 @@ using Belsavel.Core.Protobuf;
 namespace Belsavel.Game 
 {
 	/// <summary>
-	/// None is the only secondary kind.
+	/// What a tile carries beside its primary property: nothing, a butterfly or a replay event
+	/// token.
 	/// </summary>
 	public enum TileSecondaryPropertyType
 	{

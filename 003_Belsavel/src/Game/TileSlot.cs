@@ -856,8 +856,8 @@ namespace Belsavel.Game
 								if (!this.TileObject.PrimaryProperty.AffectedBySpecialTileType (SpecialTileType.TypeDestroyer)) {
 										return false;
 								}
-								// The type destroyer needs a colored tile, so tiles with the
-								// Default color are excluded.
+								// The type destroyer needs a colored tile, so tiles without a
+								// color (None) are excluded.
 								if (this.TileObject.TileColor == Tile.Color.None) {
 										return false;
 								}
