@@ -1,6 +1,8 @@
-// Game server stand-in: the levels' tutorials: the tutorial a level carries until the player has completed it.
+// Game server stand-in: the levels: the tutorial a level carries until the player has completed it, and the order LevelDatas is written in.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using Belsavel.Game;
 
 namespace GameServerStandIn
 {
@@ -29,6 +31,21 @@ namespace GameServerStandIn
             {
                 CompletedTutorials.Add(tutorialId);
             }
+        }
+
+        /// <summary>
+        /// protobuf-net 2.4.4 numbers the dynamic types of LevelDatas as it writes them, a level's type before the preset tiles'
+        /// (AppTileMessage) inside it, but reads a type's number only once its object is read, the tiles' first: with a preset
+        /// level written first the numbers cross ("a key mismatch occurred") and the client loses all of LevelDatas. The levels
+        /// without preset tiles are written first (in their order), so the level type has its number before any tile's.
+        /// </summary>
+        private static void WritePresetLevelsLast(object levelDatas)
+        {
+            var levels = ((Belsavel.Levels.LevelDataDictionaryMessage) levelDatas).data;
+            var ordered = levels.OrderBy(l => l.Value is AppLevelDataMessage level && level.appLevel != null
+                && level.appLevel.slots.Any(s => s.tileSlot.tile != null)).ToArray();
+            levels.Clear();
+            foreach (var level in ordered) levels.Add(level.Key, level.Value);
         }
 
         /// <summary>

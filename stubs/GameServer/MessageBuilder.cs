@@ -118,7 +118,8 @@ namespace GameServerStandIn
         }
 
         /// <summary>
-        /// A level board drawn as rows of text, top row first: '.' is a playable slot, ' ' no slot.
+        /// A level board drawn as rows of text, top row first: '.' is a playable slot, ' ' no slot, a digit a playable slot
+        /// with a preset tile of that color (Tile.Color, as the host's board command prints it).
         /// Fills the level's "slots" (x across, y down from the top row, as the game counts) and "height". The game's board is
         /// always PuzzleBoard.DEFAULT_WIDTH wide: the drawing is centred in it and every other place is a Blocked slot.
         /// </summary>
@@ -138,6 +139,13 @@ namespace GameServerStandIn
                     var position = Activator.CreateInstance(MemberType(slotType, "tileSlot"));
                     SetMember(position, "x", x);
                     SetMember(position, "y", row);
+                    if (drawn >= 0 && drawn < rows[row].Length && char.IsDigit(rows[row][drawn]))
+                    {
+                        var tile = new Belsavel.Game.AppTileMessage();
+                        tile.primary.type = Belsavel.Game.TilePrimaryPropertyType.Colored;
+                        tile.primary.colored = new Belsavel.Game.TilePrimaryPropertyColoredMessage { color = (Belsavel.Game.Tile.Color) (rows[row][drawn] - '0') };
+                        SetMember(position, "tile", tile);
+                    }
                     SetMember(slot, "tileSlot", position);
                     slots.Add(slot);
                 }

@@ -53,6 +53,7 @@ namespace GameServerStandIn
             if (key == "LevelDatas" && model != null)
             {
                 LinkTutorials(model);
+                WritePresetLevelsLast(model);
             }
             if (key == "UserInfo" && model != null)
             {

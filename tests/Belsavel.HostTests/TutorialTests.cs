@@ -7,7 +7,8 @@ using Program = Host.Program;
 public class TutorialTests(HostGame game)
 {
     /// <summary>
-    /// Level 1's tutorial asks for the swap of slots (4,0) and (4,1) (06_tutorials.json).
+    /// Level 1's tutorial asks for the swap of slots (4,0) and (4,1) (06_tutorials.json), which on the level's preset board
+    /// (05_worlds.json) lines up three tiles of the goal's color.
     /// </summary>
     [Fact]
     public void AnotherSwapIsRefusedTheTutorialSwapAcceptedAndTheCompletionReachesTheServer()
@@ -23,8 +24,12 @@ public class TutorialTests(HostGame game)
         Assert.Equal("Idle", HostGame.BoardState);
         Assert.True(tutorial.InTutorial);
 
+        var goal = AppGameController.Instance.PuzzleGame.WinCondition.RecipesInHud()[0];
+        Assert.Equal(10, goal.CurrentRecipeAmount);
         Program.Swipe("4 0 down");
-        Assert.True(HostGame.Until(() => !tutorial.InTutorial), "the tutorial swap ended the tutorial");
+        Assert.True(HostGame.Until(() => !tutorial.InTutorial && HostGame.BoardState == "Idle"), "the tutorial swap ended the tutorial");
+        Assert.Equal(1, AppGameController.Instance.MovesMade());
+        Assert.True(goal.CurrentRecipeAmount <= 7, "the match fed the goal");
         HostGame.PlayToEnd();
         // Sent now rather than on the change events' timer.
         HostGame.ChangeEventsDelivered();
