@@ -107,6 +107,7 @@ namespace Host
                 ReportViewTexts();
                 ReportLeaderboards();
                 if (SceneManager.GetActiveScene().name == Scenes.Main) Scenes.FillPrefabs();
+                Scenes.NameRepeatedInstances();
                 WireButtons();
                 WireToggles();
             }

@@ -152,6 +152,33 @@ namespace Host
         }
 
         /// <summary>
+        /// Instances of one prefab that a list repeats (prefab name, view class): the level start dialog's and the puzzle's
+        /// boost views, the mini-map's rows.
+        /// </summary>
+        static readonly string[][] RepeatedPrefabs =
+        {
+            new[] { "PuzzleBoostView", "Belsavel.Game.UI.PuzzleBoostView" },
+            new[] { "MiniMapRow", "Belsavel.Game.UI.MiniMapRowView" },
+        };
+
+        /// <summary>
+        /// Names each repeated instance by its place, prefab name + "_" + index (from 0), as the game names its store rows,
+        /// so that a click can reach each one: its place among its siblings, or, in a list's cell of the prefab's name (the
+        /// table's reuse identifier, which keeps its name), its cell's place.
+        /// </summary>
+        public static void NameRepeatedInstances()
+        {
+            foreach (var prefab in RepeatedPrefabs)
+            {
+                foreach (Component view in Object.FindObjectsOfType(FindType(prefab[1])))
+                {
+                    var place = view.transform.parent != null && view.transform.parent.name == prefab[0] ? view.transform.parent : view.transform;
+                    if (view.name == prefab[0]) view.name = prefab[0] + "_" + place.GetSiblingIndex();
+                }
+            }
+        }
+
+        /// <summary>
         /// A view animated in and out: its show completes when the Show clip ends (AnimatorShowHideDelegate).
         /// </summary>
         static void GiveShowAnimation(GameObject view)

@@ -8,23 +8,29 @@ using Program = Host.Program;
 public class BoostTests(HostGame game)
 {
     /// <summary>
-    /// Level 1's first pre-game slot is the bomb (item 110), which the player has none of: its purchase popup buys one.
+    /// Level 1's pre-game slots are the bomb, the cross blast and the rainbow (items 110 to 112, 21 gems together), which
+    /// the player has none of: each one's purchase popup buys one.
     /// </summary>
     [Fact]
-    public void APreGameBoostBoughtAndSelectedPlacesItsSpecialTile()
+    public void EachPreGameBoostBoughtAndSelectedPlacesItsSpecialTile()
     {
+        ((AppUserInfoMessage) game.Server.Player.Model("UserInfo")).userInfo.favorAmount = 21;
+        game.Restart();
         Assert.True(HostGame.Until(() => HostGame.MapTakesTaps), "the map takes taps");
         Assert.True(HostGame.Click("LevelNode_1/WorldMapLevelNodeRecipe"));
-        Assert.True(HostGame.Click("LevelStartDialog/boostsHolder/PuzzleBoostView/_boostButton"), "the bomb's slot took the click");
-        Assert.True(HostGame.Click("BoostPreGamePurchaseView/PurchaseButton"), "its purchase popup took the click");
-        Assert.True(HostGame.Until(() => BoostController.Instance.GetSelectedPreGameBoosts().Count == 1), "the bomb is selected");
+        for (int slot = 0; slot < 3; slot++)
+        {
+            Assert.True(HostGame.Click("LevelStartDialog/boostsHolder/PuzzleBoostView_" + slot + "/_boostButton"), "the boost's slot took the click");
+            Assert.True(HostGame.Click("BoostPreGamePurchaseView/PurchaseButton"), "its purchase popup took the click");
+            Assert.True(HostGame.Until(() => BoostController.Instance.GetSelectedPreGameBoosts().Count == slot + 1 && GameObject.Find("BoostPreGamePurchaseView") == null), "the boost is selected, its popup closed");
+        }
         Assert.True(HostGame.Click("LevelStartDialog/playButton"));
         Assert.True(HostGame.Until(() => HostGame.GameState == "Playing" && HostGame.BoardState == "Idle"), "the level is playing");
 
         var board = Object.FindObjectOfType<AppPuzzleBoard>();
         var specials = Enumerable.Range(0, board.Width * board.Height).Select(i => board.SlotAtPosition<TileSlot>(i % board.Width, i / board.Width))
             .Select(s => s == null || s.TileObject == null ? null : s.TileObject.PrimaryProperty as TilePrimaryPropertySpecial).Where(p => p != null);
-        Assert.Equal(new[] { SpecialTileType.Bomb }, specials.Select(p => p.message.specialType));
+        Assert.Equal(new[] { SpecialTileType.Bomb, SpecialTileType.CrossBlaster, SpecialTileType.TypeDestroyer }, specials.Select(p => p.message.specialType).OrderBy(t => t));
         HostGame.PlayToEnd();
         HostGame.BackToMap();
     }
@@ -41,7 +47,7 @@ public class BoostTests(HostGame game)
         var slot = Object.FindObjectOfType<AppPuzzleBoard>().SlotAtPosition<TileSlot>(4, 2);
         var tile = slot.TileObject;
 
-        Assert.True(HostGame.Click("PuzzleRootView/boostsHolder/PuzzleBoostView/_boostButton"), "the remover's slot took the click");
+        Assert.True(HostGame.Click("PuzzleRootView/boostsHolder/PuzzleBoostView_0/_boostButton"), "the remover's slot took the click");
         Program.Tap("4 2");
         Assert.True(HostGame.Until(() => slot.TileObject != tile && HostGame.BoardState == "Idle"), "the touched tile was removed");
         Assert.Equal(0, AppGameController.Instance.MovesMade());
