@@ -29,7 +29,7 @@ public class TutorialTests(HostGame game)
         Program.Swipe("4 0 down");
         Assert.True(HostGame.Until(() => !tutorial.InTutorial && HostGame.BoardState == "Idle"), "the tutorial swap ended the tutorial");
         Assert.Equal(1, AppGameController.Instance.MovesMade());
-        Assert.True(goal.CurrentRecipeAmount <= 7, "the match fed the goal");
+        Assert.True(HostGame.Until(() => goal.CurrentRecipeAmount <= 7), "the match fed the goal");
         HostGame.PlayToEnd();
         // Sent now rather than on the change events' timer.
         HostGame.ChangeEventsDelivered();
