@@ -312,18 +312,21 @@ namespace GameServerStandIn
                 case "KingOfTheHillDethronementPollMessage":
                     AnswerEvent(type.Name, request, response, changed);
                     break;
+                case "ApplyChangesMessage":
+                    // Its change events were applied above; the models they changed go back.
+                    break;
+                case "GetNewsMessage":
+                    changed.Add("News");
+                    break;
+                case "GetReplayEventLeaderboardMessage":
+                    changed.Add("ReplayEventProgressLeaderboard");
+                    changed.Add("UserReplayEventLeaderboardInfo");
+                    break;
                 default:
-                    foreach (var key in ModelsAnswering(type.Name))
-                    {
-                        changed.Add(key);
-                    }
-                    // A request whose caller reads a return message (XRequestMessage/XMessage -> XResponseMessage)
-                    // gets one: nothing in it beyond what this server knows (no transfer).
-                    var replyType = ReplyTypeFor(type);
-                    if (replyType != null)
-                    {
-                        response.callResult.returnMessage = new SelfDescribingProtobufMessage((ISerializableByteArray) Activator.CreateInstance(replyType));
-                    }
+                    // A request this server keeps nothing for (no order board, no sign-out) fails by name.
+                    Log(type.Name + ": not answered by this server, failed call");
+                    response.callResult.success = false;
+                    response.callResult.error = new ErrorMessage("The server does not answer " + type.Name + ".", 400);
                     break;
             }
             if (response.callResult.success)
@@ -339,38 +342,6 @@ namespace GameServerStandIn
                 AddModel(response, "GameContext", Player.Model("GameContext"));
             }
             return response;
-        }
-
-        private static Type ReplyTypeFor(Type requestType)
-        {
-            var name = requestType.FullName;
-            foreach (var suffix in new[] { "RequestMessage", "Message" })
-            {
-                if (name.EndsWith(suffix, StringComparison.Ordinal))
-                {
-                    var reply = MessageBuilder.FindType(name.Substring(0, name.Length - suffix.Length) + "ResponseMessage");
-                    if (reply != null && typeof(ISerializableByteArray).IsAssignableFrom(reply))
-                    {
-                        return reply;
-                    }
-                }
-            }
-            return null;
-        }
-
-        /// <summary>
-        /// The models a read-only request asks for.
-        /// </summary>
-        private IEnumerable<string> ModelsAnswering(string requestName)
-        {
-            switch (requestName)
-            {
-                case "GetNewsMessage": return new[] { "News" };
-                case "GetInstalledBinaryListMessage": return new[] { "InstalledBinaryList" };
-                case "GetReplayEventLeaderboardMessage": return new[] { "ReplayEventProgressLeaderboard", "UserReplayEventLeaderboardInfo" };
-                case "FacebookLoginMessage": case "FacebookLogoutMessage": return new[] { "UserInfo" };
-                default: return new string[0];
-            }
         }
 
         private void AddModel(ResponseMessage response, string key, object value)
