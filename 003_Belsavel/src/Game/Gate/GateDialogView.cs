@@ -143,7 +143,7 @@ namespace Belsavel.Game.Gate
                 TimeSpan ts = TimeSpan.FromSeconds(seconds);
                 // For example, 3725 seconds gives hours 1, minutes 2 and seconds 5 to the
                 // localized format.
-                string timerString = string.Format(AppStrings.Instance.StringForKey("VIRAL_GATE:UNLOCK_COUNTDOWN"), ts.Hours, ts.Minutes, ts.Seconds);
+                string timerString = string.Format(AppStrings.Instance.StringForKey("VIRAL_GATE:UNLOCK_COUNTDOWN"), (int)ts.TotalHours, ts.Minutes, ts.Seconds);
                 if(_timerText != null)
                 {
                     _timerText.text = timerString;
