@@ -85,6 +85,7 @@ namespace GameServerStandIn
                 {
                     accountId = tied.UserInt("id").ToString(), network = "facebook", networkDisplayName = "Facebook",
                     name = tied.UserName, level = tied.UserInt("level"), favorAmount = tied.UserInt("favorAmount"),
+                    secsSinceLastLogin = (int) Math.Max(0, PlayerState.UnixTime - tied.LastPlayed),
                 });
             }
             response.callResult.returnMessage = new SelfDescribingProtobufMessage(reply);
@@ -188,6 +189,21 @@ namespace GameServerStandIn
         {
             get { return (string) MessageBuilder.GetMember(UserInfo, "facebookId"); }
             set { MessageBuilder.SetMember(UserInfo, "facebookId", value); }
+        }
+
+        private readonly long _started = UnixTime;
+
+        /// <summary>
+        /// When the player last played: the time the server last told them (UserInfo's serverTime, renewed as their info
+        /// goes out). A data file's time below RelativeTimeLimit counts from the server's start.
+        /// </summary>
+        internal long LastPlayed
+        {
+            get
+            {
+                long time = UserInt("serverTime");
+                return Math.Abs(time) < RelativeTimeLimit ? _started + time : time;
+            }
         }
 
         internal void SetModel(string key, object model)

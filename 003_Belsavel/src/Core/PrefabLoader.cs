@@ -86,6 +86,11 @@ namespace Belsavel.Core
 			{
 				yield return null;
 			}
+			// A parent destroyed while the prefab loaded (its scene unloaded) takes the load with it.
+			if (!ReferenceEquals(parentObject, null) && parentObject == null)
+			{
+				yield break;
+			}
 
 			GameObject instance = null;
 			if (string.IsNullOrEmpty(request.Error))
