@@ -8,7 +8,7 @@ namespace Host
         /// <summary>
         /// What the live events' prefabs hold: the event dialogs' main buttons, the HUD's event icon (with its
         /// countdown), which the HUD root holds as a child view, and the community dialog's place for a prize toggle
-        /// per reward threshold and its leaderboard's table.
+        /// per reward threshold, its total's tween and its leaderboard's table.
         /// </summary>
         static void FillEventPrefabs()
         {
@@ -49,6 +49,15 @@ namespace Host
                     parents[i].transform.SetParent(prizes.transform, false);
                 }
                 toggleParents.SetValue(prizes, parents);
+            }
+            // The total's label carries the points tween, which plays under the dialog's tween controller.
+            var prizeView = typeof(Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventPrizeProgressView);
+            var fields = BindingFlags.Instance | BindingFlags.NonPublic;
+            var pointsTween = prizeView.GetField("_pointTextTween", fields).GetValue(prizes);
+            typeof(Belsavel.UI.TweenTextNumber).GetField("_text", fields).SetValue(pointsTween, prizeView.GetField("_totalPointsText", fields).GetValue(prizes));
+            if (prizes.GetComponents<Belsavel.UI.TweenController>().Length == 0)
+            {
+                prizeView.GetField("_tweenController", fields).SetValue(prizes, prizes.gameObject.AddComponent<Belsavel.UI.TweenController>());
             }
         }
 

@@ -16,14 +16,14 @@ using Xunit;
 
 /// <summary>
 /// The live events of the shipped data, whose times run from the server's start: at 0 only the replay event runs; at
-/// 400 s King of the Hill runs alone; at 1500 s all three limited-time events run, the limited-time event (world 2001)
-/// being the player's current one. A test that moves the server's clock starts the game anew there and again at 0
+/// 400 s King of the Hill runs alone; at 700 s the global event is the player's current one; at 1500 s all three
+/// limited-time events run, the limited-time event (world 2001) being the player's current one. A test that moves the server's clock starts the game anew there and again at 0
 /// when it ends.
 /// </summary>
 [Collection("HostGame")]
 public class EventTests
 {
-    const long EveryEventRuns = 1500, KingOfTheHillRuns = 400;
+    const long EveryEventRuns = 1500, KingOfTheHillRuns = 400, GlobalEventRuns = 700;
 
     /// <summary>
     /// What a level sends reaches the server with the change events' timed send, every 20 s of real time.
@@ -107,6 +107,35 @@ public class EventTests
             Assert.True(HostGame.Until(() => UserInfo.Instance.FavorAmount == gems + 10), "the event's gems reach the game from the server");
             Assert.Equal(gems + 10, _game.Server.Player.UserInt("favorAmount"));
             Assert.True(LimitedTimeEventManagerLocator.GetManager().EventWithId(1).GetEventProgress().HasSeenCompleteDialog());
+        }
+        finally
+        {
+            StartAt(0);
+        }
+    }
+
+    [Fact]
+    public void TheCommunityDialogTotalsTheCommunityWithThePlayersOwnPoints()
+    {
+        StartAt(GlobalEventRuns);
+        try
+        {
+            // The event's dialog matchmakes the player into the community; a level's goal pieces earn the player points.
+            Assert.True(HostGame.Click("LimitedTimeEventDialog/MainButton"));
+            Assert.True(HostGame.Click("GlobalEventCommunityDialog/CloseButton"));
+            HostGame.OpenLevel(1);
+            HostGame.PlayToEnd();
+            HostGame.BackToMap();
+            long points = GlobalEventManager.Instance.GetCurrentGlobalEventProgress().Points;
+            Assert.True(points > 0, "the level's goal pieces earned points");
+            var leaderboard = (GlobalEventLeaderboardMessage) _game.Server.Player.Model("GlobalEventLeaderboard");
+            int id = _game.Server.Player.UserInt("id");
+            Assert.True(HostGame.Until(() => leaderboard.userList.values.Any(u => u.userInfo.userId == id && u.points == points), ServerWait), "the points reach the player's row");
+            string community = Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventUtils.FormatInBMKAfterPointThreshold(leaderboard.userList.values.Sum(u => u.points));
+            Assert.True(HostGame.Click("LimitedTimeEventHUD/_staticEnterEventButton"));
+            var total = "GlobalEventCommunityDialog/_totalPointsText";
+            Assert.True(HostGame.Until(() => GameObject.Find(total) != null && GameObject.Find(total).GetComponent<Belsavel.UI.FontController>().text == community),
+                "the total counts the player's points");
         }
         finally
         {
