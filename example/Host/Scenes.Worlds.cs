@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
@@ -5,7 +6,7 @@ namespace Host
 {
     /// <summary>
     /// What the world map's prefabs hold: the mini-map's list size and row view, the dialogs' close buttons, the player's
-    /// picture's tween, the gate dialog's pay button and the collection book's show animation.
+    /// picture's tween, the gate dialog's pay button, the collection book's show animation and the maps' scenes.
     /// </summary>
     public static partial class Scenes
     {
@@ -26,6 +27,21 @@ namespace Host
             // The book's views are configured once its show ends.
             GiveShowAnimation(Resources.Load<GameObject>("CollectionBook"));
             AddButtons("CollectionBook", "CloseButton");
+            // A world's map holds a scene (vignette) by each level the server gives one, its picture shown until the
+            // scene's animation is loaded.
+            var vignettes = Singleton<Belsavel.Game.WorldMapVignettes>.Instance;
+            foreach (int levelId in vignettes.HasData() ? vignettes.Vignettes.Keys.ToArray() : new int[0])
+            {
+                var map = Resources.Load<GameObject>("worldmap_" + Singleton<Belsavel.Game.Worlds>.Instance.WorldIdForLevelId(levelId).ToString("00"));
+                if (map.transform.Find("Vignette_" + levelId) != null) continue;
+                var vignette = new GameObject("Vignette_" + levelId, typeof(RectTransform));
+                vignette.transform.SetParent(map.transform, false);
+                var picture = new GameObject("Placeholder").AddComponent<SpriteRenderer>();
+                picture.transform.SetParent(vignette.transform, false);
+                var controller = vignette.AddComponent<Belsavel.Game.WorldMapVignetteController>();
+                controller.levelId = levelId;
+                controller._animationPlaceholders = new System.Collections.Generic.List<SpriteRenderer> { picture };
+            }
         }
 
         static void GiveComponent<T>(string prefab) where T : Component

@@ -36,6 +36,8 @@ namespace GameServerStandIn
                 {
                     player.SetModel(key, own.Build(key));
                 }
+                // The levels its own progress opens.
+                player.UnlockLevels();
                 _players.Add(player);
             }
         }

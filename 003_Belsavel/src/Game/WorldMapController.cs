@@ -548,6 +548,10 @@ namespace Belsavel.Game
 		private void SetupLoadedWorldMap(GameObject worldMapObject, int worldId) {
 			var levelNodes = worldMapObject.GetComponentsInImmediateChildren<LevelNodePlaceholderIndex>();
 			LoadLevelNodes(levelNodes, worldId);
+			// The world's scenes by their levels: a scene is unlocked with its level (the player has progress there).
+			foreach(var vignette in worldMapObject.GetComponentsInChildren<WorldMapVignetteController>()) {
+				vignette.Setup(Singleton<WorldMapVignettes>.Instance.Vignettes.GetValueOrDefault(vignette.levelId), 0, Singleton<PuzzleLevelProgressDictionary>.Instance.LevelProgressForLevel(vignette.levelId) != null);
+			}
 		}
 
 		private void LoadLevelNodes(LevelNodePlaceholderIndex[] levelNodes, int worldId) {
