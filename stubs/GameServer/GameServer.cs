@@ -230,7 +230,7 @@ namespace GameServerStandIn
             response.callResult.serverTime = (int) PlayerState.UnixTime;
             var changed = new HashSet<string>();
             bool isLogin = request is LoginMessage;
-            if (!isLogin && (requestMessage == null || requestMessage.st != Player.SessionToken))
+            if (!isLogin && (requestMessage == null || !Player.Sessions.Contains(requestMessage.st)))
             {
                 Log(type.Name + ": unknown session, asking the client to log in again");
                 response.callResult.success = false;
@@ -242,7 +242,9 @@ namespace GameServerStandIn
                 var events = requestMessage.changeEventMessageList.GetChangeEventList();
                 if (!Player.Apply(events, changed, Log))
                 {
+                    // The client's data goes: the player's models come back whole.
                     response.callResult.clearLocalData = true;
+                    changed.UnionWith(Data.Keys.Where(k => k != "MaintenanceNotices"));
                 }
             }
             Log(string.Format("{0} ({1} bytes{2})", type.Name, body.Length, changed.Count > 0 ? ", changed " + string.Join(",", changed) : ""));

@@ -11,8 +11,8 @@ namespace GameServerStandIn
 {
     /// <summary>
     /// Holds every model the server answers with (built once from the data files) and applies change
-    /// events to the player's ones: energy (Energy.cs), level progress, inventory, name. Each event version is
-    /// applied once; the highest applied version is the context's change event version.
+    /// events to the player's ones: energy (Energy.cs), level progress, inventory, name. Each event's version
+    /// follows the last one applied, which is the context's change event version.
     /// </summary>
     public partial class PlayerState
     {
@@ -20,6 +20,13 @@ namespace GameServerStandIn
         public readonly List<string> AppliedEvents = new List<string>();
 
         public string SessionToken { get; private set; }
+
+        /// <summary>
+        /// Every session handed out to the player, one a login (the player may play on several devices); the newest is
+        /// SessionToken.
+        /// </summary>
+        public readonly HashSet<string> Sessions = new HashSet<string>();
+
         public uint ChangeEventVersion { get; private set; }
 
         /// <summary>
@@ -64,6 +71,7 @@ namespace GameServerStandIn
         public void StartSession()
         {
             SessionToken = Guid.NewGuid().ToString("N");
+            Sessions.Add(SessionToken);
             StartTimedOffers();
         }
 
@@ -100,26 +108,22 @@ namespace GameServerStandIn
         }
 
         /// <summary>
-        /// Applies the events in version order. False when an event carries no version, which the
-        /// game treats as a sync error (it clears its local data and reloads).
+        /// Applies the events in version order, each of which must follow the last one applied. False (a sync error: the
+        /// game clears its local data and takes the server's models) at the first that doesn't: one without a version, a
+        /// version already used (another device's) or one skipped; it and the events after it are refused.
         /// </summary>
         public bool Apply(IEnumerable<IChangeEvent> events, ISet<string> changed, Action<string> log)
         {
-            bool inSync = true;
             foreach (var changeEvent in events.OrderBy(e => e.ChangeEventMessage != null ? e.ChangeEventMessage.version : 0))
             {
                 uint version = changeEvent.ChangeEventMessage != null ? changeEvent.ChangeEventMessage.version : 0;
-                if (version == 0)
+                var name = changeEvent.GetType().Name;
+                if (version != ChangeEventVersion + 1)
                 {
-                    inSync = false;
-                    continue;
-                }
-                if (version <= ChangeEventVersion)
-                {
-                    continue;
+                    log(string.Format("change event {0} v{1} does not follow v{2}: sync error", name, version, ChangeEventVersion));
+                    return false;
                 }
                 ChangeEventVersion = version;
-                var name = changeEvent.GetType().Name;
                 log(string.Format("change event {0} v{1}", name, version));
                 ApplyOne(name, changeEvent);
                 // Listed once applied, so a reader that sees it sees its effect.
@@ -127,7 +131,7 @@ namespace GameServerStandIn
                 changed.Add("UserInfo");
                 changed.UnionWith(TakeEventModelsChanged());
             }
-            return inSync;
+            return true;
         }
 
         private void ApplyOne(string name, object e)

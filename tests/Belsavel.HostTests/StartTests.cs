@@ -163,4 +163,24 @@ public class StartTests
         Assert.Contains("UserInfo", updated);
         _game.Restart();
     }
+
+    /// <summary>
+    /// A version that doesn't follow the server's last ends in a sync error: the server refuses the event, the game
+    /// drops it and numbers its next from the server's version, which the server takes.
+    /// </summary>
+    [Fact]
+    public void AChangeEventVersionGapEndsInASyncErrorAfterWhichTheGameGoesOn()
+    {
+        IChangeEvent SoundOn() => new SoundSettingsChangeEventMessage { settingsMessage = new SoundSettingsMessage { isMusicSoundEnabled = true, isEffectsSoundEnabled = true } };
+        var applied = _game.Server.Player.AppliedEvents;
+        int before = applied.Count;
+        ChangeEventController.Instance.DebugForceSyncError();
+        ChangeEventController.Instance.AddChangeEvent(SoundOn());
+        HostGame.ChangeEventsDelivered();
+        Assert.DoesNotContain(applied.Skip(before), e => e.StartsWith("SoundSettings"));
+
+        ChangeEventController.Instance.AddChangeEvent(SoundOn());
+        HostGame.ChangeEventsDelivered();
+        Assert.Contains(applied.Skip(before), e => e.StartsWith("SoundSettings"));
+    }
 }
