@@ -173,15 +173,21 @@ namespace UnityEngine
                 if (target != null) { Exit(); Enter(target); }
             }
             stateTime += dt * speed;
-            var tr = controller.transitions.FirstOrDefault(t => (t.from == null ? t.to != current?.name || (t.parameter != null && t.value == null) : t.from == current?.name) && Holds(t));
+            var tr = NextTransition();
             if (tr != null)
             {
                 if (tr.parameter != null && tr.value == null) values.Remove(tr.parameter);
                 var target = controller.states.FirstOrDefault(s => s.name == tr.to);
                 if (target != null) { Exit(); Enter(target); }
             }
+            // As Unity: a state whose transition out already holds (set on its enter) is left at the next tick
+            // without an update.
+            if (NextTransition() != null) return;
             foreach (var b in Behaviours()) { try { b.OnStateUpdate(this, Info(), 0); } catch (Exception e) { Debug.LogException(e); } }
         }
+
+        RuntimeAnimatorController.Transition NextTransition() =>
+            controller.transitions.FirstOrDefault(t => (t.from == null ? t.to != current?.name || (t.parameter != null && t.value == null) : t.from == current?.name) && Holds(t));
 
         bool Holds(RuntimeAnimatorController.Transition t)
         {
