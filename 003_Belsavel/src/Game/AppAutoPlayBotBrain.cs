@@ -247,6 +247,9 @@ namespace Belsavel.Game
         /// <summary>
         /// Swapping a second time restores the tiles. Clearing the swapped slots,
         /// maxDamagePerProperty and matchedTiles lets the next candidate be scored from scratch.
+        /// The trial's specials started board animations (a rainbow swap's turns tiles into
+        /// blasters) and may have hidden a swapped rainbow: those go, and the two tiles are back
+        /// on their slots.
         /// </summary>
         private void ResetSwappedSlots(AppBoardController boardController, TileSlot slot, TileSlot neighborSlot)
         {
@@ -254,6 +257,9 @@ namespace Belsavel.Game
             boardController.ClearSwappedSlots();
             boardController.levelState.maxDamagePerProperty = 0;
             boardController.levelState.matchedTiles.Clear ();
+            boardController.levelState.boardAnimations.Clear();
+            slot.TileObject.tileBehaviour.transform.position = slot.WorldPosition();
+            neighborSlot.TileObject.tileBehaviour.transform.position = neighborSlot.WorldPosition();
         }
     }
 }

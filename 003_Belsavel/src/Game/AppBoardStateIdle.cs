@@ -19,7 +19,6 @@ public class AppBoardStateIdle : AppBoardStateBehaviour {
 	private SwapDetector _swapDetector = new SwapDetector(15f, 15f);
 	private float _showHintTime;
 	private Animator _animator;
-	private bool _autoPlayMoveMade;
 
 	#region AppBoardStateBehaviour
 
@@ -66,9 +65,16 @@ public class AppBoardStateIdle : AppBoardStateBehaviour {
 			return;
 		}
 
-		// An enabled auto-play bot plays the board once it waits for a move (OnStateUpdate).
+		// An enabled auto-play bot plays the swap its brain picks.
 		AppBoardControllerObject.autoPlay = AutoPlayBotServiceLocator.GetAutoPlayBot().AutoPlayEnabled;
-		_autoPlayMoveMade = false;
+		ITileSlot[] move = AppBoardControllerObject.autoPlay ? AutoPlayBotServiceLocator.GetAutoPlayBot().Brain.GetSuggestedMove(AppBoardControllerObject, AppGameController.Instance.PuzzleGame) : null;
+		if (move != null && move.Length == 2) {
+			AppBoardControllerObject.levelState.suggestedMatch.slot1ToSwap = (TileSlot)move[0];
+			AppBoardControllerObject.levelState.suggestedMatch.slot2ToSwap = (TileSlot)move[1];
+		}
+		if (AppBoardControllerObject.autoPlay) {
+			AppBoardControllerObject.AutoPlay();
+		}
 
 		ScheduleHint();
 		// Added on every enter and removed in both OnStateExit and OnDisable, so handlers never
@@ -122,27 +128,6 @@ public class AppBoardStateIdle : AppBoardStateBehaviour {
 			AppBoardControllerObject.levelState.ignorePostSettleActions = true;
 			TransitionToState(AppBoardStateRemoving.stateName);
 			return;
-		}
-
-		// The bot moves when a player could, once per visit: the swap its brain picks is the one played.
-		if (AppBoardControllerObject.autoPlay && !_autoPlayMoveMade && AppBoardControllerObject.CanStillMakeMoves() && !AppBoardControllerObject.ReachedGoal()
-			&& AppBoardControllerObject.levelState.suggestedMatch != null) {
-			_autoPlayMoveMade = true;
-			ITileSlot[] move = AutoPlayBotServiceLocator.GetAutoPlayBot().Brain.GetSuggestedMove(AppBoardControllerObject, Singleton<AppGameController>.Instance.PuzzleGame);
-			// The brain tries each swap on the live board, specials' effects included: the animations its trials
-			// started go, and every tile comes back to rest on its slot.
-			AppBoardControllerObject.levelState.boardAnimations.Clear();
-			SlotWithTileEnumerator<TileSlot> tiles = Board.SlotWithTileEnumerator<TileSlot>();
-			while (tiles.MoveNext()) {
-				if (tiles.Current.TileObject.tileBehaviour != null) {
-					tiles.Current.TileObject.tileBehaviour.transform.position = tiles.Current.WorldPosition();
-				}
-			}
-			if (move != null && move.Length == 2) {
-				AppBoardControllerObject.levelState.suggestedMatch.slot1ToSwap = (TileSlot)move[0];
-				AppBoardControllerObject.levelState.suggestedMatch.slot2ToSwap = (TileSlot)move[1];
-			}
-			AppBoardControllerObject.AutoPlay();
 		}
 	}
 
