@@ -247,7 +247,9 @@ namespace Belsavel.Test {
                 // Subscribed before the transition, as for entering the game. The loop below waits
                 // for HandleOnApplicationDidEnterMap to clear _inGame.
                 ApplicationController.OnApplicationDidEnterMap += HandleOnApplicationDidEnterMap;
-                Singleton<ApplicationController>.Instance.TransitionToMap(levelToPlay, levelToPlay, false, false, false);
+                // No level to go to (0): the player need not have the level played open, and the
+                // map would open it.
+                Singleton<ApplicationController>.Instance.TransitionToMap(levelToPlay, 0, false, false, false);
 
                 // _inGame is shared with the enter-game wait, so it must be false again before the
                 // next iteration's enter-game loop.
@@ -290,7 +292,7 @@ namespace Belsavel.Test {
 
             ResultsCollector.EndGraphicsAndMemoryTestWithStatesAndCaption(perfTracker, string.Format("Animation test Results, level {0}:", levelToPlayForAnimations), string.Format("animation_test_{0}", levelToPlayForAnimations));
             ApplicationController.OnApplicationDidEnterMap += HandleOnApplicationDidEnterMap;
-            Singleton<ApplicationController>.Instance.TransitionToMap(levelToPlayForAnimations, levelToPlayForAnimations, false, false, false);
+            Singleton<ApplicationController>.Instance.TransitionToMap(levelToPlayForAnimations, 0, false, false, false);
 
             while (_inGame == true) {
                 yield return TestProviderLocator.GetWaitForSeconds(0.5f);
