@@ -146,6 +146,9 @@ namespace UnityEngine
         }
 
         // ---- placeholder prefabs ----
+        // Components the game only adds itself, which no prefab holds: a blank prefab (or its clone) asked for one has none.
+        public static readonly HashSet<Type> NotInPrefabs = new HashSet<Type>();
+
         internal static GameObject NewPlaceholder(string name, int depth)
         {
             return new GameObject(name, true, true) { isPlaceholder = true, placeholderDepth = depth };

@@ -10,7 +10,8 @@ namespace UnityEngine
     // Host API: Init(persistentDataPath, resourcesRoot); RegisterScene(name, build) then SceneManager.LoadScene(name);
     // Step(dt) / RunFrames(n, dt) run frames; Frame; QuitRequested; ApplicationPause(bool) / ApplicationQuit().
     // Also: Animator.AddState/AddTransition (or RuntimeAnimatorController.Register(path, build) for controllers loaded by path),
-    // Input.SetTouches/SetMouse/SetKey, Screen.SetResolution. Prefab settings: <resourcesRoot>/<path>.json {"Component": {"field": value}}.
+    // Input.SetTouches/SetMouse/SetKey, Screen.SetResolution. Prefab settings: <resourcesRoot>/<path>.json {"Component": {"field": value}};
+    // NotInPrefabs: component types a blank prefab never makes on demand.
     public static partial class EngineHost
     {
         static readonly List<GameObject> objects = new List<GameObject>();

@@ -79,7 +79,7 @@ namespace UnityEngine
         internal Component Find(Type type, bool addOnDemand)
         {
             foreach (var c in components) if (!c.destroyed && type.IsInstanceOfType(c)) return c;
-            if (addOnDemand && isPlaceholder && !type.IsAbstract && !type.IsInterface && typeof(Component).IsAssignableFrom(type)) return AddComponent(type);
+            if (addOnDemand && isPlaceholder && !EngineHost.NotInPrefabs.Contains(type) && !type.IsAbstract && !type.IsInterface && typeof(Component).IsAssignableFrom(type)) return AddComponent(type);
             return null;
         }
         public Component GetComponent(Type type) => Find(type, true);

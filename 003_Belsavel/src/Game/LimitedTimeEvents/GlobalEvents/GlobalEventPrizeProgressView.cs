@@ -157,7 +157,7 @@ public class GlobalEventPrizeProgressView : MonoBehaviour, IGlobalEventPrizeProg
     public void Cleanup () {
         int numThresholds = _dataSource.PrizeProgressThresholds.Count;
 
-        for (int i = 0; i < numThresholds - 1; ++i) {
+        for (int i = 0; i < numThresholds; ++i) {
             _prizeToggleParents [i].DestroyAllChildren ();
         }
 
