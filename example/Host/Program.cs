@@ -107,6 +107,7 @@ namespace Host
                 ReportViewTexts();
                 ReportLeaderboards();
                 if (SceneManager.GetActiveScene().name == Scenes.Main) Scenes.FillPrefabs();
+                else if (SceneManager.GetActiveScene().name == Scenes.Login) Scenes.FillLoginPrefabs();
                 WireButtons();
                 WireToggles();
             }
@@ -322,6 +323,9 @@ namespace Host
             new[] { "Belsavel.Game.UI.WorldMapView", "_inboxGameObject", "OnInboxButtonPressed" },
             new[] { "Belsavel.Game.UI.CurrencyItemView", "", "OnBuyButtonPressed" },
             new[] { "Belsavel.Game.UI.MembershipCurrencyItemView", "_readyToCollectContainer", "OnCollectionButtonPressed" },
+            new[] { "Belsavel.Game.UI.MembershipCurrencyItemView", "_purchaseContainer", "OnInfoButtonPressed" },
+            new[] { "Belsavel.Game.UI.MembershipInfoView", "BuyButton", "OnBuyButtonPressed" },
+            new[] { "Belsavel.Game.UI.MembershipInfoView", "CloseButton", "OnCloseButtonPressed" },
             new[] { "Belsavel.Game.UI.PuzzleBoostView", "_boostButton", "BoostPressed" },
             new[] { "Belsavel.Game.UI.BoostPreGamePurchaseView", "PurchaseButton", "PurchaseButtonPressed" },
             new[] { "Belsavel.Game.UI.BoostInGamePurchaseView", "PurchaseButton", "PurchaseButtonPressed" },
@@ -351,16 +355,25 @@ namespace Host
             new[] { "Belsavel.UI.Dialog", "HideButton", "Hide" },
             new[] { "Belsavel.Game.UI.WorldMapView", "FacebookButton", "OnFacebookButtonPressed" },
             new[] { "SettingsView", "_fbConnectButton", "FacebookConnectButtonPressed" },
+            new[] { "SettingsView", "HelpFaqButton", "HelpFaqPressed" },
+            new[] { "Belsavel.Game.UI.FAQView", "TOSButton", "OpenTOSURL" },
+            new[] { "Belsavel.Game.UI.FAQView", "PrivacyButton", "OpenPrivacyURL" },
+            new[] { "Belsavel.Game.UI.FAQView", "HelpButton", "OpenHelpURL" },
+            new[] { "Belsavel.Game.UI.PreAuthorizationView", "AcceptButton", "AcceptNotifications" },
+            new[] { "Belsavel.Game.UI.PreAuthorizationView", "CloseButton", "CloseNotifications" },
             new[] { "Belsavel.Game.AppConflictingSocialUserView", "SelectButton", "OnSelectionPressed" },
             new[] { "Belsavel.Game.AppSocialUserConfirmationView", "ConfirmButton", "OnSelectionConfirmed" },
             new[] { "Belsavel.Game.InviteIntroDialogView", "InviteButton", "OnInviteButtonTapped" },
             new[] { "Belsavel.Game.UI.MiniMapRowView", "", "WorldSelected" },
             new[] { "Belsavel.Game.Gate.GateDialogView", "GemButton", "GemButtonPressed" },
+            new[] { "Belsavel.Game.Gate.GateDialogView", "FacebookButton", "FacebookButtonPressed" },
             new[] { "Belsavel.Game.MissingPackageView", "MainButton", "MainButtonPressed" },
             new[] { "Belsavel.Game.LevelCompletionRewardedVideoAdsView", "WatchButton", "PlayVideo" },
             new[] { "Belsavel.Core.InGameDebugMenuItemToggle", "", "HandleTapped" },
             new[] { "Belsavel.Core.DebugUserLevelView", "ApplyButton", "HandleApplyPressed" },
             new[] { "Belsavel.Core.DebugCrashReporter", "SendButton", "HandleSendButtonPressed" },
+            new[] { "Belsavel.Core.DebugFyberIntegrationView", "PlayVideoButton", "PlayVideo" },
+            new[] { "Belsavel.Core.DebugFyberIntegrationView", "PlayInterstitialButton", "PlayInterstitial" },
             new[] { "Belsavel.Game.UI.AppLimitedTimeEventDialogView", "MainButton", "OnMainButtonPressed" },
             new[] { "Belsavel.Game.UI.AppLimitedTimeEventExpiringDialogView", "MainButton", "OnMainButtonPressed" },
             new[] { "Belsavel.Game.UI.AppLimitedTimeEventExpiredDialogView", "MainButton", "OnMainButtonPressed" },

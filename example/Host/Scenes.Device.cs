@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 
 namespace Host
@@ -32,8 +33,8 @@ namespace Host
         }
 
         /// <summary>
-        /// Buttons of the missing-package dialog, the win dialog's video offer and the debug menu's user level and
-        /// crash reporter views.
+        /// Buttons of the missing-package dialog, the win dialog's video offer, the push permission dialog and the debug
+        /// menu's user level, crash reporter and ad views.
         /// </summary>
         static void FillDevicePrefabs()
         {
@@ -54,6 +55,12 @@ namespace Host
             AddButtons("DebugUserLevelView", "ApplyButton");
             Resources.Load<GameObject>("DebugCrashReporter").GetComponent<Belsavel.Core.DebugCrashReporter>();
             AddButtons("DebugCrashReporter", "SendButton");
+            AddButtons("PreAuthorizationDialog", "AcceptButton", "CloseButton");
+            // The debug ad view's test buttons, which it disables while an ad plays.
+            var ads = Resources.Load<GameObject>("DebugFyberIntegrationView").GetComponent<Belsavel.Core.DebugFyberIntegrationView>();
+            AddButtons("DebugFyberIntegrationView", "PlayVideoButton", "PlayInterstitialButton");
+            var testButtons = typeof(Belsavel.Core.DebugFyberIntegrationView).GetField("_testButtons", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            if (((UnityEngine.UI.Button[]) testButtons.GetValue(ads)).Length == 0) testButtons.SetValue(ads, new[] { "PlayVideoButton", "PlayInterstitialButton" }.Select(b => ads.transform.Find(b).GetComponent<UnityEngine.UI.Button>()).ToArray());
         }
 
         static GameObject Child(GameObject parent, string name)

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 namespace Host
 {
     /// <summary>
-    /// What the social prefabs hold: the map's Facebook button, the close buttons of the settings and connected dialogs, the inbox and ask-for-lives dialogs' named buttons,
+    /// What the social prefabs hold: the map's Facebook button, the close buttons of the settings, connected and not connected dialogs, the settings' help button and the help dialog's links, the inbox and ask-for-lives dialogs' named buttons,
     /// list and rows, the invite dialog's button, and the account choice dialogs (each account's labels and toggle,
     /// the two toggles in one group, the device account chosen at first).
     /// </summary>
@@ -18,7 +18,10 @@ namespace Host
             AddButtons("InviteIntroDialog", "InviteButton");
             AddButtons("GameAccountConfirmationDialog", "ConfirmButton");
             AddButtons("FBConnectSuccessDialog", "CloseButton");
-            AddButtons("SettingsDialog", "CloseButton");
+            AddButtons("FBConnectFailedDialog", "CloseButton");
+            AddButtons("SettingsDialog", "CloseButton", "HelpFaqButton");
+            GiveComponent<Belsavel.Game.UI.FAQView>("HelpFAQDialog");
+            AddButtons("HelpFAQDialog", "TOSButton", "PrivacyButton", "HelpButton", "CloseButton");
             GiveSocialTable("InboxDialog", "InboxRow", "ConnectButton", "AskForLivesButton", "InviteButton", "CloseButton");
             GiveSocialTable("RequestLivesDialog", "SocialRow", "SendButton", "InviteButton", "CloseButton");
             var select = Resources.Load<GameObject>("GameAccountSelectDialog");

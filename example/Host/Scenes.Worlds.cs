@@ -5,7 +5,7 @@ namespace Host
 {
     /// <summary>
     /// What the world map's prefabs hold: the mini-map's list size and row view, the dialogs' close buttons, the player's
-    /// picture's tween, the gate dialog's pay button and the collection book's show animation.
+    /// picture's tween, the gate dialog's pay and ask-friends buttons and the collection book's show animation.
     /// </summary>
     public static partial class Scenes
     {
@@ -20,8 +20,9 @@ namespace Host
             // The player's picture on the map flies from node to node under its own tween controller.
             GiveComponent<Belsavel.UI.TweenController>("WorldMapPlayerMe");
             AddButtons("NarrativeDialog", "CloseButton");
-            AddButtons("ViralGateDialog", "GemButton", "CloseButton");
+            AddButtons("ViralGateDialog", "GemButton", "FacebookButton", "CloseButton");
             AddButtons("ViralGateCompleted", "CloseButton");
+            AddButtons("QuestIntroDialog", "CloseButton");
             AddButtons("QuestCompletedDialog", "CloseButton");
             // The book's views are configured once its show ends.
             GiveShowAnimation(Resources.Load<GameObject>("CollectionBook"));

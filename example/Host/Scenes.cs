@@ -19,6 +19,10 @@ namespace Host
 
         public static void Register()
         {
+            // What the game adds itself when it needs it: a view manager's recycler (with the container it keeps stored
+            // views in) and a view's hide without animation.
+            EngineHost.NotInPrefabs.Add(typeof(Belsavel.UI.ElementRecycler));
+            EngineHost.NotInPrefabs.Add(typeof(Belsavel.UI.DialogHideWithoutAnimation));
             EngineHost.RegisterScene(Login, () => Build(BuildLoginScene));
             EngineHost.RegisterScene("resources_preload_scene", () => Build(() => Make("ResourcesPreload", null)));
             EngineHost.RegisterScene("streaming_assets_preload_scene", () => Build(() => Make("StreamingAssetsPreload", null)));
@@ -61,8 +65,26 @@ namespace Host
                 "Belsavel.Tracking.AdjustManager");
             Make("LoginController", "LoginController", "Belsavel.Core.LoginController");
             Make("LoginCanvas", null, "Belsavel.Game.AsyncLoginConnectionErrorController");
+            FillLoginPrefabs();
             Make("LoginSplash", "LoginSplash");
             BuildLoginDeviceObjects();
+        }
+
+        /// <summary>
+        /// The connection error dialog's prefab: its title and message in its labels (the game puts in a maintenance
+        /// notice's own texts).
+        /// </summary>
+        public static void FillLoginPrefabs()
+        {
+            // Loaded as the game loads it (an asset of any type).
+            var dialog = ((GameObject) Resources.Load("Prefabs/Dialogs/ConnectionErrorDialog")).GetComponent<Belsavel.Game.AsyncLoginConnectionErrorView>();
+            GiveText(dialog.headerText, "Connection problem");
+            GiveText(dialog.bodyText, "The game could not reach its server. Check your connection and try again.");
+        }
+
+        static void GiveText(Component label, string text)
+        {
+            (label.GetComponents<UnityEngine.UI.Text>().FirstOrDefault() ?? label.gameObject.AddComponent<UnityEngine.UI.Text>()).text = text;
         }
 
         static void BuildMainScene()

@@ -113,4 +113,34 @@ public class DeviceTests
         Program.DebugMenuGesture();
         Assert.True(HostGame.Until(() => !Shown("InGameDebugMenu")));
     }
+
+    [Fact]
+    public void PushPermissionAcceptedAtNoLivesSendsTheDeviceToken()
+    {
+        // The last life spent on a level of one move, which is lost: back on the map with no lives.
+        var user = (AppUserInfoMessage) _game.Server.Player.Model("UserInfo");
+        var level = ((AppLevelDataMessage) ((Belsavel.Levels.LevelDataDictionaryMessage) _game.Server.Player.Model("LevelDatas")).data[2]).appLevel;
+        int moves = level.resourceAmount;
+        user.userInfo.energy = 1;
+        user.userInfo.energyLastCheckpoint = (int) TimeUtils.UnixTime;
+        level.resourceAmount = 1;
+        try
+        {
+            _game.Restart();
+            HostGame.OpenLevel(2);
+            Assert.Equal("Lost", HostGame.PlayToEnd());
+            // The extra moves offer takes its give up once it has come up.
+            Assert.True(HostGame.Until(() => GameObject.Find("LevelLoseDialog") != null || EngineHost.Click("LevelLoseUpsellDialog/GiveUpButton") && false));
+            HostGame.BackToMap();
+            Assert.True(HostGame.Click("PreAuthorizationDialog/AcceptButton"), "the permission dialog opens");
+            Assert.True(HostGame.Until(() => _game.Server.Player.DeviceToken != null), "the server keeps the device token");
+            Assert.Equal(PushNotificationManager.Instance.DeviceToken, _game.Server.Player.DeviceToken);
+        }
+        finally
+        {
+            level.resourceAmount = moves;
+            user.userInfo.energy = user.userInfo.maxEnergy;
+            _game.Restart();
+        }
+    }
 }

@@ -52,12 +52,12 @@ public class MembershipTests
         int gems = _game.Server.Player.UserInt("favorAmount");
 
         Assert.True(HostGame.Click("HUDRootView/_currencyButton"));
-        Assert.True(HostGame.Click("VIPCardNPView/_readyToCollectContainer"));
+        Assert.True(HostGame.Click("VIPCardNPView/_activeContainer/_readyToCollectContainer"));
         Assert.True(HostGame.Until(() => membership.lastCollectedTime != 0), "the server recorded the collect");
         Assert.Equal(gems + package.recurringRewards.values[0].quantity, _game.Server.Player.UserInt("favorAmount"));
         Assert.True(HostGame.Click("GemsPurchasedDialog/_positiveButton"));
-        Assert.True(HostGame.Until(() => GameObject.Find("VIPCardNPView/_waitForCollectionContainer") != null), "the card waits for the next collect");
-        Assert.Null(GameObject.Find("VIPCardNPView/_readyToCollectContainer"));
+        Assert.True(HostGame.Until(() => GameObject.Find("VIPCardNPView/_activeContainer/_waitForCollectionContainer") != null), "the card waits for the next collect");
+        Assert.Null(GameObject.Find("VIPCardNPView/_activeContainer/_readyToCollectContainer"));
         Assert.True(HostGame.Click("GemStoreDialog/CloseButton"));
         Assert.True(HostGame.Until(() => GameObject.Find("GemStoreDialog") == null && HostGame.ApplicationState == "Map"));
     }
