@@ -6,7 +6,8 @@ namespace Host
 {
     /// <summary>
     /// What the world map's prefabs hold: the mini-map's list size and row view, the dialogs' close buttons, the player's
-    /// picture's tween, the gate dialog's pay button, the collection book's show animation and the maps' scenes.
+    /// picture's tween, the gate dialog's pay and ask-friends buttons, the collection book's show animation and the maps'
+    /// scenes.
     /// </summary>
     public static partial class Scenes
     {
@@ -21,8 +22,9 @@ namespace Host
             // The player's picture on the map flies from node to node under its own tween controller.
             GiveComponent<Belsavel.UI.TweenController>("WorldMapPlayerMe");
             AddButtons("NarrativeDialog", "CloseButton");
-            AddButtons("ViralGateDialog", "GemButton", "CloseButton");
+            AddButtons("ViralGateDialog", "GemButton", "FacebookButton", "CloseButton");
             AddButtons("ViralGateCompleted", "CloseButton");
+            AddButtons("QuestIntroDialog", "CloseButton");
             AddButtons("QuestCompletedDialog", "CloseButton");
             // The book's views are configured once its show ends.
             GiveShowAnimation(Resources.Load<GameObject>("CollectionBook"));
