@@ -85,4 +85,34 @@ public class EnergyTests
         User.puzzleUserInfo.timeForInfiniteEnergy = 0;
         _game.Restart();
     }
+
+    /// <summary>
+    /// The lives store closed without a refill offers the out-of-lives promotion (the shipped one, Meadow Friends); no
+    /// app counts as installed here, so its button opens the game's install page.
+    /// </summary>
+    [Fact]
+    public void OutOfLivesPromotionAfterTheLivesStoreOpensItsInstallPage()
+    {
+        var promotion = ((OutOfEnergyPromotionDictionaryMessage) _game.Server.Player.Model("OutOfEnergyPromoGameList")).data["meadow_friends"];
+        Assert.True(HostGame.Click("HUDRootView/_energyButton"));
+        Assert.True(HostGame.Click("EnergyAskFriendDialog/_closeButton"));
+        Assert.True(HostGame.Until(() => GameObject.Find("OutOfEnergyPromotionsDialog") != null), "the promotion is offered");
+        Assert.Equal("Out of lives? Play Meadow Friends while you wait!", HostGame.Text("OutOfEnergyPromotionsDialog/_descriptionText"));
+        Assert.Equal("Install", HostGame.Text("OutOfEnergyPromotionsDialog/_installButtonText"));
+
+        var opened = new System.Collections.Generic.List<string>();
+        Application.LogCallback log = (text, stack, type) => opened.Add(text);
+        Application.logMessageReceived += log;
+        try
+        {
+            Assert.True(HostGame.Click("OutOfEnergyPromotionsDialog/InstallButton"));
+        }
+        finally
+        {
+            Application.logMessageReceived -= log;
+        }
+        Assert.Contains("Application.OpenURL: " + promotion.installUrl, opened);
+        Assert.True(HostGame.Click("OutOfEnergyPromotionsDialog/HideButton"));
+        Assert.True(HostGame.Until(() => GameObject.Find("OutOfEnergyPromotionsDialog") == null));
+    }
 }

@@ -4,6 +4,7 @@ using Belsavel.Energy;
 using Belsavel.Game;
 using Belsavel.Game.ChangeEvents;
 using Belsavel.Game.LimitedTimeEvents;
+using Belsavel.Game.LimitedTimeEvents.GlobalEvents;
 using Belsavel.Game.UI;
 using Belsavel.LimitedTimeEvents;
 using Belsavel.LimitedTimeEvents.GlobalEvents;
@@ -16,14 +17,14 @@ using Xunit;
 
 /// <summary>
 /// The live events of the shipped data, whose times run from the server's start: at 0 only the replay event runs; at
-/// 400 s King of the Hill runs alone; at 1500 s all three limited-time events run, the limited-time event (world 2001)
+/// 400 s King of the Hill runs alone; at 610 s the global event (event 2) is the player's current one; at 1500 s all three limited-time events run, the limited-time event (world 2001)
 /// being the player's current one. A test that moves the server's clock starts the game anew there and again at 0
 /// when it ends.
 /// </summary>
 [Collection("HostGame")]
 public class EventTests
 {
-    const long EveryEventRuns = 1500, KingOfTheHillRuns = 400;
+    const long EveryEventRuns = 1500, KingOfTheHillRuns = 400, GlobalEventRuns = 610;
 
     /// <summary>
     /// What a level sends reaches the server with the change events' timed send, every 20 s of real time.
@@ -52,17 +53,24 @@ public class EventTests
     }
 
     /// <summary>
-    /// Into the current event's world: its intro dialog takes the player there, or once the intro was seen, the
-    /// event's HUD icon.
+    /// Into the current event: its intro dialog's button, or once the intro was seen, the event's HUD icon.
     /// </summary>
-    static void EnterEventWorld(int eventId, int worldId)
+    static void OpenEvent(int eventId)
     {
         Assert.True(HostGame.Until(() =>
         {
             var current = LimitedTimeEventManagerLocator.GetManager().ActiveEventUserIsEligibleFor();
             return current != null && current.EventId == eventId && current.GetEventProgress().HasSeenIntroDialog()
                 && (EngineHost.Click("LimitedTimeEventDialog/MainButton") || EngineHost.Click("LimitedTimeEventHUD/_staticEnterEventButton"));
-        }), "the event's intro or HUD icon takes the player to its world");
+        }), "the event's intro or HUD icon opens it");
+    }
+
+    /// <summary>
+    /// Into the current event's world (OpenEvent).
+    /// </summary>
+    static void EnterEventWorld(int eventId, int worldId)
+    {
+        OpenEvent(eventId);
         Assert.True(HostGame.Until(() => WorldMap.CurrentWorldId == worldId && !WorldMap.IsLoadingMap() && WorldMap.Interactable), "the event's world is shown");
     }
 
@@ -102,10 +110,9 @@ public class EventTests
             HostGame.OpenLevel(201);
             Assert.Equal("Won", HostGame.PlayToEnd());
             HostGame.BackToMap();
-            int gems = _game.Server.Player.UserInt("favorAmount");
+            int gems = UserInfo.Instance.FavorAmount;
             Assert.True(HostGame.Click("LimitedTimeEventCompletedDialog/MainButton"));
-            Assert.True(HostGame.Until(() => UserInfo.Instance.FavorAmount == gems + 10), "the event's gems reach the game from the server");
-            Assert.Equal(gems + 10, _game.Server.Player.UserInt("favorAmount"));
+            Assert.True(HostGame.Until(() => HostGame.Text("HUDRootView/_currencyAmountText") == (gems + 10).ToString()), "the HUD shows the event's 10 gems");
             Assert.True(LimitedTimeEventManagerLocator.GetManager().EventWithId(1).GetEventProgress().HasSeenCompleteDialog());
         }
         finally
@@ -166,5 +173,43 @@ public class EventTests
         Assert.Equal(before + earned, ReplayEventManager.Instance.GetCachedReplayEventProgress(replayEvent));
         Assert.True(HostGame.Until(() => ServerReplayTokens(replayEvent.EventId) == before + earned, ServerWait), "the tokens reach the server");
         HostGame.BackToMap();
+    }
+
+    /// <summary>
+    /// The global event counts the removed pieces of its goal type, Tile2, level 1's goal: the won level's points go to
+    /// the player's total and community rank among the leaderboard's players (140, 95 and Tomas's 40 points, here 1, so
+    /// that the level passes him; they stay ahead on a tie).
+    /// </summary>
+    [Fact]
+    public void GlobalEventPointsOfALevelReachThePlayersTotalAndRank()
+    {
+        var leaderboard = (GlobalEventLeaderboardMessage) _game.Server.Player.Model("GlobalEventLeaderboard");
+        var tomas = leaderboard.userList.values.Single(u => u.userInfo.name == "Tomas");
+        tomas.points = 1;
+        StartAt(GlobalEventRuns);
+        try
+        {
+            OpenEvent(2);
+            Assert.True(HostGame.Click("GlobalEventCommunityDialog/CloseButton"));
+            long before = GlobalEventManager.Instance.GetCurrentGlobalEventProgress().Points;
+            HostGame.OpenLevel(1);
+            Assert.Equal("Won", HostGame.PlayToEnd());
+            long total = before + GlobalEventManager.Instance.GlobalEventPointsEarnedInGame;
+            Assert.True(total >= before + 10, "the goal's ten pieces earned points");
+            HostGame.BackToMap();
+            HostGame.ChangeEventsDelivered();
+
+            OpenEvent(2);
+            string rank = (1 + new[] { 140, 95, 1 }.Count(p => p >= total)).ToString();
+            Assert.True(HostGame.Until(() => GameObject.Find("GlobalEventCommunityDialog") != null
+                && HostGame.Text("GlobalEventCommunityDialog/_playerTotalPointsText") == GlobalEventUtils.FormatInBMKAfterPointThreshold(total)
+                && HostGame.Text("GlobalEventCommunityDialog/_playerRankText") == rank), "the community dialog shows the player's total and rank " + rank);
+            Assert.True(HostGame.Click("GlobalEventCommunityDialog/CloseButton"));
+        }
+        finally
+        {
+            tomas.points = 40;
+            StartAt(0);
+        }
     }
 }

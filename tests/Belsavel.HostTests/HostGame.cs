@@ -232,6 +232,14 @@ public class HostGame : IDisposable
         Assert.True(PressToLeave("LevelLoseDialog/GiveUpButton"), "the lose dialog gave up to the map");
     }
 
+    /// <summary>
+    /// The text the named label shows.
+    /// </summary>
+    public static string Text(string label)
+    {
+        return GameObject.Find(label).GetComponent<FontController>().text;
+    }
+
     public static string ApplicationState
     {
         get
@@ -274,6 +282,14 @@ public class HostGame : IDisposable
     public static void OpenLevel(int levelId)
     {
         Click("LevelNode_" + levelId + "/WorldMapLevelNodeRecipe");
+        Play();
+    }
+
+    /// <summary>
+    /// The start dialog's play button; waits for the board to take touches.
+    /// </summary>
+    public static void Play()
+    {
         Click("LevelStartDialog/playButton");
         Until(() => GameState == "Playing" && BoardState == "Idle");
     }

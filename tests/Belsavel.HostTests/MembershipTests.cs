@@ -49,12 +49,13 @@ public class MembershipTests
         membership.endTime = membership.startTime + package.duration;
         membership.lastCollectedTime = 0;
         _game.Restart();
-        int gems = _game.Server.Player.UserInt("favorAmount");
+        int gems = UserInfo.Instance.FavorAmount;
 
         Assert.True(HostGame.Click("HUDRootView/_currencyButton"));
         Assert.True(HostGame.Click("VIPCardNPView/_readyToCollectContainer"));
         Assert.True(HostGame.Until(() => membership.lastCollectedTime != 0), "the server recorded the collect");
-        Assert.Equal(gems + package.recurringRewards.values[0].quantity, _game.Server.Player.UserInt("favorAmount"));
+        string reward = (gems + package.recurringRewards.values[0].quantity).ToString();
+        Assert.True(HostGame.Until(() => HostGame.Text("HUDRootView/_currencyAmountText") == reward), "the HUD shows the collected gems");
         Assert.True(HostGame.Click("GemsPurchasedDialog/_positiveButton"));
         Assert.True(HostGame.Until(() => GameObject.Find("VIPCardNPView/_waitForCollectionContainer") != null), "the card waits for the next collect");
         Assert.Null(GameObject.Find("VIPCardNPView/_readyToCollectContainer"));

@@ -1,3 +1,4 @@
+using Belsavel.Core;
 using Belsavel.Core.ChangeEvents;
 using Belsavel.Game;
 using Xunit;
@@ -13,14 +14,13 @@ public class QuestTests : OwnPlayerTest
     public void QuestCompletedByALevel()
     {
         Game.NewPlayer();
-        var player = Game.Server.Player;
-        int gems = player.UserInt("favorAmount");
+        int gems = UserInfo.Instance.FavorAmount;
         HostGame.WinLevel(2);
         HostGame.BackToMap();
         Assert.True(HostGame.Click("QuestCompletedDialog/CloseButton"), "the quest is complete");
         Assert.True(BabyManager.Instance.IsBabyAcquired(5), "its baby is the player's");
         ChangeEventController.Instance.FlushChangeEvents();
-        Assert.True(HostGame.Until(() => player.CompletedQuests.Contains(1)), "the server has the quest complete");
-        Assert.Equal(gems + 5, player.UserInt("favorAmount"));
+        Assert.True(HostGame.Until(() => Game.Server.Player.CompletedQuests.Contains(1)), "the server has the quest complete");
+        Assert.True(HostGame.Until(() => HostGame.Text("HUDRootView/_currencyAmountText") == (gems + 5).ToString()), "the HUD shows the quest's 5 gems");
     }
 }

@@ -1,11 +1,14 @@
+using System.Linq;
 using Belsavel.Game;
+using UnityEngine;
 using Xunit;
 
 [Collection("HostGame")]
 public class SessionTests
 {
     /// <summary>
-    /// After a level, the board is disabled and enabled again: a replay and the next level still take one move a swipe.
+    /// After a level, the board is disabled and enabled again: a replay and the next level still take one move a swipe,
+    /// and the next level plays to its own goal (level 2: 21 moves, a baby asking for 12 of tile 3).
     /// </summary>
     [Fact]
     public void AReplayAndTheNextLevelPlayInTheSameSession()
@@ -19,14 +22,19 @@ public class SessionTests
 
         Assert.True(HostGame.PressToLeave("LevelWinDialog/NextButton"), "next went by the map");
         PlayFromStartDialog(2);
-        Assert.Contains(HostGame.PlayToEnd(), new[] { "Won", "Lost" });
+        Assert.True(HostGame.Until(() => Object.FindObjectsOfType<BabyView>().Any(b => b.GetComponentInChildren<TMPro.TextMeshPro>().text == "12"
+            && b.ingredientSpriteRenderer.sprite != null && b.ingredientSpriteRenderer.sprite.name == "type3_ui")), "the baby asks for level 2's goal");
+        Assert.Equal(21, AppGameController.Instance.MovesLeft());
+        Assert.True(HostGame.SwipeSuggestedMatch());
+        HostGame.Until(() => HostGame.BoardState == "Idle" || HostGame.GameState != "Playing");
+        Assert.Equal(1, AppGameController.Instance.MovesMade());
+        HostGame.PlayToEnd();
         HostGame.BackToMap();
     }
 
     private static void PlayFromStartDialog(int levelId)
     {
-        Assert.True(HostGame.Click("LevelStartDialog/playButton"), "the start dialog's play button took the click");
-        Assert.True(HostGame.Until(() => HostGame.GameState == "Playing" && HostGame.BoardState == "Idle"), "the level is playing");
+        HostGame.Play();
         Assert.Equal(levelId, AppGameController.Instance.CurrentLevelId);
     }
 }

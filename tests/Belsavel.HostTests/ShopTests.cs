@@ -1,5 +1,8 @@
 using System.Linq;
+using Belsavel.BundlePacks;
+using Belsavel.Core;
 using Belsavel.CurrencyShop;
+using Belsavel.DisplayNotice;
 using UnityEngine;
 using Xunit;
 
@@ -38,5 +41,27 @@ public class ShopTests
         Assert.True(HostGame.Until(() => refused.Count == before + 2), "the kept receipt was sent again");
         Assert.Equal(receipt, refused.Last());
         Assert.Single(CachedTransactionFactory.MakeCachedTransactionList().ReadCachedTransactions().Where(t => receipt.Contains(t.TransactionId)));
+    }
+
+    /// <summary>
+    /// The shipped bundle pack (the starter pack, 09_store.json and 30_shop.json) offered by its notice; the billing
+    /// stand-in leaves the purchase unpaid.
+    /// </summary>
+    [Fact]
+    public void BundlePackOfferShownAndItsPurchaseRefused()
+    {
+        ((DisplayNoticesMessage) _game.Server.Player.Model("DisplayNotices")).displayNotices.Add(new BundlePackNoticeMessage { displayNotice = new DisplayNoticeMessage() });
+        _game.Restart();
+        Assert.True(HostGame.Until(() => GameObject.Find("BundlePackDialog") != null), "the offer is shown");
+        Assert.Equal("Starter Pack", HostGame.Text("BundlePackDialog/_titleText"));
+        Assert.Equal("x100 Gems\nx1 Unlimited lives\nx2 Hammer", HostGame.Text("BundlePackDialog/_itemsText"));
+        int gems = UserInfo.Instance.FavorAmount;
+
+        Assert.True(HostGame.Click("BundlePackDialog/BuyButton"));
+        Assert.True(HostGame.Click("MessageDialog/_positiveButton"), "the purchase failed");
+        Assert.Equal(gems, UserInfo.Instance.FavorAmount);
+        Assert.True(BundlePacksManager.Instance.ShouldShowBundlePack(), "the offer stands");
+        Assert.True(HostGame.Click("BundlePackDialog/CloseButton"), "the offer's dialog is still open");
+        Assert.True(HostGame.Until(() => GameObject.Find("BundlePackDialog") == null));
     }
 }

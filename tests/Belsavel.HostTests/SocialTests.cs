@@ -2,7 +2,10 @@ using System.Linq;
 using Belsavel.Core;
 using Belsavel.Core.ChangeEvents;
 using Belsavel.Core.GameContext;
+using Belsavel.Levels;
+using Belsavel.Puzzle;
 using Belsavel.Social;
+using UnityEngine;
 using Xunit;
 
 [Collection("HostGame")]
@@ -52,6 +55,43 @@ public class SocialTests
             Soomla.Profile.SoomlaProfile.Logout(Soomla.Profile.Provider.FACEBOOK);
             _game.Server.SwitchPlayer(1001);
             _game.Restart();
+        }
+    }
+
+    static string[] LeaderboardRows(string dialog)
+    {
+        HostGame.Until(() => GameObject.Find(dialog) != null);
+        return GameObject.Find(dialog).GetComponentInChildren<LevelsLeaderboardView>().Rows.ToArray();
+    }
+
+    /// <summary>
+    /// A new player (level 1 won with 900 points) connected to Facebook as user 10001, whose friends Ava Lind and Noor
+    /// Haddad (players 1002 and 1003) scored 1500 and 1100 on level 1; the fake names of the constants fill the rows.
+    /// </summary>
+    [Fact]
+    public void FriendsScoresAreListedOnALevelsStartAndWinDialogs()
+    {
+        try
+        {
+            _game.NewPlayer();
+            foreach (var button in new[] { "SettingsButton", "SettingsDialog/_fbConnectButton", "MessageDialog/_positiveButton", "FBConnectSuccessDialog/CloseButton", "SettingsDialog/CloseButton" })
+            {
+                Assert.True(HostGame.Click(button), "connecting to Facebook: " + button);
+            }
+            Assert.True(HostGame.Click("LevelNode_1/WorldMapLevelNodeRecipe"));
+            var rows = LeaderboardRows("LevelStartDialog");
+            Assert.True(rows.Contains("1. Ava Lind 1500") && rows.Contains("2. Noor Haddad 1100"), "the start dialog's rows: " + string.Join("; ", rows));
+            HostGame.Play();
+            Assert.Equal("Won", HostGame.PlayToEnd());
+            int score = PuzzleLevelProgressDictionary.Instance.LevelProgressForLevel(1).LevelProgress.highScore;
+            rows = LeaderboardRows("LevelWinDialog");
+            Assert.True(rows.Any(r => r.EndsWith(". Me " + score)) && rows.Any(r => r.EndsWith(". Ava Lind 1500")), "the win dialog's rows: " + string.Join("; ", rows));
+            HostGame.BackToMap();
+        }
+        finally
+        {
+            Soomla.Profile.SoomlaProfile.Logout(Soomla.Profile.Provider.FACEBOOK);
+            _game.NewPlayer();
         }
     }
 }

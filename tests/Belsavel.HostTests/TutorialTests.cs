@@ -32,6 +32,7 @@ public class TutorialTests(HostGame game)
         HostGame.BackToMap();
 
         game.Restart();
-        Assert.Null(((AppLevelDataMessage) AppLevelDataDictionary.Instance[1]).tutorial);
+        HostGame.OpenLevel(1);
+        Assert.False(Singleton<Tutorial>.Instance.InTutorial, "level 1 plays without its tutorial from the next login");
     }
 }
