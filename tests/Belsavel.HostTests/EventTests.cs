@@ -177,8 +177,8 @@ public class EventTests
 
     /// <summary>
     /// The global event counts the removed pieces of its goal type, Tile2, level 1's goal: the won level's points go to
-    /// the player's total and community rank among the leaderboard's players (140, 95 and Tomas's 40 points, here 1, so
-    /// that the level passes him; they stay ahead on a tie).
+    /// the server, and from the next login to the player's total and community rank among the leaderboard's players
+    /// (140, 95 and Tomas's 40 points, here 1, so that the level passes him; they stay ahead on a tie).
     /// </summary>
     [Fact]
     public void GlobalEventPointsOfALevelReachThePlayersTotalAndRank()
@@ -197,8 +197,9 @@ public class EventTests
             long total = before + GlobalEventManager.Instance.GlobalEventPointsEarnedInGame;
             Assert.True(total >= before + 10, "the goal's ten pieces earned points");
             HostGame.BackToMap();
+            // The next login's progress is the server's.
             HostGame.ChangeEventsDelivered();
-
+            _game.Restart();
             OpenEvent(2);
             string rank = (1 + new[] { 140, 95, 1 }.Count(p => p >= total)).ToString();
             Assert.True(HostGame.Until(() => GameObject.Find("GlobalEventCommunityDialog") != null

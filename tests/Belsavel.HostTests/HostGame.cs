@@ -310,6 +310,9 @@ public class HostGame : IDisposable
         var direction = dx > 0 ? "right" : dx < 0 ? "left" : dy > 0 ? "down" : "up";
         int moves = AppGameController.Instance.MovesMade();
         Program.Swipe(match.slot1ToSwap.X + " " + match.slot1ToSwap.Y + " " + direction);
+        // The swipe steps the engine by itself: a host frame then wires the buttons of what those steps made (the
+        // level's end dialog, which a click may press next).
+        Frames(1);
         return Until(() => AppGameController.Instance.MovesMade() > moves || GameState != "Playing");
     }
 

@@ -25,12 +25,13 @@ public class LevelTests : OwnPlayerTest
     }
 
     /// <summary>
-    /// Level 1 with one move and a goal of 99 tiles is lost at once: the upsell's extra moves (item 103, 9 gems) are
-    /// bought and played, and the level, lost again, is given up.
+    /// A new player's level 1 with one move and a goal of 99 tiles is lost at once: the upsell's extra moves (item 103,
+    /// 9 of the player's 20 gems) are bought and played, and the level, lost again, is given up.
     /// </summary>
     [Fact]
     public void ExtraMovesBoughtInTheUpsellThenTheLostLevelGivenUp()
     {
+        Game.NewPlayer();
         var level = ((AppLevelDataMessage) ((LevelDataDictionaryMessage) Game.Server.Player.Model("LevelDatas")).data[1]).appLevel;
         level.resourceAmount = 1;
         var goal = level.goal.recipes[0].data;
