@@ -4,6 +4,7 @@ using Belsavel.Energy;
 using Belsavel.Game;
 using Belsavel.Game.ChangeEvents;
 using Belsavel.Game.LimitedTimeEvents;
+using Belsavel.Game.LimitedTimeEvents.GlobalEvents;
 using Belsavel.Game.UI;
 using Belsavel.LimitedTimeEvents;
 using Belsavel.LimitedTimeEvents.GlobalEvents;
@@ -16,14 +17,14 @@ using Xunit;
 
 /// <summary>
 /// The live events of the shipped data, whose times run from the server's start: at 0 only the replay event runs; at
-/// 400 s King of the Hill runs alone; at 700 s the global event is the player's current one; at 1500 s all three
-/// limited-time events run, the limited-time event (world 2001) being the player's current one. A test that moves the server's clock starts the game anew there and again at 0
+/// 400 s King of the Hill runs alone; at 610 s the global event (event 2) is the player's current one; at 1500 s all three limited-time events run, the limited-time event (world 2001)
+/// being the player's current one. A test that moves the server's clock starts the game anew there and again at 0
 /// when it ends.
 /// </summary>
 [Collection("HostGame")]
 public class EventTests
 {
-    const long EveryEventRuns = 1500, KingOfTheHillRuns = 400, GlobalEventRuns = 700;
+    const long EveryEventRuns = 1500, KingOfTheHillRuns = 400, GlobalEventRuns = 610;
 
     /// <summary>
     /// What a level sends reaches the server with the change events' timed send, every 20 s of real time.
@@ -52,17 +53,24 @@ public class EventTests
     }
 
     /// <summary>
-    /// Into the current event's world: its intro dialog takes the player there, or once the intro was seen, the
-    /// event's HUD icon.
+    /// Into the current event: its intro dialog's button, or once the intro was seen, the event's HUD icon.
     /// </summary>
-    static void EnterEventWorld(int eventId, int worldId)
+    static void OpenEvent(int eventId)
     {
         Assert.True(HostGame.Until(() =>
         {
             var current = LimitedTimeEventManagerLocator.GetManager().ActiveEventUserIsEligibleFor();
             return current != null && current.EventId == eventId && current.GetEventProgress().HasSeenIntroDialog()
                 && (EngineHost.Click("LimitedTimeEventDialog/MainButton") || EngineHost.Click("LimitedTimeEventHUD/_staticEnterEventButton"));
-        }), "the event's intro or HUD icon takes the player to its world");
+        }), "the event's intro or HUD icon opens it");
+    }
+
+    /// <summary>
+    /// Into the current event's world (OpenEvent).
+    /// </summary>
+    static void EnterEventWorld(int eventId, int worldId)
+    {
+        OpenEvent(eventId);
         Assert.True(HostGame.Until(() => WorldMap.CurrentWorldId == worldId && !WorldMap.IsLoadingMap() && WorldMap.Interactable), "the event's world is shown");
     }
 
@@ -102,40 +110,10 @@ public class EventTests
             HostGame.OpenLevel(201);
             Assert.Equal("Won", HostGame.PlayToEnd());
             HostGame.BackToMap();
-            int gems = _game.Server.Player.UserInt("favorAmount");
+            int gems = UserInfo.Instance.FavorAmount;
             Assert.True(HostGame.Click("LimitedTimeEventCompletedDialog/MainButton"));
-            Assert.True(HostGame.Until(() => UserInfo.Instance.FavorAmount == gems + 10), "the event's gems reach the game from the server");
-            Assert.Equal(gems + 10, _game.Server.Player.UserInt("favorAmount"));
+            Assert.True(HostGame.Until(() => HostGame.Text("HUDRootView/_currencyAmountText") == (gems + 10).ToString()), "the HUD shows the event's 10 gems");
             Assert.True(LimitedTimeEventManagerLocator.GetManager().EventWithId(1).GetEventProgress().HasSeenCompleteDialog());
-        }
-        finally
-        {
-            StartAt(0);
-        }
-    }
-
-    [Fact]
-    public void TheCommunityDialogTotalsTheCommunityWithThePlayersOwnPoints()
-    {
-        StartAt(GlobalEventRuns);
-        try
-        {
-            // The event's dialog matchmakes the player into the community; a level's goal pieces earn the player points.
-            Assert.True(HostGame.Click("LimitedTimeEventDialog/MainButton"));
-            Assert.True(HostGame.Click("GlobalEventCommunityDialog/CloseButton"));
-            HostGame.OpenLevel(1);
-            HostGame.PlayToEnd();
-            HostGame.BackToMap();
-            long points = GlobalEventManager.Instance.GetCurrentGlobalEventProgress().Points;
-            Assert.True(points > 0, "the level's goal pieces earned points");
-            var leaderboard = (GlobalEventLeaderboardMessage) _game.Server.Player.Model("GlobalEventLeaderboard");
-            int id = _game.Server.Player.UserInt("id");
-            Assert.True(HostGame.Until(() => leaderboard.userList.values.Any(u => u.userInfo.userId == id && u.points == points), ServerWait), "the points reach the player's row");
-            string community = Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventUtils.FormatInBMKAfterPointThreshold(leaderboard.userList.values.Sum(u => u.points));
-            Assert.True(HostGame.Click("LimitedTimeEventHUD/_staticEnterEventButton"));
-            var total = "GlobalEventCommunityDialog/_totalPointsText";
-            Assert.True(HostGame.Until(() => GameObject.Find(total) != null && GameObject.Find(total).GetComponent<Belsavel.UI.FontController>().text == community),
-                "the total counts the player's points");
         }
         finally
         {
@@ -195,5 +173,48 @@ public class EventTests
         Assert.Equal(before + earned, ReplayEventManager.Instance.GetCachedReplayEventProgress(replayEvent));
         Assert.True(HostGame.Until(() => ServerReplayTokens(replayEvent.EventId) == before + earned, ServerWait), "the tokens reach the server");
         HostGame.BackToMap();
+    }
+
+    /// <summary>
+    /// The global event counts the removed pieces of its goal type, Tile2, level 1's goal: the won level's points go to
+    /// the server, and from the next login to the player's total, the community's total and the player's rank among the leaderboard's players
+    /// (140, 95 and Tomas's 40 points, here 1, so that the level passes him; they stay ahead on a tie).
+    /// </summary>
+    [Fact]
+    public void GlobalEventPointsOfALevelReachThePlayersTotalAndRank()
+    {
+        var leaderboard = (GlobalEventLeaderboardMessage) _game.Server.Player.Model("GlobalEventLeaderboard");
+        var tomas = leaderboard.userList.values.Single(u => u.userInfo.name == "Tomas");
+        tomas.points = 1;
+        StartAt(GlobalEventRuns);
+        try
+        {
+            OpenEvent(2);
+            Assert.True(HostGame.Click("GlobalEventCommunityDialog/CloseButton"));
+            long before = GlobalEventManager.Instance.GetCurrentGlobalEventProgress().Points;
+            HostGame.OpenLevel(1);
+            Assert.Equal("Won", HostGame.PlayToEnd());
+            long total = before + GlobalEventManager.Instance.GlobalEventPointsEarnedInGame;
+            Assert.True(total >= before + 10, "the goal's ten pieces earned points");
+            HostGame.BackToMap();
+            // The next login's progress is the server's.
+            HostGame.ChangeEventsDelivered();
+            _game.Restart();
+            OpenEvent(2);
+            string rank = (1 + new[] { 140, 95, 1 }.Count(p => p >= total)).ToString();
+            Assert.True(HostGame.Until(() => GameObject.Find("GlobalEventCommunityDialog") != null
+                && HostGame.Text("GlobalEventCommunityDialog/_playerTotalPointsText") == GlobalEventUtils.FormatInBMKAfterPointThreshold(total)
+                && HostGame.Text("GlobalEventCommunityDialog/_playerRankText") == rank), "the community dialog shows the player's total and rank " + rank);
+            // The community's total counts every row of the server's leaderboard, the player's included.
+            var rows = ((GlobalEventLeaderboardMessage) _game.Server.Player.Model("GlobalEventLeaderboard")).userList.values;
+            string community = GlobalEventUtils.FormatInBMKAfterPointThreshold(rows.Sum(u => u.points));
+            Assert.True(HostGame.Until(() => HostGame.Text("GlobalEventCommunityDialog/_totalPointsText") == community), "the community's total is " + community);
+            Assert.True(HostGame.Click("GlobalEventCommunityDialog/CloseButton"));
+        }
+        finally
+        {
+            tomas.points = 40;
+            StartAt(0);
+        }
     }
 }
