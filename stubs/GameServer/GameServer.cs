@@ -301,6 +301,10 @@ namespace GameServerStandIn
                 case "SocialSignInMessage":
                     AnswerSocialSignIn((Belsavel.Core.SocialSignOn.SocialSignInMessage) request, response, changed);
                     break;
+                case "SocialSignOutAttemptRequestMessage":
+                case "SocialSignOutMessage":
+                    AnswerSocialSignOut(type.Name == "SocialSignOutAttemptRequestMessage", response);
+                    break;
                 case "FacebookUpdateGameFriendsMessage":
                 case "GetLeaderboardMessage":
                 case "GetGroupDataMessage":
@@ -325,7 +329,7 @@ namespace GameServerStandIn
                     changed.Add("UserReplayEventLeaderboardInfo");
                     break;
                 default:
-                    // A request this server keeps nothing for (no order board, no sign-out) fails by name.
+                    // A request this server keeps nothing for (no order board) fails by name.
                     Log(type.Name + ": not answered by this server, failed call");
                     response.callResult.success = false;
                     response.callResult.error = new ErrorMessage("The server does not answer " + type.Name + ".", 400);

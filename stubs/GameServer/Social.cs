@@ -83,14 +83,30 @@ namespace GameServerStandIn
             var tied = Player.WithFacebookId(FacebookIdIn(request.socialIds));
             if (tied != null && tied != Player)
             {
-                reply.socialUserProfile = new SelfDescribingProtobufMessage(new AppSocialUserProfileMessage
-                {
-                    accountId = tied.UserInt("id").ToString(), network = "facebook", networkDisplayName = "Facebook",
-                    name = tied.UserName, level = tied.UserInt("level"), favorAmount = tied.UserInt("favorAmount"),
-                    secsSinceLastLogin = (int) Math.Max(0, PlayerState.UnixTime - tied.LastPlayed),
-                });
+                reply.socialUserProfile = ProfileOf(tied);
             }
             response.callResult.returnMessage = new SelfDescribingProtobufMessage(reply);
+        }
+
+        private static SelfDescribingProtobufMessage ProfileOf(PlayerState player)
+        {
+            return new SelfDescribingProtobufMessage(new AppSocialUserProfileMessage
+            {
+                accountId = player.UserInt("id").ToString(), network = "facebook", networkDisplayName = "Facebook",
+                name = player.UserName, level = player.UserInt("level"), favorAmount = player.UserInt("favorAmount"),
+                secsSinceLastLogin = (int) Math.Max(0, PlayerState.UnixTime - player.LastPlayed),
+            });
+        }
+
+        /// <summary>
+        /// Signing out of a social id keeps the device on the current player, to whom the id stays tied (signing in
+        /// again finds it): nobody is transferred or reloaded, and the attempt names the current player as the one kept.
+        /// </summary>
+        private void AnswerSocialSignOut(bool attempt, ResponseMessage response)
+        {
+            response.callResult.returnMessage = attempt
+                ? new SelfDescribingProtobufMessage(new SocialSignOutAttemptResponseMessage { userWillGetTransferred = false, guestUserProfile = ProfileOf(Player) })
+                : new SelfDescribingProtobufMessage(new SocialSignOutResponseMessage { userReloaded = false });
         }
 
         /// <summary>
