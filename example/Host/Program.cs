@@ -339,6 +339,7 @@ namespace Host
             new[] { "Belsavel.Game.UI.HUDView", "_replayEventInfoButtonView", "OnReplayEventButtonPressed" },
             new[] { "Belsavel.DailyBonus.DailyBonusNoticeView", "CollectButton", "ButtonPressed" },
             new[] { "Belsavel.DisplayNotice.UI.AnnouncementNoticeView", "MainActionButton", "OnMainActionPressed" },
+            new[] { "Belsavel.DisplayNotice.UI.MandatoryNoticeView", "_button", "OnButtonPressed" },
             new[] { "Belsavel.DisplayNotice.UI.RateThisGameNoticeView", "RateButton", "RateButtonPressed" },
             new[] { "Belsavel.BundlePacks.UI.BundlePackView", "BuyButton", "OnBuyButtonPressed" },
             new[] { "Belsavel.BundlePacks.UI.BundlePackView", "CloseButton", "OnCloseButtonPressed" },

@@ -1,6 +1,8 @@
 using System.Linq;
+using Belsavel.Core.ChangeEvents;
 using Belsavel.DisplayNotice;
 using Belsavel.UI;
+using GameServerStandIn;
 using UnityEngine;
 using Xunit;
 
@@ -26,5 +28,31 @@ public class NoticeTests
         Assert.Contains("The meadow is in bloom.", texts);
         Assert.True(HostGame.Click("AnnouncementNoticeDialog/MainActionButton"));
         Assert.True(HostGame.Until(() => GameObject.Find("AnnouncementNoticeDialog") == null), "its button closed it");
+    }
+
+    [Fact]
+    public void AMaintenanceAnswerMidSessionShowsTheMandatoryNoticeWhoseButtonClosesIt()
+    {
+        var notice = (MandatoryNoticeMessage) ((DisplayNoticesMessage) _game.Server.Data.Build("MaintenanceNotices")).displayNotices[0];
+        _game.Server.Failure = FailureMode.Maintenance;
+        try
+        {
+            // Two changes of the music setting, which leave it as it was, for a request that carries change events.
+            Assert.True(HostGame.Click("SettingsButton"));
+            Assert.True(HostGame.Click("SettingsDialog/_musicToggle"));
+            Assert.True(HostGame.Click("SettingsDialog/_musicToggle"));
+            Assert.True(HostGame.Click("SettingsDialog/CloseButton"));
+            ChangeEventController.Instance.FlushChangeEvents();
+            Assert.True(HostGame.Until(() => GameObject.Find("MandatoryNoticeDialog") != null), "the notice's dialog is shown");
+        }
+        finally
+        {
+            _game.Server.Failure = FailureMode.None;
+        }
+        var texts = GameObject.Find("MandatoryNoticeDialog").GetComponentsInChildren<FontController>().Select(l => l.text);
+        Assert.Contains(notice.headerText, texts);
+        Assert.Contains(notice.text, texts);
+        Assert.True(HostGame.Click("MandatoryNoticeDialog/_button"));
+        Assert.True(HostGame.Until(() => GameObject.Find("MandatoryNoticeDialog") == null), "its button closed it");
     }
 }
