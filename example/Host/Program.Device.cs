@@ -49,11 +49,14 @@ namespace Host
         }
 
         /// <summary>
-        /// Sets the text of the named object's input field, as typing would.
+        /// Sets the text of the named object's input field, as typing would, or picks its dropdown's option that reads the text.
         /// </summary>
         public static bool Type(string name, string text)
         {
             var go = GameObject.Find(name);
+            var dropdown = go == null ? null : go.GetComponents<TMPro.TMP_Dropdown>().FirstOrDefault();
+            int option = dropdown == null ? -1 : dropdown.options.FindIndex(o => o.text == text);
+            if (option >= 0) { dropdown.value = option; return true; }
             var field = go == null ? null : go.GetComponents<Component>().FirstOrDefault(c => c is TMPro.TMP_InputField || c is InputField);
             var property = field == null ? null : field.GetType().GetProperty("text");
             if (property == null) return false;

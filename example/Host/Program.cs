@@ -303,7 +303,8 @@ namespace Host
         /// <summary>
         /// The button events the game's prefabs wire in the editor: view type, the field holding the button's
         /// object (or the child of that name; empty: the view's own object), the view method the press calls.
-        /// A button may take several rows, as its click list in the editor does.
+        /// A button may take several rows, as its click list in the editor does; a fourth column names the component of
+        /// the view's object whose method the press calls (the membership info dialog's close button also hides its dialog).
         /// </summary>
         static readonly string[][] EditorButtons =
         {
@@ -327,6 +328,7 @@ namespace Host
             new[] { "Belsavel.Game.UI.MembershipCurrencyItemView", "_purchaseContainer", "OnInfoButtonPressed" },
             new[] { "Belsavel.Game.UI.MembershipInfoView", "BuyButton", "OnBuyButtonPressed" },
             new[] { "Belsavel.Game.UI.MembershipInfoView", "CloseButton", "OnCloseButtonPressed" },
+            new[] { "Belsavel.Game.UI.MembershipInfoView", "CloseButton", "Hide", "Belsavel.UI.Dialog" },
             new[] { "Belsavel.Game.UI.PuzzleBoostView", "_boostButton", "BoostPressed" },
             new[] { "Belsavel.Game.UI.BoostPreGamePurchaseView", "PurchaseButton", "PurchaseButtonPressed" },
             new[] { "Belsavel.Game.UI.BoostInGamePurchaseView", "PurchaseButton", "PurchaseButtonPressed" },
@@ -356,6 +358,7 @@ namespace Host
             new[] { "Belsavel.UI.Dialog", "HideButton", "Hide" },
             new[] { "Belsavel.Game.UI.WorldMapView", "FacebookButton", "OnFacebookButtonPressed" },
             new[] { "SettingsView", "_fbConnectButton", "FacebookConnectButtonPressed" },
+            new[] { "SettingsView", "_fbDisconnectButton", "FacebookDisconnectButtonPressed" },
             new[] { "SettingsView", "HelpFaqButton", "HelpFaqPressed" },
             new[] { "Belsavel.Game.UI.FAQView", "TOSButton", "OpenTOSURL" },
             new[] { "Belsavel.Game.UI.FAQView", "PrivacyButton", "OpenPrivacyURL" },
@@ -366,12 +369,15 @@ namespace Host
             new[] { "Belsavel.Game.AppSocialUserConfirmationView", "ConfirmButton", "OnSelectionConfirmed" },
             new[] { "Belsavel.Game.InviteIntroDialogView", "InviteButton", "OnInviteButtonTapped" },
             new[] { "Belsavel.Game.UI.MiniMapRowView", "", "WorldSelected" },
+            new[] { "Belsavel.Game.UI.CollectionBookView", "_previousButton", "OnLeftArrowTapped" },
+            new[] { "Belsavel.Game.UI.CollectionBookView", "_nextButton", "OnRightArrowTapped" },
             new[] { "Belsavel.Game.Gate.GateDialogView", "GemButton", "GemButtonPressed" },
             new[] { "Belsavel.Game.Gate.GateDialogView", "FacebookButton", "FacebookButtonPressed" },
             new[] { "Belsavel.Game.MissingPackageView", "MainButton", "MainButtonPressed" },
             new[] { "Belsavel.Game.LevelCompletionRewardedVideoAdsView", "WatchButton", "PlayVideo" },
             new[] { "Belsavel.Core.InGameDebugMenuItemToggle", "", "HandleTapped" },
             new[] { "Belsavel.Core.DebugUserLevelView", "ApplyButton", "HandleApplyPressed" },
+            new[] { "Belsavel.Core.DebugEnvironmentSwitcher", "ApplyButton", "HandleApplyPressed" },
             new[] { "Belsavel.Core.DebugCrashReporter", "SendButton", "HandleSendButtonPressed" },
             new[] { "Belsavel.Core.DebugFyberIntegrationView", "PlayVideoButton", "PlayVideo" },
             new[] { "Belsavel.Core.DebugFyberIntegrationView", "PlayInterstitialButton", "PlayInterstitial" },
@@ -418,8 +424,8 @@ namespace Host
                     var button = go == null || toggle != null ? null : go.GetComponent<Button>() ?? go.AddComponent<Button>();
                     // A button gets each row's listener once (a prefab may wire several calls to one button).
                     if (go == null || !EditorWired.Add(Tuple.Create((Component) toggle ?? button, wiring))) continue;
-                    var press = viewType.GetMethod(wiring[2]);
-                    var target = view;
+                    var press = (wiring.Length > 3 ? Scenes.FindType(wiring[3]) : viewType).GetMethod(wiring[2]);
+                    var target = wiring.Length > 3 ? view.GetComponent(Scenes.FindType(wiring[3])) : view;
                     // What the view's method throws is reported as its own, as an editor-wired call in Unity.
                     if (toggle != null) toggle.onValueChanged.AddListener(isOn => press.Invoke(target, BindingFlags.DoNotWrapExceptions, null, null, null));
                     else button.onClick.AddListener(() => press.Invoke(target, BindingFlags.DoNotWrapExceptions, null, null, null));

@@ -34,7 +34,7 @@ namespace Host
 
         /// <summary>
         /// Buttons of the missing-package dialog, the win dialog's video offer, the push permission dialog and the debug
-        /// menu's user level, crash reporter and ad views.
+        /// menu's user level, environment switcher, crash reporter and ad views.
         /// </summary>
         static void FillDevicePrefabs()
         {
@@ -53,6 +53,8 @@ namespace Host
             }
             Resources.Load<GameObject>("DebugUserLevelView").GetComponent<Belsavel.Core.DebugUserLevelView>();
             AddButtons("DebugUserLevelView", "ApplyButton");
+            Resources.Load<GameObject>("DebugEnvironmentSwitcher").GetComponent<Belsavel.Core.DebugEnvironmentSwitcher>();
+            AddButtons("DebugEnvironmentSwitcher", "ApplyButton");
             Resources.Load<GameObject>("DebugCrashReporter").GetComponent<Belsavel.Core.DebugCrashReporter>();
             AddButtons("DebugCrashReporter", "SendButton");
             AddButtons("PreAuthorizationDialog", "AcceptButton", "CloseButton");

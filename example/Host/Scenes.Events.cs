@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
@@ -8,7 +9,8 @@ namespace Host
         /// <summary>
         /// What the live events' prefabs hold: the event dialogs' main buttons, the HUD's event icon (with its
         /// countdown), which the HUD root holds as a child view, and the community dialog's place for a prize toggle
-        /// per reward threshold, its total's tween and its leaderboard's table.
+        /// per reward threshold, its total's tween and its leaderboard's table, and the replay event's solo prizes slider's
+        /// place for each chest.
         /// </summary>
         static void FillEventPrefabs()
         {
@@ -49,6 +51,15 @@ namespace Host
                     parents[i].transform.SetParent(prizes.transform, false);
                 }
                 toggleParents.SetValue(prizes, parents);
+            }
+            // The slider holds a place (0-100) for each token threshold's chest, evenly spaced.
+            var solo = Resources.Load<GameObject>("ContentReplayEventSoloPrizesView").GetComponent<Belsavel.Game.ReplayEvent.UI.ReplayEventMainSoloPrizesView>();
+            var sliderPlaces = typeof(Belsavel.Game.ReplayEvent.UI.ReplayEventMainSoloPrizesView).GetField("_prizeImageSliderThresholds", BindingFlags.Instance | BindingFlags.NonPublic);
+            var replay = Belsavel.ReplayEvent.ReplayEventManager.Instance.GetCurrentReplayEvent();
+            if (replay != null && sliderPlaces.GetValue(solo) == null)
+            {
+                var keys = replay.Rewards.tokenRewardsMessage.keys;
+                sliderPlaces.SetValue(solo, keys.Select((key, i) => 100f * i / keys.Length).ToArray());
             }
             // The total's label carries the points tween, which plays under the dialog's tween controller.
             var prizeView = typeof(Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventPrizeProgressView);

@@ -6,7 +6,7 @@ namespace Host
     {
         /// <summary>
         /// The level prefabs' parts: the tutorial arrow popup shows its arrow in an image; the boost purchase popups
-        /// carry their views and buttons.
+        /// carry their views and buttons; the start dialog's replay toggle is inside its row.
         /// </summary>
         static void FillLevelPrefabs()
         {
@@ -23,6 +23,9 @@ namespace Host
             AddButtons("BoostPreGamePurchaseView", "PurchaseButton");
             Resources.Load<GameObject>("BoostInGamePurchaseView").GetComponent<Belsavel.Game.UI.BoostInGamePurchaseView>();
             AddButtons("BoostInGamePurchaseView", "PurchaseButton", "CurrencyButton");
+            var start = Resources.Load<GameObject>("LevelStartDialog").GetComponent<Belsavel.Game.UI.LevelStartView>();
+            var replay = ((Component) typeof(Belsavel.Game.UI.LevelStartView).GetField("_replayToggle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(start)).transform;
+            if (replay.parent != Part(start, "_replayParentObject").transform) replay.SetParent(Part(start, "_replayParentObject").transform, false);
             var arrow = Resources.Load<GameObject>("tutorial_arrow");
             if (arrow.GetComponentsInChildren<UnityEngine.UI.Image>().Length == 0)
             {

@@ -7,7 +7,7 @@ namespace Host
     /// <summary>
     /// What the world map's prefabs hold: the mini-map's list size and row view, the dialogs' close buttons, the player's
     /// picture's tween, the gate dialog's pay and ask-friends buttons, the collection book's show animation and the maps'
-    /// scenes.
+    /// scenes (with their invisible button and speech bubbles).
     /// </summary>
     public static partial class Scenes
     {
@@ -43,7 +43,22 @@ namespace Host
                 var controller = vignette.AddComponent<Belsavel.Game.WorldMapVignetteController>();
                 controller.levelId = levelId;
                 controller._animationPlaceholders = new System.Collections.Generic.List<SpriteRenderer> { picture };
+                controller.invisibleButton = Child(vignette, "InvisibleButton").AddComponent<UnityEngine.UI.Button>();
+                controller.speechBubble1 = SpeechBubble(vignette, "SpeechBubble1");
+                controller.speechBubble2 = SpeechBubble(vignette, "SpeechBubble2");
             }
+        }
+
+        /// <summary>
+        /// A character's speech bubble: its picture, its label and its canvas.
+        /// </summary>
+        static Belsavel.Game.WorldMapSpeechBubble SpeechBubble(GameObject vignette, string name)
+        {
+            var bubble = Child(vignette, name).AddComponent<Belsavel.Game.WorldMapSpeechBubble>();
+            bubble.bubbleImage = bubble.gameObject.AddComponent<UnityEngine.UI.Image>();
+            bubble.bubbleText = Child(bubble.gameObject, "bubbleText").AddComponent<Belsavel.UI.FontController>();
+            bubble.canvas = bubble.gameObject.AddComponent<Canvas>();
+            return bubble;
         }
 
         static void GiveComponent<T>(string prefab) where T : Component
