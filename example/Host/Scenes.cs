@@ -23,6 +23,8 @@ namespace Host
             // views in) and a view's hide without animation.
             EngineHost.NotInPrefabs.Add(typeof(Belsavel.UI.ElementRecycler));
             EngineHost.NotInPrefabs.Add(typeof(Belsavel.UI.DialogHideWithoutAnimation));
+            // Each dialog prefab's full-screen background takes the touches meant for what lies beneath the dialog.
+            EngineHost.RaycastBlockers = () => Object.FindObjectsOfType<Belsavel.UI.Dialog>().Select(dialog => dialog.gameObject);
             EngineHost.RegisterScene(Login, () => Build(BuildLoginScene));
             EngineHost.RegisterScene("resources_preload_scene", () => Build(() => Make("ResourcesPreload", null)));
             EngineHost.RegisterScene("streaming_assets_preload_scene", () => Build(() => Make("StreamingAssetsPreload", null)));

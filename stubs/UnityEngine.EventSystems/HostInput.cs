@@ -1,4 +1,7 @@
 // Stands in for the touch screen: the host's clicks on named objects and swipes, fed to the UI and to Input.
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
@@ -9,12 +12,23 @@ namespace UnityEngine
 		const float SwipeFrameTime = 1f / 30f;
 		const int SwipeMoves = 6;
 
+		// The open objects whose raycast blocker (a dialog's full-screen background) takes the touches meant for what
+		// is drawn beneath them: the host's dialogs.
+		public static Func<IEnumerable<GameObject>> RaycastBlockers;
+
 		// Presses the active object of that name (a path "a/b" is allowed): pointer down, up and click reach its
-		// handlers, so a Button fires onClick if it is interactable. False if nothing there took the click.
+		// handlers, so a Button fires onClick if it is interactable. False if nothing there took the click, or a
+		// blocker drawn above it took it (said on the console).
 		public static bool Click(string objectName)
 		{
 			var go = GameObject.Find(objectName);
 			if (go == null) return false;
+			var blocker = RaycastBlockers?.Invoke().FirstOrDefault(b => !go.transform.IsChildOf(b.transform) && DrawnAbove(b.transform, go.transform));
+			if (blocker != null)
+			{
+				Console.WriteLine("[Input] " + objectName + " is under " + blocker.name + ", which takes the click");
+				return false;
+			}
 			var data = new PointerEventData(EventSystem.current) { position = ScreenCenter(go), eligibleForClick = true };
 			data.pressPosition = data.position;
 			data.pointerEnter = go;
@@ -42,6 +56,25 @@ namespace UnityEngine
 				last = at;
 				Step(SwipeFrameTime);
 			}
+		}
+
+		// Unity's draw order: what a canvas holds over what none holds, then by the root canvases' sorting order, then by
+		// the hierarchy (the later object over the earlier, a child over its parent).
+		static bool DrawnAbove(Transform a, Transform b)
+		{
+			Canvas ca = a.GetComponentInParent<Canvas>(), cb = b.GetComponentInParent<Canvas>();
+			if (ca == null || cb == null) return cb == null && ca != null;
+			if (ca.rootCanvas.sortingOrder != cb.rootCanvas.sortingOrder) return ca.rootCanvas.sortingOrder > cb.rootCanvas.sortingOrder;
+			List<int> pa = Places(a), pb = Places(b);
+			for (int i = 0; i < pa.Count && i < pb.Count; i++) if (pa[i] != pb[i]) return pa[i] > pb[i];
+			return pa.Count > pb.Count;
+		}
+
+		static List<int> Places(Transform t)
+		{
+			var places = new List<int>();
+			for (; t != null; t = t.parent) places.Insert(0, t.GetSiblingIndex());
+			return places;
 		}
 
 		static Vector2 ScreenCenter(GameObject go)

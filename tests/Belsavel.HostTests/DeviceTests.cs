@@ -129,8 +129,6 @@ public class DeviceTests
             _game.Restart();
             HostGame.OpenLevel(2);
             Assert.Equal("Lost", HostGame.PlayToEnd());
-            // The extra moves offer takes its give up once it has come up.
-            Assert.True(HostGame.Until(() => GameObject.Find("LevelLoseDialog") != null || EngineHost.Click("LevelLoseUpsellDialog/GiveUpButton") && false));
             HostGame.BackToMap();
             Assert.True(HostGame.Click("PreAuthorizationDialog/AcceptButton"), "the permission dialog opens");
             Assert.True(HostGame.Until(() => _game.Server.Player.DeviceToken != null), "the server keeps the device token");

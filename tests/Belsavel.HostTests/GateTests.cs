@@ -22,7 +22,7 @@ public class GateTests : OwnPlayerTest
         Assert.True(HostGame.Until(() => GameObject.Find("ViralGateDialog") != null), "the map stops at the gate");
         Assert.Equal(WorldMapState.WorldMapStateViewViralGate, map.stateController.CurrentState);
         // The data's wait of three days counts down in hours.
-        Assert.True(HostGame.Until(() => GameObject.Find("ViralGateDialog/_timerText").GetComponent<Belsavel.UI.FontController>().text.StartsWith("Opens in 71:59:")));
+        Assert.True(HostGame.Until(() => HostGame.Text("ViralGateDialog/_timerText").StartsWith("Opens in 71:59:")));
         Assert.True(HostGame.Click("ViralGateDialog/GemButton"));
         Assert.True(HostGame.Click("ViralGateCompleted/CloseButton"));
         Assert.True(HostGame.Until(() => map.CurrentWorldId == 3 && !map.IsLoadingMap() && GameObject.Find("LevelNode_7") != null), "world 3 is on the map");

@@ -74,7 +74,7 @@ public class SocialTests
         try
         {
             _game.NewPlayer();
-            foreach (var button in new[] { "SettingsButton", "SettingsDialog/_fbConnectButton", "MessageDialog/_positiveButton", "FBConnectSuccessDialog/CloseButton", "SettingsDialog/CloseButton" })
+            foreach (var button in new[] { "SettingsButton", "SettingsDialog/_fbConnectButton", "FBConnectSuccessDialog/CloseButton", "MessageDialog/_positiveButton", "SettingsDialog/CloseButton" })
             {
                 Assert.True(HostGame.Click(button), "connecting to Facebook: " + button);
             }
