@@ -175,7 +175,7 @@ namespace GameServerStandIn
                 }
                 var scores = player.HighScores();
                 playing.data[friend.Key] = new FacebookFriendPlayingGameMessage { fbuid = friend.Key, fbName = friend.Value, level = player.UserInt("level"), profileId = player.UserInt("id").ToString() };
-                leaderboard.friends.data[friend.Key] = new LevelsLeaderboardFriendMessage { furthestLevel = scores.Count > 0 ? scores.Keys.Max() : 0 };
+                leaderboard.friends.data[friend.Key] = new LevelsLeaderboardFriendMessage { furthestLevel = player.FurthestLevel(scores.Keys) };
                 foreach (var score in scores)
                 {
                     object level;
@@ -248,6 +248,15 @@ namespace GameServerStandIn
                 scores[Convert.ToInt32(level)] = Convert.ToInt32(MessageBuilder.GetMember(inner, "highScore") ?? 0);
             }
             return scores;
+        }
+
+        /// <summary>
+        /// The highest of these levels on the map: the event worlds' (ids above 2000, as the game counts them) are not on it.
+        /// </summary>
+        internal int FurthestLevel(IEnumerable<int> levels)
+        {
+            var eventLevels = Model<WorldsMessage>("Worlds").data.Keys.Where(world => world > 2000).SelectMany(LevelsInWorld);
+            return levels.Except(eventLevels).DefaultIfEmpty().Max();
         }
 
         private NewsMessage News

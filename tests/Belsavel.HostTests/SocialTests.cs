@@ -94,4 +94,22 @@ public class SocialTests
             _game.NewPlayer();
         }
     }
+
+    /// <summary>
+    /// Noor (player 1003, levels 1 and 2 won) is at level 3: her picture stands on its node once connected.
+    /// </summary>
+    [Fact]
+    public void FriendsPictureIsOnTheNodeOfTheirFurthestLevel()
+    {
+        try
+        {
+            Assert.True(HostGame.Click("SettingsButton") && HostGame.Click("SettingsDialog/_fbConnectButton"));
+            Assert.True(HostGame.Until(() => GameObject.Find("LevelNode_3/WorldMapPlayerFriend") != null), "Noor's picture on level 3's node");
+        }
+        finally
+        {
+            Soomla.Profile.SoomlaProfile.Logout(Soomla.Profile.Provider.FACEBOOK);
+            _game.NewPlayer();
+        }
+    }
 }
