@@ -34,13 +34,19 @@ public class SocialTests
         Assert.True(HostGame.Click("InboxDialog/CloseButton"));
     }
 
+    /// <summary>
+    /// After the switch the game numbers its changes from the new player's version, not the old player's (changed
+    /// first, so that it has one): the server takes the next.
+    /// </summary>
     [Fact]
-    public void ConflictingSocialAccountSwitchesPlayer()
+    public void ConflictingSocialAccountSwitchesPlayerWhoseVersionTheGameTakes()
     {
         // Facebook's test user 10002 is tied to player 1002 on the server.
         Facebook.Unity.FB.SetTestUser("10002");
         try
         {
+            UserInfo.Instance.MusicSoundEnabled = !UserInfo.Instance.MusicSoundEnabled;
+            HostGame.ChangeEventsDelivered();
             Assert.True(HostGame.Click("SettingsButton"));
             Assert.True(HostGame.Click("SettingsDialog/_fbConnectButton"));
             Assert.True(HostGame.Click("GameAccountSelectDialog/Accounts/_inCloudAccountItemView/toggle"), "the account dialog shows the other player");
@@ -48,6 +54,9 @@ public class SocialTests
             Assert.True(HostGame.Click("GameAccountConfirmationDialog/ConfirmButton"));
             Assert.True(HostGame.Until(() => HostGame.ApplicationState == "Map" && UserInfo.IsAvailable() && UserInfo.Instance.Id == 1002 && _game.Server.Player.UserInt("id") == 1002),
                 "the game is back on the map as player 1002");
+            UserInfo.Instance.MusicSoundEnabled = !UserInfo.Instance.MusicSoundEnabled;
+            HostGame.ChangeEventsDelivered();
+            Assert.Contains(_game.Server.Player.AppliedEvents, e => e.StartsWith("SoundSettings"));
         }
         finally
         {

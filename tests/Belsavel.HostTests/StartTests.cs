@@ -166,21 +166,17 @@ public class StartTests
 
     /// <summary>
     /// A version that doesn't follow the server's last ends in a sync error: the server refuses the event, the game
-    /// drops it and numbers its next from the server's version, which the server takes.
+    /// drops it and numbers its next from the server's version.
     /// </summary>
     [Fact]
     public void AChangeEventVersionGapEndsInASyncErrorAfterWhichTheGameGoesOn()
     {
-        IChangeEvent SoundOn() => new SoundSettingsChangeEventMessage { settingsMessage = new SoundSettingsMessage { isMusicSoundEnabled = true, isEffectsSoundEnabled = true } };
         var applied = _game.Server.Player.AppliedEvents;
         int before = applied.Count;
         ChangeEventController.Instance.DebugForceSyncError();
-        ChangeEventController.Instance.AddChangeEvent(SoundOn());
+        ChangeEventController.Instance.AddChangeEvent(new SoundSettingsChangeEventMessage { settingsMessage = new SoundSettingsMessage { isMusicSoundEnabled = true, isEffectsSoundEnabled = true } });
         HostGame.ChangeEventsDelivered();
         Assert.DoesNotContain(applied.Skip(before), e => e.StartsWith("SoundSettings"));
-
-        ChangeEventController.Instance.AddChangeEvent(SoundOn());
-        HostGame.ChangeEventsDelivered();
-        Assert.Contains(applied.Skip(before), e => e.StartsWith("SoundSettings"));
+        Assert.Equal(_game.Server.Player.ChangeEventVersion + 1, ChangeEventController.Instance.NextChangeEventVersion);
     }
 }

@@ -239,6 +239,9 @@ namespace Belsavel.Core.GameContext
         public void ClearFullCache(bool userDataOnly)
         {
             _offlineCacheWriter.ClearFullCache(userDataOnly);
+            // The held context goes too: the server's next one is taken whole, as a change event version of 0 (a new
+            // or switched player's) is not written and would not replace the old player's in a merge.
+            _gameContextMessage = null;
         }
 
         public void DebugClearCache()
