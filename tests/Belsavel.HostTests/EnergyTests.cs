@@ -66,6 +66,20 @@ public class EnergyTests
     }
 
     [Fact]
+    public void FullLivesSellNoRefill()
+    {
+        User.userInfo.energy = User.userInfo.maxEnergy;
+        _game.Restart();
+        int gems = UserInfo.Instance.FavorAmount;
+        Assert.True(HostGame.Click("HUDRootView/_energyButton"));
+        Assert.True(HostGame.Click("EnergyAskFriendDialog/_refillButton"));
+        Assert.Equal(gems, UserInfo.Instance.FavorAmount);
+        Assert.Null(GameObject.Find("EnergyRefilledDialog"));
+        Assert.True(HostGame.Click("EnergyAskFriendDialog/_closeButton"));
+        Assert.True(HostGame.Click("OutOfEnergyPromotionsDialog/HideButton"));
+    }
+
+    [Fact]
     public void LevelStartWithInfiniteEnergyKeepsTheLives()
     {
         User.userInfo.energy = 3;

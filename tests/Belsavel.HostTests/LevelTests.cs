@@ -4,6 +4,7 @@ using Belsavel.Core.ChangeEvents;
 using Belsavel.Energy;
 using Belsavel.Game;
 using Belsavel.Levels;
+using UnityEngine;
 using Xunit;
 
 [Collection("HostGame")]
@@ -41,6 +42,8 @@ public class LevelTests : OwnPlayerTest
 
         HostGame.OpenLevel(1);
         Assert.Equal("Lost", HostGame.PlayToEnd());
+        Assert.True(HostGame.Until(() => GameObject.Find("LevelLoseUpsellDialog") != null));
+        Assert.Equal("1 baby is still hungry!", HostGame.Text("LevelLoseUpsellDialog/_subheaderText"));
         Assert.True(HostGame.Click("LevelLoseUpsellDialog/BoostButton"), "the upsell offers extra moves");
         Assert.True(HostGame.Until(() => HostGame.GameState == "Playing"), "play goes on");
         Assert.Equal(5, AppGameController.Instance.MovesLeft());

@@ -9,7 +9,8 @@ namespace Belsavel.Game.UI
 	/// <summary>
 	/// The energy store dialog (dialogName: "OutOfEnergyDialog" or "EnergyAskFriendDialog"). Refill
 	/// buys the energy refill item with gems (the gem store opens when they are short), uses it and
-	/// fills energy to the maximum, then runs PostPurchaseSuccessAction. Closing without buying runs
+	/// fills energy to the maximum, then runs PostPurchaseSuccessAction; at full energy it sells
+	/// none. Closing without buying runs
 	/// PostPurchaseCancelAction, and with showOutOfEnergyPromotionDialog set it then offers the
 	/// current out-of-energy promotion.
 	/// </summary>
@@ -54,6 +55,10 @@ namespace Belsavel.Game.UI
 
 		public void Refill()
 		{
+			if (Energy >= MaxEnergy)
+			{
+				return;
+			}
 			int itemId = AppConstants.Instance.EnergyRefillItemId;
 			ItemManager.BuyItem(itemId, 1, () =>
 			{
