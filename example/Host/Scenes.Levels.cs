@@ -6,7 +6,7 @@ namespace Host
     {
         /// <summary>
         /// The level prefabs' parts: the tutorial arrow popup shows its arrow in an image; the boost purchase popups
-        /// carry their views and buttons.
+        /// carry their views and buttons; the blaster's arms have a speed.
         /// </summary>
         static void FillLevelPrefabs()
         {
@@ -29,6 +29,13 @@ namespace Host
                 var image = new GameObject("Arrow", typeof(RectTransform));
                 image.transform.SetParent(arrow.transform, false);
                 image.AddComponent<UnityEngine.UI.Image>();
+            }
+            // The blaster's arms fly to their targets (a blank arm, at speed 0, never arrives).
+            var tiles = Singleton<Belsavel.AppConstants>.Instance.TilePrefabs;
+            var speed = typeof(BlasterController).GetField("_speed", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            foreach (var name in tiles == null ? new string[0] : System.Linq.Enumerable.ToArray(tiles.blasterExplodeArmParticles.data.Values))
+            {
+                speed.SetValue(Resources.Load<GameObject>(name).GetComponent<BlasterController>(), 30f);
             }
         }
     }

@@ -178,7 +178,7 @@ public class EventTests
     /// <summary>
     /// The global event counts the removed pieces of its goal type, Tile2, level 1's goal: the won level's points go to
     /// the server, and from the next login to the player's total, the community's total and the player's rank among the leaderboard's players
-    /// (140, 95 and Tomas's 40 points, here 1, so that the level passes him; they stay ahead on a tie).
+    /// (140, 95 and Tomas's 40 points, here 1, so that the level passes him; they stay ahead on a tie); reopened, the dialog shows the next prize.
     /// </summary>
     [Fact]
     public void GlobalEventPointsOfALevelReachThePlayersTotalAndRank()
@@ -209,6 +209,10 @@ public class EventTests
             var rows = ((GlobalEventLeaderboardMessage) _game.Server.Player.Model("GlobalEventLeaderboard")).userList.values;
             string community = GlobalEventUtils.FormatInBMKAfterPointThreshold(rows.Sum(u => u.points));
             Assert.True(HostGame.Until(() => HostGame.Text("GlobalEventCommunityDialog/_totalPointsText") == community), "the community's total is " + community);
+            Assert.True(HostGame.Click("GlobalEventCommunityDialog/CloseButton") && HostGame.Until(() => GameObject.Find("GlobalEventCommunityDialog") == null));
+            // Reopened with the points unchanged, it shows the next prize at once.
+            OpenEvent(2);
+            Assert.True(HostGame.Until(() => GameObject.Find("GlobalEventCommunityDialog/_nextPrizeBanner") != null), "the reopened dialog shows the next prize");
             Assert.True(HostGame.Click("GlobalEventCommunityDialog/CloseButton"));
         }
         finally

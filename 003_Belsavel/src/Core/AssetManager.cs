@@ -25,6 +25,7 @@ namespace Belsavel.Core
 
 		private AssetManifest _manifest = AssetManifestFactory.MakeAssetManifest(null);
 		private readonly Dictionary<string, AssetBundleLoader> _loaders = new Dictionary<string, AssetBundleLoader>();
+		private readonly Dictionary<string, AssetLoadRequest> _localRequests = new Dictionary<string, AssetLoadRequest>();
 		private AssetLODRegistry _lodRegistry;
 
 		public bool IsInitialized { get; private set; }
@@ -173,15 +174,21 @@ namespace Belsavel.Core
 			return LoadLocalAsset(assetKey, null, true);
 		}
 
+		/// <summary>
+		/// As the game's ResourcesLoader does, each asset's request is kept, so a later load of a loaded asset is finished at once.
+		/// </summary>
 		private AssetLoadRequest LoadLocalAsset(string assetKey, Type type, bool async)
 		{
 			type = type ?? TypeForAssetName(assetKey);
-			string path = Path.HasExtension(assetKey) ? assetKey.Substring(0, assetKey.Length - Path.GetExtension(assetKey).Length) : assetKey;
-			if (async)
+			string key = assetKey + "|" + type.FullName;
+			AssetLoadRequest request;
+			if (!_localRequests.TryGetValue(key, out request))
 			{
-				return new ResourcesAsyncLoadRequest(Resources.LoadAsync(path, type));
+				string path = Path.HasExtension(assetKey) ? assetKey.Substring(0, assetKey.Length - Path.GetExtension(assetKey).Length) : assetKey;
+				request = async ? (AssetLoadRequest)new ResourcesAsyncLoadRequest(Resources.LoadAsync(path, type)) : new ResourcesLoadRequest(Resources.Load(path, type));
+				_localRequests[key] = request;
 			}
-			return new ResourcesLoadRequest(Resources.Load(path, type));
+			return request;
 		}
 
 		/// <summary>

@@ -54,6 +54,7 @@ namespace Belsavel.UI
         private readonly List<GameObject> _reusableCells = new List<GameObject>();
         private readonly List<float> _cellLengths = new List<float>();
         private float _scroll;
+        private bool _refreshing;
         private CellRange _visibleRange = new CellRange { First = 0, Last = -1 };
 
         private bool _reloadPending;
@@ -218,8 +219,17 @@ namespace Belsavel.UI
             }
         }
 
+        /// <summary>
+        /// A cell whose data source scrolls the table while it is made (its prefab loaded at once) is placed at the new
+        /// scroll by the refresh under way.
+        /// </summary>
         private void Refresh()
         {
+            if (_refreshing)
+            {
+                return;
+            }
+            _refreshing = true;
             var range = new CellRange { First = 0, Last = -1 };
             float start = 0f;
             float end = _scroll + ViewportLength;
@@ -276,6 +286,7 @@ namespace Belsavel.UI
                 }
                 offset += _cellLengths[i];
             }
+            _refreshing = false;
         }
 
         private void Place(GameObject cell, float position, float length)
