@@ -61,10 +61,21 @@ public class SocialTests
         finally
         {
             Facebook.Unity.FB.SetTestUser(null);
-            Soomla.Profile.SoomlaProfile.Logout(Soomla.Profile.Provider.FACEBOOK);
+            SignOut();
             _game.Server.SwitchPlayer(1001);
             _game.Restart();
         }
+    }
+
+    /// <summary>
+    /// Logs Facebook out and waits for the game's sign-out to reach the server: a new start during it would leave the
+    /// game's sign-on busy, so that the next connect fails.
+    /// </summary>
+    static void SignOut()
+    {
+        Soomla.Profile.SoomlaProfile.Logout(Soomla.Profile.Provider.FACEBOOK);
+        var signOn = Singleton<Belsavel.Core.SocialSignOn.SocialSignOnManager>.Instance;
+        Assert.True(HostGame.Until(() => signOn.CanConnect() && !signOn.DoSignedInSocialIdsContainNetwork("facebook")), "the sign-out reached the server");
     }
 
     static string[] LeaderboardRows(string dialog)
@@ -99,7 +110,7 @@ public class SocialTests
         }
         finally
         {
-            Soomla.Profile.SoomlaProfile.Logout(Soomla.Profile.Provider.FACEBOOK);
+            SignOut();
             _game.NewPlayer();
         }
     }
@@ -117,7 +128,7 @@ public class SocialTests
         }
         finally
         {
-            Soomla.Profile.SoomlaProfile.Logout(Soomla.Profile.Provider.FACEBOOK);
+            SignOut();
             _game.NewPlayer();
         }
     }
