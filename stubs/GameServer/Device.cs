@@ -45,10 +45,14 @@ namespace GameServerStandIn
 
         /// <summary>
         /// A watched video's reward: gems or an item (lives go to energy), and the placement's view balance,
-        /// sequence step and view time in the player's RewardedVideoAdsUserViews.
+        /// sequence step and view time in the player's RewardedVideoAdsUserViews. A placement whose balance is 0
+        /// grants nothing.
         /// </summary>
         private void GrantVideoReward(object e)
         {
+            var views = Model0("RewardedVideoAdsUserViews");
+            var placement = views == null ? null : Entry(Dictionary(views, "placements"), Convert.ToInt32(MessageBuilder.GetMember(e, "placementId")));
+            if (placement != null && Convert.ToInt32(MessageBuilder.GetMember(placement, "balance")) == 0) return;
             int quantity = Convert.ToInt32(MessageBuilder.GetMember(e, "quantity"));
             var item = ItemOf(Convert.ToInt32(MessageBuilder.GetMember(e, "rewardId")));
             if ((string) MessageBuilder.GetMember(e, "rewardType") == "Gem")
@@ -63,9 +67,7 @@ namespace GameServerStandIn
             {
                 AddItem(Convert.ToInt32(MessageBuilder.GetMember(item, "bonusType")), quantity);
             }
-            var views = Model0("RewardedVideoAdsUserViews");
             if (views == null) return;
-            var placement = Entry(Dictionary(views, "placements"), Convert.ToInt32(MessageBuilder.GetMember(e, "placementId")));
             if (placement != null && Convert.ToInt32(MessageBuilder.GetMember(placement, "balance")) > 0)
             {
                 MessageBuilder.SetMember(placement, "balance", Convert.ToInt32(MessageBuilder.GetMember(placement, "balance")) - 1);

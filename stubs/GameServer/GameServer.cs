@@ -230,28 +230,34 @@ namespace GameServerStandIn
             response.callResult.serverTime = (int) PlayerState.UnixTime;
             var changed = new HashSet<string>();
             bool isLogin = request is LoginMessage;
-            if (!isLogin && (requestMessage == null || !Player.Sessions.Contains(requestMessage.st)))
+            // The player of the device that asks: at login the one the device is tied to, else the session's.
+            var player = isLogin ? PlayerOfDevice(((LoginMessage) request).asid) : _players.FirstOrDefault(p => requestMessage != null && p.Sessions.Contains(requestMessage.st));
+            if (player == null)
             {
                 Log(type.Name + ": unknown session, asking the client to log in again");
                 response.callResult.success = false;
                 response.callResult.error = new ErrorMessage("Session expired.", 401);
                 return response;
             }
-            if (requestMessage != null && requestMessage.changeEventMessageList != null)
+            Player = player;
+            // The change events the request carries are applied once it is answered, and not when it is refused (the
+            // client sends them again); the answers that read the player's state apply them first.
+            var events = requestMessage != null && requestMessage.changeEventMessageList != null ? requestMessage.changeEventMessageList.GetChangeEventList() : null;
+            Action applyEvents = () =>
             {
-                var events = requestMessage.changeEventMessageList.GetChangeEventList();
-                if (!Player.Apply(events, changed, Log))
+                if (events != null && !Player.Apply(events, changed, Log))
                 {
                     // The client's data goes: the player's models come back whole.
                     response.callResult.clearLocalData = true;
                     changed.UnionWith(Data.Keys.Where(k => k != "MaintenanceNotices"));
                 }
-            }
-            Log(string.Format("{0} ({1} bytes{2})", type.Name, body.Length, changed.Count > 0 ? ", changed " + string.Join(",", changed) : ""));
+                events = null;
+            };
 
             switch (type.Name)
             {
                 case "LoginMessage":
+                    applyEvents();
                     Player.StartSession();
                     Player.GrantDailyBonuses();
                     response.callResult.returnMessage = new SelfDescribingProtobufMessage(new LoginResponseMessage { socialIdsWithSocialAccount = SocialIdsOf(Player) });
@@ -271,8 +277,9 @@ namespace GameServerStandIn
                     }
                     else
                     {
+                        Log(type.Name + ": no membership of that id due, refused");
                         response.callResult.success = false;
-                        response.callResult.error = new ErrorMessage("No membership of that id to collect.", 400);
+                        response.callResult.error = new ErrorMessage("No membership of that id due for a collect.", 400);
                     }
                     break;
                 case "GooglePlayTransactionMessage":
@@ -299,12 +306,16 @@ namespace GameServerStandIn
                     AnswerSocialUserProfile((Belsavel.Core.SocialSignOn.SocialUserProfileRequestMessage) request, response);
                     break;
                 case "SocialSignInMessage":
+                    applyEvents();
                     AnswerSocialSignIn((Belsavel.Core.SocialSignOn.SocialSignInMessage) request, response, changed);
                     break;
                 case "SocialSignOutAttemptRequestMessage":
                 case "SocialSignOutMessage":
-                    AnswerSocialSignOut(type.Name == "SocialSignOutAttemptRequestMessage", response);
-                    break;
+                    if (AnswerSocialSignOut(type.Name == "SocialSignOutAttemptRequestMessage", (StringToStringDictionaryMessage) MessageBuilder.GetMember(request, "socialIds"), response))
+                    {
+                        break;
+                    }
+                    goto default;
                 case "FacebookUpdateGameFriendsMessage":
                 case "GetLeaderboardMessage":
                 case "GetGroupDataMessage":
@@ -316,10 +327,11 @@ namespace GameServerStandIn
                 case "KingOfTheHillGetPotentialBracketMessage":
                 case "KingOfTheHillEnthronementMessage":
                 case "KingOfTheHillDethronementPollMessage":
+                    applyEvents();
                     AnswerEvent(type.Name, request, response, changed);
                     break;
                 case "ApplyChangesMessage":
-                    // Its change events were applied above; the models they changed go back.
+                    // Its change events are applied below; the models they changed go back.
                     break;
                 case "GetNewsMessage":
                     changed.Add("News");
@@ -328,8 +340,12 @@ namespace GameServerStandIn
                     changed.Add("ReplayEventProgressLeaderboard");
                     changed.Add("UserReplayEventLeaderboardInfo");
                     break;
+                case "OrderBoardUpdateTicketsMessage":
+                    // This game keeps no order board: the player's ticket list is empty.
+                    response.callResult.returnMessage = new SelfDescribingProtobufMessage(new Belsavel.OrderBoard.OrderTicketListMessage());
+                    break;
                 default:
-                    // A request this server keeps nothing for (no order board) fails by name.
+                    // A request this server keeps nothing for fails by name.
                     Log(type.Name + ": not answered by this server, failed call");
                     response.callResult.success = false;
                     response.callResult.error = new ErrorMessage("The server does not answer " + type.Name + ".", 400);
@@ -337,8 +353,11 @@ namespace GameServerStandIn
             }
             if (response.callResult.success)
             {
-                response.callResult.session = new SessionMessage { token = Player.SessionToken, userId = Player.UserInt("id") };
+                applyEvents();
+                // The session of the device that asked: the one it sent, else the one its login or switch started.
+                response.callResult.session = new SessionMessage { token = !isLogin && Player.Sessions.Contains(requestMessage.st) ? requestMessage.st : Player.SessionToken, userId = Player.UserInt("id") };
             }
+            Log(string.Format("{0} ({1} bytes{2})", type.Name, body.Length, changed.Count > 0 ? ", changed " + string.Join(",", changed) : ""));
             foreach (var key in changed)
             {
                 AddModel(response, key, Player.Model(key));

@@ -1,7 +1,9 @@
 // Game server stand-in: the refused store receipts, the timed offers, membership collection (the recurring reward, granted as the client's item rewards grant it) and the one-shot notices.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Belsavel.BundlePacks;
+using Belsavel.Core;
 using Belsavel.DisplayNotice;
 using Belsavel.Game;
 using Belsavel.Items;
@@ -18,7 +20,7 @@ namespace GameServerStandIn
 
         /// <summary>
         /// Records the collect time of the player's membership and grants the package's recurring rewards. False
-        /// when the player has no such membership.
+        /// when the player has no such membership, or it is not due (an interval since its last collect).
         /// </summary>
         public bool CollectMembership(int membershipId, long collectTime)
         {
@@ -26,7 +28,9 @@ namespace GameServerStandIn
             var packages = (MembershipPackageListMessage) Model0("MembershipPackageList");
             var membership = memberships == null || memberships.values == null ? null : memberships.values.FirstOrDefault(m => m.membershipId == membershipId);
             var package = packages == null || packages.values == null ? null : packages.values.FirstOrDefault(p => p.membershipId == membershipId);
-            if (membership == null || package == null)
+            // The collect times as the client reckons them: a daily interval's are UTC days, less the package's offset.
+            Func<long, long> slot = t => package.collectionInterval >= TimeUtils.SecondsInDay ? TimeUtils.UTCDateTimestamp(t - package.collectionTimeOffset) : t;
+            if (membership == null || package == null || slot(UnixTime) - slot(membership.lastCollectedTime) < package.collectionInterval)
             {
                 return false;
             }

@@ -20,6 +20,11 @@ namespace GameServerStandIn
         private readonly List<PlayerState> _players = new List<PlayerState>();
 
         /// <summary>
+        /// Device id (the login's asid) to the id of the player a social sign-in switched that device to.
+        /// </summary>
+        private readonly Dictionary<string, int> _devices = new Dictionary<string, int>();
+
+        /// <summary>
         /// The player of the data files, then each folder of data/players: a player whose models are the data
         /// files' with those the folder gives in their place.
         /// </summary>
@@ -43,11 +48,25 @@ namespace GameServerStandIn
         }
 
         /// <summary>
-        /// The current player, as the server stand-in makes it (a test puts back the player it started with).
+        /// The current player, as the server stand-in makes it, and the player of each device that switched (a test puts
+        /// back the player it started with).
         /// </summary>
         public void SwitchPlayer(int id)
         {
             Player = _players.First(p => p.UserInt("id") == id);
+            foreach (var device in _devices.Keys.ToList())
+            {
+                _devices[device] = id;
+            }
+        }
+
+        /// <summary>
+        /// The player a device logs in as: the one a social sign-in last switched it to, else the data files' player.
+        /// </summary>
+        private PlayerState PlayerOfDevice(string device)
+        {
+            int id;
+            return device != null && _devices.TryGetValue(device, out id) ? _players.First(p => p.UserInt("id") == id) : _players[0];
         }
 
         /// <summary>
@@ -99,19 +118,26 @@ namespace GameServerStandIn
         }
 
         /// <summary>
-        /// Signing out of a social id keeps the device on the current player, to whom the id stays tied (signing in
-        /// again finds it): nobody is transferred or reloaded, and the attempt names the current player as the one kept.
+        /// Signing out of the request's social id keeps the device on the player the id is tied to, the device's own (signing
+        /// in again finds it): nobody is transferred or reloaded, and the attempt names that player as the one kept. False
+        /// when the id is tied to no player of this device.
         /// </summary>
-        private void AnswerSocialSignOut(bool attempt, ResponseMessage response)
+        private bool AnswerSocialSignOut(bool attempt, StringToStringDictionaryMessage socialIds, ResponseMessage response)
         {
+            var tied = Player.WithFacebookId(FacebookIdIn(socialIds));
+            if (tied != Player)
+            {
+                return false;
+            }
             response.callResult.returnMessage = attempt
-                ? new SelfDescribingProtobufMessage(new SocialSignOutAttemptResponseMessage { userWillGetTransferred = false, guestUserProfile = ProfileOf(Player) })
+                ? new SelfDescribingProtobufMessage(new SocialSignOutAttemptResponseMessage { userWillGetTransferred = false, guestUserProfile = ProfileOf(tied) })
                 : new SelfDescribingProtobufMessage(new SocialSignOutResponseMessage { userReloaded = false });
+            return true;
         }
 
         /// <summary>
-        /// Signs in with the social id: the player it is tied to becomes the current one (a new session, all its
-        /// models, as a login gives); a free id is tied to the current player.
+        /// Signs in with the social id: the player it is tied to becomes the device's (a new session, all its models, as
+        /// a login gives; the device's next logins are that player's); a free id is tied to the current player.
         /// </summary>
         private void AnswerSocialSignIn(SocialSignInMessage request, ResponseMessage response, ISet<string> changed)
         {
@@ -120,6 +146,7 @@ namespace GameServerStandIn
             if (tied != null && tied != Player)
             {
                 Log(string.Format("social sign-in: player {0} -> {1}", Player.UserInt("id"), tied.UserInt("id")));
+                _devices[request.loginMessage.asid] = tied.UserInt("id");
                 Player = tied;
                 Player.StartSession();
                 changed.UnionWith(Data.Keys.Where(k => k != "MaintenanceNotices"));
@@ -241,7 +268,7 @@ namespace GameServerStandIn
         {
             var scores = new Dictionary<int, int>();
             var progress = Dictionary(PuzzleUserInfo, "levelProgress");
-            foreach (var level in progress == null ? new object[0] : progress.Keys.Cast<object>().ToArray())
+            foreach (var level in progress == null ? new object[0] : progress.Keys.Cast<object>().Where(l => Stars(Convert.ToInt32(l)) > 0).ToArray())
             {
                 var entry = progress[level];
                 var inner = MessageBuilder.GetMember(entry, "levelProgress") ?? entry;
