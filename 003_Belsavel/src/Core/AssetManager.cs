@@ -175,14 +175,15 @@ namespace Belsavel.Core
 		}
 
 		/// <summary>
-		/// As the game's ResourcesLoader does, each asset's request is kept, so a later load of a loaded asset is finished at once.
+		/// As the game's ResourcesLoader does, each asset's request is kept, so a later load of a loaded asset is finished at once
+		/// (a load that must finish at once does not take one still under way).
 		/// </summary>
 		private AssetLoadRequest LoadLocalAsset(string assetKey, Type type, bool async)
 		{
 			type = type ?? TypeForAssetName(assetKey);
 			string key = assetKey + "|" + type.FullName;
 			AssetLoadRequest request;
-			if (!_localRequests.TryGetValue(key, out request))
+			if (!_localRequests.TryGetValue(key, out request) || (!async && !request.IsFinished))
 			{
 				string path = Path.HasExtension(assetKey) ? assetKey.Substring(0, assetKey.Length - Path.GetExtension(assetKey).Length) : assetKey;
 				request = async ? (AssetLoadRequest)new ResourcesAsyncLoadRequest(Resources.LoadAsync(path, type)) : new ResourcesLoadRequest(Resources.Load(path, type));
