@@ -7,7 +7,7 @@ namespace Host
 {
     /// <summary>
     /// What the social prefabs hold: the map's Facebook button, the close buttons of the settings, connected and not connected dialogs, the settings' help button and the help dialog's links, the inbox and ask-for-lives dialogs' named buttons,
-    /// list and rows, the invite dialog's button, and the account choice dialogs (each account's labels and toggle,
+    /// list and rows, the invite dialog's invite and close buttons, and the account choice dialogs (each account's labels and toggle,
     /// the two toggles in one group, the device account chosen at first).
     /// </summary>
     public static partial class Scenes
@@ -15,7 +15,7 @@ namespace Host
         static void FillSocialPrefabs()
         {
             AddButtons("WorldMapRootView", "FacebookButton");
-            AddButtons("InviteIntroDialog", "InviteButton");
+            AddButtons("InviteIntroDialog", "InviteButton", "CloseButton");
             AddButtons("GameAccountConfirmationDialog", "ConfirmButton");
             AddButtons("FBConnectSuccessDialog", "CloseButton");
             AddButtons("FBConnectFailedDialog", "CloseButton");
@@ -92,6 +92,19 @@ namespace Host
                 label.transform.SetParent(rowView.transform, false);
                 label.AddComponent<Text>();
             }
+        }
+    }
+
+    /// <summary>
+    /// The main scene's Soomla Profile object: Soomla Profile initializes as the scene starts, and is done once the
+    /// Facebook SDK has started on the device, which takes it a second.
+    /// </summary>
+    public class SoomlaStart : MonoBehaviour
+    {
+        System.Collections.IEnumerator Start()
+        {
+            yield return new WaitForSeconds(1);
+            Soomla.Profile.SoomlaProfile.Initialize();
         }
     }
 }

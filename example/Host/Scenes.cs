@@ -130,6 +130,8 @@ namespace Host
                 animator.AddTransition(null, state, state);
             }
             Add(application, "Belsavel.Game.ApplicationController");
+            // Soomla Profile's plugin, which the scene initializes as it starts (after the game's objects woke).
+            Make("Soomla", null, "Host.SoomlaStart");
         }
 
         /// <summary>

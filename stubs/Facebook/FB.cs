@@ -1,6 +1,7 @@
 // Stands in for the Facebook SDK (Facebook.Unity.FB) and the Facebook service behind it: the app's users and their
 // friends from Facebook/facebook.json (copied beside the program), and the app requests sent between them, kept in memory.
-// Sign-in (through the Soomla stand-in) takes the test user chosen with SetTestUser, else the first user in the file.
+// Sign-in (through the Soomla stand-in) takes the test user chosen with SetTestUser, else the first user in the file;
+// the signed-in user's token is kept in PlayerPrefs until a sign-out, as the SDK saves it on the device.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -74,6 +75,21 @@ namespace Facebook.Unity
 			CurrentUser = _users.FirstOrDefault(u => u.Id == _testUser) ?? _users.FirstOrDefault();
 			AccessToken.CurrentAccessToken = CurrentUser == null ? null : new AccessToken(Guid.NewGuid().ToString("N"), CurrentUser.Id);
 			Console.WriteLine(CurrentUser == null ? "[Facebook] nobody to sign in" : "[Facebook] signed in " + CurrentUser.Id + " (" + CurrentUser.Name + ")");
+			UnityEngine.PlayerPrefs.SetString(SavedTokenKey, CurrentUser == null ? "" : CurrentUser.Id);
+			return CurrentUser;
+		}
+
+		const string SavedTokenKey = "Facebook.SavedAccessTokenUser";
+
+		/// <summary>
+		/// The SDK's start on the device: the user whose access token it saved at a sign-in (until a sign-out) is
+		/// signed in again; null when none was saved.
+		/// </summary>
+		internal static User SavedSignIn()
+		{
+			Load();
+			CurrentUser = _users.FirstOrDefault(u => u.Id == UnityEngine.PlayerPrefs.GetString(SavedTokenKey));
+			AccessToken.CurrentAccessToken = CurrentUser == null ? null : new AccessToken(Guid.NewGuid().ToString("N"), CurrentUser.Id);
 			return CurrentUser;
 		}
 
@@ -81,6 +97,7 @@ namespace Facebook.Unity
 		{
 			CurrentUser = null;
 			AccessToken.CurrentAccessToken = null;
+			UnityEngine.PlayerPrefs.DeleteKey(SavedTokenKey);
 		}
 
 		/// <summary>

@@ -1,4 +1,5 @@
-// Stands in for Soomla Profile (Soomla.Profile): signs in to Facebook (the Facebook stand-in) only when asked, and raises the profile events.
+// Stands in for Soomla Profile (Soomla.Profile): signs in to Facebook (the Facebook stand-in) when asked, and again at
+// Initialize while the Facebook stand-in keeps a signed-in user's token; raises the profile events.
 using System;
 using System.Collections.Generic;
 
@@ -28,14 +29,19 @@ namespace Soomla.Profile
 		public static Action<Provider> OnLogoutFinished = delegate { };
 	}
 
-	// The sign-in side: nothing is signed in until Login is called.
+	// The sign-in side: nothing is signed in until Login is called or Initialize finds a kept session.
 	public static class SoomlaProfile
 	{
 		static readonly Dictionary<Provider, UserProfile> _signedIn = new Dictionary<Provider, UserProfile>();
 		public static bool Initialized { get; private set; }
 
+		// Once a process: the Facebook session the SDK kept on the device (its saved token) is logged in again, then
+		// initialization finishes.
 		public static void Initialize()
 		{
+			if (Initialized) return;
+			var user = Facebook.Unity.FB.SavedSignIn();
+			if (user != null) LoggedIn(Provider.FACEBOOK, user, "");
 			Initialized = true;
 			ProfileEvents.OnSoomlaProfileInitialized();
 		}
@@ -52,7 +58,11 @@ namespace Soomla.Profile
 		public static void Login(Provider provider, string payload = "")
 		{
 			var user = Facebook.Unity.FB.SignIn();
-			if (user == null) return;
+			if (user != null) LoggedIn(provider, user, payload);
+		}
+
+		static void LoggedIn(Provider provider, Facebook.Unity.FB.User user, string payload)
+		{
 			var profile = new UserProfile
 			{
 				Provider = provider, ProfileId = user.Id, FirstName = user.FirstName, LastName = user.LastName,

@@ -65,20 +65,20 @@ public class HostGame : IDisposable
     /// <summary>
     /// As the host's start: the debug build's saved app config (LOCAL, a custom connect URL on loopback, to which
     /// AppConfig appends ":8888/api.php", so the test port goes first), then the login scene; waits for the map
-    /// unless told not to.
+    /// and Soomla Profile's initialization (a second into the main scene) unless told not to.
     /// </summary>
     public void Start(bool toTheMap = true)
     {
         new AppConfigFieldsMessage { environment = AppConfig.BuildEnvironment.LOCAL, customConnectUrl = "127.0.0.1:" + Server.Port + "/test" }.SaveToPlayerPrefs();
         SceneManager.LoadScene(Scenes.Login);
-        Assert.True(!toTheMap || Until(() => ApplicationState == "Map" && GameObject.Find("WorldMapRootView") != null), "the game reached its map");
+        Assert.True(!toTheMap || Until(() => ApplicationState == "Map" && GameObject.Find("WorldMapRootView") != null && Soomla.Profile.SoomlaProfile.Initialized), "the game reached its map");
     }
 
     /// <summary>
     /// A new start of the application in this process, keeping the player's folder: the objects go, and so do the
-    /// API address, set-up, login outcome and paused state, which the game keeps per process. A level still open is
-    /// first left for the map as the pause dialog's quit leaves it (without the loss): its view's dismissal takes back
-    /// the handlers it gave the game's static events, which stay in this process.
+    /// API address, set-up, login outcome, paused state and Soomla's initialization, which are kept per process. A
+    /// level still open is first left for the map as the pause dialog's quit leaves it (without the loss): its view's
+    /// dismissal takes back the handlers it gave the game's static events, which stay in this process.
     /// </summary>
     public void Restart(bool toTheMap = true)
     {
@@ -97,6 +97,7 @@ public class HostGame : IDisposable
         typeof(SharedInit).GetField("_isSetUp", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
         typeof(CoroutineHelper).GetField("_applicationPaused", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
         AsyncLoginConnectionErrorController.loginFailed = AsyncLoginConnectionErrorController.loginSucceeded = false;
+        typeof(Soomla.Profile.SoomlaProfile).GetProperty("Initialized").SetValue(null, false);
         Start(toTheMap);
     }
 

@@ -96,7 +96,8 @@ public class SocialTests
     }
 
     /// <summary>
-    /// Noor (player 1003, levels 1 and 2 won) is at level 3: her picture stands on its node once connected.
+    /// Noor (player 1003, levels 1 and 2 won) is at level 3: her picture stands on its node once connected, and again
+    /// after a new start while connected.
     /// </summary>
     [Fact]
     public void FriendsPictureIsOnTheNodeOfTheirFurthestLevel()
@@ -105,6 +106,8 @@ public class SocialTests
         {
             Assert.True(HostGame.Click("SettingsButton") && HostGame.Click("SettingsDialog/_fbConnectButton"));
             Assert.True(HostGame.Until(() => GameObject.Find("LevelNode_3/WorldMapPlayerFriend") != null), "Noor's picture on level 3's node");
+            _game.Restart();
+            Assert.True(HostGame.Until(() => GameObject.Find("LevelNode_3/WorldMapPlayerFriend") != null), "Noor's picture on level 3's node after a new start");
         }
         finally
         {

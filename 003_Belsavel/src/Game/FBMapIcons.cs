@@ -216,8 +216,9 @@ namespace Belsavel.Game
         public void LoadFriendsRecursive(List<string> friends, int index, string layer = null)
         {
             PrefabLoader.InstantiateOnObject(_parentNode, "WorldMapPlayerFriend", delegate (GameObject loadedObject) {
-                // The player may have disconnected while the prefab was loading.
-                if (!FacebookHelper.Instance.IsConnected) {
+                // The player may have disconnected while the prefab was loading, or a load started
+                // meanwhile (a later leaderboard update) may have placed this friend already.
+                if (!FacebookHelper.Instance.IsConnected || _leaderboardPictures.Count > index) {
                     Object.Destroy(loadedObject);
                     return;
                 }

@@ -108,6 +108,13 @@ namespace Belsavel.Social
 			}
 			MyFBProfile = new FBUserProfile(profile);
 			FacebookSocialSignOnHelper.Instance.StoreParameters(profile, MyAccessToken);
+			// A session the SDK signed back in at its start, unasked, was linked before (the game's login carries its id):
+			// the server is only told the friends again.
+			if (_loginSuccess == null && _loginFailure == null && _loginFailed == null)
+			{
+				UpdateGameFriends(null);
+				return;
+			}
 			var success = _loginSuccess;
 			_loginSuccess = null;
 			_loginFailure = null;
