@@ -148,8 +148,15 @@ namespace GameServerStandIn
                 Log(string.Format("social sign-in: player {0} -> {1}", Player.UserInt("id"), tied.UserInt("id")));
                 _devices[request.loginMessage.asid] = tied.UserInt("id");
                 Player = tied;
+                // As a login of that player: its pending notices (a daily bonus's gems granted) go out with it, once.
                 Player.StartSession();
-                changed.UnionWith(Data.Keys.Where(k => k != "MaintenanceNotices"));
+                Player.GrantDailyBonuses();
+                foreach (var key in Data.Keys.Where(k => k != "MaintenanceNotices"))
+                {
+                    AddModel(response, key, Player.Model(key));
+                }
+                Player.NoticesSent();
+                changed.Clear();
             }
             else if (facebookId != null)
             {
