@@ -96,6 +96,7 @@ namespace Host
             new[] { "SettingsView", "_musicToggle", "MusicToggled" },
             new[] { "SettingsView", "_notificationsToggle", "NotificationsToggled" },
             new[] { "SettingsView", "_hintsToggle", "HintsToggled" },
+            new[] { "Belsavel.Game.UI.LevelStartView", "_replayToggle", "ReplayToggled" },
         };
 
         static readonly System.Collections.Generic.HashSet<Toggle> ToggleWired = new System.Collections.Generic.HashSet<Toggle>();

@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
@@ -52,14 +51,12 @@ namespace Host
                 }
                 toggleParents.SetValue(prizes, parents);
             }
-            // The slider holds a place (0-100) for each token threshold's chest, evenly spaced.
+            // The slider holds a place (0-100) for each of the shipped replay event's two chests, evenly spaced.
             var solo = Resources.Load<GameObject>("ContentReplayEventSoloPrizesView").GetComponent<Belsavel.Game.ReplayEvent.UI.ReplayEventMainSoloPrizesView>();
             var sliderPlaces = typeof(Belsavel.Game.ReplayEvent.UI.ReplayEventMainSoloPrizesView).GetField("_prizeImageSliderThresholds", BindingFlags.Instance | BindingFlags.NonPublic);
-            var replay = Belsavel.ReplayEvent.ReplayEventManager.Instance.GetCurrentReplayEvent();
-            if (replay != null && sliderPlaces.GetValue(solo) == null)
+            if (sliderPlaces.GetValue(solo) == null)
             {
-                var keys = replay.Rewards.tokenRewardsMessage.keys;
-                sliderPlaces.SetValue(solo, keys.Select((key, i) => 100f * i / keys.Length).ToArray());
+                sliderPlaces.SetValue(solo, new[] { 0f, 50f });
             }
             // The total's label carries the points tween, which plays under the dialog's tween controller.
             var prizeView = typeof(Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventPrizeProgressView);

@@ -6,7 +6,8 @@ namespace Host
     {
         /// <summary>
         /// The level prefabs' parts: the tutorial arrow popup shows its arrow in an image; the boost purchase popups
-        /// carry their views and buttons; the start dialog's replay toggle is inside its row; the blaster's arms have a speed.
+        /// carry their views and buttons; the start dialog's header reads "Level" and its replay toggle is inside its
+        /// row; the blaster's arms have a speed.
         /// </summary>
         static void FillLevelPrefabs()
         {
@@ -26,6 +27,7 @@ namespace Host
             var start = Resources.Load<GameObject>("LevelStartDialog").GetComponent<Belsavel.Game.UI.LevelStartView>();
             var replay = ((Component) typeof(Belsavel.Game.UI.LevelStartView).GetField("_replayToggle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(start)).transform;
             if (replay.parent != Part(start, "_replayParentObject").transform) replay.SetParent(Part(start, "_replayParentObject").transform, false);
+            GiveText((Component) typeof(Belsavel.Game.UI.LevelStartView).GetField("_headerText", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(start), "Level");
             var arrow = Resources.Load<GameObject>("tutorial_arrow");
             if (arrow.GetComponentsInChildren<UnityEngine.UI.Image>().Length == 0)
             {
