@@ -87,7 +87,7 @@ namespace GameServerStandIn
                 case BonusType.BonusTypeInfiniteEnergy:
                     int remaining = IsInfiniteEnergyActive() ? (int) (PuzzleUser.infiniteEnergyLastCheckPoint + (long) PuzzleUser.timeForInfiniteEnergy - UnixTime) : 0;
                     PuzzleUser.infiniteEnergyLastCheckPoint = (int) UnixTime;
-                    PuzzleUser.timeForInfiniteEnergy = remaining + amount * (int) item.bonusAmount;
+                    PuzzleUser.timeForInfiniteEnergy = remaining + amount * item.baseItem.bonusAmount;
                     break;
                 default:
                     AddItem((int) item.bonusType, amount);
