@@ -12,6 +12,7 @@ using Belsavel.Game.LimitedTimeEvents;
 using Belsavel.Game.LimitedTimeEvents.GlobalEvents;
 using Belsavel.Game.LimitedTimeEvents.KingOfTheHill;
 using Belsavel.Game.ReplayEvent;
+using Belsavel.JalneLio;
 using Belsavel.LimitedTimeEvents;
 using Belsavel.LimitedTimeEvents.GlobalEvents;
 using Belsavel.LimitedTimeEvents.KingOfTheHill;
@@ -50,6 +51,8 @@ namespace Belsavel.Core
 
             var stormAPI = new StormAPI();
             StormAPILocator.SetAPI(stormAPI);
+            // The logger makes and keeps the tracker, which logs a row per request error of this API.
+            S8Logger.Instance.GetTrackerWithCategory(ConnectionErrorTracker.CAT_CONNECTION_ERROR);
             var changeEventController = ChangeEventController.Instance;
             var apiSettings = StormAPIConfigurator.Instance != null ? StormAPIConfigurator.Instance.settings : null;
             stormAPI.Init(changeEventController, apiSettings);
