@@ -80,10 +80,11 @@ namespace GameServerStandIn
         public void Start()
         {
             _listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", Port));
+            _listener.Prefixes.Add(string.Format("http://localhost:{0}/", Port));
             _listener.Start();
             _thread = new Thread(Listen) { IsBackground = true, Name = "GameServer" };
             _thread.Start();
-            Log(string.Format("listening on http://127.0.0.1:{0}/api.php ({1} models, failure mode {2})", Port, Data.Keys.Count, Failure));
+            Log(string.Format("listening on http://127.0.0.1:{0}/api.php and http://localhost:{0}/api.php ({1} models, failure mode {2})", Port, Data.Keys.Count, Failure));
         }
 
         public void Stop()
@@ -211,7 +212,8 @@ namespace GameServerStandIn
         }
 
         /// <summary>
-        /// The normal answer: applies the request's piggy-backed change events, then answers by type.
+        /// The normal answer, by type: the request's piggy-backed change events are applied once it is answered (before
+        /// the answer for the types that read the player's state), and not when it is refused.
         /// </summary>
         private ResponseMessage Answer(string messageType, byte[] body)
         {
