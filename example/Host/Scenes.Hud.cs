@@ -11,9 +11,10 @@ namespace Host
 
         /// <summary>
         /// What the notice, offer and shop dialogs' prefabs hold beyond blank placeholders: the buttons of the views
-        /// that name no button field, the mandatory notice's view (the game asks for it by interface), and the gem store table's viewport (the height its prefab gives it, so every
-        /// product's row is in view), the gem store's membership card (its parts nested as the card shows them) and the
-        /// membership's info dialog, the sale dialog's close button.
+        /// that name no button field, the mandatory notice's view (the game asks for it by interface), and the gem
+        /// store table's viewport (the height its prefab gives it, so every product's row is in view), the gem store's
+        /// membership card (its parts nested as the card shows them) and the membership's info dialog, the sale
+        /// dialog's close button.
         /// </summary>
         static void FillHudPrefabs()
         {

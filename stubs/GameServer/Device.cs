@@ -68,7 +68,7 @@ namespace GameServerStandIn
                 AddItem(Convert.ToInt32(MessageBuilder.GetMember(item, "bonusType")), quantity);
             }
             if (views == null) return;
-            if (placement != null && Convert.ToInt32(MessageBuilder.GetMember(placement, "balance")) > 0)
+            if (placement != null)
             {
                 MessageBuilder.SetMember(placement, "balance", Convert.ToInt32(MessageBuilder.GetMember(placement, "balance")) - 1);
             }

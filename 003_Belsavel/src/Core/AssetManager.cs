@@ -175,8 +175,9 @@ namespace Belsavel.Core
 		}
 
 		/// <summary>
-		/// As the game's ResourcesLoader does, each asset's request is kept, so a later load of a loaded asset is finished at once
-		/// (a load that must finish at once does not take one still under way).
+		/// Each asset's request is kept for good, so a later load of a loaded asset is finished at once (a load that must finish
+		/// at once does not take one still under way); unlike the game's ResourcesLoader, it drops none after
+		/// assetCacheUnloadTime.
 		/// </summary>
 		private AssetLoadRequest LoadLocalAsset(string assetKey, Type type, bool async)
 		{

@@ -12,8 +12,9 @@ using UnityEngine.UI;
 namespace Belsavel.Social
 {
 	/// <summary>
-	/// The game's side of Facebook, over the social SDK. Login signs in through the SDK (only when
-	/// asked), keeps the profile and then links the account with the game server (FBLoginLinker);
+	/// The game's side of Facebook, over the social SDK. Login signs in through the SDK, keeps the
+	/// profile and then links the account with the game server (FBLoginLinker); a kept session the
+	/// SDK signs back in at its start keeps its profile and only tells the server the friends again.
 	/// Logout signs out of the SDK, and the logout linker on this object signs out of the server.
 	/// Connected means signed in to the SDK and linked with the server; once linked, the server is
 	/// told which friends play the game. App requests go through the SDK; app events are kept in

@@ -10,9 +10,8 @@ namespace Belsavel.Game.UI
 	/// The energy store dialog (dialogName: "OutOfEnergyDialog" or "EnergyAskFriendDialog"). Refill
 	/// buys the energy refill item with gems (the gem store opens when they are short), uses it and
 	/// fills energy to the maximum, then runs PostPurchaseSuccessAction; at full energy it sells
-	/// none. Closing without buying runs
-	/// PostPurchaseCancelAction, and with showOutOfEnergyPromotionDialog set it then offers the
-	/// current out-of-energy promotion.
+	/// none. Closing without buying runs PostPurchaseCancelAction, and with
+	/// showOutOfEnergyPromotionDialog set it then offers the current out-of-energy promotion.
 	/// </summary>
 	public class EnergyStoreViewController : IViewEventSubscriber, IViewDismissSubscriber
 	{
