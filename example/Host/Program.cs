@@ -309,6 +309,7 @@ namespace Host
         static readonly string[][] EditorButtons =
         {
             new[] { "Belsavel.Game.UI.LevelNodeView", "", "NodePressed" },
+            new[] { "Belsavel.Game.MapTransitionNode", "", "MapTransitionPressed" },
             new[] { "Belsavel.Game.UI.LevelStartView", "playButton", "LevelStartButtonPressed" },
             new[] { "Belsavel.Game.UI.LevelStartView", "CloseButton", "CloseButtonPressed" },
             new[] { "Belsavel.Game.UI.LevelWinView", "NextButton", "OnNextClick" },

@@ -6,8 +6,8 @@ namespace Host
 {
     /// <summary>
     /// What the world map's prefabs hold: the mini-map's list size and row view, the dialogs' close buttons, the player's
-    /// picture's tween, the gate dialog's pay and ask-friends buttons, the collection book's show animation and the maps'
-    /// scenes (with their invisible button and speech bubbles).
+    /// picture's tween, the gate dialog's pay and ask-friends buttons, the collection book's show animation, the maps'
+    /// scenes (with their invisible button and speech bubbles) and the maps' boats to the next and previous worlds.
     /// </summary>
     public static partial class Scenes
     {
@@ -47,6 +47,25 @@ namespace Host
                 controller.speechBubble1 = SpeechBubble(vignette, "SpeechBubble1");
                 controller.speechBubble2 = SpeechBubble(vignette, "SpeechBubble2");
             }
+            // A world's map (not an event's) holds a boat at each end, its animation in a child: at its right end to the next
+            // world, at its left end back to the previous one where there is one.
+            var worlds = Singleton<Belsavel.Game.Worlds>.Instance;
+            foreach (int world in worlds.HasData() ? worlds.SortedWorldIds() : new System.Collections.Generic.List<int>())
+            {
+                var map = Resources.Load<GameObject>("worldmap_" + world.ToString("00"));
+                if (Belsavel.Game.LimitedTimeEvents.AppLimitedTimeEventUtil.IsLimitedTimeEventWorld(world) || map.transform.Find("NextWorldBoat") != null) continue;
+                Boat(map, "NextWorldBoat", world + 1, 1500f);
+                if (world > 1) Boat(map, "PreviousWorldBoat", world - 1, -1500f);
+            }
+        }
+
+        static void Boat(GameObject map, string name, int worldId, float x)
+        {
+            var boat = Child(map, name);
+            boat.transform.localPosition = new Vector3(x, 0f, 0f);
+            var node = boat.AddComponent<Belsavel.Game.MapTransitionNode>();
+            typeof(Belsavel.Game.MapTransitionNode).GetField("_worldIdToTransitionTo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(node, worldId);
+            typeof(Belsavel.Game.MapTransitionNode).GetField("_mesh", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(node, Child(boat, "BoatAnimation").AddComponent<Belsavel.Core.S8Mesh>());
         }
 
         /// <summary>
