@@ -92,6 +92,11 @@ namespace Belsavel.Game
                 return;
             }
 
+            // A picture this node loaded meanwhile gives way to the one flown in.
+            if (_myPicture != null && _myPicture != picture) {
+                Object.Destroy(_myPicture);
+            }
+
             _myPicture = picture;
             // SetParent keeps the world position by default. The local position read next is
             // therefore where the picture was on screen, expressed in this node's space, and the
@@ -156,7 +161,7 @@ namespace Belsavel.Game
                 PrefabLoader.InstantiateOnObject(_parentNode, "WorldMapPlayerMe", delegate (GameObject loadedObject) {
                     _loadingMyPicturePrefab = false;
 
-                    if (!_showingMyPicture) { //app was restarted, unload this
+                    if (!_showingMyPicture || _myPicture != null) { //app was restarted or a picture flew in: unload this
                         Object.Destroy(loadedObject);
                         return;
                     }
