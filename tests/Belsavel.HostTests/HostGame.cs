@@ -146,13 +146,13 @@ public class HostGame : IDisposable
     }
 
     /// <summary>
-    /// On the map with no dialog open, else a new start (a test before may have left a level or a dialog open); the
-    /// game's change events delivered.
+    /// On the map, idle, with no dialog open, else a new start (a test before may have left a level or a dialog open, or
+    /// the map in its steps after a level, whose quest dialog shows a few frames later); the game's change events delivered.
     /// </summary>
     public void OnTheMap()
     {
         var views = Object.FindObjectsOfType<ViewManager>().SelectMany(m => m.GetAllActiveViewNames().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
-        if (ApplicationState != "Map" || GameObject.Find("LevelStartDialog") != null || views.Any(v => v != "WorldMapRootView" && v != "HUDRootView"))
+        if (!MapTakesTaps || GameObject.Find("LevelStartDialog") != null || views.Any(v => v != "WorldMapRootView" && v != "HUDRootView"))
         {
             Restart();
         }
