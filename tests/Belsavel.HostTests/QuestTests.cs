@@ -28,7 +28,8 @@ public class QuestTests : OwnPlayerTest
 
     /// <summary>
     /// With the quest dialog between the win and the map moving on, the map's loading and the picture's flight both
-    /// place the player's picture on level 3's node: one stays.
+    /// place the player's picture on level 3's node: one stays (the boat at the world's end holds its own, as the map
+    /// gives it at a world's last level).
     /// </summary>
     [Fact]
     public void OnePictureOfThePlayerAfterAWinWithTheQuestDialog()
@@ -38,7 +39,7 @@ public class QuestTests : OwnPlayerTest
         HostGame.BackToMap();
         Assert.True(HostGame.Click("QuestCompletedDialog/CloseButton"), "the quest is complete");
         Assert.True(HostGame.Until(() => HostGame.MapTakesTaps), "the picture flew on to level 3");
-        var pictures = Object.FindObjectsOfType<Transform>().Where(t => t.name == "WorldMapPlayerMe").Select(t => t.parent.name);
+        var pictures = Object.FindObjectsOfType<Transform>().Where(t => t.name == "WorldMapPlayerMe").Select(t => t.parent.name).Where(n => n.StartsWith("LevelNode_"));
         Assert.Equal(new[] { "LevelNode_3" }, pictures);
     }
 }
