@@ -117,13 +117,18 @@ public class DeviceTests
     [Fact]
     public void PushPermissionAcceptedAtNoLivesSendsTheDeviceToken()
     {
-        // The last life spent on a level of one move, which is lost: back on the map with no lives.
+        // The last life spent on a level of one move, which is lost (its goal out of one move's cascades): back on the
+        // map with no lives.
         var user = (AppUserInfoMessage) _game.Server.Player.Model("UserInfo");
         var level = ((AppLevelDataMessage) ((Belsavel.Levels.LevelDataDictionaryMessage) _game.Server.Player.Model("LevelDatas")).data[2]).appLevel;
         int moves = level.resourceAmount;
+        var goal = level.goal.recipes[0].data;
+        var recipe = goal.Keys.First();
+        int amount = goal[recipe];
         user.userInfo.energy = 1;
         user.userInfo.energyLastCheckpoint = (int) TimeUtils.UnixTime;
         level.resourceAmount = 1;
+        goal[recipe] = 1000;
         try
         {
             _game.Restart();
@@ -137,6 +142,7 @@ public class DeviceTests
         finally
         {
             level.resourceAmount = moves;
+            goal[recipe] = amount;
             user.userInfo.energy = user.userInfo.maxEnergy;
             _game.Restart();
         }
