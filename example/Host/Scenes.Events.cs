@@ -38,12 +38,12 @@ namespace Host
             // The leaderboards' tables are as tall as the prefabs', room for several rows.
             GiveTableHeight(Resources.Load<GameObject>("GlobalEventInTeamRankDialog").GetComponent<Belsavel.Game.LimitedTimeEvents.GlobalEvents.AppGlobalEventLeaderboardDialogView>());
             GiveTableHeight(Resources.Load<GameObject>("ContentReplayEventLeaderboardView").GetComponent<Belsavel.Game.ReplayEvent.UI.ReplayEventMainLeaderboardView>());
+            // The progress view holds a place for each of the shipped global event's three chests.
             var prizes = Resources.Load<GameObject>("GlobalEventCommunityDialog").GetComponent<Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventPrizeProgressView>();
             var toggleParents = typeof(Belsavel.Game.LimitedTimeEvents.GlobalEvents.GlobalEventPrizeProgressView).GetField("_prizeToggleParents", BindingFlags.Instance | BindingFlags.NonPublic);
-            var thresholds = Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardsLocator.GetGlobalEventRewards().ThresholdTiers;
-            if (((GameObject[]) toggleParents.GetValue(prizes)).Length < thresholds.Count)
+            if (((GameObject[]) toggleParents.GetValue(prizes)).Length == 0)
             {
-                var parents = new GameObject[thresholds.Count];
+                var parents = new GameObject[3];
                 for (int i = 0; i < parents.Length; i++)
                 {
                     parents[i] = new GameObject("PrizeToggle_" + i, typeof(RectTransform));

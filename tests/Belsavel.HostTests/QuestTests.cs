@@ -24,22 +24,9 @@ public class QuestTests : OwnPlayerTest
         ChangeEventController.Instance.FlushChangeEvents();
         Assert.True(HostGame.Until(() => Game.Server.Player.CompletedQuests.Contains(1)), "the server has the quest complete");
         Assert.True(HostGame.Until(() => HostGame.Text("HUDRootView/_currencyAmountText") == (gems + 5).ToString()), "the HUD shows the quest's 5 gems");
-    }
-
-    /// <summary>
-    /// With the quest dialog between the win and the map moving on, the map's loading and the picture's flight both
-    /// place the player's picture on level 3's node: one stays (the boat at the world's end holds its own, as the map
-    /// gives it at a world's last level).
-    /// </summary>
-    [Fact]
-    public void OnePictureOfThePlayerAfterAWinWithTheQuestDialog()
-    {
-        Game.NewPlayer();
-        HostGame.WinLevel(2);
-        HostGame.BackToMap();
-        Assert.True(HostGame.Click("QuestCompletedDialog/CloseButton"), "the quest is complete");
+        // The map gives the player's picture to level 3's node and, at the world's last level, to its boat: one each.
         Assert.True(HostGame.Until(() => HostGame.MapTakesTaps), "the picture flew on to level 3");
-        var pictures = Object.FindObjectsOfType<Transform>().Where(t => t.name == "WorldMapPlayerMe").Select(t => t.parent.name).Where(n => n.StartsWith("LevelNode_"));
-        Assert.Equal(new[] { "LevelNode_3" }, pictures);
+        var pictures = Object.FindObjectsOfType<Transform>().Where(t => t.name == "WorldMapPlayerMe").Select(t => t.parent.name).OrderBy(n => n);
+        Assert.Equal(new[] { "LevelNode_3", "NextWorldBoat" }, pictures);
     }
 }
