@@ -68,6 +68,8 @@ namespace Belsavel.Actions
 
                 _previousCanvasStateMap[obj].Restore(obj);
             }
+
+            _previousCanvasStateMap.Clear();
         }
 
         /// <summary>
