@@ -77,6 +77,10 @@ namespace Belsavel.CellBoard
 		public void ReconstructCellDictionary()
 		{
 			_cellIdToCellDict.Clear ();
+			if ( cells == null )
+			{
+				cells = new List<object>();
+			}
 			
 			// Every entry in cells must implement ICellMessage or the cast throws; a duplicate id
 			// keeps the last cell.
@@ -130,6 +134,10 @@ namespace Belsavel.CellBoard
 		{
 			if ( cellMessage != null )
 			{
+				if ( _cellIdToCellDict.IsEmpty() )
+				{
+					ReconstructCellDictionary();
+				}
 				cells.Add ( cellMessage );
 				
 				// Dictionary.Add throws on a duplicate id, and that happens after the list add, so
