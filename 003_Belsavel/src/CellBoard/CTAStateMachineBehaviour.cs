@@ -50,9 +50,11 @@ namespace Belsavel.CellBoard
 
         public override void OnStateExit (Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
         {
-            // Only hides the CTA; the child object created on entry is left in place.
+            // Hides the CTA and removes the child object created on entry.
             if (_cta != null) {
                 _cta.HideCTA ();
+                Destroy (_cta.gameObject);
+                _cta = null;
             }
         }
     }
