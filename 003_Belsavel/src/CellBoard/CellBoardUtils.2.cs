@@ -22,9 +22,8 @@ namespace Belsavel.CellBoard
             this BoardMessage boardMessage)
         {
             // The cache is rebuilt only while it is empty. Once it holds anything, changes made
-            // straight to the cells list are not picked up. A board whose cache is still empty
-            // should therefore be read through here before AddCell, or the cache will hold only
-            // the added cells.
+            // straight to the cells list are not picked up. AddCell goes through here, so a cache
+            // that is still empty is built from the whole list.
             if (boardMessage._cellIdToCellDict.IsEmpty())
             {
                 boardMessage.ReconstructCellDictionary();
@@ -69,7 +68,7 @@ namespace Belsavel.CellBoard
             if (cellMessage != null)
             {
                 boardMessage.cells.Add(cellMessage);
-                boardMessage._cellIdToCellDict[cellMessage.BaseCell.cellId] =
+                boardMessage.GetCellsAsDictionary()[cellMessage.BaseCell.cellId] =
                     cellMessage;
             }
         }
