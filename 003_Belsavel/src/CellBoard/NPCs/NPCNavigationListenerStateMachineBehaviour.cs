@@ -106,8 +106,11 @@ namespace Belsavel.CellBoard.NPCs
 		
 		protected void HandleNPCHeadingToWaypoint(NPC sender, NPCWaypoint waypoint)
 		{
-			// This handler has no null check, unlike the others, so it depends on AttachListeners
-			// having set the animator.
+			if ( _animator == null )
+			{
+				return;
+			}
+
 			_animator.SetTrigger(kHeadingToDestinationParameter);
 		}
 		
