@@ -12,7 +12,7 @@ namespace Belsavel.Core.API
 
         public static void SetIsBlockingCall(this IAPIRequest apiRequest, bool isBlockingCall)
         {
-            apiRequest.RequestMessage.ct = "b";
+            apiRequest.RequestMessage.ct = isBlockingCall ? "b" : null;
         }
     }
 }
