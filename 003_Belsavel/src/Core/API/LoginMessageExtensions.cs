@@ -43,7 +43,7 @@ namespace Belsavel.Core.API
                 message.timeZone = (localZone.IsDaylightSavingTime(DateTime.Now) ? localZone.DaylightName : localZone.StandardName );
                 // TimeSpan text, for example -05:00:00 or 05:30:00. Positive offsets have no plus
                 // sign.
-                message.timeZoneOffset = (localZone.GetUtcOffset(DateTime.UtcNow).ToString() );
+                message.timeZoneOffset = (localZone.GetUtcOffset(DateTime.Now).ToString() );
             }
             catch (Exception) {}
          
