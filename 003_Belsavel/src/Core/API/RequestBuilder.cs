@@ -141,9 +141,16 @@ namespace Belsavel.Core.API
                     // Update polls the HTTP request every frame until it finishes.
                     UnityLifecycleHelper.RegisterForUpdate(Update);
                 }
-                catch (Exception)
+                catch (Exception e)
                 {
-                    _httpRequest.Dispose();
+                    if (_httpRequest != null)
+                    {
+                        _httpRequest.Dispose();
+                    }
+                    var errorMessage = new ErrorMessage(e.Message) {errorType = ErrorMessage.ErrorType.INVALID_RESPONSE};
+                    NotifyErrorWithNoResponse(errorMessage);
+                    // No Update was registered, so a retryable error is retried from here.
+                    RetryIfNecessary();
                 }
             }
 
@@ -166,7 +173,11 @@ namespace Belsavel.Core.API
                 HandleResponse();
                 // Disposed only after HandleResponse, which reads status, error and data from it.
                 _httpRequest.Dispose();
+                RetryIfNecessary();
+            }
 
+            private void RetryIfNecessary()
+            {
                 // NotifyError sets _errorResponse only when a retry is allowed. It is cleared
                 // before retrying so a later attempt starts empty.
                 if (_errorResponse != null)
@@ -265,7 +276,7 @@ namespace Belsavel.Core.API
             }
 
             /// <summary>
-            /// A retryable error is only stored here. Update retries it after disposal, and no
+            /// A retryable error is only stored here. RetryIfNecessary retries it, and no
             /// handler is told about it.
             /// </summary>
             private void NotifyError(ResponseMessage responseMessage)
