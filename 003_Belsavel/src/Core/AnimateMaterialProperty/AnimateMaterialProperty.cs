@@ -118,9 +118,10 @@ namespace Belsavel.Core.AnimateMaterialProperty
       foreach (var renderer in renderers)
       {
         bool doesntHaveRenderer = !data.CheckIfHasRenderer (renderer);
-        // A shared material that differs from the saved one was assigned from elsewhere, and it
-        // becomes the new original.
-        bool hasNewMaterial = data.GetMaterialForRenderer (renderer) != renderer.sharedMaterial;
+        // A shared material that differs from the saved one and no longer uses the animation shader
+        // was assigned from elsewhere, and it becomes the new original.
+        bool hasNewMaterial = data.GetMaterialForRenderer (renderer) != renderer.sharedMaterial
+          && (renderer.sharedMaterial == null || renderer.sharedMaterial.shader != data.Shader);
 
         if (doesntHaveRenderer || hasNewMaterial)
         {
