@@ -136,12 +136,13 @@ namespace Belsavel.Core.AnimateMaterialProperty
 
     public void AddMaterialForImage(Image image, Material material)
     {
-      // Both the image and its original material are held weakly, so Target can be null once
-      // nothing else references them.
+      // The image is held weakly so a destroyed object is not kept alive, while its original
+      // material is also kept by a strong reference.
       originalImageMaterials [image.GetInstanceID ()] = new ImageMaterialPair ()
       {
         image = new WeakReference (image),
-        material = new WeakReference (material)
+        material = new WeakReference (material),
+        heldMaterial = material
       };
     }
 
@@ -166,6 +167,7 @@ namespace Belsavel.Core.AnimateMaterialProperty
     {
       public WeakReference image;
       public WeakReference material;
+      public Material heldMaterial;
     }
 
     public class TextColorPair
