@@ -52,9 +52,9 @@ namespace Belsavel.Core
 
         private void OnEnable()
         {
-            // A load still in progress when the object was disabled starts over from the beginning
-            // on re-enable.
-            if(_isLoading && _wasDisabled)
+            // A load that stopped while the object was disabled starts over from the beginning on
+            // re-enable. One still running on the shared coroutine host is not started twice.
+            if(_isLoading && _wasDisabled && (LastLoadRequest == null || !LastLoadRequest.IsLoading()))
             {
                 InstantiateObject();
             }
@@ -117,10 +117,12 @@ namespace Belsavel.Core
                 
             // Reuses any loader already on the object, replacing its previous name and callbacks.
             var loader = onObject.GetOrAddComponent<AppPrefabLoader>();
+            loader.ObjectPoolKey = objectPoolKey;
+            loader.ObjectPoolingPrefix = objectPoolPrefx;
             // Must be set before loading. On an inactive object, Awake of the added component is
             // deferred until activation, and it would then load the prefab a second time.
             loader.dontLoadOnAwake = true;            
-            return loader.InstantiateObject(prefabName, callback);
+            return loader.InstantiateObject(prefabName, callback, failedCallback);
         }
 
         public void CancelInstantiation()
@@ -129,6 +131,10 @@ namespace Belsavel.Core
             {
                 // This stops every coroutine on this component, not only the load.
                 StopAllCoroutines();
+                if(LastLoadRequest != null)
+                {
+                    LastLoadRequest.Cancel();
+                }
                 _isLoading = false;
             }
         }
@@ -138,7 +144,13 @@ namespace Belsavel.Core
             // Pool settings are read at call time, so set ObjectPoolKey, ObjectPoolingPrefix and
             // ObjectPoolingLimit before loading.
             var objectPoolingConfig = new PrefabObjectPoolingConfig(_objectPoolKey, _objectPoolingPrefix, _objectPoolingLimit);
-            return LastLoadRequest = PrefabLoader.InstantiateOnObject(gameObject, _prefabName, _callback, _fallbackPrefab, _failedCallback, objectPoolingConfig, _worldPositionStays);
+            // This load's own callbacks, as a later call on the same object replaces the fields.
+            var callback = _callback;
+            var failedCallback = _failedCallback;
+            System.Action<GameObject> loadedCallback = go => { _isLoading = false; if(callback != null) callback(go); };
+            System.Action loadFailedCallback = () => { _isLoading = false; if(failedCallback != null) failedCallback(); };
+            _isLoading = true;
+            return LastLoadRequest = PrefabLoader.InstantiateOnObject(gameObject, _prefabName, loadedCallback, _fallbackPrefab, loadFailedCallback, objectPoolingConfig, _worldPositionStays);
         }
     }
 }
