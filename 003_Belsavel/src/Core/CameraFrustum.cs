@@ -11,12 +11,13 @@ namespace Belsavel.Core
         void Awake()
         {
             _camera = gameObject.GetRequiredComponent<Camera>();
+            _frustumPlanes = GeometryUtility.CalculateFrustumPlanes (_camera);
         }
 
         void OnPreCull()
         {
-            // Planes are refreshed each cull, so IsInsideFrustum reflects the last rendered frame
-            // and has no planes before the first cull.
+            // Planes are refreshed each cull, so IsInsideFrustum reflects the last rendered frame,
+            // or the camera's state at Awake before the first cull.
             _frustumPlanes = GeometryUtility.CalculateFrustumPlanes (_camera);
         }
 
