@@ -20,10 +20,7 @@ namespace Belsavel.Core
 
 		void LateUpdate()
 		{
-			transform.localEulerAngles = new Vector3(
-				-transformToCounter.localEulerAngles.x,
-				-transformToCounter.localEulerAngles.y,
-				-transformToCounter.localEulerAngles.z);
+			transform.localRotation = Quaternion.Inverse(transformToCounter.localRotation);
 		}
 	}
 }
