@@ -9,7 +9,7 @@ namespace Belsavel.Core
             // valueType values outside the handled cases fall through to default and yield null.
             CriterionValueType valueType = (CriterionValueType)message.valueType;
             // Parse failures are swallowed, so null means either an unknown type or a bad value,
-            // and callers must check for it. double.Parse uses the current culture.
+            // and callers must check for it. double.Parse uses the invariant culture.
             try
             {
                 switch (valueType)
@@ -19,7 +19,7 @@ namespace Belsavel.Core
                     case CriterionValueType.Long:
                         return long.Parse(message.value);
                     case CriterionValueType.Double:
-                        return double.Parse(message.value);
+                        return double.Parse(message.value, System.Globalization.CultureInfo.InvariantCulture);
                     case CriterionValueType.Bool:
                         return bool.Parse(message.value);
                     default:
