@@ -117,6 +117,7 @@ public class DebugShadersView : MonoBehaviour
         {
             _texelWorldOn = true;
             _overdrawWorldOn = false;
+            CreateMipColorsTexture();
             Shader overrideShader = Shader.Find(_texelShaderPath);
             overrideShaders(overrideCamera, overrideShader);
         }
@@ -159,6 +160,7 @@ public class DebugShadersView : MonoBehaviour
         {
             _texelUIOn = true;
             _overdrawUIOn = false;
+            CreateMipColorsTexture();
             Shader overrideShader = Shader.Find(_texelShaderPath);
             overrideShaders(overrideCamera, overrideShader);
         }
