@@ -37,9 +37,15 @@ namespace Belsavel.Core
             Byte[] encryptedSessionData = new byte[encryptedSessionDataSize];
 
             int encryptionStride = 0;
-            for (int plainTextBufferStride = 0; plainTextBufferStride < plainText.Length; plainTextBufferStride += maxRequestSize)
+            int substrSize = 0;
+            for (int plainTextBufferStride = 0; plainTextBufferStride < plainText.Length; plainTextBufferStride += substrSize)
             {
-                var substrSize = Math.Min(maxRequestSize, plainText.Length - plainTextBufferStride);
+                substrSize = Math.Min(maxRequestSize, plainText.Length - plainTextBufferStride);
+                while (System.Text.Encoding.UTF8.GetByteCount(plainText.Substring(plainTextBufferStride, substrSize)) > maxRequestSize
+                    || (substrSize < plainText.Length - plainTextBufferStride && char.IsHighSurrogate(plainText[plainTextBufferStride + substrSize - 1])))
+                {
+                    substrSize--;
+                }
                 Byte[] sessionDataBytes = System.Text.Encoding.UTF8.GetBytes(plainText.Substring(plainTextBufferStride, substrSize));
                 Byte[] encryptedBytes = provider.Encrypt(sessionDataBytes, false);
 
@@ -48,6 +54,10 @@ namespace Belsavel.Core
                     return null;
                 }
                 
+                if (encryptionStride + 512 > encryptedSessionData.Length)
+                {
+                    Array.Resize(ref encryptedSessionData, encryptionStride + 512);
+                }
                 Array.Copy(encryptedBytes, 0, encryptedSessionData, encryptionStride, 512);
                 encryptionStride += 512;
             }
