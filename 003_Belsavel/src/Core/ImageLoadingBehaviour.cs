@@ -63,6 +63,8 @@ namespace Belsavel.Core {
 		}
 
 		private void OnDisable() {
+			// Deactivation stops coroutines, so let Update start the load again when reactivated.
+			_isLoading = false;
 			Cleanup();
 		}
 
