@@ -149,7 +149,8 @@ namespace Belsavel.Core.Initialization
 					if ( scenesBundleLoader != null )
 					{
 						scenesBundleLoader.LoadAllAssets();
-						SceneManager.LoadScene( streamingAssetsPreloadScene, LoadSceneMode.Additive );
+						AsyncOperation sceneLoadOperation = SceneManager.LoadSceneAsync( streamingAssetsPreloadScene, LoadSceneMode.Additive );
+						yield return sceneLoadOperation;
 						scenesBundleLoader.Unload( false );
 					}
 				}
