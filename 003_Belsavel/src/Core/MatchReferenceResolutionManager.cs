@@ -158,6 +158,11 @@ namespace Belsavel.Core
             height = scaledOtherEdge;
           }
         }
+        else
+        {
+          width = (int)desktopResolution.x;
+          height = (int)desktopResolution.y;
+        }
       }
       else
       {
