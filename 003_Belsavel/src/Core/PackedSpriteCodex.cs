@@ -174,6 +174,8 @@ namespace Belsavel.Core
             if (spriteReference == null)
             {
                 CrashReporterController.Instance.LeaveBreadcrumb(string.Format("Invalid reference loade for {0}", prefabName));
+                UnityEngine.Object.Destroy(go);
+                return null;
             }
 
             var set = new ReferenceSet(spriteReference);
