@@ -177,6 +177,8 @@ namespace Belsavel.Core
 
         private bool _wasDisabled;
 
+        private bool _started;
+
         [SerializeField]
         private string _prefabName;
 
@@ -206,13 +208,14 @@ namespace Belsavel.Core
         /// </summary>
         protected void Start()
         {
+            _started = true;
             _request = LoadPrefab(null);
         }
 
         private void OnEnable()
         {
             // If we have been disabled AND NOT YET STARTED, avoid double instantiation
-            if (_wasDisabled)
+            if (_wasDisabled && _started)
             {
                 _request = LoadPrefab(null);
             }
