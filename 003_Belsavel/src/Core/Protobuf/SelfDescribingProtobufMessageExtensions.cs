@@ -26,14 +26,15 @@ namespace Belsavel.Core.Protobuf
                 msg = Core.ProtobufMessageFactory.MakeMessage(message.messageType);
             }
 				
-            // Deserialize errors are swallowed and the new message is returned anyway. A null from
-            // the factory also ends up here, so callers can receive null.
+            // A deserialize error gives null, as a null from the factory does, so callers
+            // (which all check for null) can tell the unpacking failed.
             try
             {
                 msg.Deserialize(message.messageData);				
             }
             catch (Exception)
             {
+                return null;
             }
                 
             return msg;
