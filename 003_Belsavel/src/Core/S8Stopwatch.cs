@@ -46,7 +46,7 @@ namespace Belsavel.Core
         {
             get
             {
-                return base.ElapsedTicks + StartOffset.Ticks;
+                return base.ElapsedTicks + (long)(StartOffset.TotalSeconds * Frequency);
             }
         }
 
