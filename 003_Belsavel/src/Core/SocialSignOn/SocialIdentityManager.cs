@@ -191,12 +191,12 @@ namespace Belsavel.Core.SocialSignOn
             for (int i = 0; i < networks.Count; i++)
             {
                 var network = networks[i];
-                // Only the first listed network found in the argument is compared, and later ones
-                // are ignored. For example, {facebook: "a", gamecenter: "b"} with "x" stored for
-                // facebook gives false.
-                if (socialIdDictionary.ContainsKey(network))
+                // Every listed network found in the argument is compared, and any match gives
+                // true. For example, {facebook: "a", gamecenter: "b"} with "x" stored for
+                // facebook and "b" stored for gamecenter gives true.
+                if (socialIdDictionary.ContainsKey(network) && socialIdDictionary[network].Equals(GetSocialIdForNetwork(network)))
                 {
-                    return socialIdDictionary[network].Equals(GetSocialIdForNetwork(network));
+                    return true;
                 }
             }
             return false;
