@@ -38,9 +38,9 @@ namespace Belsavel.Core
         public static string GetDataNameFromSpriteName(string spriteName)
         {
             var baseName = System.IO.Path.GetFileNameWithoutExtension(spriteName);
-            if (!baseName.EndsWith(kSpriteDataIdentifier))
+            if (!System.IO.Path.GetFileName(spriteName).EndsWith(kSpriteDataIdentifier))
                 return baseName + kSpriteDataIdentifier;
-            return baseName;
+            return System.IO.Path.GetFileName(spriteName);
         }
     }
 }
