@@ -84,6 +84,8 @@ public class SpriteLoadingBehaviour : MonoBehaviour
 		// Re-enables the renderer even when the load did not finish, so a disabled object never
 		// leaves it hidden.
 		SpriteRendererComponent.enabled = true;
+		// Coroutines stop when the object is disabled, so the load must be allowed to start again.
+		_isLoading = false;
 	}
 
     public void LoadSpriteWhenActive( string spriteNameOrURL, bool isURL )
@@ -144,7 +146,7 @@ public class SpriteLoadingBehaviour : MonoBehaviour
 
 		if( loadedTexture == null ) {
 			// On failure the component stays attached and _isLoading stays true, so no retry
-			// happens until LoadSpriteWhenActive is called again.
+			// happens until LoadSpriteWhenActive is called again or the object is re-enabled.
 			ImageFinishedLoadingCallback(false);
 			yield break;
 		}
