@@ -72,6 +72,7 @@ namespace Belsavel.Core
 
     public void StartGrow()
     {
+      StopAllCoroutines ();
       startTime = Time.time;
       endTime = Time.time + growTime;
       if (_cell != null && _cell.MeshMergeController != null)
@@ -91,6 +92,7 @@ namespace Belsavel.Core
 
     public void StartShrink()
     {
+      StopAllCoroutines ();
       startTime = Time.time;
       endTime = Time.time + shrinkTime;
       if (_cell != null && _cell.MeshMergeController != null)
@@ -121,7 +123,7 @@ namespace Belsavel.Core
       while (Time.time < endTime)
       {
         // Progress runs from 0 to 1 over growTime, and the last step snaps to growAmount.
-        float scale = growScaleCurve.Evaluate ((Time.time - startTime) / (endTime - startTime)) * growAmount;
+        float scale = growScaleCurve.Evaluate ((Time.time - startTime) / (endTime - startTime));
         UpdateTransform (scale);
         yield return CoroutineHelper.WaitForEndOfFrame;
       }
@@ -132,7 +134,7 @@ namespace Belsavel.Core
     {
       while (Time.time < endTime)
       {
-        float scale = shrinkScaleCurve.Evaluate ((Time.time - startTime) / (endTime - startTime)) * growAmount;
+        float scale = shrinkScaleCurve.Evaluate ((Time.time - startTime) / (endTime - startTime));
         UpdateTransform (scale);
         yield return CoroutineHelper.WaitForEndOfFrame;
       }
