@@ -95,14 +95,15 @@ namespace Belsavel.Core
         }
 
         /// <summary>
-        /// This writes the fields directly, so UserInfoDisplayAdjustmentValuesChanged is not raised
-        /// by a reset.
+        /// This writes the fields directly and raises UserInfoDisplayAdjustmentValuesChanged once
+        /// per reset.
         /// </summary>
         private void ClearAdjustmentValues()
         {
             _adjustmentValueForCash = 0;
             _adjustmentValueForFavor = 0;
             _adjustmentValueForExp = 0;
+            UserInfoDisplayAdjustmentValuesChanged();
         }
     }
 }
