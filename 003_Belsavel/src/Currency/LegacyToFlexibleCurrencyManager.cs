@@ -145,8 +145,8 @@ namespace Belsavel.Currency
 		/// </param>
 		public int CurrencyAmount(CurrencyType currencyType)
 		{
-			// Only cash and favor are looked up here. Every other type reads from this
-			// NullCurrencyAmount, even though CurrencyIdForCurrencyType also maps Cash2 and Food.
+			// Cash, favor, cash2 and food are looked up here. Every other type reads from this
+			// NullCurrencyAmount.
 			ICurrencyAmount currencyAmount = new NullCurrencyAmount();
 			switch (currencyType)
 			{
@@ -155,6 +155,12 @@ namespace Belsavel.Currency
 				break;
 			case CurrencyType.Favor:
 				currencyAmount = CurrencyManagerFactory.GetCurrencyManager().GetUserCurrency(SharedConstants.Instance.FavorCurrencyId);
+				break;
+			case CurrencyType.Cash2:
+				currencyAmount = CurrencyManagerFactory.GetCurrencyManager().GetUserCurrency(SharedConstants.Instance.Cash2CurrencyId);
+				break;
+			case CurrencyType.Food:
+				currencyAmount = CurrencyManagerFactory.GetCurrencyManager().GetUserCurrency(SharedConstants.Instance.FoodCurrencyId);
 				break;
 			}
 
