@@ -286,12 +286,18 @@ namespace Belsavel.DecorationNodes
         }
 
         /// <summary>
-        /// Destroys only when the shared constant allows it, the specifier has a parent and the
-        /// specifier has no Renderer.
+        /// Destroys only when the shared constant allows it, user defined nodes are disabled (their
+        /// changes re-parse the specifiers), the specifier has a parent and the specifier has no Renderer.
         /// </summary>
         bool CanDestroySpecifierAfterLoad(DecorationNodeSpecifier nodeSpecifier)
         {
             if (AppConstants.SharedConstants.Instance.DestroyDecorationNodeSpecifierAfterNodeLoaded == false)
+            {
+                return false;
+            }
+
+            // Specifiers must survive when SetUserDefinedNodeAtIndex may reload the nodes from them
+            if (Config.userDefinedNodesDataSource != null)
             {
                 return false;
             }
