@@ -144,6 +144,7 @@ namespace Belsavel.Game
         public void StartAnimation(Vector3 endPosition, float animationDuration, float delay = 0f, Action callback = null)
         {
             _animating = true;
+            _bezierParameter = 0;
             _endPosition = endPosition;
             _animationDuration = animationDuration;
             _startTime = Time.time;
