@@ -49,7 +49,8 @@ namespace Belsavel.Game {
                     Debug.Log("GG good run. Save results");
                     _currentBestResults = (AutoPlayBotWinRateResults)results;
                     _currentBestRulesContainerJson = JsonUtility.ToJson(_ruleLoader.RulesContainer);
-                    _ruleLoader.SetWeight(_currentRuleNameBeingTrained, _currentWeightNameBeingTrained, _currentValueBeingTrained * _currentMultplierBeingTrained);
+                    _currentValueBeingTrained = _currentValueBeingTrained * _currentMultplierBeingTrained;
+                    _ruleLoader.SetWeight(_currentRuleNameBeingTrained, _currentWeightNameBeingTrained, _currentValueBeingTrained);
                     return;
                 } else {
                     _ruleLoader.SetWeight(_currentRuleNameBeingTrained, _currentWeightNameBeingTrained, _currentValueBeingTrained / _currentMultplierBeingTrained);
