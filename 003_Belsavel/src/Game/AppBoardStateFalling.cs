@@ -48,7 +48,7 @@ public class AppBoardStateFalling : AppBoardStateBehaviour {
       for (int y = typedBoard.topVisibleRow; y < typedBoard.FirstNonInteractableRow;) {
         TileSlot slot = boardController.Board.SlotAtPosition<TileSlot>(x, y);
 
-        if (slot.SlotType == TileSlot.Type.Hole) {
+        if (slot != null && slot.SlotType == TileSlot.Type.Hole) {
           // find bottom of hole kernel
           TileSlot holeKernelBottom = boardController.Board.SlotAtPosition<TileSlot>(slot.X, slot.Y + 1);
           while (holeKernelBottom != null && holeKernelBottom.SlotType == TileSlot.Type.Hole) {
