@@ -14,7 +14,7 @@ public class AppBoardStateInitialScroll : AppBoardStateBehaviour {
 			StateMachineUtils.TransitionToState(animator, AppBoardStateApplyPreGameBoosts.stateName);
 		} else {
 			AppBoardControllerObject.boardCameraController.JumpToOffset(Board.MaxBoardHeight - Board.Height);
-			AppBoardControllerObject.boardCameraController.AnimateToOffset(1.0f, 2.0f);
+			AppBoardControllerObject.boardCameraController.AnimateToOffset(0.0f, 2.0f);
 		}
 	}
 	
