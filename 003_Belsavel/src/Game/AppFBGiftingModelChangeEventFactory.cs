@@ -47,10 +47,9 @@ namespace Belsavel.Game {
             var senderFbuidItemIdMap = new Dictionary<string, int>();
             for (var i = 0; i < receivedGifts.Count; i++) {
                 giftIds.Add(receivedGifts[i].giftId);
-                // Dictionary.Add throws ArgumentException on a repeated key, so two gifts from the
-                // same senderFbuid make this method throw; the map holds one item per sender, one
-                // resend each.
-                senderFbuidItemIdMap.Add(receivedGifts[i].senderFbuid, receivedGifts[i].itemId);
+                // A repeated senderFbuid keeps the itemId of its last gift; the map holds one item
+                // per sender, one resend each.
+                senderFbuidItemIdMap[receivedGifts[i].senderFbuid] = receivedGifts[i].itemId;
             }
 			return new ThirdPartyCollectAndResendGiftChangeEventMessage(giftIds, senderFbuidItemIdMap);
         }
