@@ -150,6 +150,8 @@ namespace Belsavel.Game
 
         void HandleLoginFailure(string messageAppStringKey, bool userCancelled)
         {
+            Belsavel.UI.ProcessingViewController.Dismiss();
+
             // A user-cancelled login shows no failure dialog, but the caller's failure callback
             // still runs.
             if (!userCancelled) {
