@@ -26,6 +26,7 @@ namespace Belsavel.Game
 			// With no boosts, play starts after a fixed delay. Otherwise the state waits in
 			// OnStateUpdate until the board goes idle.
 			if (preGameBoosts.IsEmpty() == true) {
+				_waitingForPreGameBoostAnimation = false;
 				// Run on the controller so the delay's timing follows that MonoBehaviour.
 				AppGameController.StartCoroutine(TransitionToGameAfterDelay());
 			}
