@@ -69,13 +69,32 @@ namespace Belsavel.Game
         /// <summary>
         /// Copies resources, min matches, target scores, tile attributes, slots, belts and locks.
         /// Tile attributes, slots, belts and locks are rebuilt entry by entry. maxMatches, height,
-        /// babyRareProbability, goal, entranceTileQueues and recipeProbabilities keep their
-        /// defaults.
+        /// babyRareProbability, goal, entranceTileQueues and recipeProbabilities are copied too;
+        /// goal and recipeProbabilities are rebuilt, the entrance queues themselves are shared.
         /// </summary>
         public AppLevelMessage(AppLevelMessage other) : this()
         {
             this.resourceAmount = other.resourceAmount;
             this.minMatches = other.minMatches;
+            this.maxMatches = other.maxMatches;
+            this.height = other.height;
+            this.babyRareProbability = other.babyRareProbability;
+            if (other.goal != null)
+            {
+                this.goal = new LevelGoalMessage(other.goal);
+            }
+            if (other.recipeProbabilities != null)
+            {
+                this.recipeProbabilities = new StringToFloatDictionaryMessage();
+                foreach (KeyValuePair<string, float> entry in other.recipeProbabilities.data)
+                {
+                    this.recipeProbabilities.data.Add(entry.Key, entry.Value);
+                }
+            }
+            if (other.entranceTileQueues != null)
+            {
+                this.entranceTileQueues = new List<AppEntranceTileQueuesMessage>(other.entranceTileQueues);
+            }
             if (other.targetScores != null)
             {
                 this.targetScores = new List<int>(other.targetScores);
