@@ -5,7 +5,7 @@ namespace Belsavel.Game
 {
     /// <summary>
     /// Builds package objects lazily from ContentPackages. The eligible set is rebuilt only when
-    /// the user level changes or a package is forced eligible.
+    /// the user level changes, a package is forced eligible, or ContentPackages is updated.
     /// </summary>
     public class AppPackageReporter : Belsavel.Core.IPackageReporter
     {
@@ -119,6 +119,7 @@ namespace Belsavel.Game
                 // Only a ContentPackages update clears the cache; the next Packages read rebuilds
                 // it.
                 _packages = null;
+                _shouldUpdateEligiblePackages = true;
             }
         }
 
