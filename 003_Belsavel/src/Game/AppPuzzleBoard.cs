@@ -874,10 +874,10 @@ namespace Belsavel.Game
 
 		public bool IsVortexLastofItsRecipeType(TilePrimaryPropertyVortex vortex)
 		{
-			// The count must be exactly 1. A vortex listed twice, by matching two of its own
-			// types, does not count as last.
+			// Every entry must be this vortex. A vortex listed twice, by matching two of its own
+			// types, still counts as last.
 			List<TilePrimaryPropertyVortex> vorticesOfSameRecipeType = VorticesForRecipeTypes(vortex.ConsumableRecipeTypes);
-			if (vorticesOfSameRecipeType.Count == 1 && vorticesOfSameRecipeType[0] == vortex)
+			if (vorticesOfSameRecipeType.Count > 0 && vorticesOfSameRecipeType.All(v => v == vortex))
 			{
 				return true;
 			}
