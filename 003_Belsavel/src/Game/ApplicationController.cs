@@ -177,7 +177,9 @@ namespace Belsavel.Game
 
             // The disposers are kept so OnDestroy can release them.
             _questUIDisposer = Singleton<QuestUIManager>.Instance.Initialize();
-            _worldMapStatesDisposer = _worldMapController.stateController.Initialize();
+            if (_worldMapController != null) {
+                _worldMapStatesDisposer = _worldMapController.stateController.Initialize();
+            }
         }
 
         void Start() {
