@@ -195,7 +195,7 @@ namespace Belsavel.Game
                 // Re-setting the same state is ignored, except for these looping states.
                 // AnimationDidFinish re-assigns them to replay them, which refreshes the view and
                 // replays the eat or sleep sound again.
-                if (_state == value && _state != BabyState.BabyStateIdleStand && _state != BabyState.BabyStateEatIdle && _state != BabyState.BabyStateHappy && _state != BabyState.BabyStateSleepIdle && _state != BabyState.BabyStateThirstyIdle)
+                if (_state == value && _state != BabyState.BabyStateIdleStand && _state != BabyState.BabyStateEatIdle && _state != BabyState.BabyStateHappy && _state != BabyState.BabyStateSleepIdle && _state != BabyState.BabyStateThirstyIdle && _state != BabyState.BabyStateSleepThirstyIdle && _state != BabyState.BabyStateIdleSit)
                 {
                     return;
                 }
@@ -323,6 +323,7 @@ namespace Belsavel.Game
             switch(State)
             {
 				case BabyState.BabyStateIntro:
+				case BabyState.BabyStateIntroEat:
                     if (recipeCompleted)
                     {
                         nextState = BabyState.BabyStateHappy;
