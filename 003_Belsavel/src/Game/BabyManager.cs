@@ -440,6 +440,10 @@ namespace Belsavel.Game
             _cachedNewBabiesDirty = true;
 
             var meta = Singleton<Babies>.Instance.BabyForBabyId(babyId);
+            if (meta == null)
+            {
+                return true;
+            }
             int worldId = meta.worldId;
 
             // Counts every acquired baby in this world, including the one just added. Owning 3 in
