@@ -23,6 +23,7 @@ namespace Belsavel.Game
 
 		private bool _playCenterParticle;
 		private bool _playCenterSquishParticle;
+		private bool _armLoaded;
 		
 		public BoardAnimationBlaster() {}
 		
@@ -157,11 +158,15 @@ namespace Belsavel.Game
 				// The controller is only known once the arm prefab has loaded, and ShouldDestroy
 				// reads it.
 				obj._blasterControl = loadedObject.GetComponent<BlasterController>();
+				obj._armLoaded = true;
 				obj._blasterControl.targetPosition = destinationPosition;
 
 				loadedObject.transform.localRotation = Quaternion.identity;
 				loadedObject.transform.Rotate(0.0f,0.0f,rotation);
 				loadedObject.transform.localScale = new Vector3(1,1,1);
+			}, null, delegate() {
+				// No arm for this colour, or its prefab failed to load: nothing will play.
+				obj._armLoaded = true;
 			});
 
 
@@ -184,7 +189,7 @@ namespace Belsavel.Game
 				return _blasterControl.shouldCleanup;
 			}
 
-      return true;
+      return _armLoaded;
 		}
 		
 		public void StartAnimation()
