@@ -47,6 +47,7 @@ namespace Belsavel.Game
 		{
 			BoardAnimationBomb obj = new BoardAnimationBomb();
 			obj.tileColor = tileColor;
+			obj.animationStartTime = Time.time + delay;
 			slot.StartCoroutine(ShowBombAfterDelay(obj, slot, delay, scale));
 			
 			return obj;
