@@ -114,8 +114,8 @@ namespace Belsavel.Game
 		public void StartAnimation()
 		{
 			_recipeUpdated = false;
-		    // The sprite arrives through a load callback. The flight below only starts if it has
-		    // loaded by the time the delay ends.
+		    // The sprite arrives through a load callback. Once the delay ends, the flight below
+		    // waits for it to load before starting.
 		    PrefabLoader.InstantiateOnObject(gameObject, _target.FlyingPrefabName,
 		                                                              delegate(GameObject obj)
                                                                       {
@@ -131,6 +131,11 @@ namespace Belsavel.Game
 		private IEnumerator StartAnimationAfterDelay()
 		{
 			yield return new WaitForSeconds(_delay);
+
+			while (_flyingSprite == null)
+			{
+				yield return null;
+			}
 
 		    if (_flyingSprite != null)
 		    {
