@@ -81,6 +81,7 @@ namespace Belsavel.Game
 					if (_targetObject == null || flyingSprite == null)
 					{
 						UpdateGameRecipe();
+						_recipeUpdated = true;
 						return;
 					}
 					_flyingSprite = flyingSprite;
