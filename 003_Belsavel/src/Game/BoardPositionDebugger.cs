@@ -14,7 +14,7 @@ namespace Belsavel.Game
 		void Awake()
 		{
 			// Outside debug builds the whole object is destroyed on wake.
-			if (!Debug.isDebugBuild)
+			if (!UnityEngine.Debug.isDebugBuild)
 			{
 				Destroy(gameObject);
 				return;
