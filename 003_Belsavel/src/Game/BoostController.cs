@@ -239,8 +239,11 @@ namespace Belsavel.Game
 			if (removeFromInventory) {
 				for (int i = 0; i < _selectedPreGameBoosts.Count; i++) {
 					IBoost boost = _selectedPreGameBoosts[i];
+					bool isFreeItem = HasFreeItem(boost.Item.bonusType);
 					RemoveSingleBoost(boost);
-					ItemManager.UseItem(boost.Item, 1);
+					if (!isFreeItem) {
+						ItemManager.UseItem(boost.Item, 1);
+					}
 				}
 			}
 			_selectedPreGameBoosts.Clear();
