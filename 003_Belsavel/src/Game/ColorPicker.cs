@@ -24,6 +24,7 @@ namespace Belsavel.Game
             fallingProbabilities = new Dictionary<AppTileMessage, float>();
             fillingProbabilities = new Dictionary<AppTileMessage, float>();
             specialTiles = new Dictionary<AppTileMessage, TileRefillState>();
+            boardFillMaxMap = new Dictionary<AppTileMessage, int>();
 
             AppLevelDataMessage appLevelData = (AppLevelDataMessage)levelData;
 
