@@ -59,6 +59,7 @@ namespace Belsavel.Game
 				_hudView = rootView.GetComponent<HUDView>();
 				_hudView.Configure(this);
 				rootView.SubscribeToViewEvents(this);
+				RemoveListeners();
 				AddListeners();
 				if (_worldMapController != null)
 				{
