@@ -29,7 +29,7 @@ public class AppLimitedTimeEventUtil
 		foreach (var ev in LimitedTimeEventListFactory.GetEventsList())
 		{
 			var specialEvent = ev as SpecialWorldEvent;
-			if (worldId == GetLimitedTimeEventWorldId(specialEvent.EventId))
+			if (specialEvent != null && worldId == GetLimitedTimeEventWorldId(specialEvent.EventId))
 			{
 				return specialEvent.EventId;
 			}
@@ -324,7 +324,7 @@ public class AppLimitedTimeEventUtil
         // Uses the eligible-for lookup, not the can-participate lookup that the active checks
         // above use.
         SpecialWorldEvent currentEvent = LimitedTimeEventManagerLocator.GetManager().ActiveEventUserIsEligibleFor() as SpecialWorldEvent;
-        if (currentEvent != null)
+        if (currentEvent != null && currentEvent.GetEventTask() != null)
         {
             return currentEvent.GetEventTask().WorldId;
         }
