@@ -83,8 +83,8 @@ public class AppGlobalEventDelegate : IGlobalEventDelegate, IDisposable
 
     private void HandleOnLimitedTimeEventEnded(int eventId)
     {
-        // The dialog shows only in the Game state for a global event. The counters below reset in
-        // every case.
+        // The dialog shows only in the Game state for a global event. The counters below reset
+        // whenever a global event ends.
         bool inGame = ApplicationController.IsInstantiated() && ApplicationController.Instance.IsCurrentState("Game");
         if (inGame && AppLimitedTimeEventUtil.IsGlobalEventByEventId(eventId))
         {
@@ -107,9 +107,12 @@ public class AppGlobalEventDelegate : IGlobalEventDelegate, IDisposable
             AppMessageViewController.Present(_expiredInterruptController, ViewPresentation.Immediate);
         }
         // Clears points earned before the end, so they are not carried into a later collection.
-        _globalEventPointsEarnedInGame = 0;
-        _globalEventPointsEarnedInMatch = 0;
-        ResetPointMultiplier();
+        if (AppLimitedTimeEventUtil.IsGlobalEventByEventId(eventId))
+        {
+            _globalEventPointsEarnedInGame = 0;
+            _globalEventPointsEarnedInMatch = 0;
+            ResetPointMultiplier();
+        }
     }
 
     public List<IReward> CreateItemRewardList(ItemQuantityListMessage rewardMessage, bool applyItemRewards = false, List<int> multipliers = null)
