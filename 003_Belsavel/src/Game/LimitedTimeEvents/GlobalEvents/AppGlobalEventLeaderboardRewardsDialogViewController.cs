@@ -146,7 +146,7 @@ namespace Belsavel.Game.LimitedTimeEvents.GlobalEvents
             int rank = _data.Ranks[index];
             // Tier labels come from the last rank of the previous tier. For example, Ranks [1, 3,
             // 10] give "1", "2-3" and "4-10".
-            int prevRank = 1;
+            int prevRank = 0;
             
             if(index > 0)
             {
