@@ -50,7 +50,12 @@ namespace Belsavel.Game.LimitedTimeEvents.GlobalEvents
         {
             get
             {
-                return AppLimitedTimeEventUtil.GlobalEventGoalTypeImageNameByEventId(this.GlobalEvent.EventId);
+                SpecialWorldEvent globalEvent = this.GlobalEvent;
+                if (globalEvent == null)
+                {
+                    return string.Empty;
+                }
+                return AppLimitedTimeEventUtil.GlobalEventGoalTypeImageNameByEventId(globalEvent.EventId);
             }
         }
 
