@@ -161,7 +161,7 @@ namespace Belsavel.Game.LimitedTimeEvents.KingOfTheHill {
         }
 
         public bool ShouldShowKingOfTheHillSpecialWorldTutorial() {
-            return AppLimitedTimeEventUtil.IsKingOfTheHillEventActive() && !AppLimitedTimeEventUtil.IsInSpecialWorld() &&
+            return AppLimitedTimeEventUtil.IsKingOfTheHillEventActive() && AppLimitedTimeEventUtil.IsInSpecialWorld() &&
                 KingOfTheHillSpecialWorldTutorialIdToPlay() > 0;
         }
 
