@@ -400,6 +400,8 @@ namespace Belsavel.Game.LimitedTimeEvents.KingOfTheHill {
 
 			if (newLeaderboardAvailable) {
 				RefreshLeaderboardData();
+			} else {
+				RefreshLeaderboardView();
 			}
 		}
 
