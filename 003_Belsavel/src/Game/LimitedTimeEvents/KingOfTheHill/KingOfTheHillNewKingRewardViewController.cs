@@ -77,7 +77,7 @@ namespace Belsavel.Game.LimitedTimeEvents.KingOfTheHill
 					var config = new KingOfTheHillNewKingRewardConfig();
                     config.controller = this;
                     config.rewards = genericRewards;
-                    config.characterImage = LimitedTimeEvent.KohCharacterImageName;
+                    config.characterImage = LimitedTimeEvent?.KohCharacterImageName;
 					
 					_newKingRewardView = dialog.gameObject.GetComponent<KingOfTheHillNewKingRewardView>();
 					_newKingRewardView.Configure (config);
