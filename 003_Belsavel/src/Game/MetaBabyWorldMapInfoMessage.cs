@@ -19,7 +19,7 @@ namespace Belsavel.Game
         public string lockTexture;
 
         // Unlocking particle effect
-        [ProtoMember(2)]
+        [ProtoMember(3)]
         public string unlockParticle;
     }
 }
