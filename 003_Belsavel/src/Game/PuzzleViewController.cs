@@ -39,6 +39,7 @@ namespace Belsavel.Game
             // screen exists after a rotation.
             if (_rootView != null)
             {
+                RemoveListeners();
                 UnityEngine.Object.Destroy(_rootView.gameObject);
                 _rootView = null;
             }
