@@ -200,10 +200,11 @@ namespace Belsavel.Game
                     }
 
                     // When the level supplies probabilities, the state is rolled again from the
-                    // message's own recipeState bits.
+                    // message's own recipeState bits, keeping any vortex flag set above.
                     if (message.recipeProbabilities != null)
                     {
-                        recipeState = CalculatedRecipeStateForRecipe(recipeAmountMessage, message.recipeProbabilities.data);
+                        recipeState = CalculatedRecipeStateForRecipe(recipeAmountMessage, message.recipeProbabilities.data)
+                                      | (recipeState & Recipe.RecipeState.RecipeStateBlockedByVortex);
                     }
 
                     // A recipe-level babyId overrides the per-type choice made in
