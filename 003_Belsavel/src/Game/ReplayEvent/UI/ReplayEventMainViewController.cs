@@ -365,6 +365,9 @@ namespace Belsavel.Game.ReplayEvent.UI {
 			int chestIndex = 0;
 			float progress = SoloRewardProgress();
 			string[] thresholds = TokenRewardThresholds();
+			if (thresholds.Length == 0) {
+				return 0f;
+			}
 			for (int i = 0; i < thresholds.Length; ++i) {
 		        int threshold = int.Parse(thresholds[i]);
 				if (progress < threshold) break;
