@@ -57,11 +57,19 @@ namespace Belsavel.Game.ReplayEvent.UI
                     
                 if (tierDictionary != null)
                 {
-                    // Tier keys sort as strings, not numbers: "1", "10", "2" stay in that order.
+                    // Tier keys sort by rank number: "1", "2", "10" come in that order.
                     // Each key's position becomes the row Index, which the row view shows as rank
                     // Index + 1.
                     List<string> keys = new List<string>(tierDictionary.data.Keys);
-                    keys.Sort();
+                    keys.Sort((a, b) =>
+                    {
+                        int x, y;
+                        if (int.TryParse(a, out x) && int.TryParse(b, out y))
+                        {
+                            return x.CompareTo(y);
+                        }
+                        return string.Compare(a, b);
+                    });
 
                     for (int i = 0; i < keys.Count; i++)
                     {
