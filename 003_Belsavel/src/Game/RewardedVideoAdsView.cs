@@ -21,8 +21,8 @@ namespace Belsavel.Game
             // The next reward is looked up again on every configure, so the icon and name follow
             // whatever the config offers after the latest grant.
             Belsavel.RewardedVideoAds.RewardedVideoAdsRewardSequenceEntryMessage rewardEntry = _controller.NextReward(_controller.placement);
-            Belsavel.Items.IItem rewardItem = Belsavel.Items.ItemFactory.LoadById<Belsavel.Items.IItem>(rewardEntry.rewardId);
-            if (rewardTokenIcon != null) {
+            Belsavel.Items.IItem rewardItem = rewardEntry != null ? Belsavel.Items.ItemFactory.LoadById<Belsavel.Items.IItem>(rewardEntry.rewardId) : null;
+            if (rewardTokenIcon != null && rewardItem != null) {
                 // Only views whose prefab has an icon slot assign it; the others show text alone.
                 rewardTokenIcon.AsyncLoadSprite(rewardItem.Icon);
             }
@@ -45,7 +45,7 @@ namespace Belsavel.Game
                 default:
                     // The localization key comes from the prefab, so each view variant supplies
                     // its own wording with the item name filled in.
-                    _bodyText.text = AppStrings.Instance.StringForKey(_localizeableText.LocalizationKey, rewardItem.Name);
+                    _bodyText.text = AppStrings.Instance.StringForKey(_localizeableText.LocalizationKey, rewardItem != null ? rewardItem.Name : string.Empty);
                     break;
             }
 
