@@ -25,10 +25,10 @@ namespace Belsavel.Game
             result.activatingSpecial.origin = tile;
 
             // Rows Y-1 to Y+1 are tested, and a row is recorded only when RowIsInteractable
-            // returns false for it.
+            // returns true for it.
             for (int subIndex = -1; subIndex <= 1; subIndex++)
             {
-                if (!board.RowIsInteractable(tile.Y + subIndex))
+                if (board.RowIsInteractable(tile.Y + subIndex))
                 {
                     result.activatingSpecial.affectedRows.Add(tile.Y + subIndex);
                 }
