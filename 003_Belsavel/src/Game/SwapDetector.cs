@@ -115,6 +115,9 @@ namespace Belsavel.Game
                         }
                         // End Calculate Destination Tile
                     }
+                    if (secondSlot == null) {
+                        return null;
+                    }
                     return new TileSlot[] {firstTileSlotTouched, secondSlot};
                 case TouchPhase.Ended:
                     // A finished drag always clears the selection, so the next touch starts fresh.
