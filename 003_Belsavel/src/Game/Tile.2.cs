@@ -701,17 +701,22 @@ namespace Belsavel.Game
                 }
 
                 // Layered properties take at most one layer per cascade. A match from an adjacent
-                // special still goes through after an adjacent hit. Any other match is skipped
-                // once a direct hit was recorded.
+                // special still goes through after an adjacent hit. Any other match on the primary
+                // property is skipped once a direct hit was recorded.
                 if (PrimaryProperty.FulfillsRecipeByLayer())
                 {
                     if (match.activatingSpecial != null && match.activatingSpecial.adjacentMatch && _primaryPropertyAdjacentMatchedThisCascade)
                     {
                         // do nothing.
                     }
-                    else if (_primaryPropertyDirectMatchedThisCascade)
+                    else if (ReferenceEquals(property, PrimaryProperty) && _primaryPropertyDirectMatchedThisCascade)
                     {
                         continue;
+                    }
+                    else if (ReferenceEquals(property, PrimaryProperty) &&
+                             !(match.activatingSpecial != null && match.activatingSpecial.adjacentMatch))
+                    {
+                        _primaryPropertyDirectMatchedThisCascade = true;
                     }
                 }
 
