@@ -124,8 +124,8 @@ namespace Belsavel.Game
             // InvalidCastException.
             message = new TilePrimaryPropertyAlarmMessage((TilePrimaryPropertyAlarmMessage)msg);
 
-            // The running count lives in _currentValue, not in message. Later changes are never
-            // written back, so MessageCopy keeps returning the loaded value.
+            // The running count lives in _currentValue, not in message. MessageCopy writes the
+            // current count into the copy it returns.
             _currentValue = message.value;
         }
 
@@ -183,7 +183,9 @@ namespace Belsavel.Game
         /// <returns>The message instance.</returns>
         public ProtobufMessage MessageCopy()
         {
-            return new TilePrimaryPropertyAlarmMessage(message);
+            TilePrimaryPropertyAlarmMessage copy = new TilePrimaryPropertyAlarmMessage(message);
+            copy.value = _currentValue;
+            return copy;
         }
 
 
