@@ -43,6 +43,9 @@ namespace Belsavel.Game
 			if (count != message.count)
 				return false;
 			
+			if (color != message.color)
+				return false;
+			
 			return true;
 		}
 		
