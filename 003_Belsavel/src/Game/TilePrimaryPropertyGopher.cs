@@ -50,7 +50,7 @@ namespace Belsavel.Game
                 _boardView = loadedObject.GetComponent<TilePrimaryPropertyGopherBoardView>();
                 _boardView.Configure(this);
 
-                if (animationState == AnimationState.Idle)
+                if (animationState == AnimationState.Idle && state != State.DigIn)
                 {
                     StartDigIn();
                 }
