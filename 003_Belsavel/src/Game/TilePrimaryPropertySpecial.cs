@@ -241,7 +241,7 @@ namespace Belsavel.Game
                 ObjectPool.Instance.AddObject(_overlayGameObject, "SpecialCreation", 1);
             }
 
-            UnityEngine.Object.Destroy(gameObject);
+            UnityEngine.Object.Destroy(gameObject.transform.parent != null ? gameObject.transform.parent.gameObject : gameObject);
 			gameObject = null;
 			
 			if (shouldScore)
