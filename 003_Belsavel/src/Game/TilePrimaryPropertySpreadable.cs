@@ -77,8 +77,8 @@ namespace Belsavel.Game
         
         private string _DamageParticleName
         {
-            // Built from the type chosen in Spawn, for example type 2 gives "popcorn2_clear".
-            get { return "popcorn" + currentSpreadableType + "_clear";  }
+            // Built from the type chosen in Spawn, numbered from 1 like the spawn states, so type 0 gives "popcorn1_clear".
+            get { return "popcorn" + (currentSpreadableType + 1) + "_clear";  }
         }
         
         public virtual string SpawnSFXName()
