@@ -92,8 +92,8 @@ namespace Belsavel.Game
                 return false;
             }
 
-            // Only one coordinate is compared. A right wall counts any matched slot in column X +
-            // 1, and a top wall any matched slot in row Y - 1.
+            // A right wall counts a matched slot at (X + 1, Y), and a top wall a matched slot at
+            // (X, Y - 1).
             if( match.activatingSpecial == null )
             {
                 // Check if we're directly adjacent (above or to our right) of the match.
@@ -106,12 +106,12 @@ namespace Belsavel.Game
                         continue;
                     }
 
-                    if( message.type == TileSlotPropertyType.WallRight && matchSlot.X == slot.X + 1 )
+                    if( message.type == TileSlotPropertyType.WallRight && matchSlot.X == slot.X + 1 && matchSlot.Y == slot.Y )
                     {
                         adjacent = true;
                         break;
                     }
-                    else if( message.type == TileSlotPropertyType.WallTop && matchSlot.Y == slot.Y - 1 )
+                    else if( message.type == TileSlotPropertyType.WallTop && matchSlot.Y == slot.Y - 1 && matchSlot.X == slot.X )
                     {
                         adjacent = true;
                         break;
