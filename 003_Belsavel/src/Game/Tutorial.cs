@@ -247,6 +247,7 @@ namespace Belsavel.Game
         {
             // Delay should always be cancelled if we click through before the delay is elapsed
             StopCoroutine("GoToNextStepAfterDelay");
+            StopCoroutine("ShowStepAfterDelayInternal");
 
             // Call exit on the current step
             if (_currentStep != null)
@@ -319,7 +320,7 @@ namespace Belsavel.Game
         {
             // Once the index reaches _steps.Count the tutorial is over, and indexing would be out
             // of range.
-            if (InTutorial && _currentStepIndex < _steps.Count)
+            if (InTutorial && _currentStepIndex >= 0 && _currentStepIndex < _steps.Count)
             {
                 var step = _steps [_currentStepIndex];
                 // For map-only actions the tutorial stays alive when leaving the game.
