@@ -20,7 +20,7 @@ namespace Belsavel.Game
 		{
 			// The bonus is given only once per user. If it was already received, the step finishes
 			// straight away.
-			if(PuzzleUserInfo.Instance.ReceivedReplayEventInitialBonus)
+			if(PuzzleUserInfo.Instance.ReceivedReplayEventInitialBonus || ReplayEventManager.Instance.GetCurrentReplayEvent() == null)
 			{
 				_didFinishAnimatingTokens = true;
 				ActionCompleted();
