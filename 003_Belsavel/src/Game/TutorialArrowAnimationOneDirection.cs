@@ -56,7 +56,7 @@ namespace Belsavel.Game
 		{
 			// Writing the field directly lets the setter's same-value check pass, so FadeIn always
 			// resets position and alpha, even on a restart.
-			_state = TutorialArrowAnimationOneDirectionState.FadeIn;
+			_state = TutorialArrowAnimationOneDirectionState.None;
 			_startPosition = startPosition_;
 			_endPosition = endPosition_;
 			_image = image_;
