@@ -134,8 +134,13 @@ namespace Belsavel.Game.UI
 				}
 				else
 				{
+					_gridItems[i].SetActive( true );
 					SetUpCell( metaBabyMessage, _gridItems[i], i, revealDelay );
 				}
+			}
+			for ( int i = _allWorldBabies.Count; i < _gridItems.Count; i++ )
+			{
+				_gridItems[i].SetActive( false );
 			}
 
 			// Handle Collect All Challenge
@@ -244,6 +249,11 @@ namespace Belsavel.Game.UI
 
 				// The first visible quest becomes the default selection.
 				Quest theQuest = quests[0] as Quest;
+				if ( theQuest == null )
+				{
+					_selectedItemView.SetActive( false );
+					return;
+				}
 				QuestMessage questMessage = theQuest.GetData();
 
 				_selectedItemText.text = questMessage.title;
@@ -400,7 +410,7 @@ namespace Belsavel.Game.UI
 				foreach( KeyValuePair<int,IQuest> kvp in quests )
 				{
 					Quest questUnlockingBaby = kvp.Value as Quest;
-					if ( questUnlockingBaby.ItemId > 0 )
+					if ( questUnlockingBaby != null && questUnlockingBaby.ItemId > 0 )
 					{
 						_babyIdToQuest.Add( questUnlockingBaby.ItemId, questUnlockingBaby );
 					}
