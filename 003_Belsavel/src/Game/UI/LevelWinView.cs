@@ -70,7 +70,7 @@ namespace Belsavel.Game.UI {
     /// indices 3 and 4.
     /// </summary>
     public void SetupNewBabies(int wave) {
-      int numberOfBabiesAcquired = this._controller.babiesAcquired.Count;
+      int numberOfBabiesAcquired = this._controller.babiesAcquired != null ? this._controller.babiesAcquired.Count : 0;
 
       int currentIndex = wave * 3;
       for(int i = currentIndex; i < Math.Min(currentIndex + 3, numberOfBabiesAcquired); i++) {
