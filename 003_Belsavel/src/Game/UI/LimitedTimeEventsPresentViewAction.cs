@@ -86,9 +86,10 @@ namespace Belsavel.Game.UI
 		public void OnWillPushOtherAction(Belsavel.UI.IViewPresentationManager viewPresentationManager, Belsavel.UI.IPresentationAction presentationAction)
 		{
 			// remove self because we're being redirected
-			if (presentationAction is AppLimitedTimeEventCompleteDialogViewController
-				|| presentationAction is  AppLimitedTimeEventExpiredDialogViewController
-				|| presentationAction is  AppLimitedTimeEventExpiringDialogViewController)
+			object target = presentationAction.PresentationAction != null ? presentationAction.PresentationAction.Target : null;
+			if (target is AppLimitedTimeEventCompleteDialogViewController
+				|| target is  AppLimitedTimeEventExpiredDialogViewController
+				|| target is  AppLimitedTimeEventExpiringDialogViewController)
 			{
 				// Removed once any of the three result dialogs is about to be pushed, so the start
 				// screen is not shown after one of them.
