@@ -49,6 +49,7 @@ namespace Belsavel.Game.UI
 			// performs the first load.
 			if (_tableView.DataSource != null)
 			{
+				_tableView.DataSource = _controller;
 				_tableView.ReloadData();
 			}
 		}
