@@ -130,6 +130,7 @@ namespace Belsavel.Game.UI {
 			// Written after Energy, so the infinity sign replaces the number on every tick.
 			if(_controller.IsInfiniteEnergyActive()) {
 				_energyAmountText.text = "∞";
+				_cachedEnergy = -1;
 			}
 		}
 
