@@ -174,7 +174,7 @@ namespace Belsavel.Game
 								LoadLevel(_pendingLevelId, true);
 							}
 							else {
-								var highestLevel = Singleton<PuzzleLevelDataDictionary>.Instance.FurthestLevels(Singleton<PuzzleLevelProgressDictionary>.Instance)[0];
+								var highestLevel = GetLastUnlockedLevelId();
 								var furthestLevelOnCurrentWorldMap = Singleton<Worlds>.Instance.LevelIdsInWorld(_currentWorldId).Max();
 								// Level ids are compared against the largest id in this world, so
 								// a player past this world lands on its last node.
