@@ -116,7 +116,7 @@ namespace Belsavel.Game
     private void ContinueAnimating()
     {
       // Runs from 0 at start to 1 at _endTime.
-      _timeParameter = 1 - ((_endTime - Time.time) / _animationDuration);
+      _timeParameter = Mathf.Min(1.0f, 1 - ((_endTime - Time.time) / _animationDuration));
       float scalingFactor = this.AnimatedScale;
       // An exact comparison is enough here because the envelope snaps to 0, which makes the factor
       // exactly 1.
