@@ -72,6 +72,7 @@ namespace Belsavel.Game
 
         if (invisibleButton != null)
         {
+          invisibleButton.onClick.RemoveListener(OnTap);
           invisibleButton.onClick.AddListener(OnTap);
         }
       }
@@ -127,7 +128,8 @@ namespace Belsavel.Game
     private void SetupAnimations(bool autoplay)
     {
       // Each animation loads asynchronously with its own callback. With autoplay, the unlock scene
-      // and conversation therefore start once per loaded animation.
+      // and conversation start only for the first loaded animation.
+      bool unlockStarted = false;
       for (int i = 0; i < _message.animationNames.Count; i++)
       {
         GameObject gameObjectRef = this.gameObject;
@@ -141,6 +143,8 @@ namespace Belsavel.Game
             animation.OffsetRenderersSortingOrderInRange(_sortingOrder, int.MinValue, int.MaxValue);
             if (autoplay)
             {
+              if (unlockStarted) return;
+              unlockStarted = true;
               // Load and play the unlock animation
               string unlockScene = AssetRegistry.Instance.GetAssetName("WORLD_MAP_SCENE_UNLOCK");
               PrefabLoader.InstantiateOnObject(gameObjectRef, unlockScene, (GameObject loadedObject) =>
@@ -248,7 +252,7 @@ namespace Belsavel.Game
       // Skips past the script on screen. From -1, a tap with no conversation yet starts script 0
       // with no delay.
       _currentScriptIndex++;
-      if (_currentScriptIndex >= 0 && _currentScriptIndex < _message.scripts.Count)
+      if (_message.scripts != null && _currentScriptIndex >= 0 && _currentScriptIndex < _message.scripts.Count)
       {
         this.StartConversation(_currentScriptIndex);
       }
