@@ -89,6 +89,7 @@ namespace Belsavel.GameEditor
                     {
                         board.Clear();
                         SetupForNewLevel();
+                        LoadLevel();
                     }
 
                     _loadedId = value;
@@ -149,6 +150,9 @@ namespace Belsavel.GameEditor
                 {
                     LevelId = 1;
                 }
+
+                SetupForNewLevel();
+                LoadLevel();
             }
             else
             {
@@ -269,11 +273,14 @@ namespace Belsavel.GameEditor
             if (TouchInput.IsTouchUp && selectedTool.UpdatesOnTouchUp())
             {
                 touchedSlot = TileSlotAtPosition(touchPosition);
-                selectedTool.TouchUpOnSlot(touchedSlot);
-                if (selectedTool.UpdatesSlot() == true)
+                if (touchedSlot != null)
                 {
-                    UpdateEditedLevelSlots(touchedSlot);
-                    Singleton<SavedState>.Instance.slotHistory.AddCheckpoint(new EditorHistoryObject(editedLevel));
+                    selectedTool.TouchUpOnSlot(touchedSlot);
+                    if (selectedTool.UpdatesSlot() == true)
+                    {
+                        UpdateEditedLevelSlots(touchedSlot);
+                        Singleton<SavedState>.Instance.slotHistory.AddCheckpoint(new EditorHistoryObject(editedLevel));
+                    }
                 }
             }
         }
