@@ -74,7 +74,12 @@ public class EditorTileSlot : TileSlot {
 				return;
 			}
 			_slotType = value;
-			DestroySlotChildren();
+			foreach (string childName in new[] { _blockedName, _holeName, _spawnName, _gopherName }) {
+				Transform child = this.transform.Find(childName);
+				if (child != null) {
+					Destroy(child.gameObject);
+				}
+			}
 			Transform prefab;
 			TypeToPrefabDictionary.TryGetValue(_slotType, out prefab);
 			if (prefab != null) {
