@@ -502,6 +502,11 @@ namespace Belsavel.GameEditor
 				}
 				int waveIndex = waveId - 1;
 
+				// FindNewWaveIndex counts waves 0 to waveId - 1, which includes the target wave,
+				// so the new entry goes at the end of its wave. In the example below it gets index
+				// 4.
+				ConstructRecipeMessage(levelType, recipeMessage, FindNewWaveIndex(waveId));
+
 				if (Singleton<EditorBoardController>.Instance.editedLevel.goal.recipes.Count > 0) {
 					// Waves after the target are walked from last to first and every entry in them
 					// gets index + 1, opening a gap for the new entry. Example: three waves of two
@@ -522,11 +527,6 @@ namespace Belsavel.GameEditor
 						}
 					}
 				}
-
-				// FindNewWaveIndex counts waves 0 to waveId - 1, which includes the target wave,
-				// so the new entry goes at the end of its wave. In the example above it gets index
-				// 4.
-				ConstructRecipeMessage(levelType, recipeMessage, FindNewWaveIndex(waveId));
 
 				if (Singleton<EditorBoardController>.Instance.editedLevel.goal.recipes.ContainsIndex(waveIndex)) {
 					recipeDictionaryMessage = Singleton<EditorBoardController>.Instance.editedLevel.goal.recipes[waveIndex];
@@ -557,14 +557,14 @@ namespace Belsavel.GameEditor
 				foreach (KeyValuePair<RecipeAmountMessage, int> entry in Singleton<EditorBoardController>.Instance.editedLevel.goal.recipes[x].data) {
 					// The entry is matched by its stored index, not by its position in the list.
 					if (_updateIndex == entry.Key.index) {
-						if (Singleton<EditorBoardController>.Instance.editedLevel.goal.recipes[x].data.ContainsKey(entry.Key)) {
-							Singleton<EditorBoardController>.Instance.editedLevel.goal.recipes[x].data.Remove(entry.Key);
-						}
-
 						RecipeAmountMessage recipeMessage = new RecipeAmountMessage();
 						// A fresh message is built from the form, keeping only the old index; any
 						// field the form does not set returns to the message's default.
 						ConstructRecipeMessage(levelType, recipeMessage, entry.Key.index);
+
+						if (Singleton<EditorBoardController>.Instance.editedLevel.goal.recipes[x].data.ContainsKey(entry.Key)) {
+							Singleton<EditorBoardController>.Instance.editedLevel.goal.recipes[x].data.Remove(entry.Key);
+						}
 						Singleton<EditorBoardController>.Instance.editedLevel.goal.recipes[x].data.Add(recipeMessage, recipeMessage.amount);
 						// Returning right after the Add is what makes editing the dictionary
 						// inside this foreach workable, since the enumerator is never advanced
@@ -625,8 +625,9 @@ namespace Belsavel.GameEditor
 						}
 					}
 
-					if (Singleton<EditorBoardController>.Instance.editedLevel.goal.recipes.IsEmpty()) {
+					if (Singleton<EditorBoardController>.Instance.editedLevel.goal.recipes[x].data.Count == 0) {
 						Singleton<EditorBoardController>.Instance.editedLevel.goal.recipes.RemoveAt(x);
+						x--;
 					}
 				}
 			}
