@@ -52,7 +52,7 @@ namespace Belsavel.GameEditor {
 		
 		public bool UpdatesOnTouchUp()
 		{
-			return boardTool.UpdatesOnTouchUp();
+			return boardTool != null && boardTool.UpdatesOnTouchUp();
 		}
 
 		public void SetupWithBoardTool(IBoardTool tool)
