@@ -28,7 +28,7 @@ namespace Belsavel.Gate {
 
 		/// <summary>
 		/// Lists from the message are used as they are. A missing list is replaced by a new one
-		/// that is not stored on the message.
+		/// that is also stored on the message.
 		/// </summary>
 		public GateProgress(GateProgressMessage message) {
 			_gateProgressMessage = message;
@@ -47,19 +47,44 @@ namespace Belsavel.Gate {
 			}
 		}
 
+		private int _timeReached;
+		private List<string> _friendInvites;
+		private List<string> _thirdPartyIds;
+
 		public int timeReached {
-			get;
-			set;
+			get {
+				return _timeReached;
+			}
+			set {
+				_timeReached = value;
+				if (_gateProgressMessage != null) {
+					_gateProgressMessage.timeReached = value;
+				}
+			}
 		}
 
 		public List<string> friendInvites {
-			get;
-			set;
+			get {
+				return _friendInvites;
+			}
+			set {
+				_friendInvites = value;
+				if (_gateProgressMessage != null) {
+					_gateProgressMessage.friendInvites = value;
+				}
+			}
 		}
 
 		public List<string> thirdPartyIds {
-			get;
-			set;
+			get {
+				return _thirdPartyIds;
+			}
+			set {
+				_thirdPartyIds = value;
+				if (_gateProgressMessage != null) {
+					_gateProgressMessage.thirdPartyIds = value;
+				}
+			}
 		}
 
 		public int sourceId {
