@@ -209,10 +209,8 @@ namespace Belsavel.InputHandling
 			// Duplicate results are kept once.
 			filteredRaycastResults.UnionWith(usedLayer);
 
-			raycastResults.Clear();
-			// HashSet enumeration order is unspecified, so the distance order of the original hits
-			// may not survive this mode.
-			raycastResults.AddRange(filteredRaycastResults);
+			// The original list is filtered in place, so the distance order of the hits is kept.
+			raycastResults.RemoveAll(r => !filteredRaycastResults.Remove(r));
 		}
 	}
 }
