@@ -65,8 +65,10 @@ namespace Belsavel.InputHandling {
     protected void SnapToTarget() {
       if (_rotating) {
         _rotating = false;
-        // Unlike the end of the animation, this leaves any pivot rotation as it is.
+        // As at the end of the animation, the final turn goes onto the root and the pivot is reset.
         transform.rotation = Quaternion.Euler(0.0f, _targetAngle, 0.0f);
+        if (_rotationPivot != null)
+          _rotationPivot.localRotation = Quaternion.identity;
         NotifyListener();
       }
     }
