@@ -463,6 +463,7 @@ namespace Belsavel.Items
 			if (cost.IsValid())
 			{
 				CurrencyManagerFactory.GetCurrencyManager().SpendAllCurrency(cost);
+				return;
 			}
 			
 			LegacyCurrencyManagerFactory.GetCurrencyManager().SpendCurrency(this.LegacyCurrencyCost, this.LegacyCurrencyType);
