@@ -26,7 +26,7 @@ namespace Belsavel.JalneLio
 			var data = (DownloadClientTrackData)trackingData;
 			// Order Bytes, Files, Failures must match SchemaKeyArray; the file lists become
 			// comma-separated text.
-			List<string> array = new List<string>{data.bytesDownloaded.ToString(), string.Join(",", data.filesDownloaded), string.Join(",", data.failedDownloads)};
+			List<string> array = new List<string>{data.bytesDownloaded.ToString(), data.filesDownloaded == null ? "" : string.Join(",", data.filesDownloaded), data.failedDownloads == null ? "" : string.Join(",", data.failedDownloads)};
 			return array;
 		}
 	}
