@@ -255,7 +255,7 @@ namespace Belsavel.JalneLio
 			if (touchTrackingData.context != null)
 			{
 				// Context and stack columns are padded with empty strings to a fixed width. A null
-				// list adds none of its columns.
+				// context list still adds empty context columns; a null stack list adds none.
 				for (int i=0;i < kMaxContextStrings;i++) 
 				{
 					if (i < touchTrackingData.context.Count && !string.IsNullOrEmpty (touchTrackingData.context [i])) 
@@ -266,6 +266,13 @@ namespace Belsavel.JalneLio
 					{
 						array.Add (string.Empty);
 					}
+				}
+			}
+			else
+			{
+				for (int i = 0; i < kMaxContextStrings; i++)
+				{
+					array.Add(string.Empty);
 				}
 			}
 
