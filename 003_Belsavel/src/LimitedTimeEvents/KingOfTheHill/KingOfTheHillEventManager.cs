@@ -234,6 +234,11 @@ namespace Belsavel.LimitedTimeEvents.KingOfTheHill
 		public bool MatchmakeUser()
 		{
 			KingOfTheHillEventProgress eventProgress = GetCurrentEventProgress();
+			if (eventProgress == null)
+			{
+				AddConnectionDialog();
+				return false;
+			}
 			if (eventProgress.BracketId == 0)
 			{
 				KingOfTheHillMatchmakeUserMessage message = new KingOfTheHillMatchmakeUserMessage();
