@@ -73,7 +73,7 @@ namespace Belsavel.LimitedTimeEvents.KingOfTheHill {
       _globalList.Clear();
       if (IsInstantiated() && HasData()) {
         // The global list adds the local player only when the server sent no global entries.
-        bool forceAddToBottom = Data.globalList == null || Data.globalList.values.Length == 0;
+        bool forceAddToBottom = Data.globalList == null || Data.globalList.values == null || Data.globalList.values.Length == 0;
         SetupList(Data.globalList, _globalList, true, forceAddToBottom);
         RankList(_globalList);
         AddPointDelimiterBars(_globalList);
@@ -102,7 +102,7 @@ namespace Belsavel.LimitedTimeEvents.KingOfTheHill {
     /// </summary>
     void SetupList(KingOfTheHillLeaderboardUserListMessage userList, List<KingOfTheHillLeaderboardUser> leaderboardList, bool forceAddToBottom, bool addUserToLeaderboardIfNotPresent) {
       var userPresentInLeaderboard = false;
-      for (int i = 0; userList != null && i < userList.values.Length; i++) {
+      for (int i = 0; userList != null && userList.values != null && i < userList.values.Length; i++) {
         var userMessage = userList.values[i];
         var user = new KingOfTheHillLeaderboardUser(userMessage);
         if (user.LeaderboardUserInfo.UserId == UserInfo.Instance.Id) {
