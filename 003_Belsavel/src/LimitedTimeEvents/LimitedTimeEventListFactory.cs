@@ -60,8 +60,7 @@ namespace Belsavel.LimitedTimeEvents
 	{
 		IEnumerator IEnumerable.GetEnumerator()
 		{
-			AssertListNotSet();
-			return null;
+			return GetEnumerator();
 		}
 
 		/// <summary>
@@ -76,7 +75,7 @@ namespace Belsavel.LimitedTimeEvents
 		public IEnumerator<ILimitedTimeEvent> GetEnumerator()
 		{
 			AssertListNotSet();
-			return null;
+			return ((IEnumerable<ILimitedTimeEvent>)new ILimitedTimeEvent[0]).GetEnumerator();
 		}
 
 		private void AssertListNotSet()
