@@ -76,6 +76,7 @@ namespace Belsavel.LimitedTimeSpaces
             // Stops coroutines already running on this behaviour, such as an earlier expiry loop,
             // before a new one may start.
             base.StopAllCoroutines();
+            _cachedCurrentLimitedTimeSpace = null;
             LimitedTimeSpace timeSpace = GetCurrentLimitedTimeSpace();
             if (timeSpace != null)
             {
