@@ -87,7 +87,7 @@ namespace Belsavel.Loot
             {
                 ILootDrop lootDrop = lootDropList.LoadByLootDropId(dropIds[ci]);
 
-                if (lootDrop.IsValid(now) == false)
+                if (lootDrop == null || lootDrop.IsValid(now) == false)
                 {
                     continue;
                 }
