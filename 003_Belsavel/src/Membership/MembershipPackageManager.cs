@@ -34,6 +34,12 @@ namespace Belsavel.Membership
 		/// </summary>
 		public void Dispose()
 		{
+			if(_activeMembershipExpireCoroutine != null)
+			{
+				_activeMembershipExpireCoroutine.Stop();
+				_activeMembershipExpireCoroutine = null;
+			}
+
 			if(_membershipPackageList != null)
 			{
 				_membershipPackageList.Dispose();
@@ -339,9 +345,9 @@ namespace Belsavel.Membership
 			if(membershipPackage.CollectionInterval >= TimeUtils.SecondsInDay)
 			{
 				long adjustedLastCollected = CollectionDateTimestampForMembershipPackage(membership.LastCollectedTime, membershipPackage);
-				// Counts to one day after the last collection slot, plus the offset. Example: slot
-				// D with offset 3600 gives D + 90000 - time.
-				return (adjustedLastCollected + TimeUtils.SecondsInDay + membershipPackage.CollectionTimeOffset) - time;
+				// Counts to one interval after the last collection slot, plus the offset. Example: slot
+				// D with interval 86400 and offset 3600 gives D + 90000 - time.
+				return (adjustedLastCollected + membershipPackage.CollectionInterval + membershipPackage.CollectionTimeOffset) - time;
 			}
 			else
 			{
