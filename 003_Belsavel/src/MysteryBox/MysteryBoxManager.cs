@@ -238,7 +238,7 @@ namespace Belsavel.MysteryBox
             //add mystery box change event
             var mysteryBoxChangeEvent = new PlayMysteryBoxChangeEventMessage(Data.MysteryBoxId, selectedPayout.PayoutId, freePlay);
             mysteryBoxChangeEvent.currencyCostGroupMessage = new GameCurrencyAmountGroupMessage();
-            mysteryBoxChangeEvent.currencyCostGroupMessage.InitializeFromICurrencyCost(PlayCost);
+            mysteryBoxChangeEvent.currencyCostGroupMessage.InitializeFromICurrencyCost(freePlay ? FreeCost : Data.PlayCost);
             mysteryBoxChangeEvent.rewardGroupMessage = new RewardGroupMessage();
             mysteryBoxChangeEvent.rewardGroupMessage.InitializeFromRewardGroup(selectedPayout.RewardGroup);
 
