@@ -87,10 +87,10 @@ namespace Belsavel.PerformanceTracking
             for (int i = 0; i < _fpsBucketData.Length; i++)
             {
                 float timeAtFPS = _fpsBucketData[i];
-                float stdDev = Mathf.Pow(i - message.fpsAvg, 2);
+                float stdDev = Mathf.Pow(i * _fpsBucketSize - message.fpsAvg, 2);
                 totalStdDeviation += timeAtFPS * stdDev;
             }
-            message.fpsStdDeviation = totalStdDeviation / totalTime;
+            message.fpsStdDeviation = Mathf.Sqrt(totalStdDeviation / totalTime);
 
             return message;
         }
@@ -116,6 +116,7 @@ namespace Belsavel.PerformanceTracking
                 outData[i] = _fpsBucketData[i];
                 _fpsBucketData[i] = 0f;
             }
+            _hasData = false;
 
             return true;
         }
