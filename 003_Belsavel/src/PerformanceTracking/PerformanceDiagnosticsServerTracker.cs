@@ -111,7 +111,7 @@ namespace Belsavel.PerformanceTracking
                     continue;
                 }
                 
-                pdMessage.visibleVertices += meshFilters[i].mesh.vertexCount;
+                pdMessage.visibleVertices += meshFilters[i].sharedMesh.vertexCount;
             }
 
             return pdMessage;
