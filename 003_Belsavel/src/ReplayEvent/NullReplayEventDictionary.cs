@@ -36,7 +36,7 @@ namespace Belsavel.ReplayEvent
         public IEnumerator<IReplayEvent> GetEnumerator()
         {
             AssertListNotSet();
-            return null;
+            return new List<IReplayEvent>().GetEnumerator();
         }
 
         void AssertListNotSet()
@@ -72,7 +72,7 @@ namespace Belsavel.ReplayEvent
         public IEnumerator<Dictionary<int, ReplayEventProgress>> GetEnumerator()
         {
             AssertListNotSet();
-            return null;
+            return new List<Dictionary<int, ReplayEventProgress>>().GetEnumerator();
         }
 
         void AssertListNotSet()
