@@ -253,6 +253,7 @@ namespace Belsavel.RewardedVideoAds
                 else
                 {
                     _isPlayPending = false;
+                    NotifyDidPlayVideo(false);
                     MessageViewController messageError = new MessageViewController(
                         failedMessageDialogHeader,
                         SdkFailed ? sdkFailedMessageDialogMessage : failedMessageDialogMessage,
@@ -307,6 +308,7 @@ namespace Belsavel.RewardedVideoAds
             // Requires _videoAd to be non-null, which OnAdAvailable sets whenever the request is
             // valid.
             _videoAd.Start();
+            _isPlaying = true;
             ProcessingViewController.Present(new ProcessingViewController());
 
             if (_playTimeoutCoroutine != null)
