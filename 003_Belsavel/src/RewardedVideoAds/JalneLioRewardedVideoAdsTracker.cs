@@ -77,7 +77,7 @@ namespace Belsavel.RewardedVideoAds
         /// </summary>
         public static void LogRewardedVideoAds(int funnelStep, string action, string channelName, string viewName, bool watchAgain)
         {
-            LogRewardedVideoAds(channelName, funnelStep, action, null, 0, 0, 0, watchAgain);
+            LogRewardedVideoAds(channelName, funnelStep, action, viewName, null, 0, 0, 0, watchAgain);
         }
 
         // No channel --> maps back to rspp protocol where funnel_step is enum of: watched dialog complete (should be dialog completed with incentive) or user confirmed receiving reward
@@ -92,11 +92,17 @@ namespace Belsavel.RewardedVideoAds
         /// </summary>
         public static void LogRewardedVideoAds(string channelName, int funnelStep, string action, string incentiveType, int incentiveItemId, int incentiveAmount, int incentiveLootId, bool watchAgain)
         {
+            LogRewardedVideoAds(channelName, funnelStep, action, null, incentiveType, incentiveItemId, incentiveAmount, incentiveLootId, watchAgain);
+        }
+
+        private static void LogRewardedVideoAds(string channelName, int funnelStep, string action, string viewName, string incentiveType, int incentiveItemId, int incentiveAmount, int incentiveLootId, bool watchAgain)
+        {
             var data = S8Logger.Instance.GetTrackDataWithCategory<JalneLioRewardedVideoAdsTrackData>(kCatRewardedVideoAds);
             if (data == null) return;
 
             data.ChannelName = channelName;
             data.FunnelStep = funnelStep;
+            data.ViewName = viewName;
             data.Action = action;
             data.IncentiveType = incentiveType;
             data.IncentiveItemId = incentiveItemId;
