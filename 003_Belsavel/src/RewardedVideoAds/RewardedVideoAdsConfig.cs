@@ -149,11 +149,15 @@ namespace Belsavel.RewardedVideoAds
                 userViews.UserViewsForSequence(sequence.sequenceId);
             // Progress is recorded before granting, so the next NextReward call moves past this
             // entry.
-            userViewsForSequence.lastSequenceIndex = sequenceEntry.sequenceIndex;
+            if (userViewsForSequence != null)
+            {
+                userViewsForSequence.lastSequenceIndex = sequenceEntry.sequenceIndex;
+            }
             // Only taking the first entry stamps the start, so the cooldown runs from the
             // beginning of a run. Example: start 1000 with cooldown 3600 restarts the sequence
             // after 4600.
-            if (userViewsForSequence.lastSequenceIndex ==
+            if (userViewsForSequence != null &&
+                userViewsForSequence.lastSequenceIndex ==
                 sequence.rewards[0].sequenceIndex)
             {
                 userViewsForSequence.startTimestamp = (int)TimeUtils.Now;
