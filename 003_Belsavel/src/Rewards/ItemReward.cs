@@ -42,7 +42,7 @@ namespace Belsavel.Rewards
 			{
 				Belsavel.CellBoard.BoardStorageManager.Instance.StoreBoardItem(_itemId, _itemQuantity, _checkStorageCapacity);
 
-				EventManager.BroadcastEvent(new GainItemEvent(_itemId, 1));
+				EventManager.BroadcastEvent(new GainItemEvent(_itemId, _itemQuantity));
 			}
 		}
 
