@@ -62,7 +62,7 @@ namespace Belsavel.Social
                 giftIds.Add(receivedGifts[i].giftId);
                 friendIds.Add(receivedGifts[i].senderProfileId);
             } 
-            return new ChangeEvents.AcceptRequestChangeEventMessage(giftIds, friendIds);
+            return new ChangeEvents.CollectAndResendGiftChangeEventMessage(giftIds, friendIds);
         }
     }
 }

@@ -12,6 +12,12 @@ namespace Belsavel.Social.ChangeEvents
     {
         public CollectAndResendGiftChangeEventMessage() { ChangeEventMessage = new ChangeEventMessage(); }
 
+        public CollectAndResendGiftChangeEventMessage(List<string> giftIds, List<string> profileIds) : this()
+        {
+            this.giftIds = giftIds;
+            this.profileIds = profileIds;
+        }
+
         [ProtoMember(1, Name = "changeEventMessage", IsRequired = true)]
         public ChangeEventMessage ChangeEventMessage { get; set; }
         [ProtoMember(2)]
