@@ -87,6 +87,7 @@ namespace Belsavel.Spotlight
             // drops the texture so it is rebuilt at the new size.
             if (_cachedScreenWidth != DeviceUtils.ScreenWidth() || _cachedScreenHeight != DeviceUtils.ScreenHeight())
             {
+                _renderTexture.Release();
                 _renderTexture = null;
             }
 
