@@ -8,6 +8,7 @@ namespace Belsavel.StateMachines
     {
         public const string kAnyState = "AnyState";
         bool _enabled;
+        bool _runPending;
         IStateMachineState _currentState;
         IStateMachineState _nextState;
 
@@ -53,7 +54,10 @@ namespace Belsavel.StateMachines
         {
             TransitionToState(initialStateName);
             _enabled = true;
-            Run();
+            if (!_runPending)
+            {
+                Run();
+            }
         }
 
         public void Stop()
@@ -107,6 +111,7 @@ namespace Belsavel.StateMachines
         /// </summary>
         void Run()
         {
+            _runPending = false;
             while (_enabled)
             {
                 if (_nextState != null)
@@ -128,7 +133,11 @@ namespace Belsavel.StateMachines
                 {
                     // wait a frame and re-execute the state machine. This gives us our
                     // per frame call for the update.
-                    CoroutineHelper.WaitOneFrame(Run);
+                    if (!_runPending)
+                    {
+                        _runPending = true;
+                        CoroutineHelper.WaitOneFrame(Run);
+                    }
                     break;
                 }
             }
