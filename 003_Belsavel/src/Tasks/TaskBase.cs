@@ -138,7 +138,10 @@ namespace Belsavel.Tasks
 		{
 			// The delegate sees each update before completion is checked, so it sees the final
 			// count before OnTaskComplete.
-			_taskDelegate.OnTaskProgressUpdate(this);
+			if (_taskDelegate != null)
+			{
+				_taskDelegate.OnTaskProgressUpdate(this);
+			}
 			if (IsComplete())
 			{
 				// Completion does not call Stop; the task stays attached until stopped.
@@ -149,7 +152,7 @@ namespace Belsavel.Tasks
 		protected virtual void CompleteTask()
 		{
 			// Rechecked so a direct call never reports an unfinished task.
-			if (!IsComplete())
+			if (!IsComplete() || _taskDelegate == null)
 			{
 				return;
 			}
