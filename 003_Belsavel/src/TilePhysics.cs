@@ -75,9 +75,9 @@ public class TilePhysics : MonoBehaviour {
 			if (_bounceVelocity.magnitude > minimumBounceSpeed) {
 				//Bounces the visuals off the ground by inverting the velocity
 				_bounceOffset = Vector3.zero;
-				// Any bounceDampeningFactor above 1 flips the sign; the default of 3 gives -(1-3)
-				// = 2, so the new velocity is twice the incoming one.
-				_bounceVelocity = new Vector3(0, -_bounceVelocity.y * (1- bounceDampeningFactor), 0);
+				// The velocity is reversed and divided by bounceDampeningFactor; the default of 3
+				// leaves a third of the incoming speed.
+				_bounceVelocity = new Vector3(0, -_bounceVelocity.y / bounceDampeningFactor, 0);
 			} else {	//Kill the bounce if bouncing is too slow
 				_bounceVelocity = Vector3.zero;
 				_bounceOffset = Vector3.zero;
