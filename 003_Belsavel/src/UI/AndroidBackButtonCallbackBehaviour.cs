@@ -75,6 +75,7 @@ namespace Belsavel.UI
             }
             else
             {
+                _canPress = true;
                 SubscribeToAndroidBackButtonManager();
             }
         }
