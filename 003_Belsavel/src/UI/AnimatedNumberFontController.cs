@@ -50,9 +50,9 @@ namespace Belsavel.UI
 
       do
       {
-        // Example: 0.016 s × speed 10 × step 50 = 8 per frame. A product below 1 floors to 0, and
-        // the value does not move that frame.
-        var delta = (int)Math.Floor(Time.deltaTime * _animationSpeed * _step);
+        // Example: 0.016 s × speed 10 × step 50 = 8 per frame. A product below 1 still moves the
+        // value by 1 that frame.
+        var delta = Math.Max(1, (int)Math.Floor(Time.deltaTime * _animationSpeed * _step));
 
         if (_targetValue > _currentValue)
         {
