@@ -48,7 +48,7 @@ namespace Belsavel.UI
             var bubbleImageWidth = (_chainQuestProgressBubbleEmptyLastImage.transform.localPosition.x - _chainQuestProgressBubbleFillFirstImage.transform.localPosition.x);
             // Example: the first template at x=0, the last at x=300 and a progressGoal of 4 give
             // an interval of 100, which places bubbles at 0, 100, 200 and 300.
-            var intervalDistance = bubbleImageWidth / (progressGoal-1);
+            var intervalDistance = progressGoal > 1 ? bubbleImageWidth / (progressGoal-1) : 0f;
             for (int i = 0; i < progressGoal; i++)
             {
                 GameObject tempBubbleImage;
