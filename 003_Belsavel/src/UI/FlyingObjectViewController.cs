@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 using Belsavel.Rewards.FlyingObject;
@@ -42,14 +43,15 @@ namespace Belsavel.UI
             do
             {
                 var index = _config.count - remainder;
-                // Each pass overwrites _loadRequest and each load overwrites _view, so Dismiss
-                // cancels only the last request and hides only the last view that loaded.
+                // Every request and every loaded view is kept, so Dismiss cancels all requests
+                // and hides all views that loaded.
                 _loadRequest = ViewManagerRegistry
                     .NamedViewManager(viewManagerName)
                     .ReuseOrCreate<ReusableView>(_config.prefabName,
                                       reusableView =>
                     {
                         _view = reusableView.GetComponent<IFlyingObjectView>();
+                        _views.Add(_view);
 
                         var viewConfig = new FlyingObjectViewConfig
                         {
@@ -61,18 +63,27 @@ namespace Belsavel.UI
 
                         reusableView.Show();
                     });
+                _loadRequests.Add(_loadRequest);
                 remainder -= 1;
             } while (remainder > 0);
 		}
 		
 		public void Dismiss()
 		{
-            _loadRequest.Cancel();
-			if (_view != null)
+            foreach (var loadRequest in _loadRequests)
+            {
+                loadRequest.Cancel();
+            }
+            _loadRequests.Clear();
+			foreach (var view in _views)
 			{
-				_view.Hide();
-				_view = null;
+				if (view != null)
+				{
+					view.Hide();
+				}
 			}
+			_views.Clear();
+			_view = null;
 		}
 		
 		public void OnPlayBegan()
@@ -110,5 +121,7 @@ namespace Belsavel.UI
         private IFlyingObjectConfig _config;
         private IFlyingObjectView   _view;
         private ViewLoadRequest     _loadRequest;
+        private readonly List<IFlyingObjectView> _views = new List<IFlyingObjectView>();
+        private readonly List<ViewLoadRequest>   _loadRequests = new List<ViewLoadRequest>();
 	}
 }
