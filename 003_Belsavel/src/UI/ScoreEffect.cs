@@ -60,7 +60,7 @@ namespace Belsavel.UI {
 
         public void SetScore(float val)
         {
-            _textCache.text = _curScore.ToString("#,#");
+            _textCache.text = _curScore.ToString("#,0");
         }
 
         public void ForceSetScore(float val)
