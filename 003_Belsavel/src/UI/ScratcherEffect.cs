@@ -121,6 +121,14 @@ namespace Belsavel.UI
 
         public void Dispose()
         {
+            if (_runningCoroutine != null)
+            {
+                StopCoroutine(_runningCoroutine);
+                _runningCoroutine = null;
+            }
+
+            IsPlaying = false;
+
             // Cancels a load still in flight before tearing down the manager.
             ScratcherEffectManager.CancelLoadScratcherEffectManager();
             
