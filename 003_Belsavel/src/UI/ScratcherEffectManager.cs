@@ -99,6 +99,7 @@ namespace Belsavel.UI
         {
             // Clearing the instance lets a later load create a new rig.
             _instance = null;
+            if (_temporaryTexture != null) Destroy(_temporaryTexture);
             _temporaryTexture = null;
             
             UnregisterForInputEvents();
@@ -106,6 +107,7 @@ namespace Belsavel.UI
             if (_renderTexture != null)
             {
                 _renderTexture.Release();
+                Destroy(_renderTexture);
                 _renderTexture = null;
             }
             
