@@ -92,6 +92,8 @@ namespace Belsavel.UI.Spotlight
     /// </summary>
     public void OnViewDismiss(GameObject view)
     {
+      IsViewShown = false;
+
       if (_viewPresentationRequest != null)
       {
         _viewPresentationRequest.Remove();
