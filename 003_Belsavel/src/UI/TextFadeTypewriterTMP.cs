@@ -59,7 +59,7 @@ namespace Belsavel.UI
 
 			// The loop includes the character currently fading. A character's timer must reach 1,
 			// about one second of accumulated time, before the next one starts.
-			for (int i = 0; i <= _visibleCount; i++)
+			for (int i = 0; i <= _visibleCount && i < _characterDelta.Length; i++)
 			{
 				_characterDelta[i] = Mathf.Clamp(_characterDelta[i] + Time.deltaTime, 0f, 1f);
 				float delta = _characterDelta[i];
@@ -82,7 +82,7 @@ namespace Belsavel.UI
 				// The character starts raised by its topLeft.y and settles to its rest position as
 				// delta goes to 1.
 				Vector3 vertexAnimOffset = Vector3.up * Mathf.Lerp(charInfo.topLeft.y, 0f, delta);
-				Color fadeColor = Color32.Lerp(_cachedColorTransparent, _cachedColorOpaque, delta * 0.5f);
+				Color fadeColor = Color32.Lerp(_cachedColorTransparent, _cachedColorOpaque, delta);
 				
 				data[index].position = _cacheVertices[index].position + vertexAnimOffset;
 				data[index].color = fadeColor;
