@@ -17,12 +17,21 @@ namespace Belsavel.UI
 		//PRIVATE
 		private Vector3 _defaultPos;
 		private Vector3 _targetPos;
+		private bool _hasDefaultPos;
 
 		public override void UpdateTween(float clipTime)
 		{
 			// Both ends are read again on every call, so moving either transform changes the path
-			// mid-tween. Without StartTransform, the start is this object's current position.
-			_defaultPos = StartTransform ? StartTransform.localPosition : transform.localPosition;
+			// mid-tween. Without StartTransform, the start is this object's position when first tweened.
+			if (StartTransform)
+			{
+				_defaultPos = StartTransform.localPosition;
+			}
+			else if (!_hasDefaultPos)
+			{
+				_defaultPos = transform.localPosition;
+				_hasDefaultPos = true;
+			}
 			// A missing TargetTransform means the local origin.
 			_targetPos = TargetTransform ? TargetTransform.localPosition : Vector3.zero;
 			
