@@ -99,7 +99,7 @@ namespace UnityEngine.EventSystems
 				data.pointerCurrentRaycast = hit;
 				GameObject over = hit.gameObject;
 				if (touch.phase == TouchPhase.Began) PressPointer(data, hit);
-				else if (touch.phase == TouchPhase.Moved) DragPointer(data);
+				else if (touch.phase == TouchPhase.Moved) { HandlePointerExitAndEnter(data, over); DragPointer(data); }
 				else if (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) ReleasePointer(data, over, touch.phase == TouchPhase.Ended);
 			}
 		}
@@ -111,9 +111,7 @@ namespace UnityEngine.EventSystems
 			data.pointerPressRaycast = hit;
 			data.eligibleForClick = true;
 			data.dragging = false;
-			data.pointerEnter = over;
-			data.hovered.Clear();
-			for (var t = over != null ? over.transform : null; t != null; t = t.parent) data.hovered.Add(t.gameObject);
+			HandlePointerExitAndEnter(data, over);
 			data.pointerPress = ExecuteEvents.ExecuteHierarchy(over, data, ExecuteEvents.pointerDownHandler) ?? ExecuteEvents.GetEventHandler<IPointerClickHandler>(over);
 			data.pointerDrag = ExecuteEvents.GetEventHandler<IDragHandler>(over);
 		}
@@ -144,8 +142,34 @@ namespace UnityEngine.EventSystems
 			data.dragging = false;
 			data.pointerPress = null;
 			data.pointerDrag = null;
-			data.pointerEnter = null;
-			data.hovered.Clear();
+			// A lifted finger leaves what it was over, as Unity sends exit events on touch up.
+			HandlePointerExitAndEnter(data, null);
+		}
+
+		// Unity's enter/exit: exits from the objects the pointer left up to the common parent, enters into the new ones.
+		protected void HandlePointerExitAndEnter(PointerEventData data, GameObject newEnterTarget)
+		{
+			if (newEnterTarget == null || data.pointerEnter == null)
+			{
+				foreach (var go in data.hovered.ToArray()) ExecuteEvents.Execute(go, data, ExecuteEvents.pointerExitHandler);
+				data.hovered.Clear();
+				if (newEnterTarget == null) { data.pointerEnter = null; return; }
+			}
+			if (data.pointerEnter == newEnterTarget) return;
+			Transform commonRoot = null;
+			for (var t = data.pointerEnter != null ? data.pointerEnter.transform : null; t != null && commonRoot == null; t = t.parent)
+				if (newEnterTarget.transform.IsChildOf(t)) commonRoot = t;
+			for (var t = data.pointerEnter != null ? data.pointerEnter.transform : null; t != null && t != commonRoot; t = t.parent)
+			{
+				ExecuteEvents.Execute(t.gameObject, data, ExecuteEvents.pointerExitHandler);
+				data.hovered.Remove(t.gameObject);
+			}
+			data.pointerEnter = newEnterTarget;
+			for (var t = newEnterTarget.transform; t != null && t != commonRoot; t = t.parent)
+			{
+				ExecuteEvents.Execute(t.gameObject, data, ExecuteEvents.pointerEnterHandler);
+				data.hovered.Add(t.gameObject);
+			}
 		}
 	}
 
@@ -156,12 +180,12 @@ namespace UnityEngine.EventSystems
 
 	public enum EventTriggerType
 	{
-		PointerDown = 2, PointerUp = 3, PointerClick = 4, Drag = 5, Drop = 6,
+		PointerEnter = 0, PointerExit = 1, PointerDown = 2, PointerUp = 3, PointerClick = 4, Drag = 5, Drop = 6,
 		Select = 9, Deselect = 10, BeginDrag = 13, EndDrag = 14,
 	}
 
 	// Passes each pointer event on to the entries registered for its type.
-	public class EventTrigger : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IPointerClickHandler, IBeginDragHandler,
+	public class EventTrigger : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler, IPointerDownHandler, IPointerUpHandler, IPointerClickHandler, IBeginDragHandler,
 		IDragHandler, IEndDragHandler, IDropHandler, ISelectHandler, IDeselectHandler
 	{
 		public class TriggerEvent : UnityEvent<BaseEventData> { }
@@ -185,6 +209,8 @@ namespace UnityEngine.EventSystems
 				if (entry.eventID == id && entry.callback != null) entry.callback.Invoke(eventData);
 		}
 
+		public virtual void OnPointerEnter(PointerEventData eventData) { Fire(EventTriggerType.PointerEnter, eventData); }
+		public virtual void OnPointerExit(PointerEventData eventData) { Fire(EventTriggerType.PointerExit, eventData); }
 		public virtual void OnPointerDown(PointerEventData eventData) { Fire(EventTriggerType.PointerDown, eventData); }
 		public virtual void OnPointerUp(PointerEventData eventData) { Fire(EventTriggerType.PointerUp, eventData); }
 		public virtual void OnPointerClick(PointerEventData eventData) { Fire(EventTriggerType.PointerClick, eventData); }

@@ -16,7 +16,7 @@ namespace UnityEngine
 		// is drawn beneath them: the host's dialogs.
 		public static Func<IEnumerable<GameObject>> RaycastBlockers;
 
-		// Presses the active object of that name (a path "a/b" is allowed): pointer down, up and click reach its
+		// Presses the active object of that name (a path "a/b" is allowed): pointer enter, down, up, click and exit reach its
 		// handlers, so a Button fires onClick if it is interactable. False if nothing there took the click, or a
 		// blocker drawn above it took it (said on the console).
 		public static bool Click(string objectName)
@@ -32,14 +32,26 @@ namespace UnityEngine
 			var data = new PointerEventData(EventSystem.current) { position = ScreenCenter(go), eligibleForClick = true };
 			data.pressPosition = data.position;
 			data.pointerEnter = go;
-			for (var t = go.transform; t != null; t = t.parent) data.hovered.Add(t.gameObject);
-			var pressed = ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerDownHandler) ?? ExecuteEvents.GetEventHandler<IPointerClickHandler>(go);
-			data.pointerPress = pressed;
-			ExecuteEvents.Execute(pressed, data, ExecuteEvents.pointerUpHandler);
-			if (pressed == null || pressed != ExecuteEvents.GetEventHandler<IPointerClickHandler>(go)) return false;
-			foreach (var button in pressed.GetComponents<Button>()) if (!button.IsInteractable()) return false;
-			ExecuteEvents.Execute(pressed, data, ExecuteEvents.pointerClickHandler);
-			return true;
+			for (var t = go.transform; t != null; t = t.parent)
+			{
+				ExecuteEvents.Execute(t.gameObject, data, ExecuteEvents.pointerEnterHandler);
+				data.hovered.Add(t.gameObject);
+			}
+			try
+			{
+				var pressed = ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerDownHandler) ?? ExecuteEvents.GetEventHandler<IPointerClickHandler>(go);
+				data.pointerPress = pressed;
+				ExecuteEvents.Execute(pressed, data, ExecuteEvents.pointerUpHandler);
+				if (pressed == null || pressed != ExecuteEvents.GetEventHandler<IPointerClickHandler>(go)) return false;
+				foreach (var button in pressed.GetComponents<Button>()) if (!button.IsInteractable()) return false;
+				ExecuteEvents.Execute(pressed, data, ExecuteEvents.pointerClickHandler);
+				return true;
+			}
+			finally
+			{
+				// The finger lifts off what it touched: exit events, as Unity sends on touch up.
+				foreach (var hovered in data.hovered) ExecuteEvents.Execute(hovered, data, ExecuteEvents.pointerExitHandler);
+			}
 		}
 
 		// Drags one finger (and the left mouse button) from one screen point to another over a few frames.

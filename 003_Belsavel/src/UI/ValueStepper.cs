@@ -194,13 +194,24 @@ namespace Belsavel.UI
             plusTriggerUp.eventID = EventTriggerType.PointerClick;
             plusTriggerUp.callback.AddListener(baseEventData => OnPlusButtonPointerClick());
 
+            // Leaving a button ends any hold, since a release off the button sends no click.
+            EventTrigger.Entry minusTriggerExit = new EventTrigger.Entry();
+            minusTriggerExit.eventID = EventTriggerType.PointerExit;
+            minusTriggerExit.callback.AddListener(baseEventData => OnButtonPointerExit());
+
+            EventTrigger.Entry plusTriggerExit = new EventTrigger.Entry();
+            plusTriggerExit.eventID = EventTriggerType.PointerExit;
+            plusTriggerExit.callback.AddListener(baseEventData => OnButtonPointerExit());
+
             EventTrigger minusEvents = _minusButton.GetOrAddComponent<EventTrigger>();
             minusEvents.triggers.Add(minusTriggerDown);
             minusEvents.triggers.Add(minusTriggerUp);
+            minusEvents.triggers.Add(minusTriggerExit);
 
             EventTrigger plusEvents = _plusButton.GetOrAddComponent<EventTrigger>();
             plusEvents.triggers.Add(plusTriggerDown);
             plusEvents.triggers.Add(plusTriggerUp);
+            plusEvents.triggers.Add(plusTriggerExit);
         }
 
         /// <summary>
@@ -242,6 +253,16 @@ namespace Belsavel.UI
         {
             StopHoldCoroutine();
             Increment();
+        }
+
+        private void OnButtonPointerExit()
+        {
+            StopHoldCoroutine();
+            if (_coroutineChangedValue)
+            {
+                // Reports a change held back during the hold.
+                Value = Value;
+            }
         }
 
         /// <summary>
