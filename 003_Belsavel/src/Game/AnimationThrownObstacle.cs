@@ -60,6 +60,7 @@ namespace Belsavel.Game
         public void StartAnimation(Vector3 endPosition, float animationDuration)
         {
             _animating = true;
+            _bezierParameter = 0;
             _startPosition = gameObject.transform.position;
             _endPosition = endPosition;
             _animationDuration = animationDuration;
