@@ -37,6 +37,12 @@ public class ButtonSpriteStateLoadingBehaviour : MonoBehaviour
         StartSpriteLoad();
     }
 
+    void OnDisable()
+    {
+        // Coroutines stop when the object is disabled, so the load must be allowed to start again.
+        _isLoading = false;
+    }
+
     public void LoadButtonSpritesWhenActive(string pressedSpriteName, string disabledSpriteName)
     {
         _buttonPressedSpriteName = pressedSpriteName;
