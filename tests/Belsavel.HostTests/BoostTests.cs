@@ -56,4 +56,32 @@ public class BoostTests(HostGame game)
         Assert.True(HostGame.Until(() => game.Server.Player.AppliedEvents.Any(e => e.StartsWith("AppUseItemChangeEventMessage"))), "the use reached the server");
         HostGame.BackToMap();
     }
+
+    /// <summary>
+    /// A level started without pre-game boosts after one that had them waits out its intro (2 s) before play starts.
+    /// </summary>
+    [Fact]
+    public void APlainLevelAfterABoostedOneWaitsOutItsIntro()
+    {
+        ((AppUserInfoMessage) game.Server.Player.Model("UserInfo")).userInfo.favorAmount = 21;
+        game.Restart();
+        Assert.True(HostGame.Until(() => HostGame.MapTakesTaps), "the map takes taps");
+        Assert.True(HostGame.Click("LevelNode_1/WorldMapLevelNodeRecipe"));
+        Assert.True(HostGame.Click("LevelStartDialog/boostsHolder/PuzzleBoostView_0/_boostButton"), "the boost's slot took the click");
+        Assert.True(HostGame.Click("BoostPreGamePurchaseView/PurchaseButton"), "its purchase popup took the click");
+        Assert.True(HostGame.Until(() => BoostController.Instance.GetSelectedPreGameBoosts().Count == 1 && GameObject.Find("BoostPreGamePurchaseView") == null), "the boost is selected, its popup closed");
+        HostGame.Play();
+        HostGame.PlayToEnd();
+        HostGame.BackToMap();
+
+        Assert.True(HostGame.Until(() => HostGame.MapTakesTaps), "the map takes taps");
+        Assert.True(HostGame.Click("LevelNode_1/WorldMapLevelNodeRecipe"));
+        Assert.True(HostGame.Click("LevelStartDialog/playButton"));
+        Assert.True(HostGame.Until(() => HostGame.GameState == "PreGame" && HostGame.BoardState == "Idle"), "the board is set up");
+        float boardIdle = Time.time;
+        Assert.True(HostGame.Until(() => HostGame.GameState == "Playing"), "play starts");
+        Assert.True(Time.time - boardIdle >= 1.5f, "play started after the intro, not " + (Time.time - boardIdle) + " s after the board was set up");
+        HostGame.PlayToEnd();
+        HostGame.BackToMap();
+    }
 }
