@@ -25,6 +25,60 @@ public class ChangeEventTests
         }
     }
 
+    /// <summary>
+    /// A request whose HTTP request cannot be started.
+    /// </summary>
+    private class FailingHttpRequestFactory : IHttpRequestFactory
+    {
+        public IHttpRequest MakeHttpRequest(IRequest request, byte[] data, Dictionary<string, string> headers)
+        {
+            throw new InvalidOperationException("the request could not start");
+        }
+    }
+
+    private class RecordingObserver : IAPIRequestObserver
+    {
+        public ResponseMessage Error;
+        public void OnAPIRequestSuccess(IAPIRequest request, ResponseMessage response) { }
+        public void OnAPIRequestError(IAPIRequest request, ResponseMessage response) { Error = response; }
+    }
+
+    [Fact]
+    public void ARequestThatCannotStartReportsAnErrorAfterItsRetries()
+    {
+        EngineHost.Init(Path.Combine(Path.GetTempPath(), "belsavel-ce-tests-" + Guid.NewGuid().ToString("N")), Path.GetTempPath());
+        ProtobufInit.Initialize();
+        HttpRequestFactoryLocator.SetFactory(new FailingHttpRequestFactory());
+        IStormAPI previousAPI = null;
+        try { previousAPI = StormAPILocator.GetAPI(); } catch (Exception) { }
+        try
+        {
+            var api = new StormAPI();
+            var settings = ScriptableObject.CreateInstance<StormAPISettings>();
+            // As the game's StormAPISettings.json sets it.
+            settings.numRetriesOnConnError = 2;
+            api.Init(null, settings);
+            StormAPILocator.SetAPI(api);
+
+            var observer = new RecordingObserver();
+            var message = new ApplyChangesMessage { RequestMessage = new RequestMessage("applyChanges") };
+            new RequestBuilder(message).WithObserver(observer).Perform();
+            for (int frame = 0; frame < 200 && observer.Error == null; frame++)
+            {
+                System.Threading.Thread.Sleep(5);
+                EngineHost.Step(0.02f);
+            }
+
+            Assert.NotNull(observer.Error);
+            Assert.Equal(2, message.RequestMessage.numConnectionErrors);
+        }
+        finally
+        {
+            HttpRequestFactoryLocator.SetFactory(null);
+            StormAPILocator.SetAPI(previousAPI);
+        }
+    }
+
     [Fact]
     public void EventsAreVersionedKeptAcrossARestartAndFlushedInOneApplyChanges()
     {
