@@ -85,7 +85,8 @@ namespace Belsavel.Game.UI
 		public void OnWillPushOtherAction(Belsavel.UI.IViewPresentationManager viewPresentationManager, Belsavel.UI.IPresentationAction presentationAction)
 		{
 			// remove self because we're being redirected
-			if (presentationAction is AppLimitedTimeEventCompleteDialogViewController)
+			object target = presentationAction.PresentationAction != null ? presentationAction.PresentationAction.Target : null;
+			if (target is AppLimitedTimeEventCompleteDialogViewController)
 			{
 				// Removed before the complete dialog goes in, so the expired screen never follows
 				// it.
