@@ -85,7 +85,8 @@ namespace Belsavel.Game.UI
 		public void OnWillPushOtherAction(Belsavel.UI.IViewPresentationManager viewPresentationManager, Belsavel.UI.IPresentationAction presentationAction)
 		{
 			// remove self because we're being redirected
-			if (presentationAction is AppLimitedTimeEventExpiredDialogViewController)
+			object target = presentationAction.PresentationAction != null ? presentationAction.PresentationAction.Target : null;
+			if (target is AppLimitedTimeEventExpiredDialogViewController)
 			{
 				// Removed before the expired dialog goes in, since a warning about expiry is moot
 				// once that dialog is shown.
