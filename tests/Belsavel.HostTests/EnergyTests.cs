@@ -100,6 +100,32 @@ public class EnergyTests
         _game.Restart();
     }
 
+    [Fact]
+    public void MapShowsTheLivesAgainWhenInfiniteEnergyEnds()
+    {
+        User.userInfo.energy = User.userInfo.maxEnergy;
+        User.userInfo.energyLastCheckpoint = (int) TimeUtils.UnixTime;
+        User.puzzleUserInfo.infiniteEnergyLastCheckPoint = (int) TimeUtils.UnixTime;
+        User.puzzleUserInfo.timeForInfiniteEnergy = 600;
+        _game.Restart();
+        string lives = User.userInfo.maxEnergy.ToString();
+        Assert.True(HostGame.Until(() => HostGame.Text("WorldMapRootView/_energyAmountText") == "\u221e"), "the map shows infinite lives");
+
+        // Infinite energy runs out on the game's clock; the lives stay at the same full count.
+        TimeUtils.timeSkew += 1200;
+        try
+        {
+            Assert.True(HostGame.Until(() => !EnergyManager.Instance.IsInfiniteEnergyActive() && HostGame.Text("WorldMapRootView/_energyAmountText") == lives),
+                "the map shows the lives once infinite energy ended: " + HostGame.Text("WorldMapRootView/_energyAmountText"));
+        }
+        finally
+        {
+            TimeUtils.timeSkew -= 1200;
+            User.puzzleUserInfo.timeForInfiniteEnergy = 0;
+            _game.Restart();
+        }
+    }
+
     /// <summary>
     /// The lives store closed without a refill offers the out-of-lives promotion (the shipped one, Meadow Friends); no
     /// app counts as installed here, so its button opens the game's install page.
