@@ -1,6 +1,7 @@
 using System.Linq;
 using Belsavel.Core;
 using Belsavel.Game;
+using Belsavel.Game.UI;
 using Belsavel.Gate;
 using UnityEngine;
 using Xunit;
@@ -23,6 +24,24 @@ public class WorldTests : OwnPlayerTest
         Assert.True(HostGame.Until(() => map.CurrentWorldId == 2 && !map.IsLoadingMap() && GameObject.Find("LevelNode_4") != null), "world 2 is on the map");
         Assert.True(HostGame.Click("NarrativeDialog/CloseButton"), "the story before the new world's first level");
         Assert.True(HostGame.Until(() => GameObject.Find("LevelStartDialog") != null && map.stateController.CurrentState == WorldMapState.WorldMapStateNone));
+    }
+
+    [Fact]
+    public void CollectionBookShowsTheNextWorldsBabiesOnly()
+    {
+        // The data files' worlds: Meadow has three babies, Riverbank two.
+        Assert.True(HostGame.Click("_collectionsButton"));
+        Assert.True(HostGame.Until(() => BabyCells() == 3), "the book shows world 1's babies: " + BabyCells());
+        Assert.True(HostGame.Click("_collectionBookView/_nextButton"));
+        Assert.True(HostGame.Until(() => HostGame.Text("_selectedWorldName") == "Riverbank"), "the book turned to world 2");
+        HostGame.Frames(30);
+        Assert.Equal(2, BabyCells());
+        Assert.True(HostGame.Click("CollectionBook/CloseButton"));
+    }
+
+    private static int BabyCells()
+    {
+        return Object.FindObjectsOfType<CollectionAnimalCell>().Count();
     }
 
     [Fact]
