@@ -115,7 +115,7 @@ namespace Belsavel.LimitedTimeEvents.GlobalEvents
 
         private void SetupUserList(GlobalEventLeaderboardUserListMessage userList, List<GlobalEventLeaderboardUser> leaderboardList, bool forceAddToBottom, bool addUserToLeaderboardIfNotPresent)
         {
-            for (int i = 0; userList != null && i < userList.values.Length; i++)
+            for (int i = 0; userList != null && userList.values != null && i < userList.values.Length; i++)
             {
                 GlobalEventLeaderboardUser user = new GlobalEventLeaderboardUser(userList.values[i]);
                 //if this leaderboard user is the user himself
@@ -196,7 +196,7 @@ namespace Belsavel.LimitedTimeEvents.GlobalEvents
 
         private void SetupTeamList(GlobalEventLeaderboardTeamListMessage teamList, List<GlobalEventLeaderboardTeam> leaderboardList)
         {
-            for(int i = 0; teamList != null && i < teamList.values.Length; i++)
+            for(int i = 0; teamList != null && teamList.values != null && i < teamList.values.Length; i++)
             {
                 GlobalEventLeaderboardTeam user = new GlobalEventLeaderboardTeam(teamList.values[i]);
                 leaderboardList.Add(user);
