@@ -57,7 +57,7 @@ namespace Belsavel.ReplayEvent
 		{
 			_friendList.Clear();
 
-			if(HasData() && Data.friendsList != null)
+			if(HasData() && Data.friendsList != null && Data.friendsList.values != null)
 			{
 				for(int i=0; i<Data.friendsList.values.Length; i++)
 				{
@@ -72,7 +72,7 @@ namespace Belsavel.ReplayEvent
                 // The current user's own row comes from the bucketed data, with progress replaced
                 // by the cached value for the current event. This only runs when at least one
                 // friend exists.
-                if (Data.bucketedList != null)
+                if (Data.bucketedList != null && Data.bucketedList.values != null)
                 {
                     IReplayEvent currentEvent = ReplayEventManager.Instance.GetCurrentReplayEvent();
                     for (int i = 0; i < Data.bucketedList.values.Length; i++)
@@ -126,7 +126,7 @@ namespace Belsavel.ReplayEvent
 		{
 			_bucketedList.Clear();
 
-			if(HasData() && Data.bucketedList != null)
+			if(HasData() && Data.bucketedList != null && Data.bucketedList.values != null)
 			{
                 IReplayEvent currentEvent = ReplayEventManager.Instance.GetCurrentReplayEvent();
                 for (int i = 0; i < Data.bucketedList.values.Length; i++)
@@ -210,7 +210,7 @@ namespace Belsavel.ReplayEvent
 		{
 			_hallOfFameList.Clear();
 
-			if(HasData() && Data.hallOfFameList != null)
+			if(HasData() && Data.hallOfFameList != null && Data.hallOfFameList.values != null)
 			{
 				for(int i=0; i<Data.hallOfFameList.values.Length; i++)
 				{
