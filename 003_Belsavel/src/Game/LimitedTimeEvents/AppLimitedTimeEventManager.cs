@@ -56,7 +56,7 @@ public class AppLimitedTimeEventManager : DefaultLimitedTimeEventManager, IAPIRe
             // An event qualifies while active if it was started or can still be started, or after
             // expiry while it can still complete. The first match in list order wins, and null
             // means none.
-            if (((SpecialEvent.IsActiveEvent() && (SpecialEvent.HasUserStarted() || SpecialEvent.HasEnoughTimeToStartEventNow())) ||
+            if (SpecialEvent != null && ((SpecialEvent.IsActiveEvent() && (SpecialEvent.HasUserStarted() || SpecialEvent.HasEnoughTimeToStartEventNow())) ||
             (SpecialEvent.IsExpiredEvent() && CanCompleteEvent(SpecialEvent)))) {
                 return aTimedEvent;
             }
