@@ -26,6 +26,22 @@ public class LevelTests : OwnPlayerTest
     }
 
     /// <summary>
+    /// A level whose first tile may fill at most 20 of the board's slots at its start opens and is played to its end.
+    /// </summary>
+    [Fact]
+    public void ALevelWithABoardFillMaximumForATileOpensAndIsPlayed()
+    {
+        Game.NewPlayer(1);
+        var level = ((AppLevelDataMessage) ((LevelDataDictionaryMessage) Game.Server.Player.Model("LevelDatas")).data[2]).appLevel;
+        level.tileAttributes.data.Values.First().numberOnBoardFillMax = 20;
+        Game.Restart();
+
+        HostGame.OpenLevel(2);
+        Assert.Contains(HostGame.PlayToEnd(), new[] { "Won", "Lost" });
+        HostGame.BackToMap();
+    }
+
+    /// <summary>
     /// A new player's level 1 with one move and a goal of 99 tiles is lost at once: the upsell's extra moves (item 103,
     /// 9 of the player's 20 gems) are bought and played, and the level, lost again, is given up.
     /// </summary>
