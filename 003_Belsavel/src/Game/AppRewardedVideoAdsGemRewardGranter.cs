@@ -28,8 +28,11 @@ namespace Belsavel.Game
             msg.bucketId = bucketId;
             msg.placementId = (int)placement;
             msg.sequenceId = sequenceEntry.sequenceId;
-            msg.startTimestamp = userViews.startTimestamp;
-            msg.sequenceIndex = userViews.lastSequenceIndex;
+            if (userViews != null)
+            {
+                msg.startTimestamp = userViews.startTimestamp;
+                msg.sequenceIndex = userViews.lastSequenceIndex;
+            }
             msg.rewardType = RewardedVideoAdsRewardsManagerFactory.GEM_REWARD;
             msg.rewardId = sequenceEntry.rewardId;
             msg.quantity = sequenceEntry.quantity;
