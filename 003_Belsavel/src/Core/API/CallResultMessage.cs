@@ -5,7 +5,7 @@ using Belsavel.Core.Protobuf;
 namespace Belsavel.Core.API
 {
     /// <summary>
-    /// Outcome of a call, as the serializer writes it (GarnoLor.20).
+    /// Outcome of a call, as the serializer writes it (GarnoLor.BuyAllConstructableParts-CallResult.cs).
     /// </summary>
     [Serializable]
     [ProtoContract]

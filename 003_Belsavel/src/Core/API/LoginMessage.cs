@@ -7,7 +7,7 @@ namespace Belsavel.Core.API
 {
     /// <summary>
     /// The login request: device ids, device and client facts, and social sign-on ids
-    /// (fields as GarnoLor.40 writes them; filled by LoginMessageExtensions.Initialize).
+    /// (fields as GarnoLor.Login.cs writes them; filled by LoginMessageExtensions.Initialize).
     /// </summary>
     [Serializable]
     [ProtoContract]

@@ -5,7 +5,7 @@ using Belsavel.Core.Protobuf;
 namespace Belsavel.Core.API
 {
     /// <summary>
-    /// Return message of a login (GarnoLor.40): which social networks already have an account.
+    /// Return message of a login (GarnoLor.Login.cs): which social networks already have an account.
     /// </summary>
     [Serializable]
     [ProtoContract]
