@@ -1,7 +1,8 @@
 namespace Belsavel.Core.Protobuf
 {
 	/// <summary>
-	/// Writers and readers for keys 391 to 566: each field in ascending number, in
+	/// Readers for keys 391, 472, 515 and 561 and writers for keys 330, 343, 379, 419, 478 and 566, the
+	/// halves the other pieces lack: each field in ascending number, in
 	/// the encoding protobuf-net gives its declared type (scalars as varints or fixed, nested messages as
 	/// length-prefixed sub-items, enums by number, lists one header per element).
 	/// </summary>

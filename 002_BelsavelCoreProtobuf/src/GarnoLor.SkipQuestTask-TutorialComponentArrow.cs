@@ -1,7 +1,8 @@
 namespace Belsavel.Core.Protobuf
 {
 	/// <summary>
-	/// Writers and readers for keys 410 to 350: each field in ascending number, in
+	/// Writers and readers for keys 410-418, 473-477, 516-521 and 562-565, then the readers for keys 7,
+	/// 126, 236, 325, 338 and 350, whose writers are in other pieces: each field in ascending number, in
 	/// the encoding protobuf-net gives its declared type (scalars as varints or fixed, nested messages as
 	/// length-prefixed sub-items, enums by number, lists one header per element).
 	/// </summary>
