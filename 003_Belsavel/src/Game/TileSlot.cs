@@ -144,10 +144,10 @@ namespace Belsavel.Game
 
 				public void DestroyChildren ()
 				{
-						int num = base.transform.childCount;
+						int childCount = base.transform.childCount;
 						// Iterates backwards so indices stay valid. The background and tutorial
 						// overlay are kept, and every other child is destroyed.
-						for (int i = num - 1; i >= 0; i--) {
+						for (int i = childCount - 1; i >= 0; i--) {
 								GameObject gameObject = base.transform.GetChild (i).gameObject;
 								if (!(this.boardBackground != null) || !(gameObject == this.boardBackground.gameObject)) {
 										if (!(this._tutorialOverlay != null) || !(gameObject == this._tutorialOverlay.gameObject)) {
@@ -325,19 +325,19 @@ namespace Belsavel.Game
 				public static bool HasWallBetweenAdjacentSlots (TileSlot slot1, TileSlot slot2)
 				{
 						if (slot1.X == slot2.X) {
-								int num = slot2.Y - slot1.Y;
-								if (num == -1) {
+								int deltaY = slot2.Y - slot1.Y;
+								if (deltaY == -1) {
 										return slot1.properties.ContainsKey (TileSlotPropertyType.WallTop);
 								}
-								if (num == 1) {
+								if (deltaY == 1) {
 										return slot2.properties.ContainsKey (TileSlotPropertyType.WallTop);
 								}
 						} else if (slot1.Y == slot2.Y) {
-								int num2 = slot2.X - slot1.X;
-								if (num2 == -1) {
+								int deltaX = slot2.X - slot1.X;
+								if (deltaX == -1) {
 										return slot2.properties.ContainsKey (TileSlotPropertyType.WallRight);
 								}
-								if (num2 == 1) {
+								if (deltaX == 1) {
 										return slot1.properties.ContainsKey (TileSlotPropertyType.WallRight);
 								}
 						}
@@ -666,8 +666,8 @@ namespace Belsavel.Game
 						}
 						// The flag and layer count are read before Tile.UpdateWithMatches runs, so
 						// they describe the tile as it was before the hit.
-						bool flag = this.TileObject.CanRemoveLayerFromDirectMatch ();
-						int num = this.TileObject.PrimaryProperty.NumberOfLayers ();
+						bool couldLoseLayerToDirectMatch = this.TileObject.CanRemoveLayerFromDirectMatch ();
+						int layersBeforeHit = this.TileObject.PrimaryProperty.NumberOfLayers ();
 						MatchedTiles matchedTiles = this.TileObject.UpdateWithMatches (boardController, this._matchesThatAffectTile);
 						if (this.TileObject.PrimaryProperty != null && this.TileObject.PrimaryProperty.PropertyType () == TilePrimaryPropertyType.Gopher) {
 								boardController.levelState.stunnedGopherThisTurn = true;
@@ -675,14 +675,14 @@ namespace Belsavel.Game
 						if (matchedTiles == null) {
 								// A null result means the tile survives. If it could lose a layer
 								// to a direct match and had layers, one removal is still reported.
-								if (flag && num > 0) {
+								if (couldLoseLayerToDirectMatch && layersBeforeHit > 0) {
 										boardController.UpdateGameWithTileRemovalAtSlot (this, matchedTiles, this.TileObject.PrimaryProperty);
 								}
 								return;
 						}
 						// One removal is reported per layer the tile had before the hit. A tile
 						// with 3 layers reports 3.
-						for (int j = 0; j < num; j++) {
+						for (int j = 0; j < layersBeforeHit; j++) {
 								boardController.UpdateGameWithTileRemovalAtSlot (this, matchedTiles, this.TileObject.PrimaryProperty);
 						}
 						TilePrimaryPropertyType tilePrimaryPropertyType = this.TileObject.PrimaryProperty.PropertyType ();
@@ -705,17 +705,17 @@ namespace Belsavel.Game
 								}
 								boardController.HandleVortexRemoval (tilePrimaryPropertyVortex);
 						}
-						float num2 = 0f;
+						float blastDelay = 0f;
 						bool isBlastRemoval = false;
 						if (matchedTiles.activatingSpecial != null && matchedTiles.activatingSpecial.origin != null && matchedTiles.activatingSpecial.ActivatedByBlaster ()) {
 								// Blaster removals are staggered by Euclidean distance from the
 								// blast origin. A slot 3 columns and 4 rows away waits 5 ×
 								// animationDistanceDelay beyond the match delay.
-								num2 = this.Distance (matchedTiles.activatingSpecial.origin) * BoardAnimationBlaster.animationDistanceDelay;
+								blastDelay = this.Distance (matchedTiles.activatingSpecial.origin) * BoardAnimationBlaster.animationDistanceDelay;
 								isBlastRemoval = true;
 						}
 						// The recipe check reads TileObject before DestroyTile clears it.
-						this.DestroyTile (matchedTiles.RemovalDelay + num2, true, boardController.IsRecipeType (this.TileObject.PrimaryProperty.RecipeIngredient), isBlastRemoval, boardController);
+						this.DestroyTile (matchedTiles.RemovalDelay + blastDelay, true, boardController.IsRecipeType (this.TileObject.PrimaryProperty.RecipeIngredient), isBlastRemoval, boardController);
 				}
 
 				public void AddProperty (TileSlotPropertyType type, TileSlotProperty property)
