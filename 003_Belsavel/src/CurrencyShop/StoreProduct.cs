@@ -36,9 +36,9 @@ namespace Belsavel.CurrencyShop
 		{
 			get
 			{
-				string text = FormattedPrice ?? string.Empty;
+				string formattedPrice = FormattedPrice ?? string.Empty;
 				var digits = new System.Text.StringBuilder();
-				foreach (char c in text)
+				foreach (char c in formattedPrice)
 				{
 					if (char.IsDigit(c) || c == '.' || c == ',')
 					{

@@ -65,11 +65,11 @@ namespace Belsavel.Game
 		{
 			// The reuse identifier includes the index, so a cell is reused only for the same row.
 			// That keeps its normal or sale prefab matching the item.
-			string text = "CurrencyShopRow_" + index;
-			GameObject gameObject = tableView.GetReusableCell(text);
-			if (gameObject == null)
+			string cellName = "CurrencyShopRow_" + index;
+			GameObject cell = tableView.GetReusableCell(cellName);
+			if (cell == null)
 			{
-				gameObject = new GameObject(text, typeof(RectTransform));
+				cell = new GameObject(cellName, typeof(RectTransform));
 				ICurrencyShopItem item = _items[index];
 				string prefabName = normalItemViewPrefabName;
 				// The sale prefab is used only when the item is discounted and a base product
@@ -84,16 +84,16 @@ namespace Belsavel.Game
 				}
 				// The prefab loads asynchronously. The empty object is returned now and filled
 				// once loading completes.
-				PrefabLoader.InstantiateOnObject(gameObject, prefabName, delegate(GameObject loadedObject)
+				PrefabLoader.InstantiateOnObject(cell, prefabName, delegate(GameObject loadedObject)
 				{
 					SetupRow(loadedObject, index);
 				});
 			}
 			else
 			{
-				SetupRow(gameObject, index);
+				SetupRow(cell, index);
 			}
-			return gameObject;
+			return cell;
 		}
 
 		public static void Present(CurrencyShopViewController controller, ViewPresentation type = ViewPresentation.Immediate)
@@ -145,10 +145,10 @@ namespace Belsavel.Game
 		/// </summary>
 		private IStoreProduct BaseItem(ICurrencyShopItem item)
 		{
-			string text = Singleton<StoreProductManager>.Instance.BaseProductIdForTypeAndProductId(item.ProductType, item.ProductId);
-			if (!string.IsNullOrEmpty(text))
+			string baseProductId = Singleton<StoreProductManager>.Instance.BaseProductIdForTypeAndProductId(item.ProductType, item.ProductId);
+			if (!string.IsNullOrEmpty(baseProductId))
 			{
-				return Singleton<StoreProductManager>.Instance.ProductForProductId(text);
+				return Singleton<StoreProductManager>.Instance.ProductForProductId(baseProductId);
 			}
 			return null;
 		}
@@ -171,16 +171,16 @@ namespace Belsavel.Game
 					item = MakeCurrencyShopItemForProduct(storeProduct, currencyShopItem.ProductType);
 				}
 				// Fallback image for items that have none.
-				string text = "icon_store_package_1.png";
+				string imageName = "icon_store_package_1.png";
 				if (!string.IsNullOrEmpty(currencyShopItem.Image))
 				{
-					text = currencyShopItem.Image;
+					imageName = currencyShopItem.Image;
 				}
 				CurrencyItemViewController controller = new CurrencyItemViewController
 				{
 					item = currencyShopItem,
 					baseItem = item,
-					imageName = text,
+					imageName = imageName,
 					PostPurchaseSuccessAction = OnPurchaseSuccess,
 					PostPurchaseCancelAction = OnPurchaseCancel,
 					PostPurchaseErrorAction = OnPurchaseError
@@ -229,7 +229,7 @@ namespace Belsavel.Game
 		{
 			List<ICurrencyShopItem> list = new List<ICurrencyShopItem>();
 			// Null when the bundle pack should not be shown.
-			string text = (!BundlePacksManager.Instance.ShouldShowBundlePack()) ? null : BundlePacksInfo.Instance.ProductId;
+			string bundleProductId = (!BundlePacksManager.Instance.ShouldShowBundlePack()) ? null : BundlePacksInfo.Instance.ProductId;
 			ICurrencyShopItem item = null;
 			// The foreach casts each element to StoreProduct, so every element must be one.
 			foreach (StoreProduct storeProduct in storeProductList)
@@ -243,7 +243,7 @@ namespace Belsavel.Game
 						list.Add(MakeCurrencyShopItemForProduct(storeProduct, StoreProductType.FavorPackage));
 					}
 				}
-				else if (storeProduct.ProductId == text)
+				else if (storeProduct.ProductId == bundleProductId)
 				{
 					// If several products match the bundle id, the last one wins.
 					item = MakeCurrencyShopItemForProduct(storeProduct, StoreProductType.Bundle);

@@ -74,16 +74,16 @@ namespace Belsavel.Game.UI
 		{
 			// Example: at 10 frames per second and Time.time 2.35, floor(23.5) is 23, and 23 % 11
 			// gives frame 1.
-			int num = (int)Math.Floor((Time.time * (float)BADGE_FRAMES_PER_SECOND));
-			num %= BADGE_NUMBER_OF_FRAMES;
+			int badgeFrame = (int)Math.Floor((Time.time * (float)BADGE_FRAMES_PER_SECOND));
+			badgeFrame %= BADGE_NUMBER_OF_FRAMES;
 			// Loads a sprite only when the frame changes, not on every Update.
-			if (num != currentBadgeImageIndex)
+			if (badgeFrame != currentBadgeImageIndex)
 			{
 				// The index is padded to five digits, so frame 7 becomes
 				// "MostPopular_Badge_00007.png".
-				string name = string.Format("{0}{1:00000}.png", "MostPopular_Badge_", num);
+				string name = string.Format("{0}{1:00000}.png", "MostPopular_Badge_", badgeFrame);
 				_saleBanner.AsyncLoadSprite(name);
-				currentBadgeImageIndex = num;
+				currentBadgeImageIndex = badgeFrame;
 			}
 		}
 
