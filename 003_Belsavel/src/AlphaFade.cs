@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class AlphaFade : MonoBehaviour
 {
-	private Material m;
+	private Material material;
 
 	void Start ()
 	{
-		this.m = GetComponent<Renderer>().material;
+		this.material = GetComponent<Renderer>().material;
 	}
 	
 	void Update ()
@@ -15,7 +15,7 @@ public class AlphaFade : MonoBehaviour
 		// second, reaching zero within half a second.
 		if (Time.time >= 0.5)
 		{
-			Color col = this.m.color;
+			Color col = this.material.color;
 
 			col.r = 0.6f;			
 			col.g = 0.75f;

@@ -51,9 +51,9 @@ namespace Belsavel.Crafting
     public int CompareTo(object obj)
     {
       CraftMessage craftMessage = (CraftMessage) obj;
-      int num = this.minLevel.CompareTo(craftMessage.minLevel);
-      if (num != 0)
-        return num;
+      int comparison = this.minLevel.CompareTo(craftMessage.minLevel);
+      if (comparison != 0)
+        return comparison;
       return this.craftId.CompareTo(craftMessage.craftId);
     }
 

@@ -41,9 +41,9 @@ namespace Belsavel.Game {
         {
             RecipesInHud = new List<Recipe>();
             
-            var num = Math.Min(3, _queuedRecipes.Count);
+            var recipesToShow = Math.Min(3, _queuedRecipes.Count);
             
-            for (int i = 0; i < num; ++i) {
+            for (int i = 0; i < recipesToShow; ++i) {
                 RecipesInHud.Add(_queuedRecipes[0]);
                 _queuedRecipes.RemoveAt(0);
             }

@@ -127,17 +127,17 @@ namespace Belsavel.Game.Rewards
         /// </summary>
         public string DisplayText()
         {
-            string text = string.Format("x{0}", Count());
+            string displayText = string.Format("x{0}", Count());
             
             BonusType bonusType = BonusTypeOfItem();
             
             if(bonusType == BonusType.BonusTypeInfiniteEnergy)
             {
                 int amount = Count();
-                text = TimeUtils.FormatShortTimeString(amount);
+                displayText = TimeUtils.FormatShortTimeString(amount);
             }
             
-            return text;
+            return displayText;
         }
         
         public virtual string DisplayPrefabName()
