@@ -8,7 +8,7 @@ namespace Belsavel.Core.Protobuf
         /// The current value comes in boxed as object, and the typed Read result is boxed again on
         /// return, so every enum type goes through the same object-based signature.
         /// </summary>
-        internal static object _577(object value, ProtoBuf.ProtoReader source)
+        internal static object ReadBoxedWallOrientation(object value, ProtoBuf.ProtoReader source)
         {
 			// Unboxing a null reference to an enum throws NullReferenceException, so this check
 			// has to come before the cast.
@@ -24,7 +24,7 @@ namespace Belsavel.Core.Protobuf
         /// This follows the same pattern: the null check guards the unbox, and
         /// default(BuildEnvironment) is zero.
         /// </summary>
-        internal static object _578(object value, ProtoBuf.ProtoReader source)
+        internal static object ReadBoxedBuildEnvironment(object value, ProtoBuf.ProtoReader source)
         {
 			if (value != null)
 			{
@@ -32,7 +32,7 @@ namespace Belsavel.Core.Protobuf
 			}
 			return Read(default(Belsavel.Core.Initialization.AppConfig.BuildEnvironment), source);
         }
-        internal static object _579(object value, ProtoBuf.ProtoReader source)
+        internal static object ReadBoxedErrorType(object value, ProtoBuf.ProtoReader source)
         {
 			if (value != null)
 			{
@@ -40,7 +40,7 @@ namespace Belsavel.Core.Protobuf
 			}
 			return Read(default(Belsavel.Core.API.ErrorMessage.ErrorType), source);
         }
-        internal static object _580(object value, ProtoBuf.ProtoReader source)
+        internal static object ReadBoxedItemRewardType(object value, ProtoBuf.ProtoReader source)
         {
 			if (value != null)
 			{
@@ -48,7 +48,7 @@ namespace Belsavel.Core.Protobuf
 			}
 			return Read(default(Belsavel.Items.RewardItemMessage.ItemRewardType), source);
         }
-        internal static object _581(object value, ProtoBuf.ProtoReader source)
+        internal static object ReadBoxedAssetQuality(object value, ProtoBuf.ProtoReader source)
         {
 			if (value != null)
 			{
@@ -56,7 +56,7 @@ namespace Belsavel.Core.Protobuf
 			}
 			return Read(default(Belsavel.Core.AssetQuality), source);
         }
-        internal static object _582(object value, ProtoBuf.ProtoReader source)
+        internal static object ReadBoxedDirection(object value, ProtoBuf.ProtoReader source)
         {
 			if (value != null)
 			{
@@ -64,7 +64,7 @@ namespace Belsavel.Core.Protobuf
 			}
 			return Read(default(Belsavel.Core.Direction), source);
         }
-        internal static object _583(object value, ProtoBuf.ProtoReader source)
+        internal static object ReadBoxedAnchor(object value, ProtoBuf.ProtoReader source)
         {
 			if (value != null)
 			{
@@ -72,7 +72,7 @@ namespace Belsavel.Core.Protobuf
 			}
 			return Read(default(Belsavel.Core.Anchor), source);
         }
-        internal static object _584(object value, ProtoBuf.ProtoReader source)
+        internal static object ReadBoxedBonusType(object value, ProtoBuf.ProtoReader source)
         {
 			if (value != null)
 			{
@@ -80,7 +80,7 @@ namespace Belsavel.Core.Protobuf
 			}
 			return Read(default(Belsavel.Game.BonusType), source);
         }
-        internal static object _585(object value, ProtoBuf.ProtoReader source)
+        internal static object ReadBoxedConveyorBeltType(object value, ProtoBuf.ProtoReader source)
         {
 			if (value != null)
 			{
@@ -88,7 +88,7 @@ namespace Belsavel.Core.Protobuf
 			}
 			return Read(default(Belsavel.Game.ConveyorBeltType), source);
         }
-        internal static object _586(object value, ProtoBuf.ProtoReader source)
+        internal static object ReadBoxedConveyorBeltDirection(object value, ProtoBuf.ProtoReader source)
         {
 			if (value != null)
 			{
@@ -96,7 +96,7 @@ namespace Belsavel.Core.Protobuf
 			}
 			return Read(default(Belsavel.Game.ConveyorBeltDirection), source);
         }
-        internal static object _587(object value, ProtoBuf.ProtoReader source)
+        internal static object ReadBoxedLevelType(object value, ProtoBuf.ProtoReader source)
         {
 			if (value != null)
 			{
@@ -104,7 +104,7 @@ namespace Belsavel.Core.Protobuf
 			}
 			return Read(default(Belsavel.Game.LevelType), source);
         }
-        internal static object _588(object value, ProtoBuf.ProtoReader source)
+        internal static object ReadBoxedLocalNotificationType(object value, ProtoBuf.ProtoReader source)
         {
 			if (value != null)
 			{
@@ -112,7 +112,7 @@ namespace Belsavel.Core.Protobuf
 			}
 			return Read(default(Belsavel.Game.LocalNotificationType), source);
         }
-        internal static object _589(object value, ProtoBuf.ProtoReader source)
+        internal static object ReadBoxedTutorialContentType(object value, ProtoBuf.ProtoReader source)
         {
 			if (value != null)
 			{
@@ -120,7 +120,7 @@ namespace Belsavel.Core.Protobuf
 			}
 			return Read(default(Belsavel.Game.TutorialContentType), source);
         }
-        internal static object _590(object value, ProtoBuf.ProtoReader source)
+        internal static object ReadBoxedTutorialComponentType(object value, ProtoBuf.ProtoReader source)
         {
 			if (value != null)
 			{
@@ -132,7 +132,7 @@ namespace Belsavel.Core.Protobuf
         /// A new enum type added here needs both branches, because without the null check a missing
         /// value throws instead of reading from zero.
         /// </summary>
-        internal static object _591(object value, ProtoBuf.ProtoReader source)
+        internal static object ReadBoxedTutorialHighlightType(object value, ProtoBuf.ProtoReader source)
         {
 			if (value != null)
 			{

@@ -612,21 +612,21 @@ namespace Belsavel.Core.Protobuf {
 				// From key 577 on, value is passed on uncast. Type checking, if any, is left to
 				// each of these readers, so a mismatched value reaches them instead of failing at
 				// a cast here.
-				case 577: return _577(value, source);
-				case 578: return _578(value, source);
-				case 579: return _579(value, source);
-				case 580: return _580(value, source);
-				case 581: return _581(value, source);
-				case 582: return _582(value, source);
-				case 583: return _583(value, source);
-				case 584: return _584(value, source);
-				case 585: return _585(value, source);
-				case 586: return _586(value, source);
-				case 587: return _587(value, source);
-				case 588: return _588(value, source);
-				case 589: return _589(value, source);
-				case 590: return _590(value, source);
-				case 591: return _591(value, source);
+				case 577: return ReadBoxedWallOrientation(value, source);
+				case 578: return ReadBoxedBuildEnvironment(value, source);
+				case 579: return ReadBoxedErrorType(value, source);
+				case 580: return ReadBoxedItemRewardType(value, source);
+				case 581: return ReadBoxedAssetQuality(value, source);
+				case 582: return ReadBoxedDirection(value, source);
+				case 583: return ReadBoxedAnchor(value, source);
+				case 584: return ReadBoxedBonusType(value, source);
+				case 585: return ReadBoxedConveyorBeltType(value, source);
+				case 586: return ReadBoxedConveyorBeltDirection(value, source);
+				case 587: return ReadBoxedLevelType(value, source);
+				case 588: return ReadBoxedLocalNotificationType(value, source);
+				case 589: return ReadBoxedTutorialContentType(value, source);
+				case 590: return ReadBoxedTutorialComponentType(value, source);
+				case 591: return ReadBoxedTutorialHighlightType(value, source);
 				// Returning null rather than throwing lets callers probe a key without an
 				// exception. It also means a mistyped key gives no error at this point.
 				default: return null;
