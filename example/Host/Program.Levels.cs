@@ -23,10 +23,10 @@ namespace Host
         /// </summary>
         public static void Tap(string args)
         {
-            var a = args.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            var words = args.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             var board = UnityEngine.Object.FindObjectOfType<Belsavel.Game.AppPuzzleBoard>();
             int col, row;
-            if (a.Length != 2 || !int.TryParse(a[0], out col) || !int.TryParse(a[1], out row) || board == null || Camera.main == null)
+            if (words.Length != 2 || !int.TryParse(words[0], out col) || !int.TryParse(words[1], out row) || board == null || Camera.main == null)
             {
                 Console.WriteLine("[Host] tap COL ROW, while a level is on the board");
                 return;

@@ -183,19 +183,19 @@ namespace Host
         /// </summary>
         public static void Swipe(string args)
         {
-            var a = args.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            var words = args.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             var board = UnityEngine.Object.FindObjectOfType<Belsavel.Game.AppPuzzleBoard>();
             int col, row;
             var dirs = new[] { "left", "right", "up", "down" };
-            if (a.Length != 3 || !int.TryParse(a[0], out col) || !int.TryParse(a[1], out row) || !dirs.Contains(a[2]) || board == null || Camera.main == null)
+            if (words.Length != 3 || !int.TryParse(words[0], out col) || !int.TryParse(words[1], out row) || !dirs.Contains(words[2]) || board == null || Camera.main == null)
             {
                 Console.WriteLine("[Host] swipe COL ROW left|right|up|down, while a level is on the board");
                 return;
             }
-            int dx = a[2] == "right" ? 1 : a[2] == "left" ? -1 : 0, dy = a[2] == "down" ? 1 : a[2] == "up" ? -1 : 0;
+            int dx = words[2] == "right" ? 1 : words[2] == "left" ? -1 : 0, dy = words[2] == "down" ? 1 : words[2] == "up" ? -1 : 0;
             Vector2 from = Camera.main.WorldToScreenPoint(board.WorldPositionFromGamePosition(col, row));
             Vector2 to = Camera.main.WorldToScreenPoint(board.WorldPositionFromGamePosition(col + dx, row + dy));
-            Console.WriteLine(string.Format("[Host] swipe slot ({0},{1}) {2}: screen {3} -> {4}", col, row, a[2], from, to));
+            Console.WriteLine(string.Format("[Host] swipe slot ({0},{1}) {2}: screen {3} -> {4}", col, row, words[2], from, to));
             EngineHost.Swipe(from, to);
         }
 
