@@ -71,13 +71,13 @@ namespace Belsavel.Core.API
             {
                 _blockingCallsInProgress++;
             }
-            Debug.Log(string.Format("[StormAPI] request {0}", ((object) request.Message).GetType().Name));
+            Debug.Log(string.Format("[StormAPI] request {0}", request.Message.GetType().Name));
             request.Perform(MakeRequestArgs());
         }
 
         public void RetryPerformRequest(IRequestInternal request, ResponseMessage responseMessage)
         {
-            Debug.Log(string.Format("[StormAPI] retry {0} after {1} (attempt {2})", ((object) request.Message).GetType().Name,
+            Debug.Log(string.Format("[StormAPI] retry {0} after {1} (attempt {2})", request.Message.GetType().Name,
                 responseMessage.ErrorMessage, request.Message.RequestMessage.numConnectionErrors + 1));
             request.Perform(MakeRequestArgs());
         }
@@ -85,7 +85,7 @@ namespace Belsavel.Core.API
         public void HandleRequestSuccess(IRequestInternal request, ResponseMessage responseMessage)
         {
             EndRequest(request);
-            Debug.Log(string.Format("[StormAPI] success {0}", ((object) request.Message).GetType().Name));
+            Debug.Log(string.Format("[StormAPI] success {0}", request.Message.GetType().Name));
             if (APIRequestSuccess != null)
             {
                 APIRequestSuccess(request.Message, responseMessage);
@@ -96,7 +96,7 @@ namespace Belsavel.Core.API
         public void HandleRequestError(IRequestInternal request, ResponseMessage responseMessage)
         {
             EndRequest(request);
-            Debug.LogWarning(string.Format("[StormAPI] error {0}: {1}", ((object) request.Message).GetType().Name, responseMessage.ErrorMessage));
+            Debug.LogWarning(string.Format("[StormAPI] error {0}: {1}", request.Message.GetType().Name, responseMessage.ErrorMessage));
             if (APIRequestError != null)
             {
                 APIRequestError(request.Message, responseMessage);
@@ -106,7 +106,7 @@ namespace Belsavel.Core.API
 
         public void HandleSyncError(IRequestInternal request, ResponseMessage responseMessage)
         {
-            Debug.LogWarning(string.Format("[StormAPI] sync error on {0}", ((object) request.Message).GetType().Name));
+            Debug.LogWarning(string.Format("[StormAPI] sync error on {0}", request.Message.GetType().Name));
             if (SyncError != null)
             {
                 SyncError(request.Message, responseMessage);

@@ -74,7 +74,7 @@ namespace Belsavel.Game.UI
 		{
 			// Example: at 10 frames per second and Time.time 2.35, floor(23.5) is 23, and 23 % 11
 			// gives frame 1.
-			int badgeFrame = (int)Math.Floor((Time.time * (float)BADGE_FRAMES_PER_SECOND));
+			int badgeFrame = (int)Math.Floor(Time.time * BADGE_FRAMES_PER_SECOND);
 			badgeFrame %= BADGE_NUMBER_OF_FRAMES;
 			// Loads a sprite only when the frame changes, not on every Update.
 			if (badgeFrame != currentBadgeImageIndex)
