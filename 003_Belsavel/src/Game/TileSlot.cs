@@ -801,13 +801,12 @@ namespace Belsavel.Game
 
 				public void UpdateBackground ()
 				{
-						int num = 0;
-						if (this.boardBackgroundMaterials == null || this.boardBackgroundMaterials.Length < num + 2) {
+						if (this.boardBackgroundMaterials == null || this.boardBackgroundMaterials.Length < 2) {
 								return;
 						}
 						// Checkerboard pattern: (X + Y) % 2 picks material 0 or 1. At least two
 						// materials are required, otherwise the background is left unchanged.
-						this.boardBackground.material = this.boardBackgroundMaterials [num + (this.X + this.Y) % 2];
+						this.boardBackground.material = this.boardBackgroundMaterials [(this.X + this.Y) % 2];
 				}
 
 				public void SetTutorialOverlayEnabled (bool enabled)
