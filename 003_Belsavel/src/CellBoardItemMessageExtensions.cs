@@ -29,35 +29,35 @@ public static class CellBoardItemMessageExtensions {
 	public static bool IsLoot( this CellBoardItemMessage item ) {
 		// Each flag is one bit mask in item.flags: 4, 8, 8388608 (bit 23) and 16777216 (bit 24).
 		// Setters leave the other bits unchanged.
-		return BitManipulationUtils.GetBitValueForFlag( item.flags, 4 );
+		return BitManipulationUtils.GetBitValueForFlag( item.flags, ItemFlags.FLAG_LOOT );
 	}
 
 	public static void SetIsLoot( this CellBoardItemMessage item, bool value ) {
-		item.flags = BitManipulationUtils.SetBitValueForFlag( item.flags, 4, value );
+		item.flags = BitManipulationUtils.SetBitValueForFlag( item.flags, ItemFlags.FLAG_LOOT, value );
 	}
 
 	public static bool IsStorable( this CellBoardItemMessage item ) {
-		return BitManipulationUtils.GetBitValueForFlag( item.flags, 8 );
+		return BitManipulationUtils.GetBitValueForFlag( item.flags, ItemFlags.FLAG_STORABLE );
 	}
 
 	public static void SetIsStorable( this CellBoardItemMessage item, bool value ) {
-		item.flags = BitManipulationUtils.SetBitValueForFlag( item.flags, 8, value );
+		item.flags = BitManipulationUtils.SetBitValueForFlag( item.flags, ItemFlags.FLAG_STORABLE, value );
 	}
 
 	public static bool IsNonSellable( this CellBoardItemMessage item ) {
-		return BitManipulationUtils.GetBitValueForFlag( item.flags, 8388608 );
+		return BitManipulationUtils.GetBitValueForFlag( item.flags, ItemFlags.FLAG_NONSELLABLE );
 	}
 
 	public static void SetIsNonSellable( this CellBoardItemMessage item, bool value ) {
-		item.flags = BitManipulationUtils.SetBitValueForFlag( item.flags, 8388608, value );
+		item.flags = BitManipulationUtils.SetBitValueForFlag( item.flags, ItemFlags.FLAG_NONSELLABLE, value );
 	}
 
 	public static bool IsNonMovable( this CellBoardItemMessage item ) {
-		return BitManipulationUtils.GetBitValueForFlag( item.flags, 16777216 );
+		return BitManipulationUtils.GetBitValueForFlag( item.flags, ItemFlags.FLAG_NONMOVABLE );
 	}
 
 	public static void SetIsNonMovable( this CellBoardItemMessage item, bool value ) {
-		item.flags = BitManipulationUtils.SetBitValueForFlag( item.flags, 16777216, value );
+		item.flags = BitManipulationUtils.SetBitValueForFlag( item.flags, ItemFlags.FLAG_NONMOVABLE, value );
 	}
 
 	public static bool IsOnSale( this CellBoardItemMessage item ) {
