@@ -14,30 +14,30 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardTeamMessage), ((object)obj).GetType());
 			}
-			int v201 = obj.teamId;
+			int teamId = obj.teamId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v201, dest);
-			string v202 = obj.name;
-			if (v202 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(teamId, dest);
+			string name = obj.name;
+			if (name != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v202, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(name, dest);
 			}
-			string v203 = obj.teamColor;
-			if (v203 != null)
+			string teamColor = obj.teamColor;
+			if (teamColor != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v203, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(teamColor, dest);
 			}
-			long v204 = obj.points;
+			long points = obj.points;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v204, dest);
-			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardUserListMessage v205 = obj.ticker;
-			if (v205 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt64(points, dest);
+			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardUserListMessage ticker = obj.ticker;
+			if (ticker != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token206 = global::ProtoBuf.ProtoWriter.StartSubItem(v205, dest);
-				Write(v205, dest);
+				global::ProtoBuf.SubItemToken token206 = global::ProtoBuf.ProtoWriter.StartSubItem(ticker, dest);
+				Write(ticker, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token206, dest);
 			}
 		}
@@ -102,17 +102,17 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardUserMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Social.ForeignUserInfoMessage v208 = obj.userInfo;
-			if (v208 != null)
+			global::Belsavel.Social.ForeignUserInfoMessage userInfo = obj.userInfo;
+			if (userInfo != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token209 = global::ProtoBuf.ProtoWriter.StartSubItem(v208, dest);
-				Write(v208, dest);
+				global::ProtoBuf.SubItemToken token209 = global::ProtoBuf.ProtoWriter.StartSubItem(userInfo, dest);
+				Write(userInfo, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token209, dest);
 			}
-			long v210 = obj.points;
+			long points = obj.points;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v210, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(points, dest);
 		}
 
 		private static global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardUserMessage Read(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardUserMessage obj, global::ProtoBuf.ProtoReader source)
@@ -160,13 +160,13 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventMessage), ((object)obj).GetType());
 			}
-			int v212 = obj.globalEventType;
+			int globalEventType = obj.globalEventType;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v212, dest);
-			int[] v213 = obj.pointMultiplierTiers;
-			if (v213 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(globalEventType, dest);
+			int[] pointMultiplierTiers = obj.pointMultiplierTiers;
+			if (pointMultiplierTiers != null)
 			{
-				foreach (int e214 in v213)
+				foreach (int e214 in pointMultiplierTiers)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(e214, dest);
@@ -234,27 +234,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventProgressMessage), ((object)obj).GetType());
 			}
-			int v218 = obj.promotionEventId;
+			int promotionEventId = obj.promotionEventId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v218, dest);
-			int v219 = obj.bracketId;
+			global::ProtoBuf.ProtoWriter.WriteInt32(promotionEventId, dest);
+			int bracketId = obj.bracketId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v219, dest);
-			int v220 = obj.teamId;
+			global::ProtoBuf.ProtoWriter.WriteInt32(bracketId, dest);
+			int teamId = obj.teamId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v220, dest);
-			long v221 = obj.points;
+			global::ProtoBuf.ProtoWriter.WriteInt32(teamId, dest);
+			long points = obj.points;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v221, dest);
-			long v222 = obj.rewardedPoints;
+			global::ProtoBuf.ProtoWriter.WriteInt64(points, dest);
+			long rewardedPoints = obj.rewardedPoints;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v222, dest);
-			long v223 = obj.communityPoints;
+			global::ProtoBuf.ProtoWriter.WriteInt64(rewardedPoints, dest);
+			long communityPoints = obj.communityPoints;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v223, dest);
-			int v224 = obj.rank;
+			global::ProtoBuf.ProtoWriter.WriteInt64(communityPoints, dest);
+			int rank = obj.rank;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v224, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(rank, dest);
 		}
 
 		private static global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventProgressMessage Read(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventProgressMessage obj, global::ProtoBuf.ProtoReader source)
@@ -324,28 +324,28 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardsMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierDictionaryMessage v225 = obj.thresholdRewards;
-			if (v225 != null)
+			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierDictionaryMessage thresholdRewards = obj.thresholdRewards;
+			if (thresholdRewards != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token226 = global::ProtoBuf.ProtoWriter.StartSubItem(v225, dest);
-				Write(v225, dest);
+				global::ProtoBuf.SubItemToken token226 = global::ProtoBuf.ProtoWriter.StartSubItem(thresholdRewards, dest);
+				Write(thresholdRewards, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token226, dest);
 			}
-			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierDictionaryMessage v227 = obj.leaderboardRewards;
-			if (v227 != null)
+			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierDictionaryMessage leaderboardRewards = obj.leaderboardRewards;
+			if (leaderboardRewards != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token228 = global::ProtoBuf.ProtoWriter.StartSubItem(v227, dest);
-				Write(v227, dest);
+				global::ProtoBuf.SubItemToken token228 = global::ProtoBuf.ProtoWriter.StartSubItem(leaderboardRewards, dest);
+				Write(leaderboardRewards, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token228, dest);
 			}
-			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierDictionaryMessage v229 = obj.teamLeaderboardRewards;
-			if (v229 != null)
+			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierDictionaryMessage teamLeaderboardRewards = obj.teamLeaderboardRewards;
+			if (teamLeaderboardRewards != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token230 = global::ProtoBuf.ProtoWriter.StartSubItem(v229, dest);
-				Write(v229, dest);
+				global::ProtoBuf.SubItemToken token230 = global::ProtoBuf.ProtoWriter.StartSubItem(teamLeaderboardRewards, dest);
+				Write(teamLeaderboardRewards, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token230, dest);
 			}
 		}
@@ -406,28 +406,28 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardsV2Message), ((object)obj).GetType());
 			}
-			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierV2DictionaryMessage v234 = obj.thresholdRewards;
-			if (v234 != null)
+			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierV2DictionaryMessage thresholdRewards = obj.thresholdRewards;
+			if (thresholdRewards != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token235 = global::ProtoBuf.ProtoWriter.StartSubItem(v234, dest);
-				Write(v234, dest);
+				global::ProtoBuf.SubItemToken token235 = global::ProtoBuf.ProtoWriter.StartSubItem(thresholdRewards, dest);
+				Write(thresholdRewards, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token235, dest);
 			}
-			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierV2DictionaryMessage v236 = obj.leaderboardRewards;
-			if (v236 != null)
+			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierV2DictionaryMessage leaderboardRewards = obj.leaderboardRewards;
+			if (leaderboardRewards != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token237 = global::ProtoBuf.ProtoWriter.StartSubItem(v236, dest);
-				Write(v236, dest);
+				global::ProtoBuf.SubItemToken token237 = global::ProtoBuf.ProtoWriter.StartSubItem(leaderboardRewards, dest);
+				Write(leaderboardRewards, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token237, dest);
 			}
-			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierV2DictionaryMessage v238 = obj.teamLeaderboardRewards;
-			if (v238 != null)
+			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventRewardTierV2DictionaryMessage teamLeaderboardRewards = obj.teamLeaderboardRewards;
+			if (teamLeaderboardRewards != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token239 = global::ProtoBuf.ProtoWriter.StartSubItem(v238, dest);
-				Write(v238, dest);
+				global::ProtoBuf.SubItemToken token239 = global::ProtoBuf.ProtoWriter.StartSubItem(teamLeaderboardRewards, dest);
+				Write(teamLeaderboardRewards, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token239, dest);
 			}
 		}
@@ -488,31 +488,31 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Shop.GooglePlayTransactionMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.API.RequestMessage v243 = obj.RequestMessage;
-			if (v243 != null)
+			global::Belsavel.Core.API.RequestMessage requestMessage = obj.RequestMessage;
+			if (requestMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token244 = global::ProtoBuf.ProtoWriter.StartSubItem(v243, dest);
-				Write(v243, dest);
+				global::ProtoBuf.SubItemToken token244 = global::ProtoBuf.ProtoWriter.StartSubItem(requestMessage, dest);
+				Write(requestMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token244, dest);
 			}
-			string v245 = obj.id;
-			if (v245 != null)
+			string id = obj.id;
+			if (id != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v245, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(id, dest);
 			}
-			string v246 = obj.data;
-			if (v246 != null)
+			string data = obj.data;
+			if (data != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v246, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(data, dest);
 			}
-			string v247 = obj.signature;
-			if (v247 != null)
+			string signature = obj.signature;
+			if (signature != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v247, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(signature, dest);
 			}
 		}
 
@@ -571,31 +571,31 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Payouts.PayoutMessage), ((object)obj).GetType());
 			}
-			int v249 = obj.payoutId;
+			int payoutId = obj.payoutId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v249, dest);
-			int v250 = obj.weight;
+			global::ProtoBuf.ProtoWriter.WriteInt32(payoutId, dest);
+			int weight = obj.weight;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v250, dest);
-			global::Belsavel.Rewards.RewardGroupMessage v251 = obj.rewardGroupMessage;
-			if (v251 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(weight, dest);
+			global::Belsavel.Rewards.RewardGroupMessage rewardGroupMessage = obj.rewardGroupMessage;
+			if (rewardGroupMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token252 = global::ProtoBuf.ProtoWriter.StartSubItem(v251, dest);
-				Write(v251, dest);
+				global::ProtoBuf.SubItemToken token252 = global::ProtoBuf.ProtoWriter.StartSubItem(rewardGroupMessage, dest);
+				Write(rewardGroupMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token252, dest);
 			}
-			string v253 = obj.displayImage;
-			if (v253 != null)
+			string displayImage = obj.displayImage;
+			if (displayImage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v253, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(displayImage, dest);
 			}
-			string v254 = obj.displayTextStringKey;
-			if (v254 != null)
+			string displayTextStringKey = obj.displayTextStringKey;
+			if (displayTextStringKey != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v254, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(displayTextStringKey, dest);
 			}
 		}
 
@@ -659,13 +659,13 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Payouts.PayoutPoolMessage), ((object)obj).GetType());
 			}
-			int v256 = obj.poolId;
+			int poolId = obj.poolId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v256, dest);
-			global::Belsavel.Payouts.PayoutMessage[] v257 = obj.payoutMessages;
-			if (v257 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(poolId, dest);
+			global::Belsavel.Payouts.PayoutMessage[] payoutMessages = obj.payoutMessages;
+			if (payoutMessages != null)
 			{
-				foreach (global::Belsavel.Payouts.PayoutMessage e258 in v257)
+				foreach (global::Belsavel.Payouts.PayoutMessage e258 in payoutMessages)
 				{
 					if (e258 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -727,24 +727,24 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.PerformanceTracking.ChangeEvents.PerformanceDiagnosticsMessage), ((object)obj).GetType());
 			}
-			int v263 = obj.gameObjects;
+			int gameObjects = obj.gameObjects;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v263, dest);
-			int v264 = obj.activeGameObjects;
+			global::ProtoBuf.ProtoWriter.WriteInt32(gameObjects, dest);
+			int activeGameObjects = obj.activeGameObjects;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v264, dest);
-			int v265 = obj.visibleRenderers;
+			global::ProtoBuf.ProtoWriter.WriteInt32(activeGameObjects, dest);
+			int visibleRenderers = obj.visibleRenderers;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v265, dest);
-			int v266 = obj.visibleVertices;
+			global::ProtoBuf.ProtoWriter.WriteInt32(visibleRenderers, dest);
+			int visibleVertices = obj.visibleVertices;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v266, dest);
-			int v267 = obj.visibleMaterials;
+			global::ProtoBuf.ProtoWriter.WriteInt32(visibleVertices, dest);
+			int visibleMaterials = obj.visibleMaterials;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v267, dest);
-			int v268 = obj.visibleShaders;
+			global::ProtoBuf.ProtoWriter.WriteInt32(visibleMaterials, dest);
+			int visibleShaders = obj.visibleShaders;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v268, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(visibleShaders, dest);
 		}
 
 		private static global::Belsavel.PerformanceTracking.ChangeEvents.PerformanceDiagnosticsMessage Read(global::Belsavel.PerformanceTracking.ChangeEvents.PerformanceDiagnosticsMessage obj, global::ProtoBuf.ProtoReader source)
@@ -809,30 +809,30 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Test.PerformanceTestMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.API.RequestMessage v269 = obj.RequestMessage;
-			if (v269 != null)
+			global::Belsavel.Core.API.RequestMessage requestMessage = obj.RequestMessage;
+			if (requestMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token270 = global::ProtoBuf.ProtoWriter.StartSubItem(v269, dest);
-				Write(v269, dest);
+				global::ProtoBuf.SubItemToken token270 = global::ProtoBuf.ProtoWriter.StartSubItem(requestMessage, dest);
+				Write(requestMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token270, dest);
 			}
-			string v271 = obj.testRunId;
-			if (v271 != null)
+			string testRunId = obj.testRunId;
+			if (testRunId != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v271, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(testRunId, dest);
 			}
-			string v272 = obj.dataUsed;
-			if (v272 != null)
+			string dataUsed = obj.dataUsed;
+			if (dataUsed != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v272, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(dataUsed, dest);
 			}
-			global::System.Collections.Generic.List<global::Belsavel.Test.PerformanceTestResultsMessage> v273 = obj.testCaseResults;
-			if (v273 != null)
+			global::System.Collections.Generic.List<global::Belsavel.Test.PerformanceTestResultsMessage> testCaseResults = obj.testCaseResults;
+			if (testCaseResults != null)
 			{
-				foreach (global::Belsavel.Test.PerformanceTestResultsMessage e274 in v273)
+				foreach (global::Belsavel.Test.PerformanceTestResultsMessage e274 in testCaseResults)
 				{
 					if (e274 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
@@ -907,10 +907,10 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Ads.PromotionAdDialogMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Ads.PromotionAdDialogItemMessage[] v280 = obj.ads;
-			if (v280 != null)
+			global::Belsavel.Ads.PromotionAdDialogItemMessage[] ads = obj.ads;
+			if (ads != null)
 			{
-				foreach (global::Belsavel.Ads.PromotionAdDialogItemMessage e281 in v280)
+				foreach (global::Belsavel.Ads.PromotionAdDialogItemMessage e281 in ads)
 				{
 					if (e281 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
@@ -967,19 +967,19 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Ads.PromotionAdIconItemMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Ads.PromotionAdDialogItemMessage v286 = obj.dialogAd;
-			if (v286 != null)
+			global::Belsavel.Ads.PromotionAdDialogItemMessage dialogAd = obj.dialogAd;
+			if (dialogAd != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token287 = global::ProtoBuf.ProtoWriter.StartSubItem(v286, dest);
-				Write(v286, dest);
+				global::ProtoBuf.SubItemToken token287 = global::ProtoBuf.ProtoWriter.StartSubItem(dialogAd, dest);
+				Write(dialogAd, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token287, dest);
 			}
-			string v288 = obj.imageUrl;
-			if (v288 != null)
+			string imageUrl = obj.imageUrl;
+			if (imageUrl != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v288, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(imageUrl, dest);
 			}
 		}
 
@@ -1028,10 +1028,10 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Ads.PromotionAdIconMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Ads.PromotionAdIconItemMessage[] v290 = obj.ads;
-			if (v290 != null)
+			global::Belsavel.Ads.PromotionAdIconItemMessage[] ads = obj.ads;
+			if (ads != null)
 			{
-				foreach (global::Belsavel.Ads.PromotionAdIconItemMessage e291 in v290)
+				foreach (global::Belsavel.Ads.PromotionAdIconItemMessage e291 in ads)
 				{
 					if (e291 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
@@ -1088,81 +1088,81 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Ads.PromotionAdMenuItemMessage), ((object)obj).GetType());
 			}
-			string v296 = obj.type;
-			if (v296 != null)
+			string type = obj.type;
+			if (type != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v296, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(type, dest);
 			}
-			string v297 = obj.appleAppId;
-			if (v297 != null)
+			string appleAppId = obj.appleAppId;
+			if (appleAppId != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v297, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(appleAppId, dest);
 			}
-			string v298 = obj.androidAppId;
-			if (v298 != null)
+			string androidAppId = obj.androidAppId;
+			if (androidAppId != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v298, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(androidAppId, dest);
 			}
-			string v299 = obj.iconImageUrl;
-			if (v299 != null)
+			string iconImageUrl = obj.iconImageUrl;
+			if (iconImageUrl != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v299, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(iconImageUrl, dest);
 			}
-			string v300 = obj.title;
-			if (v300 != null)
+			string title = obj.title;
+			if (title != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v300, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(title, dest);
 			}
-			string v301 = obj.description;
-			if (v301 != null)
+			string description = obj.description;
+			if (description != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v301, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(description, dest);
 			}
-			string v302 = obj.installButtonText;
-			if (v302 != null)
+			string installButtonText = obj.installButtonText;
+			if (installButtonText != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v302, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(installButtonText, dest);
 			}
-			int v303 = obj.notificationBubble;
+			int notificationBubble = obj.notificationBubble;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v303, dest);
-			string v304 = obj.appHandler;
-			if (v304 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(notificationBubble, dest);
+			string appHandler = obj.appHandler;
+			if (appHandler != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v304, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(appHandler, dest);
 			}
-			string v305 = obj.installUrl;
-			if (v305 != null)
+			string installUrl = obj.installUrl;
+			if (installUrl != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v305, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(installUrl, dest);
 			}
-			string v306 = obj.engagementUrl;
-			if (v306 != null)
+			string engagementUrl = obj.engagementUrl;
+			if (engagementUrl != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v306, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(engagementUrl, dest);
 			}
-			bool v307 = obj.isBackgroundTappable;
+			bool isBackgroundTappable = obj.isBackgroundTappable;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(v307, dest);
-			string v308 = obj.playButtonText;
-			if (v308 != null)
+			global::ProtoBuf.ProtoWriter.WriteBoolean(isBackgroundTappable, dest);
+			string playButtonText = obj.playButtonText;
+			if (playButtonText != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v308, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(playButtonText, dest);
 			}
-			bool v309 = obj.appInstalledByUser;
+			bool appInstalledByUser = obj.appInstalledByUser;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(v309, dest);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(appInstalledByUser, dest);
 		}
 
 		private static global::Belsavel.Ads.PromotionAdMenuItemMessage Read(global::Belsavel.Ads.PromotionAdMenuItemMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1267,31 +1267,31 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.GameContext.QuestProgressMessage), ((object)obj).GetType());
 			}
-			int v310 = obj.questId;
+			int questId = obj.questId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v310, dest);
-			global::System.Collections.Generic.List<double> v311 = obj.progress;
-			if (v311 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(questId, dest);
+			global::System.Collections.Generic.List<double> progress = obj.progress;
+			if (progress != null)
 			{
-				foreach (double e312 in v311)
+				foreach (double e312 in progress)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed64, dest);
 					global::ProtoBuf.ProtoWriter.WriteDouble(e312, dest);
 				}
 			}
-			global::System.Collections.Generic.List<double> v313 = obj.customTargets;
-			if (v313 != null)
+			global::System.Collections.Generic.List<double> customTargets = obj.customTargets;
+			if (customTargets != null)
 			{
-				foreach (double e314 in v313)
+				foreach (double e314 in customTargets)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed64, dest);
 					global::ProtoBuf.ProtoWriter.WriteDouble(e314, dest);
 				}
 			}
-			global::System.Collections.Generic.List<int> v315 = obj.skippedTaskIds;
-			if (v315 != null)
+			global::System.Collections.Generic.List<int> skippedTaskIds = obj.skippedTaskIds;
+			if (skippedTaskIds != null)
 			{
-				foreach (int e316 in v315)
+				foreach (int e316 in skippedTaskIds)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(e316, dest);
@@ -1439,29 +1439,29 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.QuestTaskChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v326 = obj.ChangeEventMessage;
-			if (v326 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage changeEventMessage = obj.ChangeEventMessage;
+			if (changeEventMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token327 = global::ProtoBuf.ProtoWriter.StartSubItem(v326, dest);
-				Write(v326, dest);
+				global::ProtoBuf.SubItemToken token327 = global::ProtoBuf.ProtoWriter.StartSubItem(changeEventMessage, dest);
+				Write(changeEventMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token327, dest);
 			}
-			int v328 = obj.questId;
+			int questId = obj.questId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v328, dest);
-			float v329 = obj.valueDeprecated;
+			global::ProtoBuf.ProtoWriter.WriteInt32(questId, dest);
+			float valueDeprecated = obj.valueDeprecated;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, dest);
-			global::ProtoBuf.ProtoWriter.WriteSingle(v329, dest);
-			int v330 = obj.taskIndex;
+			global::ProtoBuf.ProtoWriter.WriteSingle(valueDeprecated, dest);
+			int taskIndex = obj.taskIndex;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v330, dest);
-			int v331 = obj.taskType;
+			global::ProtoBuf.ProtoWriter.WriteInt32(taskIndex, dest);
+			int taskType = obj.taskType;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v331, dest);
-			double v332 = obj.value;
+			global::ProtoBuf.ProtoWriter.WriteInt32(taskType, dest);
+			double value = obj.value;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Fixed64, dest);
-			global::ProtoBuf.ProtoWriter.WriteDouble(v332, dest);
+			global::ProtoBuf.ProtoWriter.WriteDouble(value, dest);
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.QuestTaskChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.QuestTaskChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1529,30 +1529,30 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.GameContext.QuestCriterionMessage), ((object)obj).GetType());
 			}
-			string v334 = obj.name;
-			if (v334 != null)
+			string name = obj.name;
+			if (name != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v334, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(name, dest);
 			}
-			int v335 = obj.category;
+			int category = obj.category;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v335, dest);
-			string v336 = obj.exactTarget;
-			if (v336 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(category, dest);
+			string exactTarget = obj.exactTarget;
+			if (exactTarget != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v336, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(exactTarget, dest);
 			}
-			int v337 = obj.itemId;
+			int itemId = obj.itemId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v337, dest);
-			int v338 = obj.subcategory;
+			global::ProtoBuf.ProtoWriter.WriteInt32(itemId, dest);
+			int subcategory = obj.subcategory;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v338, dest);
-			int v339 = obj.rating;
+			global::ProtoBuf.ProtoWriter.WriteInt32(subcategory, dest);
+			int rating = obj.rating;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v339, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(rating, dest);
 		}
 
 		private static global::Belsavel.Core.GameContext.QuestCriterionMessage Read(global::Belsavel.Core.GameContext.QuestCriterionMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1617,22 +1617,22 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.GameContext.QuestTaskMessage), ((object)obj).GetType());
 			}
-			int v340 = obj.questId;
+			int questId = obj.questId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v340, dest);
-			int v341 = obj.taskIndex;
+			global::ProtoBuf.ProtoWriter.WriteInt32(questId, dest);
+			int taskIndex = obj.taskIndex;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v341, dest);
-			string v342 = obj.action;
-			if (v342 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(taskIndex, dest);
+			string action = obj.action;
+			if (action != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v342, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(action, dest);
 			}
-			global::Belsavel.Core.GameContext.QuestCriterionMessage[] v343 = obj.criteria;
-			if (v343 != null)
+			global::Belsavel.Core.GameContext.QuestCriterionMessage[] criteria = obj.criteria;
+			if (criteria != null)
 			{
-				foreach (global::Belsavel.Core.GameContext.QuestCriterionMessage e344 in v343)
+				foreach (global::Belsavel.Core.GameContext.QuestCriterionMessage e344 in criteria)
 				{
 					if (e344 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
@@ -1641,21 +1641,21 @@ namespace Belsavel.Core.Protobuf
 					global::ProtoBuf.ProtoWriter.EndSubItem(token345, dest);
 				}
 			}
-			double v346 = obj.value;
+			double value = obj.value;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Fixed64, dest);
-			global::ProtoBuf.ProtoWriter.WriteDouble(v346, dest);
-			double v347 = obj.delta;
+			global::ProtoBuf.ProtoWriter.WriteDouble(value, dest);
+			double delta = obj.delta;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Fixed64, dest);
-			global::ProtoBuf.ProtoWriter.WriteDouble(v347, dest);
-			int v348 = obj.skipCost;
+			global::ProtoBuf.ProtoWriter.WriteDouble(delta, dest);
+			int skipCost = obj.skipCost;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v348, dest);
-			int v349 = obj.skipRewardItemId;
+			global::ProtoBuf.ProtoWriter.WriteInt32(skipCost, dest);
+			int skipRewardItemId = obj.skipRewardItemId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v349, dest);
-			int v350 = obj.skipRewardItemQuantity;
+			global::ProtoBuf.ProtoWriter.WriteInt32(skipRewardItemId, dest);
+			int skipRewardItemQuantity = obj.skipRewardItemQuantity;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v350, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(skipRewardItemQuantity, dest);
 		}
 
 		private static global::Belsavel.Core.GameContext.QuestTaskMessage Read(global::Belsavel.Core.GameContext.QuestTaskMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1744,12 +1744,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.DisplayNotice.RateThisGameDeclinedChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v354 = obj.ChangeEventMessage;
-			if (v354 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage changeEventMessage = obj.ChangeEventMessage;
+			if (changeEventMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token355 = global::ProtoBuf.ProtoWriter.StartSubItem(v354, dest);
-				Write(v354, dest);
+				global::ProtoBuf.SubItemToken token355 = global::ProtoBuf.ProtoWriter.StartSubItem(changeEventMessage, dest);
+				Write(changeEventMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token355, dest);
 			}
 		}
@@ -1794,55 +1794,55 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.DisplayNotice.RateThisGameNoticeMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.DisplayNotice.DisplayNoticeMessage v357 = obj.displayNotice;
-			if (v357 != null)
+			global::Belsavel.DisplayNotice.DisplayNoticeMessage displayNotice = obj.displayNotice;
+			if (displayNotice != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token358 = global::ProtoBuf.ProtoWriter.StartSubItem(v357, dest);
-				Write(v357, dest);
+				global::ProtoBuf.SubItemToken token358 = global::ProtoBuf.ProtoWriter.StartSubItem(displayNotice, dest);
+				Write(displayNotice, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token358, dest);
 			}
-			string v359 = obj.headerText;
-			if (v359 != null)
+			string headerText = obj.headerText;
+			if (headerText != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v359, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(headerText, dest);
 			}
-			string v360 = obj.text;
-			if (v360 != null)
+			string text = obj.text;
+			if (text != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v360, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(text, dest);
 			}
-			string v361 = obj.buttonText;
-			if (v361 != null)
+			string buttonText = obj.buttonText;
+			if (buttonText != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v361, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(buttonText, dest);
 			}
-			string v362 = obj.image;
-			if (v362 != null)
+			string image = obj.image;
+			if (image != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v362, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(image, dest);
 			}
-			string v363 = obj.buttonImage;
-			if (v363 != null)
+			string buttonImage = obj.buttonImage;
+			if (buttonImage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v363, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(buttonImage, dest);
 			}
-			string v364 = obj.backgroundImage;
-			if (v364 != null)
+			string backgroundImage = obj.backgroundImage;
+			if (backgroundImage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v364, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(backgroundImage, dest);
 			}
-			string v365 = obj.url;
-			if (v365 != null)
+			string url = obj.url;
+			if (url != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v365, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(url, dest);
 			}
 		}
 
@@ -1921,17 +1921,17 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.ReachGateChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v367 = obj.ChangeEventMessage;
-			if (v367 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage changeEventMessage = obj.ChangeEventMessage;
+			if (changeEventMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token368 = global::ProtoBuf.ProtoWriter.StartSubItem(v367, dest);
-				Write(v367, dest);
+				global::ProtoBuf.SubItemToken token368 = global::ProtoBuf.ProtoWriter.StartSubItem(changeEventMessage, dest);
+				Write(changeEventMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token368, dest);
 			}
-			int v369 = obj.sourceId;
+			int sourceId = obj.sourceId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v369, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(sourceId, dest);
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.ReachGateChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.ReachGateChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -2047,57 +2047,57 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.GameContext.ReceivedRequestMessage), ((object)obj).GetType());
 			}
-			string v371 = obj.requestId;
-			if (v371 != null)
+			string requestId = obj.requestId;
+			if (requestId != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v371, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(requestId, dest);
 			}
-			bool v372 = obj.hasAcceptedRequest;
+			bool hasAcceptedRequest = obj.hasAcceptedRequest;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(v372, dest);
-			string v373 = obj.senderAccountId;
-			if (v373 != null)
+			global::ProtoBuf.ProtoWriter.WriteBoolean(hasAcceptedRequest, dest);
+			string senderAccountId = obj.senderAccountId;
+			if (senderAccountId != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v373, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(senderAccountId, dest);
 			}
-			string v374 = obj.senderProfileId;
-			if (v374 != null)
+			string senderProfileId = obj.senderProfileId;
+			if (senderProfileId != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v374, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(senderProfileId, dest);
 			}
-			string v375 = obj.senderName;
-			if (v375 != null)
+			string senderName = obj.senderName;
+			if (senderName != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v375, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(senderName, dest);
 			}
-			int v376 = obj.itemId;
+			int itemId = obj.itemId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v376, dest);
-			int v377 = obj.itemQuantity;
+			global::ProtoBuf.ProtoWriter.WriteInt32(itemId, dest);
+			int itemQuantity = obj.itemQuantity;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v377, dest);
-			int v378 = obj.receivedTime;
+			global::ProtoBuf.ProtoWriter.WriteInt32(itemQuantity, dest);
+			int receivedTime = obj.receivedTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v378, dest);
-			string v379 = obj.senderFbuid;
-			if (v379 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(receivedTime, dest);
+			string senderFbuid = obj.senderFbuid;
+			if (senderFbuid != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v379, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(senderFbuid, dest);
 			}
-			string v380 = obj.facebookName;
-			if (v380 != null)
+			string facebookName = obj.facebookName;
+			if (facebookName != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v380, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(facebookName, dest);
 			}
-			int v381 = obj.senderLevel;
+			int senderLevel = obj.senderLevel;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v381, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(senderLevel, dest);
 		}
 
 		private static global::Belsavel.Core.GameContext.ReceivedRequestMessage Read(global::Belsavel.Core.GameContext.ReceivedRequestMessage obj, global::ProtoBuf.ProtoReader source)
@@ -2187,34 +2187,34 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.WorldEvent.ChangeEvents.ReceiveWorldEventPrizeChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v382 = obj.ChangeEventMessage;
-			if (v382 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage changeEventMessage = obj.ChangeEventMessage;
+			if (changeEventMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token383 = global::ProtoBuf.ProtoWriter.StartSubItem(v382, dest);
-				Write(v382, dest);
+				global::ProtoBuf.SubItemToken token383 = global::ProtoBuf.ProtoWriter.StartSubItem(changeEventMessage, dest);
+				Write(changeEventMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token383, dest);
 			}
-			int v384 = obj.worldEventId;
+			int worldEventId = obj.worldEventId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v384, dest);
-			global::Belsavel.WorldEvent.WorldEventItemRewardMessage v385 = obj.itemReward;
-			if (v385 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(worldEventId, dest);
+			global::Belsavel.WorldEvent.WorldEventItemRewardMessage itemReward = obj.itemReward;
+			if (itemReward != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token386 = global::ProtoBuf.ProtoWriter.StartSubItem(v385, dest);
-				Write(v385, dest);
+				global::ProtoBuf.SubItemToken token386 = global::ProtoBuf.ProtoWriter.StartSubItem(itemReward, dest);
+				Write(itemReward, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token386, dest);
 			}
-			int v387 = obj.threshold;
+			int threshold = obj.threshold;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v387, dest);
-			int v388 = obj.userCount;
+			global::ProtoBuf.ProtoWriter.WriteInt32(threshold, dest);
+			int userCount = obj.userCount;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v388, dest);
-			bool v389 = obj.forCommunity;
+			global::ProtoBuf.ProtoWriter.WriteInt32(userCount, dest);
+			bool forCommunity = obj.forCommunity;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(v389, dest);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(forCommunity, dest);
 		}
 
 		private static global::Belsavel.WorldEvent.ChangeEvents.ReceiveWorldEventPrizeChangeEventMessage Read(global::Belsavel.WorldEvent.ChangeEvents.ReceiveWorldEventPrizeChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -2285,44 +2285,44 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.ReplayEventDisplayInfoMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v392 = obj.displayStrings;
-			if (v392 != null)
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage displayStrings = obj.displayStrings;
+			if (displayStrings != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token393 = global::ProtoBuf.ProtoWriter.StartSubItem(v392, dest);
-				Write(v392, dest);
+				global::ProtoBuf.SubItemToken token393 = global::ProtoBuf.ProtoWriter.StartSubItem(displayStrings, dest);
+				Write(displayStrings, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token393, dest);
 			}
-			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v394 = obj.iconNames;
-			if (v394 != null)
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage iconNames = obj.iconNames;
+			if (iconNames != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token395 = global::ProtoBuf.ProtoWriter.StartSubItem(v394, dest);
-				Write(v394, dest);
+				global::ProtoBuf.SubItemToken token395 = global::ProtoBuf.ProtoWriter.StartSubItem(iconNames, dest);
+				Write(iconNames, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token395, dest);
 			}
-			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v396 = obj.images;
-			if (v396 != null)
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage images = obj.images;
+			if (images != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token397 = global::ProtoBuf.ProtoWriter.StartSubItem(v396, dest);
-				Write(v396, dest);
+				global::ProtoBuf.SubItemToken token397 = global::ProtoBuf.ProtoWriter.StartSubItem(images, dest);
+				Write(images, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token397, dest);
 			}
-			global::Belsavel.ReplayEvent.ReplayEventDisplayInfoHelpListMessage v398 = obj.tokenInfo;
-			if (v398 != null)
+			global::Belsavel.ReplayEvent.ReplayEventDisplayInfoHelpListMessage tokenInfo = obj.tokenInfo;
+			if (tokenInfo != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token399 = global::ProtoBuf.ProtoWriter.StartSubItem(v398, dest);
-				Write(v398, dest);
+				global::ProtoBuf.SubItemToken token399 = global::ProtoBuf.ProtoWriter.StartSubItem(tokenInfo, dest);
+				Write(tokenInfo, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token399, dest);
 			}
-			global::Belsavel.ReplayEvent.ReplayEventDisplayInfoHelpListMessage v400 = obj.leaderboardInfo;
-			if (v400 != null)
+			global::Belsavel.ReplayEvent.ReplayEventDisplayInfoHelpListMessage leaderboardInfo = obj.leaderboardInfo;
+			if (leaderboardInfo != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token401 = global::ProtoBuf.ProtoWriter.StartSubItem(v400, dest);
-				Write(v400, dest);
+				global::ProtoBuf.SubItemToken token401 = global::ProtoBuf.ProtoWriter.StartSubItem(leaderboardInfo, dest);
+				Write(leaderboardInfo, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token401, dest);
 			}
 		}
@@ -2399,23 +2399,23 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.ReplayEventGainInitialProgressBonusChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v407 = obj.ChangeEventMessage;
-			if (v407 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage changeEventMessage = obj.ChangeEventMessage;
+			if (changeEventMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token408 = global::ProtoBuf.ProtoWriter.StartSubItem(v407, dest);
-				Write(v407, dest);
+				global::ProtoBuf.SubItemToken token408 = global::ProtoBuf.ProtoWriter.StartSubItem(changeEventMessage, dest);
+				Write(changeEventMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token408, dest);
 			}
-			int v409 = obj.eventId;
+			int eventId = obj.eventId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v409, dest);
-			int v410 = obj.startTime;
+			global::ProtoBuf.ProtoWriter.WriteInt32(eventId, dest);
+			int startTime = obj.startTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v410, dest);
-			int v411 = obj.bonusAmount;
+			global::ProtoBuf.ProtoWriter.WriteInt32(startTime, dest);
+			int bonusAmount = obj.bonusAmount;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v411, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(bonusAmount, dest);
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.ReplayEventGainInitialProgressBonusChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.ReplayEventGainInitialProgressBonusChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -2473,17 +2473,17 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.ReplayEventIntroDialogSeenChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v413 = obj.ChangeEventMessage;
-			if (v413 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage changeEventMessage = obj.ChangeEventMessage;
+			if (changeEventMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token414 = global::ProtoBuf.ProtoWriter.StartSubItem(v413, dest);
-				Write(v413, dest);
+				global::ProtoBuf.SubItemToken token414 = global::ProtoBuf.ProtoWriter.StartSubItem(changeEventMessage, dest);
+				Write(changeEventMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token414, dest);
 			}
-			int v415 = obj.week;
+			int week = obj.week;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v415, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(week, dest);
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.ReplayEventIntroDialogSeenChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.ReplayEventIntroDialogSeenChangeEventMessage obj, global::ProtoBuf.ProtoReader source)

@@ -475,55 +475,55 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Test.PerformanceTestResultsMessage), ((object)obj).GetType());
 			}
-			string v764 = obj.testCaseId;
-			if (v764 != null)
+			string testCaseId = obj.testCaseId;
+			if (testCaseId != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v764, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(testCaseId, dest);
 			}
-			global::Belsavel.PerformanceTracking.ChangeEvents.LoadTimeEventMessage v765 = obj.loadTimeMessage;
-			if (v765 != null)
+			global::Belsavel.PerformanceTracking.ChangeEvents.LoadTimeEventMessage loadTimeMessage = obj.loadTimeMessage;
+			if (loadTimeMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token766 = global::ProtoBuf.ProtoWriter.StartSubItem(v765, dest);
-				Write(v765, dest);
+				global::ProtoBuf.SubItemToken token766 = global::ProtoBuf.ProtoWriter.StartSubItem(loadTimeMessage, dest);
+				Write(loadTimeMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token766, dest);
 			}
-			global::Belsavel.Test.ObjectLoggerResultsMessage v767 = obj.objectLoggerResultsMessage;
-			if (v767 != null)
+			global::Belsavel.Test.ObjectLoggerResultsMessage objectLoggerResultsMessage = obj.objectLoggerResultsMessage;
+			if (objectLoggerResultsMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token768 = global::ProtoBuf.ProtoWriter.StartSubItem(v767, dest);
-				Write(v767, dest);
+				global::ProtoBuf.SubItemToken token768 = global::ProtoBuf.ProtoWriter.StartSubItem(objectLoggerResultsMessage, dest);
+				Write(objectLoggerResultsMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token768, dest);
 			}
-			global::Belsavel.PerformanceTracking.ChangeEvents.FPSSampleMessage v769 = obj.fpsMessage;
-			if (v769 != null)
+			global::Belsavel.PerformanceTracking.ChangeEvents.FPSSampleMessage fpsMessage = obj.fpsMessage;
+			if (fpsMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token770 = global::ProtoBuf.ProtoWriter.StartSubItem(v769, dest);
-				Write(v769, dest);
+				global::ProtoBuf.SubItemToken token770 = global::ProtoBuf.ProtoWriter.StartSubItem(fpsMessage, dest);
+				Write(fpsMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token770, dest);
 			}
-			global::Belsavel.PerformanceTracking.ChangeEvents.StallSampleMessage v771 = obj.stallsMessage;
-			if (v771 != null)
+			global::Belsavel.PerformanceTracking.ChangeEvents.StallSampleMessage stallsMessage = obj.stallsMessage;
+			if (stallsMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token772 = global::ProtoBuf.ProtoWriter.StartSubItem(v771, dest);
-				Write(v771, dest);
+				global::ProtoBuf.SubItemToken token772 = global::ProtoBuf.ProtoWriter.StartSubItem(stallsMessage, dest);
+				Write(stallsMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token772, dest);
 			}
-			global::Belsavel.PerformanceTracking.ChangeEvents.DialogShowTimeMessage v773 = obj.dialogShowTimeMessage;
-			if (v773 != null)
+			global::Belsavel.PerformanceTracking.ChangeEvents.DialogShowTimeMessage dialogShowTimeMessage = obj.dialogShowTimeMessage;
+			if (dialogShowTimeMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token774 = global::ProtoBuf.ProtoWriter.StartSubItem(v773, dest);
-				Write(v773, dest);
+				global::ProtoBuf.SubItemToken token774 = global::ProtoBuf.ProtoWriter.StartSubItem(dialogShowTimeMessage, dest);
+				Write(dialogShowTimeMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token774, dest);
 			}
-			double v775 = obj.memoryUseDelta;
+			double memoryUseDelta = obj.memoryUseDelta;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Fixed64, dest);
-			global::ProtoBuf.ProtoWriter.WriteDouble(v775, dest);
+			global::ProtoBuf.ProtoWriter.WriteDouble(memoryUseDelta, dest);
 		}
 
 		// Key 343: Belsavel.Ads.PromotionAdMenuMessage.
@@ -533,10 +533,10 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Ads.PromotionAdMenuMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Ads.PromotionAdMenuItemMessage[] v776 = obj.ads;
-			if (v776 != null)
+			global::Belsavel.Ads.PromotionAdMenuItemMessage[] ads = obj.ads;
+			if (ads != null)
 			{
-				foreach (global::Belsavel.Ads.PromotionAdMenuItemMessage e777 in v776)
+				foreach (global::Belsavel.Ads.PromotionAdMenuItemMessage e777 in ads)
 				{
 					if (e777 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
@@ -545,16 +545,16 @@ namespace Belsavel.Core.Protobuf
 					global::ProtoBuf.ProtoWriter.EndSubItem(token778, dest);
 				}
 			}
-			int v779 = obj.animationRepeatDelay;
+			int animationRepeatDelay = obj.animationRepeatDelay;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v779, dest);
-			float v780 = obj.nextFrameInterval;
+			global::ProtoBuf.ProtoWriter.WriteInt32(animationRepeatDelay, dest);
+			float nextFrameInterval = obj.nextFrameInterval;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, dest);
-			global::ProtoBuf.ProtoWriter.WriteSingle(v780, dest);
-			string[] v781 = obj.animationFrames;
-			if (v781 != null)
+			global::ProtoBuf.ProtoWriter.WriteSingle(nextFrameInterval, dest);
+			string[] animationFrames = obj.animationFrames;
+			if (animationFrames != null)
 			{
-				foreach (string e782 in v781)
+				foreach (string e782 in animationFrames)
 				{
 					if (e782 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
@@ -570,34 +570,34 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.RewardedVideoAds.RewardedVideoAdsConfigMessage), ((object)obj).GetType());
 			}
-			string v783 = obj.appId;
-			if (v783 != null)
+			string appId = obj.appId;
+			if (appId != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v783, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(appId, dest);
 			}
-			string v784 = obj.clientSecurityToken;
-			if (v784 != null)
+			string clientSecurityToken = obj.clientSecurityToken;
+			if (clientSecurityToken != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v784, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(clientSecurityToken, dest);
 			}
-			string v785 = obj.userId;
-			if (v785 != null)
+			string userId = obj.userId;
+			if (userId != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v785, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(userId, dest);
 			}
-			int v786 = obj.bucketId;
+			int bucketId = obj.bucketId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v786, dest);
-			int v787 = obj.conditionGroupId;
+			global::ProtoBuf.ProtoWriter.WriteInt32(bucketId, dest);
+			int conditionGroupId = obj.conditionGroupId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v787, dest);
-			global::System.Collections.Generic.List<global::Belsavel.RewardedVideoAds.RewardedVideoAdsLimiterMessage> v788 = obj.limiter;
-			if (v788 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(conditionGroupId, dest);
+			global::System.Collections.Generic.List<global::Belsavel.RewardedVideoAds.RewardedVideoAdsLimiterMessage> limiter = obj.limiter;
+			if (limiter != null)
 			{
-				foreach (global::Belsavel.RewardedVideoAds.RewardedVideoAdsLimiterMessage e789 in v788)
+				foreach (global::Belsavel.RewardedVideoAds.RewardedVideoAdsLimiterMessage e789 in limiter)
 				{
 					if (e789 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
@@ -606,20 +606,20 @@ namespace Belsavel.Core.Protobuf
 					global::ProtoBuf.ProtoWriter.EndSubItem(token790, dest);
 				}
 			}
-			global::Belsavel.RewardedVideoAds.RewardedVideoAdsRewardSequenceIdToSequenceDictionaryMessage v791 = obj.sequences;
-			if (v791 != null)
+			global::Belsavel.RewardedVideoAds.RewardedVideoAdsRewardSequenceIdToSequenceDictionaryMessage sequences = obj.sequences;
+			if (sequences != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token792 = global::ProtoBuf.ProtoWriter.StartSubItem(v791, dest);
-				Write(v791, dest);
+				global::ProtoBuf.SubItemToken token792 = global::ProtoBuf.ProtoWriter.StartSubItem(sequences, dest);
+				Write(sequences, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token792, dest);
 			}
-			global::Belsavel.RewardedVideoAds.RewardedVideoAdsRewardPlacementToSequenceDictionaryMessage v793 = obj.placements;
-			if (v793 != null)
+			global::Belsavel.RewardedVideoAds.RewardedVideoAdsRewardPlacementToSequenceDictionaryMessage placements = obj.placements;
+			if (placements != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token794 = global::ProtoBuf.ProtoWriter.StartSubItem(v793, dest);
-				Write(v793, dest);
+				global::ProtoBuf.SubItemToken token794 = global::ProtoBuf.ProtoWriter.StartSubItem(placements, dest);
+				Write(placements, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token794, dest);
 			}
 		}
@@ -631,27 +631,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialUserProfileRequestMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.API.RequestMessage v795 = obj.RequestMessage;
-			if (v795 != null)
+			global::Belsavel.Core.API.RequestMessage requestMessage = obj.RequestMessage;
+			if (requestMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token796 = global::ProtoBuf.ProtoWriter.StartSubItem(v795, dest);
-				Write(v795, dest);
+				global::ProtoBuf.SubItemToken token796 = global::ProtoBuf.ProtoWriter.StartSubItem(requestMessage, dest);
+				Write(requestMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token796, dest);
 			}
-			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v797 = obj.socialIds;
-			if (v797 != null)
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage socialIds = obj.socialIds;
+			if (socialIds != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token798 = global::ProtoBuf.ProtoWriter.StartSubItem(v797, dest);
-				Write(v797, dest);
+				global::ProtoBuf.SubItemToken token798 = global::ProtoBuf.ProtoWriter.StartSubItem(socialIds, dest);
+				Write(socialIds, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token798, dest);
 			}
-			string v799 = obj.apiVersion;
-			if (v799 != null)
+			string apiVersion = obj.apiVersion;
+			if (apiVersion != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v799, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(apiVersion, dest);
 			}
 		}
 
@@ -662,12 +662,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.RewardedVideoAds.UserRewardedVideoAdsRewardPlacementDataMessage), ((object)obj).GetType());
 			}
-			int v800 = obj.placementId;
+			int placementId = obj.placementId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v800, dest);
-			int v801 = obj.balance;
+			global::ProtoBuf.ProtoWriter.WriteInt32(placementId, dest);
+			int balance = obj.balance;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v801, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(balance, dest);
 		}
 
 		// Key 566: Belsavel.Game.TutorialComponentDialogMessage.
@@ -677,55 +677,55 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TutorialComponentDialogMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Game.TutorialContentType v802 = obj.contentType;
+			global::Belsavel.Game.TutorialContentType contentType = obj.contentType;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32((int)v802, dest);
-			int v803 = obj.portraitX;
+			global::ProtoBuf.ProtoWriter.WriteInt32((int)contentType, dest);
+			int portraitX = obj.portraitX;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v803, dest);
-			int v804 = obj.portraitY;
+			global::ProtoBuf.ProtoWriter.WriteInt32(portraitX, dest);
+			int portraitY = obj.portraitY;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v804, dest);
-			int v805 = obj.retinaPortraitX;
+			global::ProtoBuf.ProtoWriter.WriteInt32(portraitY, dest);
+			int retinaPortraitX = obj.retinaPortraitX;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v805, dest);
-			int v806 = obj.retinaPortraitY;
+			global::ProtoBuf.ProtoWriter.WriteInt32(retinaPortraitX, dest);
+			int retinaPortraitY = obj.retinaPortraitY;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v806, dest);
-			int v807 = obj.tabletLandscapeX;
+			global::ProtoBuf.ProtoWriter.WriteInt32(retinaPortraitY, dest);
+			int tabletLandscapeX = obj.tabletLandscapeX;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v807, dest);
-			int v808 = obj.tabletLandscapeY;
+			global::ProtoBuf.ProtoWriter.WriteInt32(tabletLandscapeX, dest);
+			int tabletLandscapeY = obj.tabletLandscapeY;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v808, dest);
-			int v809 = obj.tabletPortraitX;
+			global::ProtoBuf.ProtoWriter.WriteInt32(tabletLandscapeY, dest);
+			int tabletPortraitX = obj.tabletPortraitX;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v809, dest);
-			int v810 = obj.tabletPortraitY;
+			global::ProtoBuf.ProtoWriter.WriteInt32(tabletPortraitX, dest);
+			int tabletPortraitY = obj.tabletPortraitY;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v810, dest);
-			string v811 = obj.text;
-			if (v811 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(tabletPortraitY, dest);
+			string text = obj.text;
+			if (text != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v811, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(text, dest);
 			}
-			string v812 = obj.headerText;
-			if (v812 != null)
+			string headerText = obj.headerText;
+			if (headerText != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v812, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(headerText, dest);
 			}
-			string v813 = obj.dialogVideo;
-			if (v813 != null)
+			string dialogVideo = obj.dialogVideo;
+			if (dialogVideo != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v813, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(dialogVideo, dest);
 			}
-			global::System.Collections.Generic.List<string> v814 = obj.dialogSequenceImages;
-			if (v814 != null)
+			global::System.Collections.Generic.List<string> dialogSequenceImages = obj.dialogSequenceImages;
+			if (dialogSequenceImages != null)
 			{
-				foreach (string e815 in v814)
+				foreach (string e815 in dialogSequenceImages)
 				{
 					if (e815 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, dest);

@@ -15,19 +15,19 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.ReplayEventLeaderboardRewardsMessage), ((object)obj).GetType());
 			}
-			int[] v1 = obj.keys;
-			if (v1 != null)
+			int[] keys = obj.keys;
+			if (keys != null)
 			{
-				foreach (int e2 in v1)
+				foreach (int e2 in keys)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(e2, dest);
 				}
 			}
-			global::Belsavel.ReplayEvent.ReplayEventRewardTierDictionaryMessage[] v3 = obj.values;
-			if (v3 != null)
+			global::Belsavel.ReplayEvent.ReplayEventRewardTierDictionaryMessage[] values = obj.values;
+			if (values != null)
 			{
-				foreach (global::Belsavel.ReplayEvent.ReplayEventRewardTierDictionaryMessage e4 in v3)
+				foreach (global::Belsavel.ReplayEvent.ReplayEventRewardTierDictionaryMessage e4 in values)
 				{
 					if (e4 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -109,19 +109,19 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.ReplayEventLifetimeLeagueMessage), ((object)obj).GetType());
 			}
-			int[] v12 = obj.keys;
-			if (v12 != null)
+			int[] keys = obj.keys;
+			if (keys != null)
 			{
-				foreach (int e13 in v12)
+				foreach (int e13 in keys)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(e13, dest);
 				}
 			}
-			int[] v14 = obj.values;
-			if (v14 != null)
+			int[] values = obj.values;
+			if (values != null)
 			{
-				foreach (int e15 in v14)
+				foreach (int e15 in values)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(e15, dest);
@@ -277,19 +277,19 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Shop.StoreProductTypeToMapMessage), ((object)obj).GetType());
 			}
-			int[] v22 = obj.keys;
-			if (v22 != null)
+			int[] keys = obj.keys;
+			if (keys != null)
 			{
-				foreach (int e23 in v22)
+				foreach (int e23 in keys)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(e23, dest);
 				}
 			}
-			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage[] v24 = obj.values;
-			if (v24 != null)
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage[] values = obj.values;
+			if (values != null)
 			{
-				foreach (global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage e25 in v24)
+				foreach (global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage e25 in values)
 				{
 					if (e25 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -371,20 +371,20 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.AppConstants.TrackingPreferenceMessage), ((object)obj).GetType());
 			}
-			string[] v33 = obj.keys;
-			if (v33 != null)
+			string[] keys = obj.keys;
+			if (keys != null)
 			{
-				foreach (string e34 in v33)
+				foreach (string e34 in keys)
 				{
 					if (e34 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 					global::ProtoBuf.ProtoWriter.WriteString(e34, dest);
 				}
 			}
-			global::Belsavel.Core.AppConstants.TrackingPreferenceDetailsMessage[] v35 = obj.values;
-			if (v35 != null)
+			global::Belsavel.Core.AppConstants.TrackingPreferenceDetailsMessage[] values = obj.values;
+			if (values != null)
 			{
-				foreach (global::Belsavel.Core.AppConstants.TrackingPreferenceDetailsMessage e36 in v35)
+				foreach (global::Belsavel.Core.AppConstants.TrackingPreferenceDetailsMessage e36 in values)
 				{
 					if (e36 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -488,20 +488,20 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Items.UserScheduledItemGrantsMessage), ((object)obj).GetType());
 			}
-			string[] v43 = obj.keys;
-			if (v43 != null)
+			string[] keys = obj.keys;
+			if (keys != null)
 			{
-				foreach (string e44 in v43)
+				foreach (string e44 in keys)
 				{
 					if (e44 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 					global::ProtoBuf.ProtoWriter.WriteString(e44, dest);
 				}
 			}
-			global::Belsavel.Items.UserScheduledItemGrantsPerScheduleMessage[] v45 = obj.values;
-			if (v45 != null)
+			global::Belsavel.Items.UserScheduledItemGrantsPerScheduleMessage[] values = obj.values;
+			if (values != null)
 			{
-				foreach (global::Belsavel.Items.UserScheduledItemGrantsPerScheduleMessage e46 in v45)
+				foreach (global::Belsavel.Items.UserScheduledItemGrantsPerScheduleMessage e46 in values)
 				{
 					if (e46 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -571,19 +571,19 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Items.UserScheduledItemGrantsPerScheduleMessage), ((object)obj).GetType());
 			}
-			int[] v53 = obj.keys;
-			if (v53 != null)
+			int[] keys = obj.keys;
+			if (keys != null)
 			{
-				foreach (int e54 in v53)
+				foreach (int e54 in keys)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(e54, dest);
 				}
 			}
-			global::Belsavel.Items.UserScheduledItemGrantPerThresholdMessage[] v55 = obj.values;
-			if (v55 != null)
+			global::Belsavel.Items.UserScheduledItemGrantPerThresholdMessage[] values = obj.values;
+			if (values != null)
 			{
-				foreach (global::Belsavel.Items.UserScheduledItemGrantPerThresholdMessage e56 in v55)
+				foreach (global::Belsavel.Items.UserScheduledItemGrantPerThresholdMessage e56 in values)
 				{
 					if (e56 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -665,20 +665,20 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.ActiveOrdersDictionaryMessage), ((object)obj).GetType());
 			}
-			string[] v64 = obj.keys;
-			if (v64 != null)
+			string[] keys = obj.keys;
+			if (keys != null)
 			{
-				foreach (string e65 in v64)
+				foreach (string e65 in keys)
 				{
 					if (e65 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 					global::ProtoBuf.ProtoWriter.WriteString(e65, dest);
 				}
 			}
-			object[] v66 = obj.values;
-			if (v66 != null)
+			object[] values = obj.values;
+			if (values != null)
 			{
-				foreach (object e67 in v66)
+				foreach (object e67 in values)
 				{
 					if (e67 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -777,20 +777,20 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.Protobuf.AssetMetaInfoDictionaryMessage), ((object)obj).GetType());
 			}
-			string[] v72 = obj.keys;
-			if (v72 != null)
+			string[] keys = obj.keys;
+			if (keys != null)
 			{
-				foreach (string e73 in v72)
+				foreach (string e73 in keys)
 				{
 					if (e73 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 					global::ProtoBuf.ProtoWriter.WriteString(e73, dest);
 				}
 			}
-			global::Belsavel.Core.AssetMetaInfoMessage[] v74 = obj.values;
-			if (v74 != null)
+			global::Belsavel.Core.AssetMetaInfoMessage[] values = obj.values;
+			if (values != null)
 			{
-				foreach (global::Belsavel.Core.AssetMetaInfoMessage e75 in v74)
+				foreach (global::Belsavel.Core.AssetMetaInfoMessage e75 in values)
 				{
 					if (e75 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -860,19 +860,19 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.BundlePacks.BundlePacksDictionaryMessage), ((object)obj).GetType());
 			}
-			int[] v82 = obj.keys;
-			if (v82 != null)
+			int[] keys = obj.keys;
+			if (keys != null)
 			{
-				foreach (int e83 in v82)
+				foreach (int e83 in keys)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(e83, dest);
 				}
 			}
-			global::Belsavel.BundlePacks.BundlePackMessage[] v84 = obj.values;
-			if (v84 != null)
+			global::Belsavel.BundlePacks.BundlePackMessage[] values = obj.values;
+			if (values != null)
 			{
-				foreach (global::Belsavel.BundlePacks.BundlePackMessage e85 in v84)
+				foreach (global::Belsavel.BundlePacks.BundlePackMessage e85 in values)
 				{
 					if (e85 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -954,19 +954,19 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Market.CategorySlotDictionaryMessage), ((object)obj).GetType());
 			}
-			int[] v93 = obj.keys;
-			if (v93 != null)
+			int[] keys = obj.keys;
+			if (keys != null)
 			{
-				foreach (int e94 in v93)
+				foreach (int e94 in keys)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(e94, dest);
 				}
 			}
-			object[] v95 = obj.values;
-			if (v95 != null)
+			object[] values = obj.values;
+			if (values != null)
 			{
-				foreach (object e96 in v95)
+				foreach (object e96 in values)
 				{
 					if (e96 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -1043,19 +1043,19 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.CurrencyShop.CoinPackageDictionaryMessage), ((object)obj).GetType());
 			}
-			int[] v102 = obj.keys;
-			if (v102 != null)
+			int[] keys = obj.keys;
+			if (keys != null)
 			{
-				foreach (int e103 in v102)
+				foreach (int e103 in keys)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(e103, dest);
 				}
 			}
-			object[] v104 = obj.values;
-			if (v104 != null)
+			object[] values = obj.values;
+			if (values != null)
 			{
-				foreach (object e105 in v104)
+				foreach (object e105 in values)
 				{
 					if (e105 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -1132,19 +1132,19 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Crafting.CraftDictionaryMessage), ((object)obj).GetType());
 			}
-			int[] v111 = obj.keys;
-			if (v111 != null)
+			int[] keys = obj.keys;
+			if (keys != null)
 			{
-				foreach (int e112 in v111)
+				foreach (int e112 in keys)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(e112, dest);
 				}
 			}
-			object[] v113 = obj.values;
-			if (v113 != null)
+			object[] values = obj.values;
+			if (values != null)
 			{
-				foreach (object e114 in v113)
+				foreach (object e114 in values)
 				{
 					if (e114 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -1221,19 +1221,19 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.EndGameBundles.EndGameBundleDictionaryMessage), ((object)obj).GetType());
 			}
-			int[] v120 = obj.keys;
-			if (v120 != null)
+			int[] keys = obj.keys;
+			if (keys != null)
 			{
-				foreach (int e121 in v120)
+				foreach (int e121 in keys)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(e121, dest);
 				}
 			}
-			global::Belsavel.EndGameBundles.EndGameBundleInfoMessage[] v122 = obj.values;
-			if (v122 != null)
+			global::Belsavel.EndGameBundles.EndGameBundleInfoMessage[] values = obj.values;
+			if (values != null)
 			{
-				foreach (global::Belsavel.EndGameBundles.EndGameBundleInfoMessage e123 in v122)
+				foreach (global::Belsavel.EndGameBundles.EndGameBundleInfoMessage e123 in values)
 				{
 					if (e123 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -1315,19 +1315,19 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Items.EntityDictionaryMessage), ((object)obj).GetType());
 			}
-			int[] v131 = obj.keys;
-			if (v131 != null)
+			int[] keys = obj.keys;
+			if (keys != null)
 			{
-				foreach (int e132 in v131)
+				foreach (int e132 in keys)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(e132, dest);
 				}
 			}
-			object[] v133 = obj.values;
-			if (v133 != null)
+			object[] values = obj.values;
+			if (values != null)
 			{
-				foreach (object e134 in v133)
+				foreach (object e134 in values)
 				{
 					if (e134 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -1403,12 +1403,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Social.AppRequestHistoryMessage), ((object)obj).GetType());
 			}
-			long v140 = obj.latestTimestamp;
+			long latestTimestamp = obj.latestTimestamp;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v140, dest);
-			int v141 = obj.numOfRequests;
+			global::ProtoBuf.ProtoWriter.WriteInt64(latestTimestamp, dest);
+			int numOfRequests = obj.numOfRequests;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v141, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(numOfRequests, dest);
 		}
 
 		private static global::Belsavel.Social.AppRequestHistoryMessage Read(global::Belsavel.Social.AppRequestHistoryMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1487,20 +1487,20 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Social.AppRequestInfoMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Social.AppRequestLimitMessage v142 = obj.limits;
-			if (v142 != null)
+			global::Belsavel.Social.AppRequestLimitMessage limits = obj.limits;
+			if (limits != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token143 = global::ProtoBuf.ProtoWriter.StartSubItem(v142, dest);
-				Write(v142, dest);
+				global::ProtoBuf.SubItemToken token143 = global::ProtoBuf.ProtoWriter.StartSubItem(limits, dest);
+				Write(limits, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token143, dest);
 			}
-			global::Belsavel.Social.AppRequestHistoryMessage v144 = obj.history;
-			if (v144 != null)
+			global::Belsavel.Social.AppRequestHistoryMessage history = obj.history;
+			if (history != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token145 = global::ProtoBuf.ProtoWriter.StartSubItem(v144, dest);
-				Write(v144, dest);
+				global::ProtoBuf.SubItemToken token145 = global::ProtoBuf.ProtoWriter.StartSubItem(history, dest);
+				Write(history, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token145, dest);
 			}
 		}
@@ -1553,15 +1553,15 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Social.AppRequestLimitMessage), ((object)obj).GetType());
 			}
-			int v148 = obj.maxLimit;
+			int maxLimit = obj.maxLimit;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v148, dest);
-			int v149 = obj.timeFrame;
+			global::ProtoBuf.ProtoWriter.WriteInt32(maxLimit, dest);
+			int timeFrame = obj.timeFrame;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v149, dest);
-			int v150 = obj.cooldown;
+			global::ProtoBuf.ProtoWriter.WriteInt32(timeFrame, dest);
+			int cooldown = obj.cooldown;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v150, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(cooldown, dest);
 		}
 
 		private static global::Belsavel.Social.AppRequestLimitMessage Read(global::Belsavel.Social.AppRequestLimitMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1611,36 +1611,36 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Social.AppRequestUserInfoMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Social.AppRequestInfoMessage v151 = obj.giftSendInfo;
-			if (v151 != null)
+			global::Belsavel.Social.AppRequestInfoMessage giftSendInfo = obj.giftSendInfo;
+			if (giftSendInfo != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token152 = global::ProtoBuf.ProtoWriter.StartSubItem(v151, dest);
-				Write(v151, dest);
+				global::ProtoBuf.SubItemToken token152 = global::ProtoBuf.ProtoWriter.StartSubItem(giftSendInfo, dest);
+				Write(giftSendInfo, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token152, dest);
 			}
-			global::Belsavel.Social.AppRequestInfoMessage v153 = obj.giftAcceptInfo;
-			if (v153 != null)
+			global::Belsavel.Social.AppRequestInfoMessage giftAcceptInfo = obj.giftAcceptInfo;
+			if (giftAcceptInfo != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token154 = global::ProtoBuf.ProtoWriter.StartSubItem(v153, dest);
-				Write(v153, dest);
+				global::ProtoBuf.SubItemToken token154 = global::ProtoBuf.ProtoWriter.StartSubItem(giftAcceptInfo, dest);
+				Write(giftAcceptInfo, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token154, dest);
 			}
-			global::Belsavel.Social.AppRequestInfoMessage v155 = obj.askForHelpAcceptInfo;
-			if (v155 != null)
+			global::Belsavel.Social.AppRequestInfoMessage askForHelpAcceptInfo = obj.askForHelpAcceptInfo;
+			if (askForHelpAcceptInfo != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token156 = global::ProtoBuf.ProtoWriter.StartSubItem(v155, dest);
-				Write(v155, dest);
+				global::ProtoBuf.SubItemToken token156 = global::ProtoBuf.ProtoWriter.StartSubItem(askForHelpAcceptInfo, dest);
+				Write(askForHelpAcceptInfo, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token156, dest);
 			}
-			global::Belsavel.Social.AppRequestInfoMessage v157 = obj.askForHelpSendInfo;
-			if (v157 != null)
+			global::Belsavel.Social.AppRequestInfoMessage askForHelpSendInfo = obj.askForHelpSendInfo;
+			if (askForHelpSendInfo != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token158 = global::ProtoBuf.ProtoWriter.StartSubItem(v157, dest);
-				Write(v157, dest);
+				global::ProtoBuf.SubItemToken token158 = global::ProtoBuf.ProtoWriter.StartSubItem(askForHelpSendInfo, dest);
+				Write(askForHelpSendInfo, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token158, dest);
 			}
 		}
@@ -1709,12 +1709,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.AppVersionsMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.Protobuf.StringToBoolDictionaryMessage v163 = obj.featureSupport;
-			if (v163 != null)
+			global::Belsavel.Core.Protobuf.StringToBoolDictionaryMessage featureSupport = obj.featureSupport;
+			if (featureSupport != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token164 = global::ProtoBuf.ProtoWriter.StartSubItem(v163, dest);
-				Write(v163, dest);
+				global::ProtoBuf.SubItemToken token164 = global::ProtoBuf.ProtoWriter.StartSubItem(featureSupport, dest);
+				Write(featureSupport, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token164, dest);
 			}
 		}
@@ -1759,15 +1759,15 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.AssetLODDeviceTierCacheMessage), ((object)obj).GetType());
 			}
-			string v166 = obj.deviceTierIdentifier;
-			if (v166 != null)
+			string deviceTierIdentifier = obj.deviceTierIdentifier;
+			if (deviceTierIdentifier != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v166, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(deviceTierIdentifier, dest);
 			}
-			bool v167 = obj.useLodAssets;
+			bool useLodAssets = obj.useLodAssets;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(v167, dest);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(useLodAssets, dest);
 		}
 
 		private static global::Belsavel.Core.AssetLODDeviceTierCacheMessage Read(global::Belsavel.Core.AssetLODDeviceTierCacheMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1812,41 +1812,41 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.AssetMetaInfoMessage), ((object)obj).GetType());
 			}
-			string v168 = obj.assetName;
-			if (v168 != null)
+			string assetName = obj.assetName;
+			if (assetName != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v168, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(assetName, dest);
 			}
-			string v169 = obj.assetPath;
-			if (v169 != null)
+			string assetPath = obj.assetPath;
+			if (assetPath != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v169, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(assetPath, dest);
 			}
-			string v170 = obj.bundleName;
-			if (v170 != null)
+			string bundleName = obj.bundleName;
+			if (bundleName != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v170, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(bundleName, dest);
 			}
-			string v171 = obj.bundleLocation;
-			if (v171 != null)
+			string bundleLocation = obj.bundleLocation;
+			if (bundleLocation != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v171, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(bundleLocation, dest);
 			}
-			global::System.Version v172 = obj.contentVersion;
-			if (v172 != null)
+			global::System.Version contentVersion = obj.contentVersion;
+			if (contentVersion != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v172.ToString(), dest);
+				global::ProtoBuf.ProtoWriter.WriteString(contentVersion.ToString(), dest);
 			}
-			byte[] v173 = obj.md5;
-			if (v173 != null)
+			byte[] md5 = obj.md5;
+			if (md5 != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteBytes(v173, dest);
+				global::ProtoBuf.ProtoWriter.WriteBytes(md5, dest);
 			}
 		}
 
@@ -1912,42 +1912,42 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.GlobalCraftQueue.GlobalCraftQueueMessage), ((object)obj).GetType());
 			}
-			int v174 = obj.id;
+			int id = obj.id;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v174, dest);
-			string v175 = obj.name;
-			if (v175 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+			string name = obj.name;
+			if (name != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v175, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(name, dest);
 			}
-			int v176 = obj.category;
+			int category = obj.category;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v176, dest);
-			int v177 = obj.subcategory;
+			global::ProtoBuf.ProtoWriter.WriteInt32(category, dest);
+			int subcategory = obj.subcategory;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v177, dest);
-			int[] v178 = obj.crafts;
-			if (v178 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(subcategory, dest);
+			int[] crafts = obj.crafts;
+			if (crafts != null)
 			{
-				foreach (int e179 in v178)
+				foreach (int e179 in crafts)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(e179, dest);
 				}
 			}
-			int v180 = obj.maxQueueSlots;
+			int maxQueueSlots = obj.maxQueueSlots;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v180, dest);
-			int v181 = obj.initialQueueSlots;
+			global::ProtoBuf.ProtoWriter.WriteInt32(maxQueueSlots, dest);
+			int initialQueueSlots = obj.initialQueueSlots;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v181, dest);
-			global::Belsavel.Currency.CostMessage v182 = obj.queueSlotUnlockCost;
-			if (v182 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(initialQueueSlots, dest);
+			global::Belsavel.Currency.CostMessage queueSlotUnlockCost = obj.queueSlotUnlockCost;
+			if (queueSlotUnlockCost != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token183 = global::ProtoBuf.ProtoWriter.StartSubItem(v182, dest);
-				Write(v182, dest);
+				global::ProtoBuf.SubItemToken token183 = global::ProtoBuf.ProtoWriter.StartSubItem(queueSlotUnlockCost, dest);
+				Write(queueSlotUnlockCost, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token183, dest);
 			}
 		}
@@ -2045,15 +2045,15 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.GlobalEventClientLevelBeatenCountMessage), ((object)obj).GetType());
 			}
-			int v188 = obj.promotionEventId;
+			int promotionEventId = obj.promotionEventId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v188, dest);
-			global::Belsavel.Core.Protobuf.IntToIntDictionaryMessage v189 = obj.levelBeatenCountDictionary;
-			if (v189 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(promotionEventId, dest);
+			global::Belsavel.Core.Protobuf.IntToIntDictionaryMessage levelBeatenCountDictionary = obj.levelBeatenCountDictionary;
+			if (levelBeatenCountDictionary != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token190 = global::ProtoBuf.ProtoWriter.StartSubItem(v189, dest);
-				Write(v189, dest);
+				global::ProtoBuf.SubItemToken token190 = global::ProtoBuf.ProtoWriter.StartSubItem(levelBeatenCountDictionary, dest);
+				Write(levelBeatenCountDictionary, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token190, dest);
 			}
 		}
@@ -2103,12 +2103,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventGetLeaderboardMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.API.RequestMessage v192 = obj.RequestMessage;
-			if (v192 != null)
+			global::Belsavel.Core.API.RequestMessage requestMessage = obj.RequestMessage;
+			if (requestMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token193 = global::ProtoBuf.ProtoWriter.StartSubItem(v192, dest);
-				Write(v192, dest);
+				global::ProtoBuf.SubItemToken token193 = global::ProtoBuf.ProtoWriter.StartSubItem(requestMessage, dest);
+				Write(requestMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token193, dest);
 			}
 		}
@@ -2153,20 +2153,20 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardUserListMessage v195 = obj.userList;
-			if (v195 != null)
+			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardUserListMessage userList = obj.userList;
+			if (userList != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token196 = global::ProtoBuf.ProtoWriter.StartSubItem(v195, dest);
-				Write(v195, dest);
+				global::ProtoBuf.SubItemToken token196 = global::ProtoBuf.ProtoWriter.StartSubItem(userList, dest);
+				Write(userList, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token196, dest);
 			}
-			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardTeamListMessage v197 = obj.teamList;
-			if (v197 != null)
+			global::Belsavel.LimitedTimeEvents.GlobalEvents.GlobalEventLeaderboardTeamListMessage teamList = obj.teamList;
+			if (teamList != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token198 = global::ProtoBuf.ProtoWriter.StartSubItem(v197, dest);
-				Write(v197, dest);
+				global::ProtoBuf.SubItemToken token198 = global::ProtoBuf.ProtoWriter.StartSubItem(teamList, dest);
+				Write(teamList, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token198, dest);
 			}
 		}

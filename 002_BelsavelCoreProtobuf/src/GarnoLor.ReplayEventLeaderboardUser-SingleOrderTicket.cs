@@ -14,39 +14,39 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.ReplayEventLeaderboardUserMessage), ((object)obj).GetType());
 			}
-			int v417 = obj.userId;
+			int userId = obj.userId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v417, dest);
-			string v418 = obj.name;
-			if (v418 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(userId, dest);
+			string name = obj.name;
+			if (name != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v418, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(name, dest);
 			}
-			string v419 = obj.fbuid;
-			if (v419 != null)
+			string fbuid = obj.fbuid;
+			if (fbuid != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v419, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(fbuid, dest);
 			}
-			int v420 = obj.level;
+			int level = obj.level;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v420, dest);
-			int v421 = obj.league;
+			global::ProtoBuf.ProtoWriter.WriteInt32(level, dest);
+			int league = obj.league;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v421, dest);
-			int v422 = obj.progress;
+			global::ProtoBuf.ProtoWriter.WriteInt32(league, dest);
+			int progress = obj.progress;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v422, dest);
-			int v423 = obj.lifetimeProgress;
+			global::ProtoBuf.ProtoWriter.WriteInt32(progress, dest);
+			int lifetimeProgress = obj.lifetimeProgress;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v423, dest);
-			global::Belsavel.ReplayEvent.ReplayEventLifetimeLeagueMessage v424 = obj.lifetimeLeague;
-			if (v424 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(lifetimeProgress, dest);
+			global::Belsavel.ReplayEvent.ReplayEventLifetimeLeagueMessage lifetimeLeague = obj.lifetimeLeague;
+			if (lifetimeLeague != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token425 = global::ProtoBuf.ProtoWriter.StartSubItem(v424, dest);
-				Write(v424, dest);
+				global::ProtoBuf.SubItemToken token425 = global::ProtoBuf.ProtoWriter.StartSubItem(lifetimeLeague, dest);
+				Write(lifetimeLeague, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token425, dest);
 			}
 		}
@@ -126,65 +126,65 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.ReplayEventMessage), ((object)obj).GetType());
 			}
-			int v427 = obj.eventId;
+			int eventId = obj.eventId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v427, dest);
-			string v428 = obj.name;
-			if (v428 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(eventId, dest);
+			string name = obj.name;
+			if (name != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v428, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(name, dest);
 			}
-			long v429 = obj.startTime;
+			long startTime = obj.startTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v429, dest);
-			long v430 = obj.endTime;
+			global::ProtoBuf.ProtoWriter.WriteInt64(startTime, dest);
+			long endTime = obj.endTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v430, dest);
-			int v431 = obj.minLevel;
+			global::ProtoBuf.ProtoWriter.WriteInt64(endTime, dest);
+			int minLevel = obj.minLevel;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v431, dest);
-			global::Belsavel.ReplayEvent.ReplayEventRewardsMessage v432 = obj.rewards;
-			if (v432 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(minLevel, dest);
+			global::Belsavel.ReplayEvent.ReplayEventRewardsMessage rewards = obj.rewards;
+			if (rewards != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token433 = global::ProtoBuf.ProtoWriter.StartSubItem(v432, dest);
-				Write(v432, dest);
+				global::ProtoBuf.SubItemToken token433 = global::ProtoBuf.ProtoWriter.StartSubItem(rewards, dest);
+				Write(rewards, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token433, dest);
 			}
-			global::Belsavel.ReplayEvent.ReplayEventPerformanceTiersRewardsMessage v434 = obj.performanceTiersRewards;
-			if (v434 != null)
+			global::Belsavel.ReplayEvent.ReplayEventPerformanceTiersRewardsMessage performanceTiersRewards = obj.performanceTiersRewards;
+			if (performanceTiersRewards != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token435 = global::ProtoBuf.ProtoWriter.StartSubItem(v434, dest);
-				Write(v434, dest);
+				global::ProtoBuf.SubItemToken token435 = global::ProtoBuf.ProtoWriter.StartSubItem(performanceTiersRewards, dest);
+				Write(performanceTiersRewards, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token435, dest);
 			}
-			global::Belsavel.ReplayEvent.ReplayEventDisplayInfoMessage v436 = obj.displayInfo;
-			if (v436 != null)
+			global::Belsavel.ReplayEvent.ReplayEventDisplayInfoMessage displayInfo = obj.displayInfo;
+			if (displayInfo != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token437 = global::ProtoBuf.ProtoWriter.StartSubItem(v436, dest);
-				Write(v436, dest);
+				global::ProtoBuf.SubItemToken token437 = global::ProtoBuf.ProtoWriter.StartSubItem(displayInfo, dest);
+				Write(displayInfo, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token437, dest);
 			}
-			global::Belsavel.ReplayEvent.ReplayEventPayerBucketsMessage v438 = obj.replayEventPayerBuckets;
-			if (v438 != null)
+			global::Belsavel.ReplayEvent.ReplayEventPayerBucketsMessage replayEventPayerBuckets = obj.replayEventPayerBuckets;
+			if (replayEventPayerBuckets != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token439 = global::ProtoBuf.ProtoWriter.StartSubItem(v438, dest);
-				Write(v438, dest);
+				global::ProtoBuf.SubItemToken token439 = global::ProtoBuf.ProtoWriter.StartSubItem(replayEventPayerBuckets, dest);
+				Write(replayEventPayerBuckets, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token439, dest);
 			}
-			int v440 = obj.worldMapTutorialId;
+			int worldMapTutorialId = obj.worldMapTutorialId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v440, dest);
-			int v441 = obj.inGameTutorialId;
+			global::ProtoBuf.ProtoWriter.WriteInt32(worldMapTutorialId, dest);
+			int inGameTutorialId = obj.inGameTutorialId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v441, dest);
-			int v442 = obj.giveFreeTokensTutorialId;
+			global::ProtoBuf.ProtoWriter.WriteInt32(inGameTutorialId, dest);
+			int giveFreeTokensTutorialId = obj.giveFreeTokensTutorialId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v442, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(giveFreeTokensTutorialId, dest);
 		}
 
 		private static global::Belsavel.ReplayEvent.ReplayEventMessage Read(global::Belsavel.ReplayEvent.ReplayEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -291,26 +291,26 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Puzzle.DisplayNotice.ReplayEventNoticeMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.DisplayNotice.DisplayNoticeMessage v447 = obj.displayNotice;
-			if (v447 != null)
+			global::Belsavel.DisplayNotice.DisplayNoticeMessage displayNotice = obj.displayNotice;
+			if (displayNotice != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token448 = global::ProtoBuf.ProtoWriter.StartSubItem(v447, dest);
-				Write(v447, dest);
+				global::ProtoBuf.SubItemToken token448 = global::ProtoBuf.ProtoWriter.StartSubItem(displayNotice, dest);
+				Write(displayNotice, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token448, dest);
 			}
-			int v449 = obj.rank;
+			int rank = obj.rank;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v449, dest);
-			int v450 = obj.league;
+			global::ProtoBuf.ProtoWriter.WriteInt32(rank, dest);
+			int league = obj.league;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v450, dest);
-			global::Belsavel.Puzzle.PuzzleItemRewardListMessage v451 = obj.rewards;
-			if (v451 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(league, dest);
+			global::Belsavel.Puzzle.PuzzleItemRewardListMessage rewards = obj.rewards;
+			if (rewards != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token452 = global::ProtoBuf.ProtoWriter.StartSubItem(v451, dest);
-				Write(v451, dest);
+				global::ProtoBuf.SubItemToken token452 = global::ProtoBuf.ProtoWriter.StartSubItem(rewards, dest);
+				Write(rewards, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token452, dest);
 			}
 		}
@@ -373,12 +373,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.ReplayEventPayerBucketsMessage), ((object)obj).GetType());
 			}
-			int v455 = obj.winMultiplier;
+			int winMultiplier = obj.winMultiplier;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v455, dest);
-			int v456 = obj.loseMultiplier;
+			global::ProtoBuf.ProtoWriter.WriteInt32(winMultiplier, dest);
+			int loseMultiplier = obj.loseMultiplier;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v456, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(loseMultiplier, dest);
 			int v455a = obj.tokenAverage;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 			global::ProtoBuf.ProtoWriter.WriteInt32(v455a, dest);
@@ -481,12 +481,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.ReplayEventProgressChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v457 = obj.ChangeEventMessage;
-			if (v457 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage changeEventMessage = obj.ChangeEventMessage;
+			if (changeEventMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token458 = global::ProtoBuf.ProtoWriter.StartSubItem(v457, dest);
-				Write(v457, dest);
+				global::ProtoBuf.SubItemToken token458 = global::ProtoBuf.ProtoWriter.StartSubItem(changeEventMessage, dest);
+				Write(changeEventMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token458, dest);
 			}
 			int v458a = obj.eventId;
@@ -555,28 +555,28 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.ReplayEventProgressLeaderboardMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.ReplayEvent.ReplayEventLeaderboardUserListMessage v460 = obj.friendsList;
-			if (v460 != null)
+			global::Belsavel.ReplayEvent.ReplayEventLeaderboardUserListMessage friendsList = obj.friendsList;
+			if (friendsList != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token461 = global::ProtoBuf.ProtoWriter.StartSubItem(v460, dest);
-				Write(v460, dest);
+				global::ProtoBuf.SubItemToken token461 = global::ProtoBuf.ProtoWriter.StartSubItem(friendsList, dest);
+				Write(friendsList, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token461, dest);
 			}
-			global::Belsavel.ReplayEvent.ReplayEventLeaderboardUserListMessage v462 = obj.bucketedList;
-			if (v462 != null)
+			global::Belsavel.ReplayEvent.ReplayEventLeaderboardUserListMessage bucketedList = obj.bucketedList;
+			if (bucketedList != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token463 = global::ProtoBuf.ProtoWriter.StartSubItem(v462, dest);
-				Write(v462, dest);
+				global::ProtoBuf.SubItemToken token463 = global::ProtoBuf.ProtoWriter.StartSubItem(bucketedList, dest);
+				Write(bucketedList, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token463, dest);
 			}
-			global::Belsavel.ReplayEvent.ReplayEventLeaderboardUserListMessage v464 = obj.hallOfFameList;
-			if (v464 != null)
+			global::Belsavel.ReplayEvent.ReplayEventLeaderboardUserListMessage hallOfFameList = obj.hallOfFameList;
+			if (hallOfFameList != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token465 = global::ProtoBuf.ProtoWriter.StartSubItem(v464, dest);
-				Write(v464, dest);
+				global::ProtoBuf.SubItemToken token465 = global::ProtoBuf.ProtoWriter.StartSubItem(hallOfFameList, dest);
+				Write(hallOfFameList, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token465, dest);
 			}
 		}
@@ -637,18 +637,18 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.ReplayEventProgressMessage), ((object)obj).GetType());
 			}
-			int v469 = obj.userId;
+			int userId = obj.userId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v469, dest);
-			int v470 = obj.eventId;
+			global::ProtoBuf.ProtoWriter.WriteInt32(userId, dest);
+			int eventId = obj.eventId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v470, dest);
-			int v471 = obj.currentNumberOfReplayEventTokens;
+			global::ProtoBuf.ProtoWriter.WriteInt32(eventId, dest);
+			int currentNumberOfReplayEventTokens = obj.currentNumberOfReplayEventTokens;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v471, dest);
-			long v472 = obj.eventStartTime;
+			global::ProtoBuf.ProtoWriter.WriteInt32(currentNumberOfReplayEventTokens, dest);
+			long eventStartTime = obj.eventStartTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v472, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(eventStartTime, dest);
 		}
 
 		private static global::Belsavel.ReplayEvent.ReplayEventProgressMessage Read(global::Belsavel.ReplayEvent.ReplayEventProgressMessage obj, global::ProtoBuf.ProtoReader source)
@@ -703,20 +703,20 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.ReplayEventRewardsMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.ReplayEvent.ReplayEventRewardTierDictionaryMessage v473 = obj.tokenRewardsMessage;
-			if (v473 != null)
+			global::Belsavel.ReplayEvent.ReplayEventRewardTierDictionaryMessage tokenRewardsMessage = obj.tokenRewardsMessage;
+			if (tokenRewardsMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token474 = global::ProtoBuf.ProtoWriter.StartSubItem(v473, dest);
-				Write(v473, dest);
+				global::ProtoBuf.SubItemToken token474 = global::ProtoBuf.ProtoWriter.StartSubItem(tokenRewardsMessage, dest);
+				Write(tokenRewardsMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token474, dest);
 			}
-			global::Belsavel.ReplayEvent.ReplayEventLeaderboardRewardsMessage v475 = obj.leaderboardRewardsMessage;
-			if (v475 != null)
+			global::Belsavel.ReplayEvent.ReplayEventLeaderboardRewardsMessage leaderboardRewardsMessage = obj.leaderboardRewardsMessage;
+			if (leaderboardRewardsMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token476 = global::ProtoBuf.ProtoWriter.StartSubItem(v475, dest);
-				Write(v475, dest);
+				global::ProtoBuf.SubItemToken token476 = global::ProtoBuf.ProtoWriter.StartSubItem(leaderboardRewardsMessage, dest);
+				Write(leaderboardRewardsMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token476, dest);
 			}
 		}
@@ -769,54 +769,54 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.API.RequestMessage), ((object)obj).GetType());
 			}
-			string v479 = obj.method;
-			if (v479 != null)
+			string method = obj.method;
+			if (method != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v479, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(method, dest);
 			}
-			string v480 = obj.cv;
-			if (v480 != null)
+			string cv = obj.cv;
+			if (cv != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v480, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(cv, dest);
 			}
-			string v481 = obj.osName;
-			if (v481 != null)
+			string osName = obj.osName;
+			if (osName != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v481, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(osName, dest);
 			}
-			string v482 = obj.st;
-			if (v482 != null)
+			string st = obj.st;
+			if (st != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v482, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(st, dest);
 			}
-			string v483 = obj.ct;
-			if (v483 != null)
+			string ct = obj.ct;
+			if (ct != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v483, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(ct, dest);
 			}
-			string v484 = obj.vsdrf;
-			if (v484 != null)
+			string vsdrf = obj.vsdrf;
+			if (vsdrf != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v484, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(vsdrf, dest);
 			}
-			long v485 = obj.requestTime;
+			long requestTime = obj.requestTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v485, dest);
-			int v486 = obj.numConnectionErrors;
+			global::ProtoBuf.ProtoWriter.WriteInt64(requestTime, dest);
+			int numConnectionErrors = obj.numConnectionErrors;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v486, dest);
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessageList v487 = obj.changeEventMessageList;
-			if (v487 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(numConnectionErrors, dest);
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessageList changeEventMessageList = obj.changeEventMessageList;
+			if (changeEventMessageList != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token488 = global::ProtoBuf.ProtoWriter.StartSubItem(v487, dest);
-				Write(v487, dest);
+				global::ProtoBuf.SubItemToken token488 = global::ProtoBuf.ProtoWriter.StartSubItem(changeEventMessageList, dest);
+				Write(changeEventMessageList, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token488, dest);
 			}
 		}
@@ -935,28 +935,28 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.API.ResponseMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.API.CallResultMessage v490 = obj.callResult;
-			if (v490 != null)
+			global::Belsavel.Core.API.CallResultMessage callResult = obj.callResult;
+			if (callResult != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token491 = global::ProtoBuf.ProtoWriter.StartSubItem(v490, dest);
-				Write(v490, dest);
+				global::ProtoBuf.SubItemToken token491 = global::ProtoBuf.ProtoWriter.StartSubItem(callResult, dest);
+				Write(callResult, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token491, dest);
 			}
-			string[] v492 = obj.modelKeys;
-			if (v492 != null)
+			string[] modelKeys = obj.modelKeys;
+			if (modelKeys != null)
 			{
-				foreach (string e493 in v492)
+				foreach (string e493 in modelKeys)
 				{
 					if (e493 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
 					global::ProtoBuf.ProtoWriter.WriteString(e493, dest);
 				}
 			}
-			global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage[] v494 = obj.modelValues;
-			if (v494 != null)
+			global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage[] modelValues = obj.modelValues;
+			if (modelValues != null)
 			{
-				foreach (global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage e495 in v494)
+				foreach (global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage e495 in modelValues)
 				{
 					if (e495 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
@@ -965,12 +965,12 @@ namespace Belsavel.Core.Protobuf
 					global::ProtoBuf.ProtoWriter.EndSubItem(token496, dest);
 				}
 			}
-			global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage v497 = obj.guestUserProfile;
-			if (v497 != null)
+			global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage guestUserProfile = obj.guestUserProfile;
+			if (guestUserProfile != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token498 = global::ProtoBuf.ProtoWriter.StartSubItem(v497, dest);
-				Write(v497, dest);
+				global::ProtoBuf.SubItemToken token498 = global::ProtoBuf.ProtoWriter.StartSubItem(guestUserProfile, dest);
+				Write(guestUserProfile, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token498, dest);
 			}
 		}
@@ -1048,27 +1048,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.EntityComponentSystem.RewardComponentMessage), ((object)obj).GetType());
 			}
-			string v506 = obj.lootEntryKey;
-			if (v506 != null)
+			string lootEntryKey = obj.lootEntryKey;
+			if (lootEntryKey != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v506, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(lootEntryKey, dest);
 			}
-			int v507 = obj.expansionId;
+			int expansionId = obj.expansionId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v507, dest);
-			global::Belsavel.Currency.GameCurrencyAmountGroupMessage v508 = obj.gameCurrencyAmountGroupMessage;
-			if (v508 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(expansionId, dest);
+			global::Belsavel.Currency.GameCurrencyAmountGroupMessage gameCurrencyAmountGroupMessage = obj.gameCurrencyAmountGroupMessage;
+			if (gameCurrencyAmountGroupMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token509 = global::ProtoBuf.ProtoWriter.StartSubItem(v508, dest);
-				Write(v508, dest);
+				global::ProtoBuf.SubItemToken token509 = global::ProtoBuf.ProtoWriter.StartSubItem(gameCurrencyAmountGroupMessage, dest);
+				Write(gameCurrencyAmountGroupMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token509, dest);
 			}
-			global::System.Collections.Generic.List<global::Belsavel.Items.ItemQuantityMessage> v510 = obj.itemQuantities;
-			if (v510 != null)
+			global::System.Collections.Generic.List<global::Belsavel.Items.ItemQuantityMessage> itemQuantities = obj.itemQuantities;
+			if (itemQuantities != null)
 			{
-				foreach (global::Belsavel.Items.ItemQuantityMessage e511 in v510)
+				foreach (global::Belsavel.Items.ItemQuantityMessage e511 in itemQuantities)
 				{
 					if (e511 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
@@ -1143,45 +1143,45 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Puzzle.SaveWorldMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.API.RequestMessage v517 = obj.RequestMessage;
-			if (v517 != null)
+			global::Belsavel.Core.API.RequestMessage requestMessage = obj.RequestMessage;
+			if (requestMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token518 = global::ProtoBuf.ProtoWriter.StartSubItem(v517, dest);
-				Write(v517, dest);
+				global::ProtoBuf.SubItemToken token518 = global::ProtoBuf.ProtoWriter.StartSubItem(requestMessage, dest);
+				Write(requestMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token518, dest);
 			}
-			int v519 = obj.id;
+			int id = obj.id;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v519, dest);
-			string v520 = obj.worldName;
-			if (v520 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+			string worldName = obj.worldName;
+			if (worldName != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v520, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(worldName, dest);
 			}
-			float v521 = obj.positionX;
+			float positionX = obj.positionX;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Fixed32, dest);
-			global::ProtoBuf.ProtoWriter.WriteSingle(v521, dest);
-			float v522 = obj.positionY;
+			global::ProtoBuf.ProtoWriter.WriteSingle(positionX, dest);
+			float positionY = obj.positionY;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Fixed32, dest);
-			global::ProtoBuf.ProtoWriter.WriteSingle(v522, dest);
-			float v523 = obj.width;
+			global::ProtoBuf.ProtoWriter.WriteSingle(positionY, dest);
+			float width = obj.width;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Fixed32, dest);
-			global::ProtoBuf.ProtoWriter.WriteSingle(v523, dest);
-			float v524 = obj.height;
+			global::ProtoBuf.ProtoWriter.WriteSingle(width, dest);
+			float height = obj.height;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Fixed32, dest);
-			global::ProtoBuf.ProtoWriter.WriteSingle(v524, dest);
-			string v525 = obj.minimapIcon;
-			if (v525 != null)
+			global::ProtoBuf.ProtoWriter.WriteSingle(height, dest);
+			string minimapIcon = obj.minimapIcon;
+			if (minimapIcon != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v525, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(minimapIcon, dest);
 			}
-			global::System.Collections.Generic.List<int> v526 = obj.levels;
-			if (v526 != null)
+			global::System.Collections.Generic.List<int> levels = obj.levels;
+			if (levels != null)
 			{
-				foreach (int e527 in v526)
+				foreach (int e527 in levels)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32(e527, dest);
@@ -1287,17 +1287,17 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage), ((object)obj).GetType());
 			}
-			string v532 = obj.messageType;
-			if (v532 != null)
+			string messageType = obj.messageType;
+			if (messageType != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v532, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(messageType, dest);
 			}
-			byte[] v533 = obj.messageData;
-			if (v533 != null)
+			byte[] messageData = obj.messageData;
+			if (messageData != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteBytes(v533, dest);
+				global::ProtoBuf.ProtoWriter.WriteBytes(messageData, dest);
 			}
 		}
 
@@ -1343,12 +1343,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SellCellChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.CellChangeEventMessage v534 = obj.cellChangeEventMessage;
-			if (v534 != null)
+			global::Belsavel.Core.ChangeEvents.CellChangeEventMessage cellChangeEventMessage = obj.cellChangeEventMessage;
+			if (cellChangeEventMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token535 = global::ProtoBuf.ProtoWriter.StartSubItem(v534, dest);
-				Write(v534, dest);
+				global::ProtoBuf.SubItemToken token535 = global::ProtoBuf.ProtoWriter.StartSubItem(cellChangeEventMessage, dest);
+				Write(cellChangeEventMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token535, dest);
 			}
 		}
@@ -1393,12 +1393,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SellItemFromStorageChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.CellChangeEventMessage v537 = obj.cellChangeEventMessage;
-			if (v537 != null)
+			global::Belsavel.Core.ChangeEvents.CellChangeEventMessage cellChangeEventMessage = obj.cellChangeEventMessage;
+			if (cellChangeEventMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token538 = global::ProtoBuf.ProtoWriter.StartSubItem(v537, dest);
-				Write(v537, dest);
+				global::ProtoBuf.SubItemToken token538 = global::ProtoBuf.ProtoWriter.StartSubItem(cellChangeEventMessage, dest);
+				Write(cellChangeEventMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token538, dest);
 			}
 		}
@@ -1443,26 +1443,26 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SellWallDecoChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v540 = obj.ChangeEventMessage;
-			if (v540 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage changeEventMessage = obj.ChangeEventMessage;
+			if (changeEventMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token541 = global::ProtoBuf.ProtoWriter.StartSubItem(v540, dest);
-				Write(v540, dest);
+				global::ProtoBuf.SubItemToken token541 = global::ProtoBuf.ProtoWriter.StartSubItem(changeEventMessage, dest);
+				Write(changeEventMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token541, dest);
 			}
-			int v542 = obj.x;
+			int x = obj.x;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v542, dest);
-			int v543 = obj.z;
+			global::ProtoBuf.ProtoWriter.WriteInt32(x, dest);
+			int z = obj.z;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v543, dest);
-			int v544 = obj.itemId;
+			global::ProtoBuf.ProtoWriter.WriteInt32(z, dest);
+			int itemId = obj.itemId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v544, dest);
-			global::Belsavel.CellBoard.WallOrientation v545 = obj.orientation;
+			global::ProtoBuf.ProtoWriter.WriteInt32(itemId, dest);
+			global::Belsavel.CellBoard.WallOrientation orientation = obj.orientation;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32((int)v545, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32((int)orientation, dest);
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.SellWallDecoChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.SellWallDecoChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1525,18 +1525,18 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SendClientCurrencyStateChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v547 = obj.ChangeEventMessage;
-			if (v547 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage changeEventMessage = obj.ChangeEventMessage;
+			if (changeEventMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token548 = global::ProtoBuf.ProtoWriter.StartSubItem(v547, dest);
-				Write(v547, dest);
+				global::ProtoBuf.SubItemToken token548 = global::ProtoBuf.ProtoWriter.StartSubItem(changeEventMessage, dest);
+				Write(changeEventMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token548, dest);
 			}
-			global::System.Collections.Generic.List<global::Belsavel.Currency.GameCurrencyAmountMessage> v549 = obj.currencyAmounts;
-			if (v549 != null)
+			global::System.Collections.Generic.List<global::Belsavel.Currency.GameCurrencyAmountMessage> currencyAmounts = obj.currencyAmounts;
+			if (currencyAmounts != null)
 			{
-				foreach (global::Belsavel.Currency.GameCurrencyAmountMessage e550 in v549)
+				foreach (global::Belsavel.Currency.GameCurrencyAmountMessage e550 in currencyAmounts)
 				{
 					if (e550 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -1545,12 +1545,12 @@ namespace Belsavel.Core.Protobuf
 					global::ProtoBuf.ProtoWriter.EndSubItem(token551, dest);
 				}
 			}
-			global::Belsavel.Core.Protobuf.IntToIntDictionaryMessage v552 = obj.legacyCurrencies;
-			if (v552 != null)
+			global::Belsavel.Core.Protobuf.IntToIntDictionaryMessage legacyCurrencies = obj.legacyCurrencies;
+			if (legacyCurrencies != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token553 = global::ProtoBuf.ProtoWriter.StartSubItem(v552, dest);
-				Write(v552, dest);
+				global::ProtoBuf.SubItemToken token553 = global::ProtoBuf.ProtoWriter.StartSubItem(legacyCurrencies, dest);
+				Write(legacyCurrencies, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token553, dest);
 			}
 		}
@@ -1617,12 +1617,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SendClientGlobalEventProgressStateChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v559 = obj.ChangeEventMessage;
-			if (v559 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage changeEventMessage = obj.ChangeEventMessage;
+			if (changeEventMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token560 = global::ProtoBuf.ProtoWriter.StartSubItem(v559, dest);
-				Write(v559, dest);
+				global::ProtoBuf.SubItemToken token560 = global::ProtoBuf.ProtoWriter.StartSubItem(changeEventMessage, dest);
+				Write(changeEventMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token560, dest);
 			}
 		}
@@ -1667,12 +1667,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SendClientPuzzleInventoryStateChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v562 = obj.ChangeEventMessage;
-			if (v562 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage changeEventMessage = obj.ChangeEventMessage;
+			if (changeEventMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token563 = global::ProtoBuf.ProtoWriter.StartSubItem(v562, dest);
-				Write(v562, dest);
+				global::ProtoBuf.SubItemToken token563 = global::ProtoBuf.ProtoWriter.StartSubItem(changeEventMessage, dest);
+				Write(changeEventMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token563, dest);
 			}
 		}
@@ -1717,27 +1717,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Social.ChangeEvents.SendGiftChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v565 = obj.ChangeEventMessage;
-			if (v565 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage changeEventMessage = obj.ChangeEventMessage;
+			if (changeEventMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token566 = global::ProtoBuf.ProtoWriter.StartSubItem(v565, dest);
-				Write(v565, dest);
+				global::ProtoBuf.SubItemToken token566 = global::ProtoBuf.ProtoWriter.StartSubItem(changeEventMessage, dest);
+				Write(changeEventMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token566, dest);
 			}
-			global::System.Collections.Generic.List<string> v567 = obj.profileIds;
-			if (v567 != null)
+			global::System.Collections.Generic.List<string> profileIds = obj.profileIds;
+			if (profileIds != null)
 			{
-				foreach (string e568 in v567)
+				foreach (string e568 in profileIds)
 				{
 					if (e568 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
 					global::ProtoBuf.ProtoWriter.WriteString(e568, dest);
 				}
 			}
-			int v569 = obj.itemId;
+			int itemId = obj.itemId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v569, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(itemId, dest);
 		}
 
 		private static global::Belsavel.Social.ChangeEvents.SendGiftChangeEventMessage Read(global::Belsavel.Social.ChangeEvents.SendGiftChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1796,27 +1796,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Social.ChangeEvents.SendRequestChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v573 = obj.ChangeEventMessage;
-			if (v573 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage changeEventMessage = obj.ChangeEventMessage;
+			if (changeEventMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token574 = global::ProtoBuf.ProtoWriter.StartSubItem(v573, dest);
-				Write(v573, dest);
+				global::ProtoBuf.SubItemToken token574 = global::ProtoBuf.ProtoWriter.StartSubItem(changeEventMessage, dest);
+				Write(changeEventMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token574, dest);
 			}
-			global::System.Collections.Generic.List<string> v575 = obj.profileIds;
-			if (v575 != null)
+			global::System.Collections.Generic.List<string> profileIds = obj.profileIds;
+			if (profileIds != null)
 			{
-				foreach (string e576 in v575)
+				foreach (string e576 in profileIds)
 				{
 					if (e576 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
 					global::ProtoBuf.ProtoWriter.WriteString(e576, dest);
 				}
 			}
-			int v577 = obj.itemId;
+			int itemId = obj.itemId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v577, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(itemId, dest);
 		}
 
 		private static global::Belsavel.Social.ChangeEvents.SendRequestChangeEventMessage Read(global::Belsavel.Social.ChangeEvents.SendRequestChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1875,15 +1875,15 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.API.SessionMessage), ((object)obj).GetType());
 			}
-			string v581 = obj.token;
-			if (v581 != null)
+			string token = obj.token;
+			if (token != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v581, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(token, dest);
 			}
-			long v582 = obj.userId;
+			long userId = obj.userId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v582, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(userId, dest);
 		}
 
 		private static global::Belsavel.Core.API.SessionMessage Read(global::Belsavel.Core.API.SessionMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1990,20 +1990,20 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.ShownPackChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v583 = obj.ChangeEventMessage;
-			if (v583 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage changeEventMessage = obj.ChangeEventMessage;
+			if (changeEventMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token584 = global::ProtoBuf.ProtoWriter.StartSubItem(v583, dest);
-				Write(v583, dest);
+				global::ProtoBuf.SubItemToken token584 = global::ProtoBuf.ProtoWriter.StartSubItem(changeEventMessage, dest);
+				Write(changeEventMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token584, dest);
 			}
-			int v585 = obj.packId;
+			int packId = obj.packId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v585, dest);
-			long v586 = obj.seenTime;
+			global::ProtoBuf.ProtoWriter.WriteInt32(packId, dest);
+			long seenTime = obj.seenTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v586, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(seenTime, dest);
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.ShownPackChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.ShownPackChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -2056,15 +2056,15 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage), ((object)obj).GetType());
 			}
-			int v588 = obj.itemId;
+			int itemId = obj.itemId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v588, dest);
-			int v589 = obj.fulfilledCount;
+			global::ProtoBuf.ProtoWriter.WriteInt32(itemId, dest);
+			int fulfilledCount = obj.fulfilledCount;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v589, dest);
-			int v590 = obj.requiredCount;
+			global::ProtoBuf.ProtoWriter.WriteInt32(fulfilledCount, dest);
+			int requiredCount = obj.requiredCount;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v590, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(requiredCount, dest);
 		}
 
 		private static global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage Read(global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage obj, global::ProtoBuf.ProtoReader source)
@@ -2114,15 +2114,15 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.SingleOrderRewardMessage), ((object)obj).GetType());
 			}
-			int v591 = obj.coinCount;
+			int coinCount = obj.coinCount;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v591, dest);
-			int v592 = obj.expCount;
+			global::ProtoBuf.ProtoWriter.WriteInt32(coinCount, dest);
+			int expCount = obj.expCount;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v592, dest);
-			int v593 = obj.favorCount;
+			global::ProtoBuf.ProtoWriter.WriteInt32(expCount, dest);
+			int favorCount = obj.favorCount;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v593, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(favorCount, dest);
 		}
 
 		private static global::Belsavel.OrderBoard.SingleOrderRewardMessage Read(global::Belsavel.OrderBoard.SingleOrderRewardMessage obj, global::ProtoBuf.ProtoReader source)
@@ -2172,13 +2172,13 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.SingleOrderSlotMessage), ((object)obj).GetType());
 			}
-			int v594 = obj.id;
+			int id = obj.id;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v594, dest);
-			global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage[] v595 = obj.ticketInfos;
-			if (v595 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
+			global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage[] ticketInfos = obj.ticketInfos;
+			if (ticketInfos != null)
 			{
-				foreach (global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage e596 in v595)
+				foreach (global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage e596 in ticketInfos)
 				{
 					if (e596 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -2187,26 +2187,26 @@ namespace Belsavel.Core.Protobuf
 					global::ProtoBuf.ProtoWriter.EndSubItem(token597, dest);
 				}
 			}
-			global::Belsavel.OrderBoard.SingleOrderRewardMessage v598 = obj.rewards;
-			if (v598 != null)
+			global::Belsavel.OrderBoard.SingleOrderRewardMessage rewards = obj.rewards;
+			if (rewards != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token599 = global::ProtoBuf.ProtoWriter.StartSubItem(v598, dest);
-				Write(v598, dest);
+				global::ProtoBuf.SubItemToken token599 = global::ProtoBuf.ProtoWriter.StartSubItem(rewards, dest);
+				Write(rewards, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token599, dest);
 			}
-			long v600 = obj.readyTime;
+			long readyTime = obj.readyTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v600, dest);
-			string v601 = obj.name;
-			if (v601 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt64(readyTime, dest);
+			string name = obj.name;
+			if (name != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v601, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(name, dest);
 			}
-			long v602 = obj.startTime;
+			long startTime = obj.startTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v602, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(startTime, dest);
 		}
 
 		private static global::Belsavel.OrderBoard.SingleOrderSlotMessage Read(global::Belsavel.OrderBoard.SingleOrderSlotMessage obj, global::ProtoBuf.ProtoReader source)
@@ -2283,16 +2283,16 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.SingleOrderTicketMessage), ((object)obj).GetType());
 			}
-			string v607 = obj.id;
-			if (v607 != null)
+			string id = obj.id;
+			if (id != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v607, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(id, dest);
 			}
-			global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage[] v608 = obj.itemRequirements;
-			if (v608 != null)
+			global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage[] itemRequirements = obj.itemRequirements;
+			if (itemRequirements != null)
 			{
-				foreach (global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage e609 in v608)
+				foreach (global::Belsavel.OrderBoard.SingleOrderItemRequirementMessage e609 in itemRequirements)
 				{
 					if (e609 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -2301,19 +2301,19 @@ namespace Belsavel.Core.Protobuf
 					global::ProtoBuf.ProtoWriter.EndSubItem(token610, dest);
 				}
 			}
-			global::Belsavel.OrderBoard.SingleOrderRewardMessage v611 = obj.rewards;
-			if (v611 != null)
+			global::Belsavel.OrderBoard.SingleOrderRewardMessage rewards = obj.rewards;
+			if (rewards != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token612 = global::ProtoBuf.ProtoWriter.StartSubItem(v611, dest);
-				Write(v611, dest);
+				global::ProtoBuf.SubItemToken token612 = global::ProtoBuf.ProtoWriter.StartSubItem(rewards, dest);
+				Write(rewards, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token612, dest);
 			}
-			string v613 = obj.name;
-			if (v613 != null)
+			string name = obj.name;
+			if (name != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v613, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(name, dest);
 			}
 		}
 

@@ -15,23 +15,23 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.ChangeEvents.SkipQuestTaskChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v618 = obj.ChangeEventMessage;
-			if (v618 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage changeEventMessage = obj.ChangeEventMessage;
+			if (changeEventMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token619 = global::ProtoBuf.ProtoWriter.StartSubItem(v618, dest);
-				Write(v618, dest);
+				global::ProtoBuf.SubItemToken token619 = global::ProtoBuf.ProtoWriter.StartSubItem(changeEventMessage, dest);
+				Write(changeEventMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token619, dest);
 			}
-			int v620 = obj.questId;
+			int questId = obj.questId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v620, dest);
-			int v621 = obj.taskIndex;
+			global::ProtoBuf.ProtoWriter.WriteInt32(questId, dest);
+			int taskIndex = obj.taskIndex;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v621, dest);
-			int v622 = obj.skipCost;
+			global::ProtoBuf.ProtoWriter.WriteInt32(taskIndex, dest);
+			int skipCost = obj.skipCost;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v622, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(skipCost, dest);
 		}
 
 		private static global::Belsavel.Core.ChangeEvents.SkipQuestTaskChangeEventMessage Read(global::Belsavel.Core.ChangeEvents.SkipQuestTaskChangeEventMessage obj, global::ProtoBuf.ProtoReader source)
@@ -123,12 +123,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialNetworkSignInParametersMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.SocialSignOn.FacebookSignInParametersMessage v624 = obj.facebook;
-			if (v624 != null)
+			global::Belsavel.Core.SocialSignOn.FacebookSignInParametersMessage facebook = obj.facebook;
+			if (facebook != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token625 = global::ProtoBuf.ProtoWriter.StartSubItem(v624, dest);
-				Write(v624, dest);
+				global::ProtoBuf.SubItemToken token625 = global::ProtoBuf.ProtoWriter.StartSubItem(facebook, dest);
+				Write(facebook, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token625, dest);
 			}
 		}
@@ -173,27 +173,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignInMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.API.RequestMessage v627 = obj.RequestMessage;
-			if (v627 != null)
+			global::Belsavel.Core.API.RequestMessage requestMessage = obj.RequestMessage;
+			if (requestMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token628 = global::ProtoBuf.ProtoWriter.StartSubItem(v627, dest);
-				Write(v627, dest);
+				global::ProtoBuf.SubItemToken token628 = global::ProtoBuf.ProtoWriter.StartSubItem(requestMessage, dest);
+				Write(requestMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token628, dest);
 			}
-			global::Belsavel.Core.API.LoginMessage v629 = obj.loginMessage;
-			if (v629 != null)
+			global::Belsavel.Core.API.LoginMessage loginMessage = obj.loginMessage;
+			if (loginMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token630 = global::ProtoBuf.ProtoWriter.StartSubItem(v629, dest);
-				Write(v629, dest);
+				global::ProtoBuf.SubItemToken token630 = global::ProtoBuf.ProtoWriter.StartSubItem(loginMessage, dest);
+				Write(loginMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token630, dest);
 			}
-			string v631 = obj.apiVersion;
-			if (v631 != null)
+			string apiVersion = obj.apiVersion;
+			if (apiVersion != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v631, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(apiVersion, dest);
 			}
 		}
 
@@ -250,12 +250,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignInResponseMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v634 = obj.socialIdsWithSocialAccount;
-			if (v634 != null)
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage socialIdsWithSocialAccount = obj.socialIdsWithSocialAccount;
+			if (socialIdsWithSocialAccount != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token635 = global::ProtoBuf.ProtoWriter.StartSubItem(v634, dest);
-				Write(v634, dest);
+				global::ProtoBuf.SubItemToken token635 = global::ProtoBuf.ProtoWriter.StartSubItem(socialIdsWithSocialAccount, dest);
+				Write(socialIdsWithSocialAccount, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token635, dest);
 			}
 		}
@@ -300,27 +300,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptRequestMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.API.RequestMessage v637 = obj.RequestMessage;
-			if (v637 != null)
+			global::Belsavel.Core.API.RequestMessage requestMessage = obj.RequestMessage;
+			if (requestMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token638 = global::ProtoBuf.ProtoWriter.StartSubItem(v637, dest);
-				Write(v637, dest);
+				global::ProtoBuf.SubItemToken token638 = global::ProtoBuf.ProtoWriter.StartSubItem(requestMessage, dest);
+				Write(requestMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token638, dest);
 			}
-			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v639 = obj.socialIds;
-			if (v639 != null)
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage socialIds = obj.socialIds;
+			if (socialIds != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token640 = global::ProtoBuf.ProtoWriter.StartSubItem(v639, dest);
-				Write(v639, dest);
+				global::ProtoBuf.SubItemToken token640 = global::ProtoBuf.ProtoWriter.StartSubItem(socialIds, dest);
+				Write(socialIds, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token640, dest);
 			}
-			string v641 = obj.apiVersion;
-			if (v641 != null)
+			string apiVersion = obj.apiVersion;
+			if (apiVersion != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v641, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(apiVersion, dest);
 			}
 		}
 
@@ -377,15 +377,15 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutAttemptResponseMessage), ((object)obj).GetType());
 			}
-			bool v644 = obj.userWillGetTransferred;
+			bool userWillGetTransferred = obj.userWillGetTransferred;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(v644, dest);
-			global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage v645 = obj.guestUserProfile;
-			if (v645 != null)
+			global::ProtoBuf.ProtoWriter.WriteBoolean(userWillGetTransferred, dest);
+			global::Belsavel.Core.Protobuf.SelfDescribingProtobufMessage guestUserProfile = obj.guestUserProfile;
+			if (guestUserProfile != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token646 = global::ProtoBuf.ProtoWriter.StartSubItem(v645, dest);
-				Write(v645, dest);
+				global::ProtoBuf.SubItemToken token646 = global::ProtoBuf.ProtoWriter.StartSubItem(guestUserProfile, dest);
+				Write(guestUserProfile, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token646, dest);
 			}
 		}
@@ -435,27 +435,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.API.RequestMessage v648 = obj.RequestMessage;
-			if (v648 != null)
+			global::Belsavel.Core.API.RequestMessage requestMessage = obj.RequestMessage;
+			if (requestMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token649 = global::ProtoBuf.ProtoWriter.StartSubItem(v648, dest);
-				Write(v648, dest);
+				global::ProtoBuf.SubItemToken token649 = global::ProtoBuf.ProtoWriter.StartSubItem(requestMessage, dest);
+				Write(requestMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token649, dest);
 			}
-			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage v650 = obj.socialIds;
-			if (v650 != null)
+			global::Belsavel.Core.Protobuf.StringToStringDictionaryMessage socialIds = obj.socialIds;
+			if (socialIds != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token651 = global::ProtoBuf.ProtoWriter.StartSubItem(v650, dest);
-				Write(v650, dest);
+				global::ProtoBuf.SubItemToken token651 = global::ProtoBuf.ProtoWriter.StartSubItem(socialIds, dest);
+				Write(socialIds, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token651, dest);
 			}
-			string v652 = obj.apiVersion;
-			if (v652 != null)
+			string apiVersion = obj.apiVersion;
+			if (apiVersion != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v652, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(apiVersion, dest);
 			}
 		}
 
@@ -512,9 +512,9 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Core.SocialSignOn.SocialSignOutResponseMessage), ((object)obj).GetType());
 			}
-			bool v655 = obj.userReloaded;
+			bool userReloaded = obj.userReloaded;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(v655, dest);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(userReloaded, dest);
 		}
 
 		private static global::Belsavel.Core.SocialSignOn.SocialSignOutResponseMessage Read(global::Belsavel.Core.SocialSignOn.SocialSignOutResponseMessage obj, global::ProtoBuf.ProtoReader source)
@@ -554,17 +554,17 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.CellBoard.UserItemMessage), ((object)obj).GetType());
 			}
-			int v656 = obj.itemId;
+			int itemId = obj.itemId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v656, dest);
-			int v657 = obj.count;
+			global::ProtoBuf.ProtoWriter.WriteInt32(itemId, dest);
+			int count = obj.count;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v657, dest);
-			string v658 = obj.lastGiftedName;
-			if (v658 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(count, dest);
+			string lastGiftedName = obj.lastGiftedName;
+			if (lastGiftedName != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v658, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(lastGiftedName, dest);
 			}
 		}
 
@@ -615,12 +615,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Loot.UserLootTrackingMessage), ((object)obj).GetType());
 			}
-			int v659 = obj.dropId;
+			int dropId = obj.dropId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v659, dest);
-			int v660 = obj.numRolled;
+			global::ProtoBuf.ProtoWriter.WriteInt32(dropId, dest);
+			int numRolled = obj.numRolled;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v660, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(numRolled, dest);
 		}
 
 		private static global::Belsavel.Loot.UserLootTrackingMessage Read(global::Belsavel.Loot.UserLootTrackingMessage obj, global::ProtoBuf.ProtoReader source)
@@ -665,18 +665,18 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Membership.UserMembershipMessage), ((object)obj).GetType());
 			}
-			int v661 = obj.membershipId;
+			int membershipId = obj.membershipId;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v661, dest);
-			long v662 = obj.startTime;
+			global::ProtoBuf.ProtoWriter.WriteInt32(membershipId, dest);
+			long startTime = obj.startTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v662, dest);
-			long v663 = obj.endTime;
+			global::ProtoBuf.ProtoWriter.WriteInt64(startTime, dest);
+			long endTime = obj.endTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v663, dest);
-			long v664 = obj.lastCollectedTime;
+			global::ProtoBuf.ProtoWriter.WriteInt64(endTime, dest);
+			long lastCollectedTime = obj.lastCollectedTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt64(v664, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt64(lastCollectedTime, dest);
 		}
 
 		private static global::Belsavel.Membership.UserMembershipMessage Read(global::Belsavel.Membership.UserMembershipMessage obj, global::ProtoBuf.ProtoReader source)
@@ -765,9 +765,9 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.ReplayEvent.UserReplayEventLeaderboardInfoMessage), ((object)obj).GetType());
 			}
-			int v665 = obj.league;
+			int league = obj.league;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v665, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(league, dest);
 		}
 
 		private static global::Belsavel.ReplayEvent.UserReplayEventLeaderboardInfoMessage Read(global::Belsavel.ReplayEvent.UserReplayEventLeaderboardInfoMessage obj, global::ProtoBuf.ProtoReader source)
@@ -807,21 +807,21 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.ChainLockMessage), ((object)obj).GetType());
 			}
-			int v666 = obj.x;
+			int x = obj.x;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v666, dest);
-			int v667 = obj.y;
+			global::ProtoBuf.ProtoWriter.WriteInt32(x, dest);
+			int y = obj.y;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v667, dest);
-			int v668 = obj.region;
+			global::ProtoBuf.ProtoWriter.WriteInt32(y, dest);
+			int region = obj.region;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v668, dest);
-			global::Belsavel.Game.Tile.Color v669 = obj.color;
+			global::ProtoBuf.ProtoWriter.WriteInt32(region, dest);
+			global::Belsavel.Game.Tile.Color color = obj.color;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32((int)v669, dest);
-			int v670 = obj.count;
+			global::ProtoBuf.ProtoWriter.WriteInt32((int)color, dest);
+			int count = obj.count;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v670, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(count, dest);
 		}
 
 		private static global::Belsavel.Game.ChainLockMessage Read(global::Belsavel.Game.ChainLockMessage obj, global::ProtoBuf.ProtoReader source)
@@ -881,13 +881,13 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.ConveyorBeltMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Game.ConveyorBeltType v671 = obj.conveyorBeltType;
+			global::Belsavel.Game.ConveyorBeltType conveyorBeltType = obj.conveyorBeltType;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32((int)v671, dest);
-			global::System.Collections.Generic.List<global::Belsavel.Game.ConveyorBeltSectionMessage> v672 = obj.sections;
-			if (v672 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32((int)conveyorBeltType, dest);
+			global::System.Collections.Generic.List<global::Belsavel.Game.ConveyorBeltSectionMessage> sections = obj.sections;
+			if (sections != null)
 			{
-				foreach (global::Belsavel.Game.ConveyorBeltSectionMessage e673 in v672)
+				foreach (global::Belsavel.Game.ConveyorBeltSectionMessage e673 in sections)
 				{
 					if (e673 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -949,15 +949,15 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.ConveyorBeltSectionMessage), ((object)obj).GetType());
 			}
-			int v678 = obj.x;
+			int x = obj.x;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v678, dest);
-			int v679 = obj.y;
+			global::ProtoBuf.ProtoWriter.WriteInt32(x, dest);
+			int y = obj.y;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v679, dest);
-			global::Belsavel.Game.ConveyorBeltDirection v680 = obj.direction;
+			global::ProtoBuf.ProtoWriter.WriteInt32(y, dest);
+			global::Belsavel.Game.ConveyorBeltDirection direction = obj.direction;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32((int)v680, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32((int)direction, dest);
 		}
 
 		private static global::Belsavel.Game.ConveyorBeltSectionMessage Read(global::Belsavel.Game.ConveyorBeltSectionMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1007,12 +1007,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.ChangeEvents.DeclinedFBConnectChangeEventMessage), ((object)obj).GetType());
 			}
-			global::Belsavel.Core.ChangeEvents.ChangeEventMessage v681 = obj.ChangeEventMessage;
-			if (v681 != null)
+			global::Belsavel.Core.ChangeEvents.ChangeEventMessage changeEventMessage = obj.ChangeEventMessage;
+			if (changeEventMessage != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token682 = global::ProtoBuf.ProtoWriter.StartSubItem(v681, dest);
-				Write(v681, dest);
+				global::ProtoBuf.SubItemToken token682 = global::ProtoBuf.ProtoWriter.StartSubItem(changeEventMessage, dest);
+				Write(changeEventMessage, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token682, dest);
 			}
 		}
@@ -1057,17 +1057,17 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.EditorLevelMessage), ((object)obj).GetType());
 			}
-			string v684 = obj.name;
-			if (v684 != null)
+			string name = obj.name;
+			if (name != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v684, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(name, dest);
 			}
-			string v685 = obj.comments;
-			if (v685 != null)
+			string comments = obj.comments;
+			if (comments != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v685, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(comments, dest);
 			}
 		}
 
@@ -1113,27 +1113,27 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.FacebookDialogConstantsMessage), ((object)obj).GetType());
 			}
-			int v686 = obj.incentivizationThreshold;
+			int incentivizationThreshold = obj.incentivizationThreshold;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v686, dest);
-			int v687 = obj.connectDialogInterval;
+			global::ProtoBuf.ProtoWriter.WriteInt32(incentivizationThreshold, dest);
+			int connectDialogInterval = obj.connectDialogInterval;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v687, dest);
-			int v688 = obj.appStartPopupInterval;
+			global::ProtoBuf.ProtoWriter.WriteInt32(connectDialogInterval, dest);
+			int appStartPopupInterval = obj.appStartPopupInterval;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v688, dest);
-			int v689 = obj.appStartPopupTime;
+			global::ProtoBuf.ProtoWriter.WriteInt32(appStartPopupInterval, dest);
+			int appStartPopupTime = obj.appStartPopupTime;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v689, dest);
-			int v690 = obj.appStartInboxInterval;
+			global::ProtoBuf.ProtoWriter.WriteInt32(appStartPopupTime, dest);
+			int appStartInboxInterval = obj.appStartInboxInterval;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v690, dest);
-			int v691 = obj.appStartInboxMinMessages;
+			global::ProtoBuf.ProtoWriter.WriteInt32(appStartInboxInterval, dest);
+			int appStartInboxMinMessages = obj.appStartInboxMinMessages;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v691, dest);
-			int v692 = obj.maxInboxMessages;
+			global::ProtoBuf.ProtoWriter.WriteInt32(appStartInboxMinMessages, dest);
+			int maxInboxMessages = obj.maxInboxMessages;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v692, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(maxInboxMessages, dest);
 		}
 
 		private static global::Belsavel.Game.FacebookDialogConstantsMessage Read(global::Belsavel.Game.FacebookDialogConstantsMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1203,23 +1203,23 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TutorialActionMessage), ((object)obj).GetType());
 			}
-			int v693 = obj.actionType;
+			int actionType = obj.actionType;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v693, dest);
-			global::Belsavel.Game.TutorialActionSwapMessage v694 = obj.swap;
-			if (v694 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32(actionType, dest);
+			global::Belsavel.Game.TutorialActionSwapMessage swap = obj.swap;
+			if (swap != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token695 = global::ProtoBuf.ProtoWriter.StartSubItem(v694, dest);
-				Write(v694, dest);
+				global::ProtoBuf.SubItemToken token695 = global::ProtoBuf.ProtoWriter.StartSubItem(swap, dest);
+				Write(swap, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token695, dest);
 			}
-			global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage v696 = obj.useBoostOnSlot;
-			if (v696 != null)
+			global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage useBoostOnSlot = obj.useBoostOnSlot;
+			if (useBoostOnSlot != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.SubItemToken token697 = global::ProtoBuf.ProtoWriter.StartSubItem(v696, dest);
-				Write(v696, dest);
+				global::ProtoBuf.SubItemToken token697 = global::ProtoBuf.ProtoWriter.StartSubItem(useBoostOnSlot, dest);
+				Write(useBoostOnSlot, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token697, dest);
 			}
 		}
@@ -1277,18 +1277,18 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TutorialActionSwapMessage), ((object)obj).GetType());
 			}
-			int v700 = obj.slot1X;
+			int slot1X = obj.slot1X;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v700, dest);
-			int v701 = obj.slot1Y;
+			global::ProtoBuf.ProtoWriter.WriteInt32(slot1X, dest);
+			int slot1Y = obj.slot1Y;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v701, dest);
-			int v702 = obj.slot2X;
+			global::ProtoBuf.ProtoWriter.WriteInt32(slot1Y, dest);
+			int slot2X = obj.slot2X;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v702, dest);
-			int v703 = obj.slot2Y;
+			global::ProtoBuf.ProtoWriter.WriteInt32(slot2X, dest);
+			int slot2Y = obj.slot2Y;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v703, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(slot2Y, dest);
 		}
 
 		private static global::Belsavel.Game.TutorialActionSwapMessage Read(global::Belsavel.Game.TutorialActionSwapMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1343,12 +1343,12 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage), ((object)obj).GetType());
 			}
-			int v704 = obj.slotX;
+			int slotX = obj.slotX;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v704, dest);
-			int v705 = obj.slotY;
+			global::ProtoBuf.ProtoWriter.WriteInt32(slotX, dest);
+			int slotY = obj.slotY;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(v705, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(slotY, dest);
 		}
 
 		private static global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage Read(global::Belsavel.Game.TutorialActionUseBoostOnSlotMessage obj, global::ProtoBuf.ProtoReader source)
@@ -1393,10 +1393,10 @@ namespace Belsavel.Core.Protobuf
 			{
 				global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TutorialComponentArrowMessage), ((object)obj).GetType());
 			}
-			global::System.Collections.Generic.List<global::Belsavel.Puzzle.TileSlotMessage> v706 = obj.keyPoints;
-			if (v706 != null)
+			global::System.Collections.Generic.List<global::Belsavel.Puzzle.TileSlotMessage> keyPoints = obj.keyPoints;
+			if (keyPoints != null)
 			{
-				foreach (global::Belsavel.Puzzle.TileSlotMessage e707 in v706)
+				foreach (global::Belsavel.Puzzle.TileSlotMessage e707 in keyPoints)
 				{
 					if (e707 == null) continue;
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
@@ -1405,14 +1405,14 @@ namespace Belsavel.Core.Protobuf
 					global::ProtoBuf.ProtoWriter.EndSubItem(token708, dest);
 				}
 			}
-			global::Belsavel.Game.TutorialPointerAction v709 = obj.pointerAction;
+			global::Belsavel.Game.TutorialPointerAction pointerAction = obj.pointerAction;
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32((int)v709, dest);
-			string v710 = obj.imageName;
-			if (v710 != null)
+			global::ProtoBuf.ProtoWriter.WriteInt32((int)pointerAction, dest);
+			string imageName = obj.imageName;
+			if (imageName != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-				global::ProtoBuf.ProtoWriter.WriteString(v710, dest);
+				global::ProtoBuf.ProtoWriter.WriteString(imageName, dest);
 			}
 		}
 
