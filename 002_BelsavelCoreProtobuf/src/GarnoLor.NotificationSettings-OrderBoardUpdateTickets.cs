@@ -35,7 +35,7 @@ public sealed partial class GarnoLor : global::ProtoBuf.Meta.TypeModel {
         if(obj.ChangeEventMessage != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.SubItemToken __t = global::ProtoBuf.ProtoWriter.StartSubItem(obj.ChangeEventMessage, writer); Write(obj.ChangeEventMessage, (global::ProtoBuf.ProtoWriter)writer);global::ProtoBuf.ProtoWriter.EndSubItem(__t, writer); }
         // slotId is always written, even when it is 0. A negative id is written as a 10-byte
         // varint, because WriteInt32 sign-extends to 64 bits.
-        int __value = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+        int slotId = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(slotId, writer);
         // Written unpacked, with one header per element. An empty array writes nothing, so the
         // reader sees the same thing as for a null array.
         int[] __arr = obj.itemList; if(__arr != null) { foreach(int oneVal in __arr) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(oneVal, writer); } }
@@ -95,9 +95,9 @@ oneOf = arr;if(oneOf != null) obj.countList = oneOf; } break;
     private static void Write(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardAddSlotChangeEventMessage obj, global::ProtoBuf.ProtoWriter writer) {
         if(obj.GetType() != typeof(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardAddSlotChangeEventMessage)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardAddSlotChangeEventMessage), obj.GetType());
         if(obj.ChangeEventMessage != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.SubItemToken __t = global::ProtoBuf.ProtoWriter.StartSubItem(obj.ChangeEventMessage, writer); Write(obj.ChangeEventMessage, (global::ProtoBuf.ProtoWriter)writer);global::ProtoBuf.ProtoWriter.EndSubItem(__t, writer); }
-        int __value = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
+        int slotId = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(slotId, writer);
         // A null ticketId is omitted. An empty string is still written as a zero-length field.
-        string __value0 = obj.ticketId;if(__value0 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.ProtoWriter.WriteString(__value0, writer); }
+        string ticketId = obj.ticketId;if(ticketId != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.ProtoWriter.WriteString(ticketId, writer); }
     }
     private static global::Belsavel.OrderBoard.ChangeEvents.OrderBoardAddSlotChangeEventMessage Read(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardAddSlotChangeEventMessage obj, global::ProtoBuf.ProtoReader reader) {
         int num;
@@ -118,12 +118,12 @@ oneOf = arr;if(oneOf != null) obj.countList = oneOf; } break;
     private static void Write(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardCompleteOrderChangeEventMessage obj, global::ProtoBuf.ProtoWriter writer) {
         if(obj.GetType() != typeof(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardCompleteOrderChangeEventMessage)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardCompleteOrderChangeEventMessage), obj.GetType());
         if(obj.ChangeEventMessage != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.SubItemToken __t = global::ProtoBuf.ProtoWriter.StartSubItem(obj.ChangeEventMessage, writer); Write(obj.ChangeEventMessage, (global::ProtoBuf.ProtoWriter)writer);global::ProtoBuf.ProtoWriter.EndSubItem(__t, writer); }
-        int __value = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
-        string __value0 = obj.nextTicketId;if(__value0 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.ProtoWriter.WriteString(__value0, writer); }
+        int slotId = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(slotId, writer);
+        string nextTicketId = obj.nextTicketId;if(nextTicketId != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.ProtoWriter.WriteString(nextTicketId, writer); }
         // lootDropIds is an IntToIntDictionaryMessage nested as a length-delimited sub-item. It is
         // omitted when null.
         if(obj.lootDropIds != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.SubItemToken __t0 = global::ProtoBuf.ProtoWriter.StartSubItem(obj.lootDropIds, writer); Write(obj.lootDropIds, (global::ProtoBuf.ProtoWriter)writer);global::ProtoBuf.ProtoWriter.EndSubItem(__t0, writer); }
-        string __value00 = obj.hash;if(__value00 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.ProtoWriter.WriteString(__value00, writer); }
+        string hash = obj.hash;if(hash != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.ProtoWriter.WriteString(hash, writer); }
     }
     private static global::Belsavel.OrderBoard.ChangeEvents.OrderBoardCompleteOrderChangeEventMessage Read(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardCompleteOrderChangeEventMessage obj, global::ProtoBuf.ProtoReader reader) {
         int num;
@@ -147,12 +147,12 @@ oneOf = arr;if(oneOf != null) obj.countList = oneOf; } break;
     private static void Write(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardCompletePartialOrderChangeEventMessage obj, global::ProtoBuf.ProtoWriter writer) {
         if(obj.GetType() != typeof(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardCompletePartialOrderChangeEventMessage)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardCompletePartialOrderChangeEventMessage), obj.GetType());
         if(obj.ChangeEventMessage != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.SubItemToken __t = global::ProtoBuf.ProtoWriter.StartSubItem(obj.ChangeEventMessage, writer); Write(obj.ChangeEventMessage, (global::ProtoBuf.ProtoWriter)writer);global::ProtoBuf.ProtoWriter.EndSubItem(__t, writer); }
-        int __value = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
-        string __value0 = obj.nextTicketId;if(__value0 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.ProtoWriter.WriteString(__value0, writer); }
+        int slotId = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(slotId, writer);
+        string nextTicketId = obj.nextTicketId;if(nextTicketId != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.ProtoWriter.WriteString(nextTicketId, writer); }
         // favorAmount is always written, including 0, in the same way as slotId.
-        int __value00 = obj.favorAmount;global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value00, writer);
+        int favorAmount = obj.favorAmount;global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(favorAmount, writer);
         if(obj.lootDropIds != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.SubItemToken __t0 = global::ProtoBuf.ProtoWriter.StartSubItem(obj.lootDropIds, writer); Write(obj.lootDropIds, (global::ProtoBuf.ProtoWriter)writer);global::ProtoBuf.ProtoWriter.EndSubItem(__t0, writer); }
-        string __value000 = obj.hash;if(__value000 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.ProtoWriter.WriteString(__value000, writer); }
+        string hash = obj.hash;if(hash != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.ProtoWriter.WriteString(hash, writer); }
     }
     /// <summary>
     /// Field 4 is read as a varint int here, while in the complete-order reader field 4 is a
@@ -178,8 +178,8 @@ oneOf = arr;if(oneOf != null) obj.countList = oneOf; } break;
     private static void Write(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardDiscardTicketChangeEventMessage obj, global::ProtoBuf.ProtoWriter writer) {
         if(obj.GetType() != typeof(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardDiscardTicketChangeEventMessage)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardDiscardTicketChangeEventMessage), obj.GetType());
         if(obj.ChangeEventMessage != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.SubItemToken __t = global::ProtoBuf.ProtoWriter.StartSubItem(obj.ChangeEventMessage, writer); Write(obj.ChangeEventMessage, (global::ProtoBuf.ProtoWriter)writer);global::ProtoBuf.ProtoWriter.EndSubItem(__t, writer); }
-        int __value = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(__value, writer);
-        string __value0 = obj.nextTicketId;if(__value0 != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.ProtoWriter.WriteString(__value0, writer); }
+        int slotId = obj.slotId;global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer); global::ProtoBuf.ProtoWriter.WriteInt32(slotId, writer);
+        string nextTicketId = obj.nextTicketId;if(nextTicketId != null) { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer); global::ProtoBuf.ProtoWriter.WriteString(nextTicketId, writer); }
     }
     private static global::Belsavel.OrderBoard.ChangeEvents.OrderBoardDiscardTicketChangeEventMessage Read(global::Belsavel.OrderBoard.ChangeEvents.OrderBoardDiscardTicketChangeEventMessage obj, global::ProtoBuf.ProtoReader reader) {
         int num;

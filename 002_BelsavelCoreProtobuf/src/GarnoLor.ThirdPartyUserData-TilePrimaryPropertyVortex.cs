@@ -132,66 +132,66 @@ namespace Belsavel.Core.Protobuf
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TileAttributeMessage), __value.GetType());
       {
         //* Property;  Name="fillProbability" Type="Single" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (float) __value.fillProbability;
+        var fillProbability = (float) __value.fillProbability;
         // Fixed32 stores the float in exactly 4 bytes. The ReadSingle call in case 1 of the
         // matching Read relies on this wire type.
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Fixed32, dest);
-        ProtoBuf.ProtoWriter.WriteSingle(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteSingle(fillProbability, dest);
       }
       {
         //* Property;  Name="fallProbability" Type="Single" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (float) __value.fallProbability;
+        var fallProbability = (float) __value.fallProbability;
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, dest);
-        ProtoBuf.ProtoWriter.WriteSingle(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteSingle(fallProbability, dest);
       }
       {
         //* Property;  Name="refillIntervalMin" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.refillIntervalMin;
+        var refillIntervalMin = (global::System.Int32) __value.refillIntervalMin;
         // Non-nullable scalars are written unconditionally, including zero, so all nine fields
         // always appear on the wire. Variant encoding sign-extends negative Int32 values, so 1
         // takes one byte while -1 takes ten.
         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(refillIntervalMin, dest);
       }
       {
         //* Property;  Name="refillIntervalMax" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.refillIntervalMax;
+        var refillIntervalMax = (global::System.Int32) __value.refillIntervalMax;
         // Min and max are written as separate fields. Nothing here checks that refillIntervalMin
         // is not greater than refillIntervalMax.
         ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(refillIntervalMax, dest);
       }
       {
         //* Property;  Name="numberToSkip" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.numberToSkip;
+        var numberToSkip = (global::System.Int32) __value.numberToSkip;
         ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(numberToSkip, dest);
       }
       {
         //* Property;  Name="numberOnBoardMin" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.numberOnBoardMin;
+        var numberOnBoardMin = (global::System.Int32) __value.numberOnBoardMin;
         // numberOnBoardMin, numberOnBoardMax and numberOnBoardFillMax are written as independent
         // fields. No ordering between them is checked here.
         ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(numberOnBoardMin, dest);
       }
       {
         //* Property;  Name="numberOnBoardMax" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.numberOnBoardMax;
+        var numberOnBoardMax = (global::System.Int32) __value.numberOnBoardMax;
         ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(numberOnBoardMax, dest);
       }
       {
         //* Property;  Name="numberOnBoardFillMax" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.numberOnBoardFillMax;
+        var numberOnBoardFillMax = (global::System.Int32) __value.numberOnBoardFillMax;
         ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(numberOnBoardFillMax, dest);
       }
       {
         //* Property;  Name="obstacleValue" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.obstacleValue;
+        var obstacleValue = (global::System.Int32) __value.obstacleValue;
         ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(obstacleValue, dest);
       }
     }
 
@@ -323,15 +323,15 @@ namespace Belsavel.Core.Protobuf
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TilePrimaryPropertyAlarmMessage), __value.GetType());
       {
         //* Property;  Name="value" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.value;
+        var value = (global::System.Int32) __value.value;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(value, dest);
       }
       {
         //* Property;  Name="maxValue" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.maxValue;
+        var maxValue = (global::System.Int32) __value.maxValue;
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(maxValue, dest);
       }
     }
 
@@ -389,15 +389,15 @@ namespace Belsavel.Core.Protobuf
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TilePrimaryPropertyBreakableMessage), __value.GetType());
       {
         //* Property;  Name="count" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.count;
+        var count = (global::System.Int32) __value.count;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(count, dest);
       }
       {
         //* Property;  Name="color" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.color;
+        var color = (global::System.Int32) __value.color;
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(color, dest);
       }
     }
 
@@ -447,9 +447,9 @@ namespace Belsavel.Core.Protobuf
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TilePrimaryPropertyColoredMessage), __value.GetType());
       {
         //* Property;  Name="color" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.color;
+        var color = (global::System.Int32) __value.color;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(color, dest);
       }
     }
 
@@ -494,9 +494,9 @@ namespace Belsavel.Core.Protobuf
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TilePrimaryPropertyMessage), __value.GetType());
       {
         //* Property;  Name="type" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.type;
+        var type = (global::System.Int32) __value.type;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(type, dest);
       }
       // A null child is omitted entirely. On reading, the member then keeps its prior value, so
       // null round-trips to null only when reading into a freshly created instance.
@@ -680,9 +680,9 @@ namespace Belsavel.Core.Protobuf
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TilePrimaryPropertyMorphMessage), __value.GetType());
       {
         //* Property;  Name="color" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.color;
+        var color = (global::System.Int32) __value.color;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(color, dest);
       }
     }
 
@@ -726,15 +726,15 @@ namespace Belsavel.Core.Protobuf
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TilePrimaryPropertySpecialMessage), __value.GetType());
       {
         //* Property;  Name="tileColor" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.tileColor;
+        var tileColor = (global::System.Int32) __value.tileColor;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(tileColor, dest);
       }
       {
         //* Property;  Name="specialType" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.specialType;
+        var specialType = (global::System.Int32) __value.specialType;
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(specialType, dest);
       }
     }
 
@@ -792,21 +792,21 @@ namespace Belsavel.Core.Protobuf
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Belsavel.Game.TilePrimaryPropertyVortexMessage), __value.GetType());
       {
         //* Property;  Name="count" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.count;
+        var count = (global::System.Int32) __value.count;
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(count, dest);
       }
       {
         //* Property;  Name="color" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.color;
+        var color = (global::System.Int32) __value.color;
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(color, dest);
       }
       {
         //* Property;  Name="tileSlotPropertyType" Type="Int32" Access="ReadWrite" IsRepeated="False" IsPacked="False" IsRequired="False" IsNullable="False" ImplementsINotifyPropertyChanged="False" ImplementsINotifyCollectionChanged="False" 
-        var __value0 = (global::System.Int32) __value.tileSlotPropertyType;
+        var tileSlotPropertyType = (global::System.Int32) __value.tileSlotPropertyType;
         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
-        ProtoBuf.ProtoWriter.WriteInt32(__value0, dest);
+        ProtoBuf.ProtoWriter.WriteInt32(tileSlotPropertyType, dest);
       }
     }
   }

@@ -66,9 +66,9 @@ namespace Belsavel.Core.Protobuf
         // levelId is written even when 0, so field 1 is always present. Example: 300 becomes
         // header 0x08 (field 1, varint) then 0xAC 0x02. A negative value takes 10 bytes as a
         // varint.
-        int __value = obj.levelId;
+        int levelId = obj.levelId;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(levelId, dest);
       }
       // A null list writes nothing, exactly like an empty list, so a reader cannot tell the two
       // apart.
@@ -177,16 +177,16 @@ namespace Belsavel.Core.Protobuf
       {
         // characterPosition and delay are written even when zero, so fields 1 and 2 are always
         // present.
-        int __value = obj.characterPosition;
+        int characterPosition = obj.characterPosition;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-        global::ProtoBuf.ProtoWriter.WriteInt32(__value, dest);
+        global::ProtoBuf.ProtoWriter.WriteInt32(characterPosition, dest);
       }
       {
         // delay is Fixed32: header 0x15, then the float's 4 bytes little-endian whatever its
         // value. Example: 1.5f is 00 00 C0 3F.
-        float __value = obj.delay;
+        float delay = obj.delay;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Fixed32, dest);
-        global::ProtoBuf.ProtoWriter.WriteSingle(__value, dest);
+        global::ProtoBuf.ProtoWriter.WriteSingle(delay, dest);
       }
       // A null script writes no field 3 at all.
       if (obj.script is {} __dynVal3)
