@@ -121,23 +121,23 @@ namespace Belsavel.LimitedTimeEvents.KingOfTheHill {
       // Sorts by points, highest first. On a tie with another user, the local player goes above
       // them, except with zero points and forceAddToBottom, where they go below.
       leaderboardList.Sort(delegate(KingOfTheHillLeaderboardUser x, KingOfTheHillLeaderboardUser y) {
-        var num = y.Points.CompareTo(x.Points);
-        if (num == 0 && x.LeaderboardUserInfo.UserId != y.LeaderboardUserInfo.UserId) {
+        var comparison = y.Points.CompareTo(x.Points);
+        if (comparison == 0 && x.LeaderboardUserInfo.UserId != y.LeaderboardUserInfo.UserId) {
           if (x.LeaderboardUserInfo.UserId == UserInfo.Instance.Id) {
             if (x.Points == 0 && forceAddToBottom) {
-              num = 1;
+              comparison = 1;
             } else {
-              num = -1;
+              comparison = -1;
             }
           } else if (y.LeaderboardUserInfo.UserId == UserInfo.Instance.Id) {
             if (y.Points == 0 && forceAddToBottom) {
-              num = -1;
+              comparison = -1;
             } else {
-              num = 1;
+              comparison = 1;
             }
           }
         }
-        return num;
+        return comparison;
       });
     }
 
