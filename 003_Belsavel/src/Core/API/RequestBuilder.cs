@@ -82,7 +82,7 @@ namespace Belsavel.Core.API
             {
                 get
                 {
-                    var name = ((object) Message).GetType().FullName;
+                    var name = Message.GetType().FullName;
                     var url = _requestArgs.Url + "?messageType=" + name;
                     if (_requestArgs.XDebug && Debug.isDebugBuild)
                     {
@@ -201,7 +201,7 @@ namespace Belsavel.Core.API
             /// </summary>
             public void HandleResponse()
             {
-                var messageName = ((object) Message).GetType().FullName;
+                var messageName = Message.GetType().FullName;
                 if (HasConnectionError())
                 {
                     CrashReporterController.Instance.LeaveBreadcrumb(string.Format("Connection error when requesting {0}. Status code: {1}", messageName, HTTPStatusCode()));
