@@ -187,22 +187,22 @@ namespace Belsavel.Items
 
 		public bool IsLoot
 		{
-			get { return BitManipulationUtils.GetBitValueForFlag(_message.flags, 4); }
+			get { return BitManipulationUtils.GetBitValueForFlag(_message.flags, ItemFlags.FLAG_LOOT); }
 		}
 
 		public bool IsStorable
 		{
-			get { return BitManipulationUtils.GetBitValueForFlag(_message.flags, 8); }
+			get { return BitManipulationUtils.GetBitValueForFlag(_message.flags, ItemFlags.FLAG_STORABLE); }
 		}
 		
 		public bool IsNonSellable
 		{
-			get { return BitManipulationUtils.GetBitValueForFlag(_message.flags, 8388608); }
+			get { return BitManipulationUtils.GetBitValueForFlag(_message.flags, ItemFlags.FLAG_NONSELLABLE); }
 		}
 
 		public bool IsNonMovable
 		{
-			get { return BitManipulationUtils.GetBitValueForFlag(_message.flags, 16777216); }
+			get { return BitManipulationUtils.GetBitValueForFlag(_message.flags, ItemFlags.FLAG_NONMOVABLE); }
 		}
 
 		public bool NeedsEarlyUnlock
