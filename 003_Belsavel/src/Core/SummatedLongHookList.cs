@@ -8,7 +8,7 @@ namespace Belsavel.Core
 		//! @copydoc SummatedHookList<TObject, long>.Sum( long, long )
 		protected override long Sum( long a, long b ) { return a + b; }
 
-		//! @copydoc SummatedHookList<TObject, long>.Subtract( long, long )
+		//! @copydoc SummatedHookList<TObject, long>.Substract( long, long )
 		protected override long Substract( long a, long b ) { return a - b; }
 	}
 }
