@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Belsavel;
 using Belsavel.Core;
 using Belsavel.Core.ChangeEvents;
 using Belsavel.Game;
+using Belsavel.RewardedVideoAds;
 using UnityEngine;
 using Xunit;
 using Program = Host.Program;
@@ -145,6 +148,50 @@ public class DeviceTests
             goal[recipe] = amount;
             user.userInfo.energy = user.userInfo.maxEnergy;
             _game.Restart();
+        }
+    }
+
+    /// <summary>
+    /// Records what an ad manager tells its delegate.
+    /// </summary>
+    private class Told : IInterstitialAdsManagerDelegate, IRewardedVideoAdsPlaybackManagerDelegate
+    {
+        public readonly List<bool> Results = new List<bool>();
+        public void DidShowInterstitial(bool result) { Results.Add(result); }
+        public void DidPlayVideo(bool result) { Results.Add(result); }
+    }
+
+    /// <summary>
+    /// The ad SDK stand-in's callbacks not yet delivered never come, as when the SDK stalls.
+    /// </summary>
+    private static void SdkCallbacksLost()
+    {
+        ((List<Action>) typeof(FyberPlugin.PluginBridgeComponent).GetField("_pending", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
+    }
+
+    [Fact]
+    public void InterstitialWhoseStartNeverComesTimesOutWithoutItsOverlay()
+    {
+        var ads = (FyberInterstitialAdsManager) InterstitialAdsManagerFactory.GetInterstitialAdsManager();
+        long next = UserInfo.Instance.InterstitialAdsNextAvailableTimestamp;
+        int timeout = ads.showTimeout;
+        Action<FyberPlugin.Ad> stall = ad => SdkCallbacksLost();
+        var told = new Told();
+        UserInfo.Instance.InterstitialAdsNextAvailableTimestamp = 0;
+        ads.showTimeout = 1;
+        FyberPlugin.FyberCallback.AdAvailable += stall;
+        try
+        {
+            ads.ShowInterstitialAdWithDelegate(told);
+            Assert.True(HostGame.Until(() => told.Results.Count > 0), "the show timed out");
+            Assert.Equal(new[] { false }, told.Results);
+            Assert.True(HostGame.Until(() => !Shown("ProcessingViewDialog")), "the processing overlay went");
+        }
+        finally
+        {
+            FyberPlugin.FyberCallback.AdAvailable -= stall;
+            ads.showTimeout = timeout;
+            UserInfo.Instance.InterstitialAdsNextAvailableTimestamp = next;
         }
     }
 }

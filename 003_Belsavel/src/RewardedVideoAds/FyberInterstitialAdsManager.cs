@@ -345,6 +345,7 @@ namespace Belsavel.RewardedVideoAds
             _isShowPending = false;
             _isRequestValid = false;
             _interstitialAd.Start();
+            _isShowing = true;
             ProcessingViewController.Present(new ProcessingViewController());
             
             if (_showTimeoutCoroutine != null)
