@@ -194,4 +194,34 @@ public class DeviceTests
             UserInfo.Instance.InterstitialAdsNextAvailableTimestamp = next;
         }
     }
+
+    [Fact]
+    public void SecondAdCallWhileTheFirstIsRequestedLeavesTheFirstItsAd()
+    {
+        var ads = (FyberInterstitialAdsManager) InterstitialAdsManagerFactory.GetInterstitialAdsManager();
+        var videos = RewardedVideoAdsPlaybackManagerFactory.GetRewardedVideoAdsPlaybackManager();
+        long next = UserInfo.Instance.InterstitialAdsNextAvailableTimestamp;
+        var first = new Told();
+        var second = new Told();
+        var firstVideo = new Told();
+        var secondVideo = new Told();
+        UserInfo.Instance.InterstitialAdsNextAvailableTimestamp = 0;
+        try
+        {
+            ads.ShowInterstitialAdWithDelegate(first);
+            ads.ShowInterstitialAdWithDelegate(second);
+            Assert.True(HostGame.Until(() => first.Results.Count > 0), "the first call heard its interstitial");
+            Assert.Equal(new[] { true }, first.Results);
+            Assert.Equal(new[] { false }, second.Results);
+            videos.PlayVideoWithDelegate(firstVideo);
+            videos.PlayVideoWithDelegate(secondVideo);
+            Assert.True(HostGame.Until(() => firstVideo.Results.Count > 0), "the first call heard its video");
+            Assert.Equal(new[] { true }, firstVideo.Results);
+            Assert.Equal(new[] { false }, secondVideo.Results);
+        }
+        finally
+        {
+            UserInfo.Instance.InterstitialAdsNextAvailableTimestamp = next;
+        }
+    }
 }

@@ -235,15 +235,22 @@ namespace Belsavel.RewardedVideoAds
                 // This overlay is dismissed by ProcessRequest when the request resolves.
                 ProcessingViewController.Present(new ProcessingViewController());
             }
-            else
+            else if (!_isShowPending)
             {
-                _isShowPending = false;
+                // A show already waiting on the pending request is not failed here: it keeps the
+                // request, and this call hears its result through DidShowInterstitial.
                 NotifyDidShowInterstitial(false);
             }
         }
 
         public void ShowInterstitialAdWithDelegate(IInterstitialAdsManagerDelegate delegate_, InterstitialAdsPlacement placement = InterstitialAdsPlacement.Generic)
         {
+            // A show already waiting on its request keeps its delegate; this one is refused.
+            if (_isShowPending)
+            {
+                delegate_.DidShowInterstitial(false);
+                return;
+            }
             Delegate = delegate_;
             ShowInterstitialAd(placement);
         }

@@ -272,6 +272,12 @@ namespace Belsavel.RewardedVideoAds
 
         public void PlayVideoWithDelegate(IRewardedVideoAdsPlaybackManagerDelegate delegate_)
         {
+            // A play already waiting on its request keeps its delegate; this one is refused.
+            if (_isPlayPending)
+            {
+                delegate_.DidPlayVideo(false);
+                return;
+            }
             Delegate = delegate_;
             PlayVideo();
         }
