@@ -224,4 +224,35 @@ public class DeviceTests
             UserInfo.Instance.InterstitialAdsNextAvailableTimestamp = next;
         }
     }
+
+    [Fact]
+    public void NativeErrorDuringAnAdTellsItsCallerItFailed()
+    {
+        var ads = (FyberInterstitialAdsManager) InterstitialAdsManagerFactory.GetInterstitialAdsManager();
+        var videos = (FyberRewardedAdsPlaybackManager) RewardedVideoAdsPlaybackManagerFactory.GetRewardedVideoAdsPlaybackManager();
+        long next = UserInfo.Instance.InterstitialAdsNextAvailableTimestamp;
+        var told = new Told();
+        var toldVideo = new Told();
+        bool started = false;
+        Action playing = () => { started = true; videos.OnNativeException(); };
+        UserInfo.Instance.InterstitialAdsNextAvailableTimestamp = 0;
+        videos.WillPlayVideo += playing;
+        try
+        {
+            ads.ShowInterstitialAdWithDelegate(told);
+            ads.OnNativeException("native error");
+            Assert.Equal(new[] { false }, told.Results);
+            videos.PlayVideoWithDelegate(toldVideo);
+            Assert.True(HostGame.Until(() => started), "the video started");
+            // After the error the video's end never comes.
+            SdkCallbacksLost();
+            HostGame.Frames(5);
+            Assert.Equal(new[] { false }, toldVideo.Results);
+        }
+        finally
+        {
+            videos.WillPlayVideo -= playing;
+            UserInfo.Instance.InterstitialAdsNextAvailableTimestamp = next;
+        }
+    }
 }

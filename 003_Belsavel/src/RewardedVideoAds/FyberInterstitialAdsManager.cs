@@ -304,9 +304,21 @@ namespace Belsavel.RewardedVideoAds
             }
             
             JalneLioInterstitialAdsTracker.LogInterstitialAd(JalneLioInterstitialAdsTracker.ActionType.Exception, exception);
+            // Captured before ProcessRequest and StopShowInterstitial clear the flags, so a show
+            // that was waiting or playing is reported as failed, once: its show timer is stopped.
+            bool isShowActive = _isShowPending || _isShowing;
             _interstitialAd = null;
             ProcessRequest(false);
             StopShowInterstitial();            
+            if (isShowActive)
+            {
+                if (_showTimeoutCoroutine != null)
+                {
+                    _showTimeoutCoroutine.Stop();
+                    _showTimeoutCoroutine = null;
+                }
+                NotifyDidShowInterstitial(false);
+            }
         }
 
         /// <summary>

@@ -222,9 +222,21 @@ namespace Belsavel.RewardedVideoAds
                 return;
             }
             
+            // Captured before StopPlayVideo clears it, so a video that was playing is reported as
+            // failed, once: its play timer is stopped. A waiting play is failed by ProcessRequest.
+            bool isPlaying = _isPlaying;
             _videoAd = null;
             ProcessRequest(false);
             StopPlayVideo();
+            if (isPlaying)
+            {
+                if (_playTimeoutCoroutine != null)
+                {
+                    _playTimeoutCoroutine.Stop();
+                    _playTimeoutCoroutine = null;
+                }
+                NotifyDidPlayVideo(false);
+            }
         }
 
         private void ProcessRequest(bool valid)
