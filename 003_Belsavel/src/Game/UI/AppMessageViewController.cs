@@ -89,8 +89,8 @@ namespace Belsavel.Game.UI
         // Presentation
         public static void Present(AppMessageViewController controller, ViewPresentation type)
         {
-            // Loading is true from ShowView until the dialog is created, so presenting again
-            // during that window is ignored.
+            // Loading is true from ShowView until the dialog is created or Dismiss cancels its
+            // load, so presenting again during that window is ignored.
             if (controller.Loading) {
                 return;
             }
@@ -129,7 +129,14 @@ namespace Belsavel.Game.UI
         public void Dismiss()
         {
             // Cancel runs even if the view has not loaded yet; Hide runs only when the view
-            // exists.
+            // exists. A cancelled load never calls back, so Loading is cleared and its snapshot
+            // removed here.
+            if (_presentViewRequest.IsLoading()) {
+                Loading = false;
+                if (_shouldSnapshot) {
+                    Snapshotter.MainCanvasSnapshotter.ResumeAndHide();
+                }
+            }
             _presentViewRequest.Cancel();
 
             if (_appMessageView != null) {
