@@ -86,11 +86,11 @@ namespace Belsavel.UI
 			_view = null;
 		}
 		
-		public void OnPlayBegan()
+		public void OnPlayBegan(IFlyingObjectView view)
 		{
             if (_config.viewLoadedCallback != null)
             {
-                _config.viewLoadedCallback(_view.gameObject);
+                _config.viewLoadedCallback(view.gameObject);
             }
 		}
 		

@@ -270,7 +270,7 @@ namespace Belsavel.UI
 
             if (_delegate != null)
             {
-                _delegate.OnPlayBegan();
+                _delegate.OnPlayBegan(this);
             }
         }
 

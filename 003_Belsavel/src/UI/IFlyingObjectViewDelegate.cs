@@ -4,7 +4,10 @@ namespace Belsavel.UI
 {
     public interface IFlyingObjectViewDelegate
     {
-        void OnPlayBegan();
+        /// <summary>
+        /// view is the spawned copy that began playing.
+        /// </summary>
+        void OnPlayBegan( IFlyingObjectView view );
 
         /// <summary>
         /// index identifies which of the spawned copies finished.
