@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Belsavel;
 using Belsavel.Core;
 using Belsavel.Core.ChangeEvents;
 using Belsavel.Game;
+using Belsavel.RewardedVideoAds;
 using UnityEngine;
 using Xunit;
 using Program = Host.Program;
@@ -145,6 +148,111 @@ public class DeviceTests
             goal[recipe] = amount;
             user.userInfo.energy = user.userInfo.maxEnergy;
             _game.Restart();
+        }
+    }
+
+    /// <summary>
+    /// Records what an ad manager tells its delegate.
+    /// </summary>
+    private class Told : IInterstitialAdsManagerDelegate, IRewardedVideoAdsPlaybackManagerDelegate
+    {
+        public readonly List<bool> Results = new List<bool>();
+        public void DidShowInterstitial(bool result) { Results.Add(result); }
+        public void DidPlayVideo(bool result) { Results.Add(result); }
+    }
+
+    /// <summary>
+    /// The ad SDK stand-in's callbacks not yet delivered never come, as when the SDK stalls.
+    /// </summary>
+    private static void SdkCallbacksLost()
+    {
+        ((List<Action>) typeof(FyberPlugin.PluginBridgeComponent).GetField("_pending", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
+    }
+
+    [Fact]
+    public void InterstitialWhoseStartNeverComesTimesOutWithoutItsOverlay()
+    {
+        var ads = (FyberInterstitialAdsManager) InterstitialAdsManagerFactory.GetInterstitialAdsManager();
+        long next = UserInfo.Instance.InterstitialAdsNextAvailableTimestamp;
+        int timeout = ads.showTimeout;
+        Action<FyberPlugin.Ad> stall = ad => SdkCallbacksLost();
+        var told = new Told();
+        UserInfo.Instance.InterstitialAdsNextAvailableTimestamp = 0;
+        ads.showTimeout = 1;
+        FyberPlugin.FyberCallback.AdAvailable += stall;
+        try
+        {
+            ads.ShowInterstitialAdWithDelegate(told);
+            Assert.True(HostGame.Until(() => told.Results.Count > 0), "the show timed out");
+            Assert.Equal(new[] { false }, told.Results);
+            Assert.True(HostGame.Until(() => !Shown("ProcessingViewDialog")), "the processing overlay went");
+        }
+        finally
+        {
+            FyberPlugin.FyberCallback.AdAvailable -= stall;
+            ads.showTimeout = timeout;
+            UserInfo.Instance.InterstitialAdsNextAvailableTimestamp = next;
+        }
+    }
+
+    [Fact]
+    public void SecondAdCallWhileTheFirstIsRequestedLeavesTheFirstItsAd()
+    {
+        var ads = (FyberInterstitialAdsManager) InterstitialAdsManagerFactory.GetInterstitialAdsManager();
+        var videos = RewardedVideoAdsPlaybackManagerFactory.GetRewardedVideoAdsPlaybackManager();
+        long next = UserInfo.Instance.InterstitialAdsNextAvailableTimestamp;
+        var first = new Told();
+        var second = new Told();
+        var firstVideo = new Told();
+        var secondVideo = new Told();
+        UserInfo.Instance.InterstitialAdsNextAvailableTimestamp = 0;
+        try
+        {
+            ads.ShowInterstitialAdWithDelegate(first);
+            ads.ShowInterstitialAdWithDelegate(second);
+            Assert.True(HostGame.Until(() => first.Results.Count > 0), "the first call heard its interstitial");
+            Assert.Equal(new[] { true }, first.Results);
+            Assert.Equal(new[] { false }, second.Results);
+            videos.PlayVideoWithDelegate(firstVideo);
+            videos.PlayVideoWithDelegate(secondVideo);
+            Assert.True(HostGame.Until(() => firstVideo.Results.Count > 0), "the first call heard its video");
+            Assert.Equal(new[] { true }, firstVideo.Results);
+            Assert.Equal(new[] { false }, secondVideo.Results);
+        }
+        finally
+        {
+            UserInfo.Instance.InterstitialAdsNextAvailableTimestamp = next;
+        }
+    }
+
+    [Fact]
+    public void NativeErrorDuringAnAdTellsItsCallerItFailed()
+    {
+        var ads = (FyberInterstitialAdsManager) InterstitialAdsManagerFactory.GetInterstitialAdsManager();
+        var videos = (FyberRewardedAdsPlaybackManager) RewardedVideoAdsPlaybackManagerFactory.GetRewardedVideoAdsPlaybackManager();
+        long next = UserInfo.Instance.InterstitialAdsNextAvailableTimestamp;
+        var told = new Told();
+        var toldVideo = new Told();
+        bool started = false;
+        Action playing = () => { started = true; videos.OnNativeException(); };
+        UserInfo.Instance.InterstitialAdsNextAvailableTimestamp = 0;
+        videos.WillPlayVideo += playing;
+        try
+        {
+            ads.ShowInterstitialAdWithDelegate(told);
+            ads.OnNativeException("native error");
+            Assert.Equal(new[] { false }, told.Results);
+            videos.PlayVideoWithDelegate(toldVideo);
+            Assert.True(HostGame.Until(() => started), "the video started");
+            // After the error the video's end never comes.
+            SdkCallbacksLost();
+            HostGame.Frames(5);
+            Assert.Equal(new[] { false }, toldVideo.Results);
+        }
+        finally
+        {
+            videos.WillPlayVideo -= playing;
+            UserInfo.Instance.InterstitialAdsNextAvailableTimestamp = next;
         }
     }
 }

@@ -235,15 +235,22 @@ namespace Belsavel.RewardedVideoAds
                 // This overlay is dismissed by ProcessRequest when the request resolves.
                 ProcessingViewController.Present(new ProcessingViewController());
             }
-            else
+            else if (!_isShowPending)
             {
-                _isShowPending = false;
+                // A show already waiting on the pending request is not failed here: it keeps the
+                // request, and this call hears its result through DidShowInterstitial.
                 NotifyDidShowInterstitial(false);
             }
         }
 
         public void ShowInterstitialAdWithDelegate(IInterstitialAdsManagerDelegate delegate_, InterstitialAdsPlacement placement = InterstitialAdsPlacement.Generic)
         {
+            // A show already waiting on its request keeps its delegate; this one is refused.
+            if (_isShowPending)
+            {
+                delegate_.DidShowInterstitial(false);
+                return;
+            }
             Delegate = delegate_;
             ShowInterstitialAd(placement);
         }
@@ -297,9 +304,21 @@ namespace Belsavel.RewardedVideoAds
             }
             
             JalneLioInterstitialAdsTracker.LogInterstitialAd(JalneLioInterstitialAdsTracker.ActionType.Exception, exception);
+            // Captured before ProcessRequest and StopShowInterstitial clear the flags, so a show
+            // that was waiting or playing is reported as failed, once: its show timer is stopped.
+            bool isShowActive = _isShowPending || _isShowing;
             _interstitialAd = null;
             ProcessRequest(false);
             StopShowInterstitial();            
+            if (isShowActive)
+            {
+                if (_showTimeoutCoroutine != null)
+                {
+                    _showTimeoutCoroutine.Stop();
+                    _showTimeoutCoroutine = null;
+                }
+                NotifyDidShowInterstitial(false);
+            }
         }
 
         /// <summary>
@@ -345,6 +364,7 @@ namespace Belsavel.RewardedVideoAds
             _isShowPending = false;
             _isRequestValid = false;
             _interstitialAd.Start();
+            _isShowing = true;
             ProcessingViewController.Present(new ProcessingViewController());
             
             if (_showTimeoutCoroutine != null)
