@@ -236,7 +236,10 @@ namespace Belsavel.Core {
 			while (!www.isDone)
 			{} //Yuck Yuck
 		
-			File.WriteAllBytes(localPath, www.bytes);
+			if (string.IsNullOrEmpty(www.error))
+			{
+				File.WriteAllBytes(localPath, www.bytes);
+			}
 		}
 
 		private void UpdateFrame() {
