@@ -47,6 +47,14 @@ namespace Belsavel.Core {
 				return;
 			}
 			
+			// The leading separator is stripped so the "/" joins in initMesh don't double it, and
+			// so the comparison with _loadedPbinPath matches.
+			pbinPath = pbinPath.TrimStart(Path.DirectorySeparatorChar);
+			// Native state is rebuilt only when the path differs from the one already loaded.
+			if (!string.IsNullOrEmpty(pbinPath) && !pbinPath.Equals(_loadedPbinPath))
+			{
+				initMesh();
+			}
 			if (RandomizeStartingFrame)
 			{
 				// The random start lies in [0, numFrames - 1) and is one-shot. The flag is
@@ -60,14 +68,6 @@ namespace Belsavel.Core {
 			}
 			curPlay = 0;
 			_rangeFinished = false;
-			// The leading separator is stripped so the "/" joins in initMesh don't double it, and
-			// so the comparison with _loadedPbinPath matches.
-			pbinPath = pbinPath.TrimStart(Path.DirectorySeparatorChar);
-			// Native state is rebuilt only when the path differs from the one already loaded.
-			if (!string.IsNullOrEmpty(pbinPath) && !pbinPath.Equals(_loadedPbinPath))
-			{
-				initMesh();
-			}
 			Play();
 		}
 		
