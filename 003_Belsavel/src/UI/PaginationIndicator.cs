@@ -21,11 +21,10 @@ namespace Belsavel.UI
 		// Update the nodes to reflect the new state.
 		private void RefreshNodes ()
 		{
-			// Only the toggle at SelectedIndex keeps its component enabled. An index outside the
-			// array disables all of them. The isOn state is not touched.
+			// Only the toggle at SelectedIndex is turned on; the others are turned off.
 			for (int i = 0; i < _toggles.Length; i++) {
 				var toggle = _toggles [i];
-				toggle.enabled = i == _selectedIndex;
+				toggle.isOn = i == _selectedIndex;
 			}
 		}
 		
