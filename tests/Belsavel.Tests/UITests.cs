@@ -1,4 +1,5 @@
 using System.Reflection;
+using Belsavel.Core;
 using Belsavel.UI;
 using UnityEngine;
 using UnityEngine.UI;
@@ -19,5 +20,19 @@ public class UITests
 
         Assert.False(toggles[0].isOn);
         Assert.True(toggles[1].isOn);
+    }
+
+    [Fact]
+    public void RotateTowardsRectTransformPointsItsUpSideAtTheTarget()
+    {
+        var target = new GameObject("Target").AddComponent<RectTransform>();
+        target.position = new Vector3(10, 0, 0);
+        var arrow = new GameObject("Arrow").AddComponent<RotateTowardsRectTransform>();
+        arrow.Target = target;
+        typeof(RotateTowardsRectTransform).GetField("_forward", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(arrow, Direction.Up);
+
+        typeof(RotateTowardsRectTransform).GetMethod("Update", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(arrow, null);
+
+        Assert.True(Vector3.Distance(Vector3.right, arrow.transform.up) < 0.001f, "up is " + arrow.transform.up);
     }
 }

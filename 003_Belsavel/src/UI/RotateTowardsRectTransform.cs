@@ -28,8 +28,8 @@ namespace Belsavel.UI
 				float angle = Mathf.Atan2(dir.y, dir.x) * Mathf.Rad2Deg;
 				switch(_forward)
 				{
-					case Direction.Down: angle -= 90f; break;
-					case Direction.Up: angle += 90f; break;
+					case Direction.Down: angle += 90f; break;
+					case Direction.Up: angle -= 90f; break;
 					case Direction.Left: angle += 180f; break;
 				}
 				// Sets world rotation about z only, replacing any existing x or y tilt.
