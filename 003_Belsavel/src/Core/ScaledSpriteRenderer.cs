@@ -81,11 +81,11 @@ namespace Belsavel.Core
 
             var newScale = Vector3Utils.InverseScale(_size, meshInverseScale);
 
-            // The stored base is the scale before aspect clamping.
-            _originalScale = newScale;
-
             if (_preserveAspect)
                 newScale.x = newScale.y = Mathf.Min(newScale.x, newScale.y);
+
+            // The stored base is the scale applied, at which the next sprite's bounds are measured.
+            _originalScale = newScale;
 
             transform.localScale = newScale;
         }
