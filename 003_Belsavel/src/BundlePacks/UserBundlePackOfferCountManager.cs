@@ -54,11 +54,11 @@ namespace Belsavel.BundlePacks
 
         protected override void HandleDataUpdated(UserBundlePackOfferCountListMessage data)
         {
-            if (data == null || data.values == null)
-                return;
-
             // The map is rebuilt on every update. With duplicate bundle ids, the last one wins.
             _map.Clear();
+
+            if (data == null || data.values == null)
+                return;
 
             for (var i = 0; i < data.values.Length; i++)
             {
