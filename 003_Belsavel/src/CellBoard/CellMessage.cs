@@ -105,8 +105,8 @@ namespace Belsavel.CellBoard
 
 		public bool IsInPreparation
 		{
-			get { return BitManipulationUtils.GetBitValueForFlag(this.flags, (int)BoardConstants.BuildingCell.Locked); }
-			set { this.flags = BitManipulationUtils.SetBitValueForFlag(this.flags, (int)BoardConstants.BuildingCell.Locked, value); }
+			get { return BitManipulationUtils.GetBitValueForFlag(this.flags, (int)BoardConstants.BuildingCell.InPreparation); }
+			set { this.flags = BitManipulationUtils.SetBitValueForFlag(this.flags, (int)BoardConstants.BuildingCell.InPreparation, value); }
 		}
 
 		public bool IsLocked
