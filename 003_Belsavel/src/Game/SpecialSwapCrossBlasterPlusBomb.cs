@@ -8,7 +8,7 @@ namespace Belsavel.Game
         #region ISpecialSwap
         public SpecialSwapType Type()
         {
-            return SpecialSwapType.TwoLineBlasters;
+            return SpecialSwapType.CrossBlasterPlusBomb;
         }
 
         /// <summary>
