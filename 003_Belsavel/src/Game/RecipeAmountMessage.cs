@@ -53,8 +53,8 @@ namespace Belsavel.Game
 		
 	    
 	    /// <summary>
-	    /// Equality uses index alone. GetHashCode mixes every field, so two equal messages can hash
-	    /// differently in a dictionary. A non-message argument throws instead of returning false.
+	    /// Equality and GetHashCode use index alone. A non-message argument throws instead of
+	    /// returning false.
 	    /// </summary>
 	    public override bool Equals(object obj)
 		{
@@ -65,19 +65,7 @@ namespace Belsavel.Game
 		
 		public override int GetHashCode()
 		{
-		    // Each step multiplies by 397 and XORs in the next field; overflow wraps, since the
-		    // code is unchecked by default.
-		    int hash = 0;
-		    hash = hash * 397 ^ Convert.ToInt32(recipeType);
-		    hash = hash * 397 ^ Convert.ToInt32(index);
-		    hash = hash * 397 ^ Convert.ToInt32(recipeStateSet);
-		    hash = hash * 397 ^ Convert.ToInt32(recipeState);
-		    hash = hash * 397 ^ Convert.ToInt32(babyId);
-		    hash = hash * 397 ^ Convert.ToInt32(amount);
-		    hash = hash * 397 ^ Convert.ToInt32(waveId);
-		    hash = hash * 397 ^ Convert.ToInt32(backupRecipeType);
-		    hash = hash * 397 ^ Convert.ToInt32(backupAmount);
-		    return hash;
+		    return index.GetHashCode();
 		}
 	 
 		public string IngredientImage()
