@@ -45,10 +45,19 @@ namespace Belsavel.Game
 		public RecipeAmountMessage() {}
 		
 		/// <summary>
-		/// Copies only recipeType; every other field is left at its default.
+		/// Copies every field.
 		/// </summary>
 		public RecipeAmountMessage(RecipeAmountMessage otherRecipe){
 			this.recipeType = otherRecipe.recipeType;
+			this.index = otherRecipe.index;
+			this.recipeStateSet = otherRecipe.recipeStateSet;
+			this.recipeState = otherRecipe.recipeState;
+			this.babyId = otherRecipe.babyId;
+			this.amount = otherRecipe.amount;
+			this.waveId = otherRecipe.waveId;
+			this.backupRecipeType = otherRecipe.backupRecipeType;
+			this.backupAmount = otherRecipe.backupAmount;
+			this.plate = otherRecipe.plate;
 		}
 		
 	    
