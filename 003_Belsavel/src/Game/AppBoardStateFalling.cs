@@ -430,8 +430,8 @@ public class AppBoardStateFalling : AppBoardStateBehaviour {
 
   AppTileMessage nextQueuedTileDescriptor(TileSlot fallTarget, AppPuzzleBoard board) {
     List<AppTileMessage> queue = null;
-    // Key is X*Width+Y. Example: X=2, Width=9, Y=0 gives 18.
-    board.entranceTileQueues.TryGetValue(fallTarget.X*board.Width+fallTarget.Y, out queue);
+    // Key is X*Height+Y. Example: X=2, Height=9, Y=0 gives 18.
+    board.entranceTileQueues.TryGetValue(fallTarget.X*board.Height+fallTarget.Y, out queue);
     if (queue != null && queue.Count > 0) {
       AppTileMessage firstTileMessage = queue.GetFirst();
       queue.RemoveAt(0);

@@ -274,8 +274,8 @@ namespace Belsavel.Game
 					tileQueue.Add(new AppTileMessage(entranceTileQueue.tileDescriptors[j]));
 				}
 
-				// Queues are keyed as x * Width + y. With Width 9, x 2 and y 3 give key 21.
-				entranceTileQueues.Add(entranceTileQueue.x * Width + entranceTileQueue.y, tileQueue);
+				// Queues are keyed as x * Height + y. With Height 9, x 2 and y 3 give key 21.
+				entranceTileQueues.Add(entranceTileQueue.x * Height + entranceTileQueue.y, tileQueue);
 			}
 
 		}
