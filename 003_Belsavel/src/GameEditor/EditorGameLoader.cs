@@ -37,6 +37,7 @@ namespace Belsavel.GameEditor
                 {
                     level.SetAppLevel(new AppLevelMessage(save.editedLevel));
                 }
+                level.tutorial = save.editedTutorial ?? context.tutorial;
 
                 app.TransitionToGame(level, 1);
             }
