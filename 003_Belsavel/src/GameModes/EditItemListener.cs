@@ -3,8 +3,8 @@ using UnityEngine;
 namespace Belsavel.GameModes
 {
 	/// <summary>
-	/// Relays edit-mode transitions to sibling components. The enter and leave messages use the
-	/// CellEditMode names.
+	/// Relays edit-mode transitions to sibling components. The messages use the CellEditMode
+	/// names.
 	/// </summary>
 	public class EditItemListener : MonoBehaviour, IGameModeListener, IGameModeListener<EditableItemEditMode>
 	{
@@ -46,14 +46,12 @@ namespace Belsavel.GameModes
 		
 		public void WillReenterGameMode ()
 		{
-			// Re-entering sends the BoardDesignMode message names, so receivers handle this
-			// through the board-design handlers.
-			gameObject.SendMessage("UserWillReenterBoardDesignMode", SendMessageOptions.DontRequireReceiver);
+			gameObject.SendMessage("UserWillReenterCellEditMode", SendMessageOptions.DontRequireReceiver);
 		}
 		
 		public void DidReenterGameMode ()
 		{
-			gameObject.SendMessage("UserDidReenterBoardDesignMode", SendMessageOptions.DontRequireReceiver);
+			gameObject.SendMessage("UserDidReenterCellEditMode", SendMessageOptions.DontRequireReceiver);
 		}	
 	}
 }
