@@ -60,14 +60,16 @@ namespace Belsavel.InputHandling
                 return;
             }
 
+            // Taken before the tap-start message, so OnDisable can release it if the listener
+            // disables this object.
+            _touchCoordinator.OnTouchDown(gameObject);
+
             HandleTapStarted();
 
             // Reset before starting the coroutine, otherwise a flag left true would end its loop
             // without firing.
             IsHolding = false;
             StartCoroutine(UpdateHold(Time.time));
-
-            _touchCoordinator.OnTouchDown(gameObject);
         }
 
         public void OnBeginDrag(PointerEventData eventData)
@@ -108,6 +110,15 @@ namespace Belsavel.InputHandling
 
             IsHolding = false;
             _touchCoordinator.OnTouchUp(gameObject);
+        }
+
+        private void OnDisable()
+        {
+            // A disabled object gets no pointer up, so the touch it took is released here.
+            if (_touchCoordinator.IsTouchUpAllowed(gameObject))
+            {
+                _touchCoordinator.OnTouchUp(gameObject);
+            }
         }
 
         /// <summary>
