@@ -38,4 +38,28 @@ public class InputTests
 
         Assert.Equal(2, listener.Taps);
     }
+
+    [Fact]
+    public void ASelectableObjectHiddenMidTouchLetTheNextObjectBeSelected()
+    {
+        EngineHost.Init(Path.Combine(Path.GetTempPath(), "belsavel-input-tests-" + Guid.NewGuid().ToString("N")), Path.GetTempPath());
+        var first = new GameObject("First").AddComponent<SelectableObject>();
+        var second = new GameObject("Second").AddComponent<SelectableObject>();
+        try
+        {
+            EngineHost.Step(0.5f);
+            first.OnPointerDown(new PointerEventData(null));
+            first.gameObject.SetActive(false);
+            EngineHost.Step(0.5f);
+            second.OnPointerDown(new PointerEventData(null));
+            second.OnPointerUp(new PointerEventData(null));
+            Assert.True(SelectionManager.Instance.IsSelected(second.gameObject));
+        }
+        finally
+        {
+            SelectionManager.Instance.Deselect();
+            UnityEngine.Object.DestroyImmediate(first.gameObject);
+            UnityEngine.Object.DestroyImmediate(second.gameObject);
+        }
+    }
 }

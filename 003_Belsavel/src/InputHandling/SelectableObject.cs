@@ -66,5 +66,16 @@ namespace Belsavel.InputHandling
 
             SelectionManager.Instance.SelectObject(targetObject);
         }
+
+        private void OnDisable()
+        {
+            // A disabled object gets no pointer up, so the touch it took is released here.
+            var targetObject = (listener != null) ? listener : gameObject;
+
+            if (_touchCoordinator.IsTouchUpAllowed(targetObject))
+            {
+                _touchCoordinator.OnTouchUp(targetObject);
+            }
+        }
     }
 }
