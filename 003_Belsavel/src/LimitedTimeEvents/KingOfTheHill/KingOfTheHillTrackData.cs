@@ -78,8 +78,8 @@ namespace Belsavel.LimitedTimeEvents.KingOfTheHill {
       var kohData = (KingOfTheHillTrackData)trackingData;
       var data = new List<string>() {
         kohData.ChannelName ?? string.Empty,
-        kohData.FunnelStep.ToString(),
         kohData.ViewName ?? string.Empty,
+        kohData.FunnelStep.ToString(),
         kohData.Action ?? string.Empty,
         kohData.BucketId.ToString(),
         kohData.Rank.ToString(),
