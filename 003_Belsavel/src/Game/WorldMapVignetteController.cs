@@ -130,6 +130,13 @@ namespace Belsavel.Game
       // Each animation loads asynchronously with its own callback. With autoplay, the unlock scene
       // and conversation start only for the first loaded animation.
       bool unlockStarted = false;
+      // With autoplay and no animation that loads, nothing starts the unlock scene, so the unlock
+      // callback fires here: at once without animations, or once the last one failed to load.
+      int animationsNotFailed = _message.animationNames.Count;
+      if (autoplay && animationsNotFailed == 0)
+      {
+        this.OnUnlock();
+      }
       for (int i = 0; i < _message.animationNames.Count; i++)
       {
         GameObject gameObjectRef = this.gameObject;
@@ -158,13 +165,19 @@ namespace Belsavel.Game
                 {
                   this.OnUnlock();
                 }
-              });
+              }, null, this.OnUnlock);
             }
             else
             {
               this.DisablePlaceholders();
               this.OnUnlock();
             }
+          }
+        }, null, () =>
+        {
+          if (autoplay && --animationsNotFailed == 0)
+          {
+            this.OnUnlock();
           }
         });
       }
