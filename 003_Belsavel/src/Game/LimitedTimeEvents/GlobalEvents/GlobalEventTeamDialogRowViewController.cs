@@ -173,9 +173,12 @@ namespace Belsavel.Game.LimitedTimeEvents.GlobalEvents
             this._view.Refresh();
         }
         
+        /// <summary>
+        /// Null while the row prefab is still loading.
+        /// </summary>
         public RectTransform ViewTransform 
         {
-            get{ return this._view.GetComponent<RectTransform>(); }
+            get{ return this._view != null ? this._view.GetComponent<RectTransform>() : null; }
         }
         
         public GlobalEventLeaderboardTeam TeamInfo

@@ -217,6 +217,18 @@ namespace Belsavel.Game.LimitedTimeEvents.GlobalEvents
         /// </summary>
         public void OnViewShowEnd(GameObject view)
         {
+            // A row whose prefab is still loading has no transform yet: the positions are recorded
+            // on a later frame, once every row is there, unless the dialog was dismissed meanwhile.
+            if (this._teamRows.Exists(row => row.ViewTransform == null))
+            {
+                CoroutineHelper.WaitOneFrame(() =>
+                {
+                    if (this._teamRows.Count > 0)
+                        this.OnViewShowEnd(view);
+                });
+                return;
+            }
+
             _viewShowEnded = true;
 
             for (int i = 0; i < this._teamRows.Count; i++)
