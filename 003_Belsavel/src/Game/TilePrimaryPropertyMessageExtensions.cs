@@ -6,7 +6,7 @@ namespace Belsavel.Game {
     /// Stores the type first, then fills the one sub-message field for that type.
     /// </summary>
     public static void SetProperty(this TilePrimaryPropertyMessage message, TilePrimaryPropertyType propertyType, ProtobufMessage otherMessage) {
-      message.type = (int)propertyType;
+      message.type = propertyType;
       
       switch((TilePrimaryPropertyType)message.type) {
       case TilePrimaryPropertyType.ColoredTile:

@@ -337,7 +337,7 @@ namespace Belsavel.Game.UI
 
 		private void UpdateLTEButtonState()
 		{
-			// Disabled hides the whole HUD and skips all button updates.
+			// None hides the whole HUD and skips all button updates.
 			if (_showState == LimitedTimeEventHUDState.None) {
 				if (null != this.gameObject) {
 					this.gameObject.SetActive(false);
